@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+namespace FileLib
+{
+    /// <summary>
+    /// Not exposed to COM; used only by managed subscribers of the Help event.
+    /// </summary>
+    [ComVisible(false)]
+	public delegate void _DctFileEvents_HelpEventHandler();
+}

@@ -1,0 +1,63 @@
+namespace AccountsManagement.Payroll
+{
+    partial class PayrollPreferences
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PayrollPreferences));
+            this.bUpdate = new System.Windows.Forms.Button();
+            this.mGrid1 = new AxCTGRIDLib.AxctGrid();
+            ((System.ComponentModel.ISupportInitialize)(this.mGrid1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // bUpdate
+            // 
+            this.bUpdate.Location = new System.Drawing.Point(192, 488);
+            this.bUpdate.Name = "bUpdate";
+            this.bUpdate.Size = new System.Drawing.Size(75, 23);
+            this.bUpdate.TabIndex = 5;
+            this.bUpdate.Text = "Update";
+            this.bUpdate.UseVisualStyleBackColor = true;
+            this.bUpdate.Click += new System.EventHandler(this.bUpdate_Click);
+            // 
+            // mGrid1
+            // 
+            this.mGrid1.Location = new System.Drawing.Point(13, 13);
+            this.mGrid1.Name = "mGrid1";
+            this.mGrid1.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("mGrid1.OcxState")));
+            this.mGrid1.Size = new System.Drawing.Size(432, 467);
+            this.mGrid1.TabIndex = 6;
+            this.mGrid1.BeforeCellEdit += new AxCTGRIDLib._DctGridEvents_BeforeCellEditEventHandler(this.mGrid1_BeforeCellEdit);
+            this.mGrid1.FirstDraw += new System.EventHandler(this.mGrid1_FirstDraw_1);
+            // 
+            // PayrollPreferences
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(457, 521);
+            this.Controls.Add(this.mGrid1);
+            this.Controls.Add(this.bUpdate);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "PayrollPreferences";
+            this.Text = "Payroll Preferences";
+            ((System.ComponentModel.ISupportInitialize)(this.mGrid1)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.Button bUpdate;
+        private AxCTGRIDLib.AxctGrid mGrid1;
+    }
+}
