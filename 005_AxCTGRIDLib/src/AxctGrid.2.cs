@@ -4,13 +4,45 @@ using stdole;
 
 namespace AxCTGRIDLib
 {
-    public partial class AxctGrid : System.Windows.Forms.AxHost
+    public partial class AxctGrid : AxHost
     {
 
         /// <summary>
         /// Each Raise method calls its single-letter delegate field only when it is non-null, so an
         /// event with no subscribers costs nothing and throws nothing.
         /// </summary>
+        internal void RaiseOnClickEvent(object sender, EventArgs e)
+        {
+            if (a != null)
+            {
+                a(sender, e);
+            }
+        }
+
+        internal void RaiseOnDblClick(object sender, EventArgs e)
+        {
+            if (b != null)
+            {
+                b(sender, e);
+            }
+        }
+
+        internal void RaiseOnKeyDownEvent(object sender, _DctGridEvents_KeyDownEvent e)
+        {
+            if (c != null)
+            {
+                c(sender, e);
+            }
+        }
+
+        internal void RaiseOnKeyPressEvent(object sender, _DctGridEvents_KeyPressEvent e)
+        {
+            if (d != null)
+            {
+                d(sender, e);
+            }
+        }
+
         internal void RaiseOnKeyUpEvent(object sender, _DctGridEvents_KeyUpEvent e)
         {
             // Without this check, invoking a delegate with no subscribers would throw
