@@ -568,19 +568,19 @@ namespace AxCTGRIDLib
 			return ocx.ItemCount();
 		}
 
-		public virtual void Append()
+		public virtual int Append()
 		{
 			if (ocx == null) throw new AxHost.InvalidActiveXStateException("Append", AxHost.ActiveXInvokeKind.MethodInvoke);
-			ocx.Append();
+			return ocx.Append();
 		}
 
-		public virtual void AddColumn(string strText, int nWidth)
+		public virtual short AddColumn(string strText, int nWidth)
 		{
 			if (ocx == null) throw new AxHost.InvalidActiveXStateException("AddColumn", AxHost.ActiveXInvokeKind.MethodInvoke);
-			ocx.AddColumn(strText, nWidth);
+			return ocx.AddColumn(strText, nWidth);
 		}
 
-		public virtual int ColumnCount()
+		public virtual short ColumnCount()
 		{
 			if (ocx == null) throw new AxHost.InvalidActiveXStateException("ColumnCount", AxHost.ActiveXInvokeKind.MethodInvoke);
 			return ocx.ColumnCount();
@@ -646,7 +646,7 @@ namespace AxCTGRIDLib
 			ocx.ClearCombos();
 		}
 
-		public virtual int ComboItemCount(int nColumn)
+		public virtual short ComboItemCount(int nColumn)
 		{
 			if (ocx == null) throw new AxHost.InvalidActiveXStateException("ComboItemCount", AxHost.ActiveXInvokeKind.MethodInvoke);
 			return ocx.ComboItemCount(nColumn);

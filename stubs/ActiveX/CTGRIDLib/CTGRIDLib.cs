@@ -41,11 +41,11 @@ namespace CTGRIDLib
 		[DispId(24)]
 		int ItemCount();
 		[DispId(25)]
-		void Append();
+		int Append();
 		[DispId(26)]
-		void AddColumn([MarshalAs(UnmanagedType.BStr)] string strText, int nWidth);
+		short AddColumn([MarshalAs(UnmanagedType.BStr)] string strText, int nWidth);
 		[DispId(27)]
-		int ColumnCount();
+		short ColumnCount();
 		[DispId(28)]
 		void ClearColumns();
 		[DispId(29)]
@@ -67,7 +67,7 @@ namespace CTGRIDLib
 		[DispId(37)]
 		void ClearCombos();
 		[DispId(38)]
-		int ComboItemCount(int nColumn);
+		short ComboItemCount(int nColumn);
 		[DispId(39)]
 		string get_ComboItemText(int nColumn, int nIndex);
 		[DispId(40)]

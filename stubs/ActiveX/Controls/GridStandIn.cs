@@ -267,24 +267,26 @@ namespace ActiveXControls
 			return grid.Rows.Count;
 		}
 
-		/// <summary>Adds an empty row at the end and makes it the selected one.</summary>
-		public void Append()
+		/// <summary>Adds an empty row at the end, makes it the selected one and gives its index.</summary>
+		public int Append()
 		{
 			int row = AddItem("");
 			Selected = row;
 			Raise<_DctGridEvents>(k => k.Appended(row));
+			return row;
 		}
 
-		public void AddColumn(string strText, int nWidth)
+		public short AddColumn(string strText, int nWidth)
 		{
 			var c = new DataGridViewTextBoxColumn { HeaderText = strText, SortMode = DataGridViewColumnSortMode.NotSortable, ValueType = typeof(object), Tag = new ColumnInfo() };
 			grid.Columns.Add(c);
 			set_ColumnWidth(c.Index, nWidth);
+			return (short)c.Index;
 		}
 
-		public int ColumnCount()
+		public short ColumnCount()
 		{
-			return grid.Columns.Count;
+			return (short)grid.Columns.Count;
 		}
 
 		public void ClearColumns()
@@ -394,9 +396,9 @@ namespace ActiveXControls
 			foreach (DataGridViewColumn c in grid.Columns) Info(c.Index).ComboItems.Clear();
 		}
 
-		public int ComboItemCount(int nColumn)
+		public short ComboItemCount(int nColumn)
 		{
-			return nColumn >= 0 && nColumn < grid.Columns.Count ? Info(nColumn).ComboItems.Count : 0;
+			return (short)(nColumn >= 0 && nColumn < grid.Columns.Count ? Info(nColumn).ComboItems.Count : 0);
 		}
 
 		public string get_ComboItemText(int nColumn, int nIndex)
