@@ -328,7 +328,6 @@ namespace ActiveXControls
 		/// <summary>Prints the titles, the column headers and the rows of the visible columns.</summary>
 		public void PrintGrid()
 		{
-			Raise<_DctGridEvents>(k => k.PrePrint(0, 0));
 			using (var doc = new PrintDocument())
 			{
 				int next = 0;
