@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Windows.Forms.Ribbon;
 
 using Dbi.WinControl;
 using Dbi.WinControl.List;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO.Compression;
 using System.Threading;
 using System.Windows.Forms;
-using System.Windows.Forms.Ribbon;
 
 namespace AccountsManagement.Stock
 {

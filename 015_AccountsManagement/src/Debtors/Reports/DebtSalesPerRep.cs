@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Windows.Forms.Ribbon;
 using System.Data;
 using AccountsManagement.GeneralLedger;
 using MySql.Data.MySqlClient;
