@@ -239,6 +239,7 @@ namespace System.Windows.Forms
 				combo.EndUpdate();
 			};
 			combo.SelectionChangeCommitted += (s, e) => Choose(combo.SelectedIndex);
+			combo.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Choose(combo.SelectedIndex); };
 			combo.KeyPress += (s, e) => e.Handled = !AllowTextEdit;
 		}
 
