@@ -12,10 +12,10 @@ using System.Drawing;
 
 namespace System.Windows.Forms
 {
-	public enum RibbonArrowDirection { Up, Down, Right, Left }
-	public enum RibbonElementSizeMode { None, DropDown, Overflow, Compact, Medium, Large }
-	public enum RibbonOrbStyle { Office_2007, Office_2010, Office_2013 }
-	public enum RibbonButtonStyle { Normal, DropDown, SplitDropDown, DropDownListItem }
+	public enum RibbonArrowDirection { Down, Left }
+	public enum RibbonElementSizeMode { None, Compact, Medium, Large }
+	public enum RibbonOrbStyle { Office_2007, Office_2010 }
+	public enum RibbonButtonStyle { Normal, DropDown }
 
 	public class RibbonItemEventArgs : EventArgs
 	{
@@ -27,8 +27,6 @@ namespace System.Windows.Forms
 	public class RibbonCollection<T> : Collection<T>
 	{
 		internal Action Changed;
-		public void AddRange(IEnumerable<T> items) { foreach (T item in items) Add(item); }
-		public void AddRange(params T[] items) { AddRange((IEnumerable<T>)items); }
 		protected override void InsertItem(int index, T item) { base.InsertItem(index, item); Changed?.Invoke(); }
 		protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(); }
 		protected override void SetItem(int index, T item) { base.SetItem(index, item); Changed?.Invoke(); }
@@ -51,7 +49,6 @@ namespace System.Windows.Forms
 		internal Control View;
 
 		public string Name { get; set; }
-		public object Tag { get; set; }
 		public string Text { get { return text; } set { text = value ?? ""; Show(); } }
 		public Image Image { get { return image; } set { image = value; Show(); } }
 		public Image LargeImage { get; set; }
@@ -158,7 +155,6 @@ namespace System.Windows.Forms
 	public class RibbonDescriptionMenuItem : RibbonButton
 	{
 		public Rectangle DescriptionBounds { get; set; }
-		public string Description { get; set; }
 	}
 
 	public class RibbonColorChooser : RibbonButton
@@ -340,7 +336,6 @@ namespace System.Windows.Forms
 		internal Control View { get { return view; } }
 		public RibbonCollection<RibbonPanel> Panels { get; }
 		public string Name { get; set; }
-		public object Tag { get; set; }
 		public string Text { get { return text; } set { text = value ?? ""; Header.Text = text; } }
 		public bool Visible
 		{
