@@ -570,7 +570,7 @@ namespace AccountsManagement
         /// how 0 removes single quotes and any other how doubles them for use inside a SQL literal.
         /// For example, O'Neil becomes ONeil or O''Neil. A null str throws.
         /// </summary>
-        public static String ClearNonPrn( String str , int how )
+        public static String ClearNonPrn( String str , int how = 0 )
         {
             if ( how == 0 ) str = str.Replace ( @"'", @"" );
             else            str = str.Replace ( @"'", @"''" ); 
@@ -593,7 +593,7 @@ namespace AccountsManagement
         /// Only how 3 returns the user's Yes/No answer; how 0-2 always return OK. An unknown how
         /// shows nothing and returns OK. An empty Head is replaced with a default caption.
         /// </summary>
-        public static DialogResult mMessageBox( string Txt , string Head , int how )
+        public static DialogResult mMessageBox( string Txt , string Head = "" , int how = 0 )
         {
           DialogResult mResult = DialogResult.OK ;
           if( how == 0 ) 
@@ -618,6 +618,17 @@ namespace AccountsManagement
           }
           return mResult;
         }
+        /// <summary>
+        /// The button and style enums callers pass here carry the numbers of how: OK and OkOnly 0,
+        /// YesNoCancel 3 (the Yes/No question).
+        /// </summary>
+        public static DialogResult mMessageBox( string Txt , string Head , Enum how ) { return mMessageBox( Txt , Head , Convert.ToInt32( how ) ); }
+        public enum MsgBoxType { OkOnly = 0 }
+        // Source, sub-source and contra account of a ledger posting; PRINTDOCS are PosPrinter.Print types.
+        public enum JOURTYPES { PAWN = 4 }
+        public enum CBTYPES { STOCKPUR = 4 }
+        public enum CBACCSUB { OPENING = 0 }
+        public enum PRINTDOCS { GOLDPURCHASE = 27 }
 
         /// <summary>
         /// Inside a running message loop the application closes normally and this call returns to

@@ -73,6 +73,15 @@ namespace AccountsManagement {
 			}
 		}
 
+		/// <summary>
+		/// Scales a width laid out at 100% by the stored Windows scale percent, as SyteNix does for
+		/// the grid itself: only upwards, truncated to whole pixels.
+		/// </summary>
+		public static int GetProportionW(int wid) {
+			double scale = Form1.winscale / 100d;
+			return scale > 1 ? (int)(wid * scale) : wid;
+		}
+
 		public static int MMtoPixels(double mm, double dpi=96) {
 			// Convert a length from a physical dimension such as mm to pixels based on given DPI (dots per inch)
 

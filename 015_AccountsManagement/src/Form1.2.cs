@@ -1,6 +1,5 @@
 #region Using directives
 
-using AccountsManagement.Data;
 using System;
 using System.Resources;
 using System.Diagnostics;
@@ -24,7 +23,6 @@ using dbiList;
 using AccountsManagement.Administration;
 using AccountsManagement.GeneralLedger;
 using AccountsManagement.Debtors;
-using AccountsManagement.StaffMan;
 using AccountsManagement.Client;
 using AccountsManagement.Backup;
 using AccountsManagement.Creditors;

@@ -11,8 +11,6 @@ using AccountsManagement.Service.Reports;
 using AccountsManagement.Service;
 using AccountsManagement.Administration;
 using AccountsManagement.Debtors;
-using AccountsManagement.Reports;
-using AccountsManagement.Reports.CreditorsMaster;
 using AccountsManagement.Pawn;
 using AccountsManagement.Pawn.Reports;
 using AccountsManagement.Gold;

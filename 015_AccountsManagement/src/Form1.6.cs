@@ -11,7 +11,6 @@ using System.Net.Configuration;
 using System.Management;
 using AxCTGRIDLib;
 using System.Drawing.Imaging;
-using static AccountsManagement.RepListView;
 using System.Windows.Forms.Classes;
 
 namespace AccountsManagement

@@ -28,7 +28,6 @@ using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using dbiList;
 using dbiTabs;
 
-using AccountsManagement.TwoFactorAuth;
 using System.Runtime.CompilerServices;
 using System.Security.Policy;
 using System.Diagnostics.Eventing.Reader;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.Odbc;
-using AccountsManagement.App_Code;
 
 namespace AccountsManagement
 {

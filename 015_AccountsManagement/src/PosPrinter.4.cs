@@ -4,16 +4,11 @@ using System.Linq;
 using System.Drawing.Printing;
 
 using System.Windows.Forms;
-using AccountsManagement.Classes;
-using AccountsManagement.ReportFolder;
 using System.Data.Common;
 using AccountsManagement.Pawn;
 
 using Common.DataBase;
 using Common.General;
-using AccountsManagement.Ledgers;
-using AccountsManagement.Reports;
-using AccountsManagement.Configuration;
 
 namespace AccountsManagement
 {
@@ -22,7 +17,7 @@ namespace AccountsManagement
     /// the contract from PawnCommon.PPN, its items from PawnCommon.PPD and the fee settings from
     /// PawnCommon.PWN.
     /// </summary>
-    public class PosPrinter
+    public partial class PosPrinter
     {
 
         /// <summary>

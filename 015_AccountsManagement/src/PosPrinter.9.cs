@@ -10,7 +10,7 @@ using SkiaSharp;
 
 namespace AccountsManagement
 {
-    public class PosPrinter
+    public partial class PosPrinter
     {
         /// <summary>
         /// Both receipt printers are created once, when the class is first used, from the

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
-using AccountsManagement.SaveFunctions;
 using static AccountsManagement.GeneralLedger.GlCommon;
 using static AccountsManagement.Stock.StockCommon;
 using AxCTGRIDLib;

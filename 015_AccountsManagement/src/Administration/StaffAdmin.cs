@@ -1,4 +1,3 @@
-using AccountsManagement.Model;
 using MySql.Data.MySqlClient;
 using System;
 using System.ComponentModel;

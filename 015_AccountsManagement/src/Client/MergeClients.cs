@@ -4,10 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Common = AccountsManagement.Client.Shared.Shared;
-using DispResolution = AccountsManagement.Client.Shared.SharedData;
-using SyteNix = AccountsManagement.Client.Shared.SharedData;
-using DbApi = AccountsManagement.Client.Shared.SharedData;
 
 namespace AccountsManagement.Client
 {

@@ -3,9 +3,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Common = AccountsManagement.Client.Shared.Shared;
-using DispResolution = AccountsManagement.Client.Shared.SharedData;
-using SyteNix = AccountsManagement.Client.Shared.SharedData;
 
 namespace AccountsManagement.Client
 {

@@ -3,7 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using AccountsManagement.GeneralLedger;
-using Common;
+using static AccountsManagement.Common;
 using MySql.Data.MySqlClient;
 
 namespace AccountsManagement.Club

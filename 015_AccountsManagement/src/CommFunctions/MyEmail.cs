@@ -2,6 +2,7 @@ using System;
 using System.Net.Mail;
 using System.Net.Mime;
 using System.Windows.Forms;
+using Microsoft.VisualBasic;
 using System.Threading;
 using MimeKit;
 using MailKit.Net.Smtp;

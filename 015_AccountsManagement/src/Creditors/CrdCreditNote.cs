@@ -1,8 +1,7 @@
 using System;using System.Collections.Generic;using System.ComponentModel;using System.Data;using System.Drawing;
-using System.Linq;using System.Text;using System.Windows.Forms;using Common;
+using System.Linq;using System.Text;using System.Windows.Forms;using static AccountsManagement.Common;
 using AccountsManagement.GeneralLedger;using AccountsManagement.Stock;using AccountsManagement.Client;
 using System.IO;using MySql.Data.MySqlClient;
-using AccountsManagement.Functions;
 
 namespace AccountsManagement.Creditors
 {

@@ -2,10 +2,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using AccountsManagement.Client;
-using AccountsManagement.Forex;
 using AccountsManagement.GeneralLedger;
-using AccountsManagement.Sales;
-using Common;
+using static AccountsManagement.Common;
 
 namespace AccountsManagement.Debtors
 {

@@ -1,4 +1,3 @@
-using AccountsManagement.Balancing;
 using AccountsManagement.Client;
 using AccountsManagement.GeneralLedger;
 using MySql.Data.MySqlClient;

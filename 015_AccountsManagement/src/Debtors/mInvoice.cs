@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using AccountsManagement.Client;
-using Common;
+using static AccountsManagement.Common;
 using DBInterface;
 using AccountsManagement.Stock;
 using AccountsManagement.GeneralLedger;

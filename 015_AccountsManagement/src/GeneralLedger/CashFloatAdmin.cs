@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using AccountsManagement.AxisImpExp;
 using librey = Dbase;
 using System.IO.Ports;
 using Dbase;

@@ -2,10 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using AccountsManagement.Classes;
-using static AccountsManagement.Classes.DbApi;
 using MySql.Data.MySqlClient;
-using AccountsManagement.JournalsX;
 using static AccountsManagement.GeneralLedger.GlCommon;
 
 namespace AccountsManagement.GeneralLedger
@@ -197,7 +194,7 @@ namespace AccountsManagement.GeneralLedger
             // Only posting types with TransType 15 and PostType 1 are offered. Each item is stored
             // as "description;key" so the select handler can split the key back out. The last one
             // with Status 1 becomes the default.
-            foreach (GlCommon.JourPostTypes type in GlCommon.GTY)
+            foreach (JourPostTypes type in GlCommon.GTY)
             {
                 if (type.TransType == 15 && type.PostType == 1)
                 {

@@ -1386,7 +1386,7 @@ namespace AccountsManagement.Gold
                 // With PawnPrnNewNo set, the number comes from the per-company, per-branch counter
                 // instead. It may be prefixed with the company, region or branch code, and it is
                 // always suffixed "-R" when a prefix is used.
-                long num1 = DbApi.GetNextNumberMysql("PawnDocNo", 1L, 0L, CmpKey, BrnKey);
+                long num1 = DbApi.GetNextNumberMysql("PawnDocNo", 1, 0, CmpKey, BrnKey);
                 pwnno = num1.ToString();
                 if (Common.GLD.PadInvNo == 1)
                 {
@@ -1827,7 +1827,7 @@ namespace AccountsManagement.Gold
             }
             if (PawnCommon.PWN.PawnAutoDocNo == 1L)
             {
-                long num = DbApi.GetNextNumberMysql("PawnExtensionNo", 1L, 0L, CmpKey, BrnKey);
+                long num = DbApi.GetNextNumberMysql("PawnExtensionNo", 1, 0, CmpKey, BrnKey);
                 this.mExtNo.Text = num.ToString();
                 if (Common.GLD.PadInvNo == 1)
                 {
@@ -1844,7 +1844,7 @@ namespace AccountsManagement.Gold
             }
             if (PawnCommon.PWN.PawnAutoDocNo == 3L)
             {
-                long num = DbApi.GetNextNumberMysql("PawnExtensionNo", 1L, 0L, CmpKey, BrnKey);
+                long num = DbApi.GetNextNumberMysql("PawnExtensionNo", 1, 0, CmpKey, BrnKey);
                 this.mExtNo.Text = num.ToString();
                 if (Common.GLD.PadInvNo == 1)
                 {
@@ -1861,7 +1861,7 @@ namespace AccountsManagement.Gold
             }
             if (PawnCommon.PWN.PawnAutoDocNo == 4L)
             {
-                long num = DbApi.GetNextNumberDate(1L, 0L, now, 5L);
+                long num = DbApi.GetNextNumberDate(1, 0, now, 5);
                 this.mExtNo.Text = now.ToString("ddMMyy") + "/" + num.ToString("#00") + "E";
                 if (Common.GLD.PadInvNo == 1)
                 {
@@ -2091,7 +2091,7 @@ namespace AccountsManagement.Gold
             }
             if (PawnCommon.PWN.PawnAutoDocNo == 1L)
             {
-                long num6 = DbApi.GetNextNumberMysql("PawnRedeemNo", 1L, 0L, CmpKey, BrnKey);
+                long num6 = DbApi.GetNextNumberMysql("PawnRedeemNo", 1, 0, CmpKey, BrnKey);
                 this.mExtNo.Text = num6.ToString();
                 if (Common.GLD.PadInvNo == 1)
                 {
@@ -2108,7 +2108,7 @@ namespace AccountsManagement.Gold
             }
             if (PawnCommon.PWN.PawnAutoDocNo == 3L)
             {
-                long num6 = DbApi.GetNextNumberMysql("PawnRedeemNo", 1L, 0L, CmpKey, BrnKey);
+                long num6 = DbApi.GetNextNumberMysql("PawnRedeemNo", 1, 0, CmpKey, BrnKey);
                 this.mExtNo.Text = num6.ToString();
                 if (Common.GLD.PadInvNo == 1)
                 {
@@ -2125,7 +2125,7 @@ namespace AccountsManagement.Gold
             }
             if (PawnCommon.PWN.PawnAutoDocNo == 4L)
             {
-                long num6 = DbApi.GetNextNumberDate(1L, 0L, now, 5L);
+                long num6 = DbApi.GetNextNumberDate(1, 0, now, 5);
                 this.mExtNo.Text = now.ToString("ddMMyy") + "/" + num6.ToString("#00") + "E";
                 if (Common.GLD.PadInvNo == 1)
                 {

@@ -1098,7 +1098,7 @@ namespace AccountsManagement.Gold
 		/// </summary>
 		private void bPrint_Click(object sender, System.EventArgs e)
 		{
-			short w_bool;
+			int w_bool;
 			int NewDoc;
 			string sqlCommand, newdate;
 

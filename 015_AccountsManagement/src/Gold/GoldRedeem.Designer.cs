@@ -2,7 +2,7 @@ using System;
 using AccountsManagement.GeneralLedger;
 using AccountsManagement.Pawn;
 using AccountsManagement.Client;
-using Common;
+using static AccountsManagement.Common;
 using System.Linq;
 using AccountsManagement.Client;
 namespace AccountsManagement.Gold
@@ -787,7 +787,7 @@ namespace AccountsManagement.Gold
 			OldDocNo = "";
 			string lastno;
 			DateTime lastdate=new DateTime();
-			(lastno, lastdate) = DbApi.GetLastNoDate(Common.PRG.GlobalDate,Common.PRG.DefCmp);
+			DbApi.GetLastNoDate(Common.PRG.GlobalDate,Common.PRG.DefCmp);
 			CurPawnKey = 0;
 			RePrint = 0;
 			

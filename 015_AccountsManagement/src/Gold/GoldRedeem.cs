@@ -1,7 +1,7 @@
 using AccountsManagement.GeneralLedger;
 using AccountsManagement.Pawn;
 using AccountsManagement.Client;
-using Common;
+using static AccountsManagement.Common;
 using AccountsManagement.Client;
 namespace AccountsManagement.Gold
 {

@@ -6,15 +6,11 @@ using PdfSharp.Pdf.IO;
 using PdfSharp.Drawing;
 using BarcodeStandard;
 using AccountsManagement.GeneralLedger;
-using AccountsManagement.GeneralLedger.GlCommon;
+using static AccountsManagement.GeneralLedger.GlCommon;
 using AccountsManagement.Pawn;
-using AccountsManagement.Cash;
 using AccountsManagement.Gold;
-using AccountsManagement.Invoicing;
-using AccountsManagement.Rental;
-using Common;
+using static AccountsManagement.Common;
 using Common.Email;
-using AccountsManagement.CashupAudit;
 
 namespace AccountsManagement.Gold
 {

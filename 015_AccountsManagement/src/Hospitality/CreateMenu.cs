@@ -117,7 +117,7 @@ namespace AccountsManagement.Hospitality
         {
             mMenus.ClearList();
             string X;
-            foreach (POS.PosMenuNames R in POS.PosCommon.PMN)
+            foreach (PosMenuNames R in POS.PosCommon.PMN)
             {
                 if (R.CmpKey == CmpKey)
                 {
@@ -164,7 +164,7 @@ namespace AccountsManagement.Hospitality
         {
             mMenuItems.ClearItems();
             int r;
-            foreach (POS.PosMenu S in POS.PosCommon.PMU)
+            foreach (PosMenu S in POS.PosCommon.PMU)
             {
                 if (S.CmpKey == CmpKey && S.NameKey == MenuKey)
                 {
@@ -187,7 +187,7 @@ namespace AccountsManagement.Hospitality
         {
             mGrid1.ClearItems();
             int nOfRec;
-            foreach (POS.PosMenu S in POS.PosCommon.PMU)
+            foreach (PosMenu S in POS.PosCommon.PMU)
             {
                 if (S.Key == CurKey)
                 {
@@ -219,7 +219,7 @@ namespace AccountsManagement.Hospitality
                 }
             }
 
-            foreach (POS.PosMenuItems S in POS.PosCommon.PMI)
+            foreach (PosMenuItems S in POS.PosCommon.PMI)
             {
                 if (S.MenuKey == CurKey)
                 {
@@ -276,7 +276,7 @@ namespace AccountsManagement.Hospitality
                 // A blank code leaves the row untouched. A code with no match in WST leaves the
                 // row as typed.
                 if (Code == "") return;
-                foreach (POS.WorkingStock N in AccountsManagement.POS.PosCommon.WST)
+                foreach (WorkingStock N in AccountsManagement.POS.PosCommon.WST)
                 {
                     if (N.Code == Code)
                     {

@@ -85,7 +85,7 @@ namespace AccountsManagement.Hospitality {
             mCmp.DisplayMember = "CurCmpPre";
             // Setting DataSource raises SelectedIndexChanged, which stores CmpKey. Because LoadFlg
             // is still 1 at this point, the handler returns before Clear().
-            mCmp.DataSource = global::Common.CMP;
+            mCmp.DataSource = Common.CMP;
 
             // FindString returns -1 when no prefix matches. In that case the selection is cleared
             // and CmpKey keeps whatever value was last stored.
@@ -94,11 +94,11 @@ namespace AccountsManagement.Hospitality {
 
             mRgn.ValueMember = "Key";
             mRgn.DisplayMember = "Prefix";
-            mRgn.DataSource = global::Common.RGN;
+            mRgn.DataSource = Common.RGN;
 
             mBrn.ValueMember = "Key";
             DispResolution.SetComboDisp(mBrn);
-            mBrn.DataSource = global::Common.BRN;
+            mBrn.DataSource = Common.BRN;
 
             // LoadFlg must drop back to 0 only after all three combos are bound. Otherwise the
             // binding events would run Clear(), and with it Common.LoadClients(), during
@@ -118,7 +118,7 @@ namespace AccountsManagement.Hospitality {
             mGrid1.ClearItems();
             this.mCompany.ClearList();
 
-            foreach(Clients TT in global::Common.CLN) {
+            foreach(Clients TT in Common.CLN) {
                 if(TT.Type == 4 && TT.CmpKey == CmpKey && TT.Status == 0) {
                     x = mGrid1.AddItem(TT.Name);
                     mGrid1.set_CellText(x, 1, TT.AccountNo);
@@ -230,7 +230,7 @@ namespace AccountsManagement.Hospitality {
         /// left as they were and no alert note opens.
         /// </summary>
         void SetClient() {
-            foreach(Clients TT in global::Common.CLN) {
+            foreach(Clients TT in Common.CLN) {
                 if(TT.Key == ClKey) {
                     mAccNo.Text = TT.AccountNo;
                     mName.Text = TT.Name;

@@ -1,5 +1,5 @@
 using AccountsManagement.Pawn;
-using Common;
+using static AccountsManagement.Common;
 using PdfSharp.Drawing;
 using PdfSharp.Drawing.Layout;
 using PdfSharp.Pdf;
@@ -504,7 +504,7 @@ namespace AccountsManagement.PDFUtils
             catch (Exception e)
             {
                 // Single quotes are replaced in the message before display.
-                Common.Common.mMessageBox(e.Message.Replace('\'', ' '), "ERROR", 0);
+                Common.mMessageBox(e.Message.Replace('\'', ' '), "ERROR", 0);
                 return 1;
             }
             return 0;

@@ -10,16 +10,12 @@ using Dbi.WinControl;
 using Dbi.WinControl.List;
 using Dbi.WinControl.Tabs;
 
-using AccountsManagement.GeneralLedger.SavedTables;
-using AccountsManagement.GeneralLedger.SavedSql;
 using AccountsManagement.GeneralLedger;
-using AccountsManagement.GeneralLedger.Batch;
 using Dbi.AppCode;
 using AccountsManagement.Stock;
 using AccountsManagement.POS;
-using AccountsManagement.Stock.SavedTables;
 using System.Management;
-using static Common;
+using static AccountsManagement.Common;
 
 using AForge.Video.DirectShow;
 using Dbi4.Dbi40.Interface;

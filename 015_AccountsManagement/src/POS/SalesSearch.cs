@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
-using Common;
+using static AccountsManagement.Common;
 namespace AccountsManagement.POS
 {
     public partial class SalesSearch : Form

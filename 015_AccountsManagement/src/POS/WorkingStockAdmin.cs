@@ -135,7 +135,7 @@ namespace AccountsManagement.POS
                 // read that object later.
                 StockCommon.LoadStockItem(xForm.StockCode, CmpKey, RgnKey, BrnKey);
                 (qty, cpqty, calqty) = PosCommon.GetWorkingStockQty(StockCommon.STC.Key);
-                (_, cpprice, _) = PosCommon.GetWorkingStockCost(StockCommon.STC.Key);
+                (_, cpprice) = PosCommon.GetWorkingStockCost(StockCommon.STC.Key);
                 mGrid1.set_CellText(irow, 0, StockCommon.STC.Code);
                 mGrid1.set_CellText(irow, 1, StockCommon.STC.Name);
                 mGrid1.set_CellText(irow, 2, StockCommon.STC.UserDesc1);
@@ -383,7 +383,7 @@ namespace AccountsManagement.POS
                 double cpqty, cpprice;
                 int calqty;
                 (qty, cpqty, calqty) = PosCommon.GetWorkingStockQty(StockCommon.STC.Key);
-                (_, cpprice, _) = PosCommon.GetWorkingStockCost(StockCommon.STC.Key);
+                (_, cpprice) = PosCommon.GetWorkingStockCost(StockCommon.STC.Key);
                 mGrid1.set_CellText(e.nIndex, 1, StockCommon.STC.Name);
                 mGrid1.set_CellText(e.nIndex, 2, StockCommon.STC.UserDesc1);
                 mGrid1.set_CellText(e.nIndex, 3, StockCommon.STC.BinName);

@@ -5,8 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using AxCTGRIDLib;
-using AccountsManagement.Methods;
-using AccountsManagement.Warehouse;
 using dbiMeter;
 using MySql.Data.MySqlClient;
 using AccountsManagement.Stock;

@@ -4,7 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using AccountsManagement.GeneralLedger;
-using AccountsManagement.GeneralLedger.GlCommon;
+using static AccountsManagement.GeneralLedger.GlCommon;
 
 namespace AccountsManagement.Service
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using AccountsManagement.XComponents;
 using System.Resources;
 using AccountsManagement.GeneralLedger;
 using MySql.Data.MySqlClient;

@@ -2,9 +2,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using AccountsManagement.Maintenance;
 using AccountsManagement.GeneralLedger;
-using AccountsManagement.GeneralLedger.GlCommon;
+using static AccountsManagement.GeneralLedger.GlCommon;
 
 namespace AccountsManagement.Service
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using AccountsManagement.DSPrinting;
 using MySql.Data.MySqlClient;
 
 namespace AccountsManagement.Stock

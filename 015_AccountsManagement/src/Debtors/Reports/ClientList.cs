@@ -214,7 +214,7 @@ namespace AccountsManagement.Debtors.Reports
 		/// </summary>
 		private void mGrid1_FirstDraw_1(object sender, EventArgs e)
 		{
-			if (AccountsManagement.GeneralLedger.GlCommon.GLD.CListFormat == 0)
+			if (AccountsManagement.Common.GLD.CListFormat == 0)
 			{
 				mGrid1.set_ColumnText(0, "Account No.");
 				mGrid1.set_ColumnText(1, "Name");
@@ -222,7 +222,7 @@ namespace AccountsManagement.Debtors.Reports
 				mGrid1.set_ColumnWidth(1, 120);
 			}
 
-			if (AccountsManagement.GeneralLedger.GlCommon.GLD.CListFormat == 1)
+			if (AccountsManagement.Common.GLD.CListFormat == 1)
 			{
 				mGrid1.set_ColumnText(1, "Account No.");
 				mGrid1.set_ColumnText(0, "Name");
@@ -230,7 +230,7 @@ namespace AccountsManagement.Debtors.Reports
 				mGrid1.set_ColumnWidth(1, 100);
 			}
 
-			if (AccountsManagement.GeneralLedger.GlCommon.GLD.CListFormat == 2)
+			if (AccountsManagement.Common.GLD.CListFormat == 2)
 			{
 				mGrid1.set_ColumnText(0, "ID Number");
 				mGrid1.set_ColumnText(1, "Name");
@@ -238,7 +238,7 @@ namespace AccountsManagement.Debtors.Reports
 				mGrid1.set_ColumnWidth(1, 120);
 			}
 
-			if (AccountsManagement.GeneralLedger.GlCommon.GLD.CListFormat == 3)
+			if (AccountsManagement.Common.GLD.CListFormat == 3)
 			{
 				mGrid1.set_ColumnText(1, "ID Number");
 				mGrid1.set_ColumnText(0, "Name");
@@ -319,7 +319,7 @@ namespace AccountsManagement.Debtors.Reports
 							// If CListFormat is not 0 to 3, no row is added and cnt keeps the
 							// previous row's index, so the address, phone and terms below
 							// overwrite that row (or row 0 on the first pass).
-							if (AccountsManagement.GeneralLedger.GlCommon.GLD.CListFormat == 0)
+							if (AccountsManagement.Common.GLD.CListFormat == 0)
 							{
 								// Formats 2 and 3 set the column headers the other way round from
 								// the cells: format 2 labels column 0 "ID Number" but puts Name
@@ -330,19 +330,19 @@ namespace AccountsManagement.Debtors.Reports
 								mGrid1.set_CellText(cnt, 1, tCln.Name);
 							}
 
-							if (AccountsManagement.GeneralLedger.GlCommon.GLD.CListFormat == 1)
+							if (AccountsManagement.Common.GLD.CListFormat == 1)
 							{
 								cnt = mGrid1.AddItem(tCln.Name);
 								mGrid1.set_CellText(cnt, 1, tCln.AccountNo);
 							}
 
-							if (AccountsManagement.GeneralLedger.GlCommon.GLD.CListFormat == 2)
+							if (AccountsManagement.Common.GLD.CListFormat == 2)
 							{
 								cnt = mGrid1.AddItem(tCln.Name);
 								mGrid1.set_CellText(cnt, 1, tCln.IDNumber);
 							}
 
-							if (AccountsManagement.GeneralLedger.GlCommon.GLD.CListFormat == 3)
+							if (AccountsManagement.Common.GLD.CListFormat == 3)
 							{
 								cnt = mGrid1.AddItem(tCln.IDNumber);
 								mGrid1.set_CellText(cnt, 1, tCln.Name);
@@ -408,25 +408,25 @@ namespace AccountsManagement.Debtors.Reports
 							// credit-only activity does not count as a sale or purchase.
 							if (Client.ClientCommon.CBL.Current > 0)
 							{
-								if (AccountsManagement.GeneralLedger.GlCommon.GLD.CListFormat == 0)
+								if (AccountsManagement.Common.GLD.CListFormat == 0)
 								{
 									cnt = mGrid1.AddItem(tCln.AccountNo);
 									mGrid1.set_CellText(cnt, 1, tCln.Name);
 								}
 
-								if (AccountsManagement.GeneralLedger.GlCommon.GLD.CListFormat == 1)
+								if (AccountsManagement.Common.GLD.CListFormat == 1)
 								{
 									cnt = mGrid1.AddItem(tCln.Name);
 									mGrid1.set_CellText(cnt, 1, tCln.AccountNo);
 								}
 
-								if (AccountsManagement.GeneralLedger.GlCommon.GLD.CListFormat == 2)
+								if (AccountsManagement.Common.GLD.CListFormat == 2)
 								{
 									cnt = mGrid1.AddItem(tCln.Name);
 									mGrid1.set_CellText(cnt, 1, tCln.IDNumber);
 								}
 
-								if (AccountsManagement.GeneralLedger.GlCommon.GLD.CListFormat == 3)
+								if (AccountsManagement.Common.GLD.CListFormat == 3)
 								{
 									cnt = mGrid1.AddItem(tCln.IDNumber);
 									mGrid1.set_CellText(cnt, 1, tCln.Name);
@@ -481,25 +481,25 @@ namespace AccountsManagement.Debtors.Reports
 					// which accept statuses 0 and 1.
 					if (tCln.CmpKey == CmpKey && tCln.Status == 4)
 					{
-						if (AccountsManagement.GeneralLedger.GlCommon.GLD.CListFormat == 0)
+						if (AccountsManagement.Common.GLD.CListFormat == 0)
 						{
 							cnt = mGrid1.AddItem(tCln.AccountNo);
 							mGrid1.set_CellText(cnt, 1, tCln.Name);
 						}
 
-						if (AccountsManagement.GeneralLedger.GlCommon.GLD.CListFormat == 1)
+						if (AccountsManagement.Common.GLD.CListFormat == 1)
 						{
 							cnt = mGrid1.AddItem(tCln.Name);
 							mGrid1.set_CellText(cnt, 1, tCln.AccountNo);
 						}
 
-						if (AccountsManagement.GeneralLedger.GlCommon.GLD.CListFormat == 2)
+						if (AccountsManagement.Common.GLD.CListFormat == 2)
 						{
 							cnt = mGrid1.AddItem(tCln.Name);
 							mGrid1.set_CellText(cnt, 1, tCln.IDNumber);
 						}
 
-						if (AccountsManagement.GeneralLedger.GlCommon.GLD.CListFormat == 3)
+						if (AccountsManagement.Common.GLD.CListFormat == 3)
 						{
 							cnt = mGrid1.AddItem(tCln.IDNumber);
 							mGrid1.set_CellText(cnt, 1, tCln.Name);

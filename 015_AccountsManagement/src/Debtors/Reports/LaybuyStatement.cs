@@ -16,7 +16,7 @@ using System.Linq;
 using MySql.Data;
 using MySql.Data.MySqlClient;
 using AccountsManagement.GeneralLedger;
-using AccountsManagement.GeneralLedger.GlCommon;
+using static AccountsManagement.GeneralLedger.GlCommon;
 namespace AccountsManagement.Debtors.Reports
 {
 	public class LaybuyStatement : System.Windows.Forms.Form

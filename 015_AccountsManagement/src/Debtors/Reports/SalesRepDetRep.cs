@@ -2,9 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
-using AccountsManagement.GeneralLedger.GlCommon;
-using AccountsManagement.Debtors.Transactions;
-using AccountsManagement.Creditors.Accounts;
+using static AccountsManagement.GeneralLedger.GlCommon;
 
 namespace AccountsManagement.Debtors.Reports
 {

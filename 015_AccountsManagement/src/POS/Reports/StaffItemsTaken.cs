@@ -8,7 +8,6 @@ using Dbi.WinControl;
 using AccountsManagement;
 using AccountsManagement.GeneralLedger;
 using AccountsManagement.POS;
-using AccountsManagement.POS.Inventory;
 
 namespace AccountsManagement.POS.Reports
 {

@@ -187,7 +187,7 @@ namespace AccountsManagement.POS.Reports
             // Only cashiers of the current BrnKey are listed; SalesKey is preset to the first
             // match so a report can run before the user picks anyone. With no match SalesKey keeps
             // its previous value.
-            foreach (AccountsManagement.Staff.Staff S in Common.STF)
+            foreach (AccountsManagement.Staff S in Common.STF)
             {
                 if (S.Cashier == 1 && S.BranchKey == BrnKey)
                 {

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using AccountsManagement.GeneralLedger;
-using AccountsManagement.Master;
-using AccountsManagement.Menu;
 
 namespace AccountsManagement.Pawn.Reports {
     /// <summary>

@@ -1,6 +1,6 @@
 using AccountsManagement.Client;
 using AccountsManagement.GeneralLedger;
-using AccountsManagement.GeneralLedger.GlCommon;
+using static AccountsManagement.GeneralLedger.GlCommon;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using AccountsManagement.GeneralLedger.GlCommon;
+using static AccountsManagement.GeneralLedger.GlCommon;
 
 namespace AccountsManagement.Service.Reports
 {

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using AccountsManagement;
-using AccountsManagement.GeneralLedger.GlCommon;
+using static AccountsManagement.GeneralLedger.GlCommon;
 
 namespace AccountsManagement.Stock.Reports
 {

@@ -8,7 +8,6 @@ using MySql.Data.MySqlClient;
 using AccountsManagement.GeneralLedger;
 using AccountsManagement.Stock.Reports;
 using AccountsManagement.Stock;
-using AccountsManagement.ClientAdministrationSalesStructure;
 
 namespace AccountsManagement.Stock.Reports
 {
