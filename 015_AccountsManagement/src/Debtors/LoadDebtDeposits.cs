@@ -168,13 +168,13 @@ namespace AccountsManagement.Debtors
                 ofd.Filter = "import files (*.pdf;*.txt;*.csv;*.xlsx;*.doc)|*.pdf;*.txt;*.csv;*.xlsx;*.doc";
                 ofd.FilterIndex = 2;
                 ofd.RestoreDirectory = true;
-                // InportDlg opens even if the file dialog is cancelled. In that case
+                // ImportDocument opens even if the file dialog is cancelled. In that case
                 // ImportFileName keeps its previous value.
                 if (ofd.ShowDialog() == DialogResult.OK)
                     ImportFileName = ofd.FileName;
             }
 
-            DispResolution.OpenFormCenter(new InportDlg(0));
+            DispResolution.OpenFormCenter(new Document.ImportDocument(0));
         }
 
         /// <summary>
