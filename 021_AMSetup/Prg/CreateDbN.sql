@@ -827,7 +827,7 @@ CREATE TABLE manufact (
   Manufact_UKey INT NOT NULL DEFAULT 0,
   Manufact_UserDesc1 VARCHAR(255) NOT NULL DEFAULT '',
   Manufact_Weight DOUBLE NOT NULL DEFAULT 0,
-  Manufact_Wholesale INT NOT NULL DEFAULT 0
+  Manufact_Wholesale DOUBLE NOT NULL DEFAULT 0
 );
 
 CREATE TABLE manufactitems (
@@ -2212,7 +2212,7 @@ CREATE TABLE stock (
   Stock_Code VARCHAR(255) NOT NULL DEFAULT '',
   Stock_CostPrice DOUBLE NOT NULL DEFAULT 0,
   Stock_DeptKey INT NOT NULL DEFAULT 0,
-  Stock_ManufStock VARCHAR(255) NOT NULL DEFAULT '',
+  Stock_ManufStock INT NOT NULL DEFAULT 0,
   Stock_Name VARCHAR(255) NOT NULL DEFAULT '',
   Stock_Qty DOUBLE NOT NULL DEFAULT 0,
   Stock_RetailPrice DOUBLE NOT NULL DEFAULT 0,
@@ -2266,15 +2266,15 @@ CREATE TABLE stockdata (
   StockData_DeptKey INT NOT NULL DEFAULT 0,
   StockData_LastModified DATETIME NOT NULL DEFAULT '1980-01-01 01:01:01',
   StockData_MassType INT NOT NULL DEFAULT 0,
-  StockData_NoBarcode VARCHAR(255) NOT NULL DEFAULT '',
-  StockData_PawnStock VARCHAR(255) NOT NULL DEFAULT '',
+  StockData_NoBarcode INT NOT NULL DEFAULT 0,
+  StockData_PawnStock INT NOT NULL DEFAULT 0,
   StockData_Qty DOUBLE NOT NULL DEFAULT 0,
   StockData_QtyBackOrder DOUBLE NOT NULL DEFAULT 0,
   StockData_QtyPurBackOrder DOUBLE NOT NULL DEFAULT 0,
-  StockData_QtyPurchaseOrder INT NOT NULL DEFAULT 0,
+  StockData_QtyPurchaseOrder DOUBLE NOT NULL DEFAULT 0,
   StockData_ReOrderLevel DOUBLE NOT NULL DEFAULT 0,
   StockData_ReOrderQty DOUBLE NOT NULL DEFAULT 0,
-  StockData_RetailCalc VARCHAR(255) NOT NULL DEFAULT '',
+  StockData_RetailCalc INT NOT NULL DEFAULT 0,
   StockData_RetailMarkup DOUBLE NOT NULL DEFAULT 0,
   StockData_RetailPrice DOUBLE NOT NULL DEFAULT 0,
   StockData_RgnKey INT NOT NULL DEFAULT 0,
@@ -2284,7 +2284,7 @@ CREATE TABLE stockdata (
   StockData_SupplierCode VARCHAR(255) NOT NULL DEFAULT '',
   StockData_SupplierKey INT NOT NULL DEFAULT 0,
   StockData_UKey INT NOT NULL DEFAULT 0,
-  StockData_UseSerialNo VARCHAR(255) NOT NULL DEFAULT '',
+  StockData_UseSerialNo INT NOT NULL DEFAULT 0,
   StockData_Weight DOUBLE NOT NULL DEFAULT 0,
   StockData_WholesaleMarkup DOUBLE NOT NULL DEFAULT 0,
   StockData_WholesalePrice DOUBLE NOT NULL DEFAULT 0
