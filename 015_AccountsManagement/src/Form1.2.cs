@@ -8,8 +8,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Drawing;
-using USBClassLibrary;
-using WIA;
 using Microsoft.Win32;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
@@ -17,9 +15,6 @@ using System.IO.Ports;
 using System.Management;
 using System.Net.Sockets;
 
-using dbiCursors;
-using dbiDropDown;
-using dbiList;
 
 using AccountsManagement.Administration;
 using AccountsManagement.GeneralLedger;
@@ -29,9 +24,7 @@ using AccountsManagement.Client;
 using AccountsManagement.Backup;
 using AccountsManagement.Creditors;
 using AccountsManagement.Stock;
-using MyUtilities.Pawn;
 
-using ServiceMan.Invoice;
 using System.Runtime.CompilerServices;
 
 #endregion

@@ -5,15 +5,10 @@ using System.Drawing;
 using System.Net.Mail;
 using AxTreeViewLib;
 using AxTabsLib;
-using AdvanceSearch;
 using System.Management;
 using System.Text.RegularExpressions;
 using ClosedXML.Excel;
 using System.Collections.Generic;
-using ExternalSales;
-using dbiTabs;
-using Workflow_Pricing_and_Customers;
-using MERKx;
 
 namespace AccountsManagement
 {

@@ -3,24 +3,19 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using dbiList;
 using System.Web;
-using dbiTabs;
 using AxCTDROPMENULib;
 using System.Text.RegularExpressions;
 using System.Drawing.Printing;
 using System.ServiceModel;
 using System.Security.Cryptography;
 using System.Security.Policy;
-using System.Windows.Controls;
-using System.Windows.Forms.Classes;
 using AccountsManagement.Properties;
 using System.Data.SqlClient;
 using System.Security.Principal;
 using System.Runtime.Remoting;
 using MySql.Data.MySqlClient;
 using System.Linq.Expressions;
-using System.Windows.Controls.Primitives;
 using System.ComponentModel.Design;
 
 

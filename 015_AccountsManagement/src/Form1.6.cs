@@ -12,7 +12,6 @@ using System.Management;
 using AxCTGRIDLib;
 using System.Drawing.Imaging;
 using static AccountsManagement.RepListView;
-using System.Windows.Forms.Classes;
 
 namespace AccountsManagement
 {

@@ -15,18 +15,14 @@ using System.Drawing.Printing;
 using AccountsManagement.Properties;
 using ClosedXML.Excel;
 using System.Net.Mime;
-using PdfiumViewer;
 using MimeKit;
 using MailKit.Net.Pop3;
 using MailKit;
-using InTheHand.Net;
 using System.ServiceModel.Configuration;
 using System.Security.Cryptography;
 using System.ComponentModel;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 
-using dbiList;
-using dbiTabs;
 
 using AccountsManagement.TwoFactorAuth;
 using System.Runtime.CompilerServices;
@@ -35,7 +31,6 @@ using System.Diagnostics.Eventing.Reader;
 using System.Web;
 using System.Media;
 using Control = System.Windows.Forms.Control;
-using ESC_POS_USB_NET.Printer;
 
 namespace AccountsManagement
 {

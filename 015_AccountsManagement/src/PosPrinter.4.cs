@@ -9,8 +9,6 @@ using AccountsManagement.ReportFolder;
 using System.Data.Common;
 using AccountsManagement.Pawn;
 
-using Common.DataBase;
-using Common.General;
 using AccountsManagement.Ledgers;
 using AccountsManagement.Reports;
 using AccountsManagement.Configuration;

@@ -8,7 +8,6 @@ using System.Security.Cryptography;
 using System.Drawing.Imaging;
 using ESC_POS_USB_NET.Printer;
 using ESC_POS_USB_NET.Enums;
-using BarcodeStandard;
 using System.ComponentModel.Design;
 using System.Drawing;
 

@@ -1,12 +1,10 @@
 using ClosedXML.Excel;
 using ESC_POS_USB_NET.Printer;
-using ESC_POS_USB_NET.Barcode;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using AccountsManagement.Pawn;
-using SkiaSharp;
 
 namespace AccountsManagement
 {

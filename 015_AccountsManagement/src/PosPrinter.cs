@@ -2,7 +2,6 @@ using AccountsManagement.Creditors;
 using AccountsManagement.Debtors;
 using AccountsManagement.Pawn;
 using AccountsManagement.Service;
-using InTheHand.Net.Sockets;
 using System;
 using System.Drawing;
 using System.Drawing.Printing;

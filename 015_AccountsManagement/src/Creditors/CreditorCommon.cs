@@ -1,5 +1,4 @@
 using AccountsManagement.GeneralLedger;
-using dbizapi1;
 using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;

@@ -7,7 +7,6 @@ namespace AccountsManagement.Creditors
     using AccountsManagement.Stock;
     using AccountsManagement.Client;
     using AccountsManagement.GeneralLedger;
-    using PdfiumViewer;
     using ClosedXML.Excel;
     using AccountsManagement.Debtors;
     using MySql.Data.MySqlClient;

@@ -8,7 +8,6 @@ using AccountsManagement.Client;
 using AccountsManagement.GeneralLedger;
 using AxCTGRIDLib;
 using AxCTLISTLib;
-using ESC_POS_USB_NET.Printer;
 using MySql.Data.MySqlClient;
 
 namespace AccountsManagement.Debtors

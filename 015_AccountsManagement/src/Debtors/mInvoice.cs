@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using AccountsManagement.Client;
 using Common;
-using DBInterface;
 using AccountsManagement.Stock;
 using AccountsManagement.GeneralLedger;
 

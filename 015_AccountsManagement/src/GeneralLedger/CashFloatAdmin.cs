@@ -3,9 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using AccountsManagement.AxisImpExp;
-using librey = Dbase;
 using System.IO.Ports;
-using Dbase;
 
 namespace AccountsManagement.GeneralLedger
 {

@@ -5,8 +5,6 @@ using System.Data;
 using MySql.Data.MySqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using dbio;
-using dbiwrap;
 
 namespace AccountsManagement.GeneralLedger
 {

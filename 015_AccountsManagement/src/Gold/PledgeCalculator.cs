@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
-using dbiTabs;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
 using PdfSharp.Drawing;
-using BarcodeStandard;
 using AccountsManagement.GeneralLedger;
 using AccountsManagement.GeneralLedger.GlCommon;
 using AccountsManagement.Pawn;
@@ -13,7 +11,6 @@ using AccountsManagement.Gold;
 using AccountsManagement.Invoicing;
 using AccountsManagement.Rental;
 using Common;
-using Common.Email;
 using AccountsManagement.CashupAudit;
 
 namespace AccountsManagement.Gold

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using dbTech;
-using DbInterface;
 using MySql.Data.MySqlClient;
 using AccountsManagement.GeneralLedger;
 using AccountsManagement.Pawn;

@@ -14,15 +14,12 @@ using AccountsManagement.GeneralLedger.SavedTables;
 using AccountsManagement.GeneralLedger.SavedSql;
 using AccountsManagement.GeneralLedger;
 using AccountsManagement.GeneralLedger.Batch;
-using Dbi.AppCode;
 using AccountsManagement.Stock;
 using AccountsManagement.POS;
 using AccountsManagement.Stock.SavedTables;
 using System.Management;
 using static Common;
 
-using AForge.Video.DirectShow;
-using Dbi4.Dbi40.Interface;
 
 namespace AccountsManagement.POS
 {

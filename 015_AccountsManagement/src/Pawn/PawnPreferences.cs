@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Compression;
-using dbiMeter;												// Meter interface library
-using dbiList;												// SQL List Interface
 using MySql.Data.MySqlClient;
 using System.IO.Ports;
 

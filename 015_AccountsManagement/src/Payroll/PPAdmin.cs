@@ -4,9 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.Odbc;
 
-using dBASE.NET;
-using Macrobject.Dbi;
-using dbAccess;
 using CTGRIDLib;
 using AccountsManagement.Client;
 using AccountsManagement.GeneralLedger;

@@ -6,12 +6,9 @@ using AccountsManagement.GeneralLedger;
 
 
 
-using Macrobject.Dbi;
-using dbAccess;
 
 using System.Data.Odbc;
 
-using dBASE.NET;
 
 namespace AccountsManagement.Payroll
 {

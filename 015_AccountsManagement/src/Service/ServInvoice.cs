@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using AxCTGRIDLib;
 using AccountsManagement.Methods;
 using AccountsManagement.Warehouse;
-using dbiMeter;
 using MySql.Data.MySqlClient;
 using AccountsManagement.Stock;
 using AccountsManagement.Client;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using AxCTGRIDLib;
-using CafmInterface;
-using InterfaceLib;
 using MySql.Data.MySqlClient;
 namespace AccountsManagement.Service
 {

@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Dbi.WinControl;
 
-using Dbi.WinControl.Forms;
 using AccountsManagement.CommFunctions;
 using AccountsManagement.GeneralLedger;
 using static AccountsManagement.GeneralLedger.GlCommon;

@@ -1,9 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using CommonTools;
 using System.Data.SqlClient;
-using Main;
 using AccountsManagement.GeneralLedger;
 using AxCTGRIDLib;
 using MySql.Data.MySqlClient;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
-using Dbi;
 using Dbi.WinControl;
 using AccountsManagement;
 using AccountsManagement.GeneralLedger;
