@@ -36,7 +36,8 @@ namespace Spire
                 for (int i = 0; i < line.Length; i++)
                 {
                     string cell = line[i].Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)");
-                    text.AppendFormat(CultureInfo.InvariantCulture, "BT /F1 {0} Tf {1:0.##} {2:0.##} Td ({3}) Tj ET\n", Size, x, y, cell);
+                    if (cell.Length > 0)
+                        text.AppendFormat(CultureInfo.InvariantCulture, "BT /F1 {0} Tf {1:0.##} {2:0.##} Td ({3}) Tj ET\n", Size, x, y, cell);
                     x += (i < widths.Length && widths[i] > 0 ? widths[i] : 10) * Size / 2 + Size;
                 }
             }
