@@ -21,8 +21,8 @@ namespace Tests.Stubs
             DbApi.ExecSql("DROP DATABASE IF EXISTS amreceipttest", 0);
             DbApi.ExecSql("CREATE DATABASE amreceipttest", 0);
             Common.ConStr = "DATABASE=amreceipttest;" + server;
-            // The tables as AM_Setup creates them from its script.
-            foreach (string sql in File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../021_AMSetup/Prg/CreateDbN.sql")).Split(';'))
+            // The tables as AM_Setup creates them from its script (company key 1 for $$).
+            foreach (string sql in File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../021_AMSetup/Prg/CreateDbN.sql")).Replace("$$", "1").Split(';'))
                 if (sql.Replace("\r\n", "").Length > 3) Assert.Equal(1, DbApi.ExecSql(sql.Replace("\r\n", ""), 0));
             Common.PRG = new PrgReg { CurUser = "Anna", CurCmpKey = 1 };
             DbApi.ExecSql("INSERT INTO prefbrn (PrefBrn_CmpKey,PrefBrn_BrnKey,PrefBrn_CompName,PrefBrn_CompAdd1,PrefBrn_CompAdd2,PrefBrn_CompAdd3,PrefBrn_CompPCode,PrefBrn_CompTel,PrefBrn_CompLogoSize) VALUES (1,1,'Corner Shop','1 Main Road','','','8001','0215550100',0)", 0);
