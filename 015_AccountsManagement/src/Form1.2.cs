@@ -7,8 +7,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Drawing;
-using USBClassLibrary;
-using WIA;
 using Microsoft.Win32;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
@@ -16,9 +14,6 @@ using System.IO.Ports;
 using System.Management;
 using System.Net.Sockets;
 
-using dbiCursors;
-using dbiDropDown;
-using dbiList;
 
 using AccountsManagement.Administration;
 using AccountsManagement.GeneralLedger;
@@ -27,9 +22,7 @@ using AccountsManagement.Client;
 using AccountsManagement.Backup;
 using AccountsManagement.Creditors;
 using AccountsManagement.Stock;
-using MyUtilities.Pawn;
 
-using ServiceMan.Invoice;
 using System.Runtime.CompilerServices;
 
 #endregion

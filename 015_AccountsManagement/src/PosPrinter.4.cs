@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using System.Data.Common;
 using AccountsManagement.Pawn;
 
-using Common.DataBase;
-using Common.General;
 
 namespace AccountsManagement
 {

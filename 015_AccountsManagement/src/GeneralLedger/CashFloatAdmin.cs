@@ -2,9 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using librey = Dbase;
 using System.IO.Ports;
-using Dbase;
 
 namespace AccountsManagement.GeneralLedger
 {

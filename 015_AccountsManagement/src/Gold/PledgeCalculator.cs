@@ -1,16 +1,13 @@
 using System;
 using System.Windows.Forms;
-using dbiTabs;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
 using PdfSharp.Drawing;
-using BarcodeStandard;
 using AccountsManagement.GeneralLedger;
 using static AccountsManagement.GeneralLedger.GlCommon;
 using AccountsManagement.Pawn;
 using AccountsManagement.Gold;
 using static AccountsManagement.Common;
-using Common.Email;
 
 namespace AccountsManagement.Gold
 {

@@ -10,14 +10,11 @@ using Dbi.WinControl.List;
 using Dbi.WinControl.Tabs;
 
 using AccountsManagement.GeneralLedger;
-using Dbi.AppCode;
 using AccountsManagement.Stock;
 using AccountsManagement.POS;
 using System.Management;
 using static AccountsManagement.Common;
 
-using AForge.Video.DirectShow;
-using Dbi4.Dbi40.Interface;
 
 namespace AccountsManagement.POS
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using AxCTGRIDLib;
-using dbiMeter;
 using MySql.Data.MySqlClient;
 using AccountsManagement.Stock;
 using AccountsManagement.Client;
