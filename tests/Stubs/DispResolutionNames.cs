@@ -1,9 +1,10 @@
-// Test-only: the three 015 names DispResolution.cs uses besides the Windows APIs (AlertNote.CanShow,
-// GlCommon.GLP.BrnDisp, namespace AccountsManagement.Client), so it can be linked into the tests before
+// Test-only: the four 015 names DispResolution.cs uses besides the Windows APIs (AlertNote.CanShow,
+// Form1.winscale, GlCommon.GLP.BrnDisp, namespace AccountsManagement.Client), so it can be linked into the tests before
 // 015 builds. Goes when the tests reference 015.
 namespace AccountsManagement
 {
     class AlertNote { public static int CanShow; }
+    class Form1 { public static double winscale; }
 }
 
 namespace AccountsManagement.GeneralLedger

@@ -198,7 +198,7 @@ namespace AccountsManagement.Client
             {
                 return;
             }
-            if (DbApi.WriteToDBUp("UPDATE meterrReadingdata SET MeterReadingData_ClientKey=" + ClientKey + " WHERE MeterReadingData_ClientKey=" + Key) == -1)
+            if (DbApi.WriteToDBUp("UPDATE meterreadingdata SET MeterReadingData_ClientKey=" + ClientKey + " WHERE MeterReadingData_ClientKey=" + Key) == -1)
             {
                 return;
             }

@@ -228,7 +228,7 @@ namespace AccountsManagement.Club
 			if (key == 0)
 			{
 				if (DbApi.WriteToDBIns("INSERT INTO clubshed (ClubShed_FuncKey,ClubShed_MemKey,ClubShed_MemName,ClubShed_Day,ClubShed_Month,ClubShed_Year,ClubShed_CmpKey,ClubShed_RgnKey,ClubShed_BrnKey) " +
-				                       "VALUES (" + fkey + "," + mkey + ",'" + memSql + "'," + day + "," + mn + "," + yr + "," + CmpKey + "," + RgnKey + "," + BrnKey, "clubshed") == -1) return 1;
+				                       "VALUES (" + fkey + "," + mkey + ",'" + memSql + "'," + day + "," + mn + "," + yr + "," + CmpKey + "," + RgnKey + "," + BrnKey + ")", "clubshed") == -1) return 1;
 			}
 			else
 			{

@@ -60,7 +60,7 @@ namespace AccountsManagement.Debtors
             string ltInv;
 
             DataTable lbdt = DbApi.LoadDbResultsDt
-            ("SELECT Sales_Number,Sales_UKey,Sales_SubTotal,Sales_ClientKey,SalesStaffPer_SalesStafKey,SalesStaffper_Persent,Staff_ComMethod,Staff_ComType,Sales_VatInd,Sales_StockCost,Staff_ComTarget,Staff_BasicSal FROM sales,salesstaffper,sStaff WHERE Sales_Status < 2 AND sales_CommDone = 0 AND SalesStaffPer_SalesStafKey=Staff_UKey AND SalesStaffper_ClientKey=Sales_ClientKey AND Sales_Month =" + GlCommon.GLP.CurAccountMonth.ToString() + " AND Sales_Year =" + GlCommon.GLP.CurAccountYear.ToString());
+            ("SELECT Sales_Number,Sales_UKey,Sales_SubTotal,Sales_ClientKey,SalesStaffPer_SalesStafKey,SalesStaffper_Persent,Staff_ComMethod,Staff_ComType,Sales_VatInd,Sales_StockCost,Staff_ComTarget,Staff_BasicSal FROM sales,salesstaffper,staff WHERE Sales_Status < 2 AND sales_CommDone = 0 AND SalesStaffPer_SalesStafKey=Staff_UKey AND SalesStaffper_ClientKey=Sales_ClientKey AND Sales_Month =" + GlCommon.GLP.CurAccountMonth.ToString() + " AND Sales_Year =" + GlCommon.GLP.CurAccountYear.ToString());
             foreach (DataRow lRow in lbdt.Rows)
             {
                 mProgress.Value = lCaptured;

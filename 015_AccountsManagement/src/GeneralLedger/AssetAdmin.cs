@@ -594,7 +594,6 @@ namespace AccountsManagement.GeneralLedger
                        ",AssetRegister_DepRate" +
                        ",AssetRegister_BankKey" +
                        ",AssetRegister_Ref" +
-                       ",AssetRegister_CmpKey" +
                        ") VALUES (" +
                        "'" + SqlText(this.mDesc.Text) + "'" +
                        ",'" + i.ToString() + "'" +
@@ -611,7 +610,6 @@ namespace AccountsManagement.GeneralLedger
                        "," + SqlNumber(this.mDepRate.Text) +
                        ", " + BankKey.ToString() +
                        ",'" + SqlText(this.mRef.Text) + "'" +
-                       "," + Common.PRG.CurCmpKey.ToString() +
                        ")";
                 // The key of the new row becomes CurRec, so a second Update on the same form
                 // updates this asset rather than inserting it again. A result of 0 stops before

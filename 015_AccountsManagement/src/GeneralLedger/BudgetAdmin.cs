@@ -182,7 +182,7 @@ namespace AccountsManagement.GeneralLedger
                     }
                   
                     double budg = mGrid1.get_CellValue(i, j);
-                    if (DbApi.WriteToDBIns("INSERT INTO glaccountbalance (GlAccountBalance_AccountKey,GlAccountBalance_CmpKey,GlAccountBalance_RgnKey,GlAccountBalance_BrnKey,GlAccountBalance_Balance,GlAccountBalance_YTDBalance,GlAccountBalance_Budget, GlAccountBalance_Month,GlAccountBalance_Year) VALUES (" + acckey + "," + CmpKey + "," + RgnKey + "," + BrnKey + "," + curbal + "," + curytd + "," + budg + "," + (j - 1) + "," + Year + ")", "glzccountbalance") == -1)
+                    if (DbApi.WriteToDBIns("INSERT INTO glaccountbalance (GlAccountBalance_AccountKey,GlAccountBalance_CmpKey,GlAccountBalance_RgnKey,GlAccountBalance_BrnKey,GlAccountBalance_Balance,GlAccountBalance_YTDBalance,GlAccountBalance_Budget, GlAccountBalance_Month,GlAccountBalance_Year) VALUES (" + acckey + "," + CmpKey + "," + RgnKey + "," + BrnKey + "," + curbal + "," + curytd + "," + budg + "," + (j - 1) + "," + Year + ")", "glaccountbalance") == -1)
                     {
                         return;
                     }

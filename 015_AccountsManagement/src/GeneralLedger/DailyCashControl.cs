@@ -594,7 +594,7 @@ namespace AccountsManagement.GeneralLedger
             {
                 // Any earlier cash-up for the same day and branch is removed before the insert, to
                 // keep one row per day.
-                semp = "DELETE FROM dDailycashup WHERE DATE(DailyCashUp_Date)='" + today + "' AND DailyCashUp_CmpKey=" + CmpKey.ToString() + " AND DailyCashUp_RgnKey=" + RgnKey.ToString() + " AND DailyCashUp_BrnKey=" + BrnKey.ToString();
+                semp = "DELETE FROM dailycashup WHERE DATE(DailyCashUp_Date)='" + today + "' AND DailyCashUp_CmpKey=" + CmpKey.ToString() + " AND DailyCashUp_RgnKey=" + RgnKey.ToString() + " AND DailyCashUp_BrnKey=" + BrnKey.ToString();
                 if (DbApi.WriteToDBUp(semp) == -1)
                     return;
 

@@ -299,7 +299,7 @@ namespace AccountsManagement.MyUtils
                 "PurchasePayment_CmpKey," +
                 "Purchases_RgnKey," +
                 "Purchases_BrnKey " +
-                "FROM purchases,purchasepPayment WHERE " +
+                "FROM purchases,purchasepayment WHERE " +
                 "PurchasePayment_PurKey=Purchases.UKey" +
                 " AND PurchasePayment_Month =" + mn.ToString() +
                 " AND PurchasePayment_Year=" + yr.ToString());
@@ -791,7 +791,7 @@ namespace AccountsManagement.MyUtils
                                         "ClientBalance_YearCredit," +
                                         "ClientBalance_YearProfit," +
                                         "ClientBalance_YearDiscount " +
-                                        "FROM cClientbalance WHERE " +
+                                        "FROM clientbalance WHERE " +
                                         "ClientBalance_Month=" + Month + " AND ClientBalance_Year=" + Year );
 
 

@@ -867,7 +867,7 @@ namespace AccountsManagement.MyUtils
 			string SQL;
 
 			SQL = "SELECT PettyCashExp_UKey,PettyCashExp_DocNo,PettyCashExp_Desc,PettyCashExp_Date,PettyCashExp_Amt,Staff_Name,Staff_Surname,PettyCashExp_SalesKey";
-			SQL = SQL + " FROM Ppettycashexp LEFT OUTER JOIN staff ON PettyCashExp_SalesKey=Staff_UKey";
+			SQL = SQL + " FROM pettycashexp LEFT OUTER JOIN staff ON PettyCashExp_SalesKey=Staff_UKey";
 			SQL = SQL + " WHERE PettyCashExp_CmpKey=" + Common.PRG.CurCmpKey + " AND PettyCashExp_RgnKey = " + Common.PRG.CurRgnKey + " AND PettyCashExp_BrnKey = " + BrnKey;
 			SQL = SQL + " AND DATE(PettyCashExp_Date)  >='" + MyTime.GetStringShortDate(Tm) + "' AND DATE(PettyCashExp_Date) <='" + MyTime.GetStringShortDate(Tm) + "'";
 			foreach (DataRow dr in myDataTable.Rows)

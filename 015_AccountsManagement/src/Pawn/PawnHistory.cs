@@ -459,7 +459,7 @@ public class PawnHistory : Form
         DataTable sdt;
         sdt = new DataTable();
 		string sql;
-		sql = "SELECT Purchases_Number,PurchaseData_StockCode,Purchases_Date,PurchaseData_StockName,PurchaseData_UserDesc1,Purchases_Total,Purchases_Status FROM purchases,purchasedData WHERE Purchases_Status != 9";
+		sql = "SELECT Purchases_Number,PurchaseData_StockCode,Purchases_Date,PurchaseData_StockName,PurchaseData_UserDesc1,Purchases_Total,Purchases_Status FROM purchases,purchasedata WHERE Purchases_Status != 9";
 		// This query always filters on ClientKey; with no client picked (0) it matches only rows
 		// stored with a client key of 0.
 		sql += " AND Purchases_UKey=PurchaseData_PurKey AND Purchases_ClientKey="+ClientKey.ToString();

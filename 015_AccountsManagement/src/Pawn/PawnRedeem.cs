@@ -644,7 +644,7 @@ namespace AccountsManagement.Pawn {
 					rempos--;
 				}
 				if(mRed2.Checked) {
-					mys = "INSERT INTO pawnrRedeemdata "
+					mys = "INSERT INTO pawnredeemdata "
 						+"(PawnRedeemData_PawnKey,"
 						+"PawnRedeemData_BinKey,"
 						+"PawnRedeemData_ItemCode,"
@@ -669,7 +669,7 @@ namespace AccountsManagement.Pawn {
 					rempos--;
 				}
 				if(mRed3.Checked) {
-					mys = "INSERT INTO pawnrRedeemdata "
+					mys = "INSERT INTO pawnredeemdata "
 						+"(PawnRedeemData_PawnKey,"
 						+"PawnRedeemData_BinKey,"
 						+"PawnRedeemData_ItemCode,"
@@ -694,7 +694,7 @@ namespace AccountsManagement.Pawn {
 					rempos--;
 				}
 				if(mRed4.Checked) {
-					mys = "INSERT INTO pawnrRedeemdata "
+					mys = "INSERT INTO pawnredeemdata "
 						+"(PawnRedeemData_PawnKey,"
 						+"PawnRedeemData_BinKey,"
 						+"PawnRedeemData_ItemCode,"
@@ -719,7 +719,7 @@ namespace AccountsManagement.Pawn {
 					rempos--;
 				}
 				if(mRed5.Checked) {
-					mys = "INSERT INTO pawnrRedeemdata "
+					mys = "INSERT INTO pawnredeemdata "
 						+"(PawnRedeemData_PawnKey,"
 						+"PawnRedeemData_BinKey,"
 						+"PawnRedeemData_ItemCode,"

@@ -105,7 +105,7 @@ namespace AccountsManagement.Payroll
             int sd, ik;
             foreach (DataRow dr in DbApi.LoadDbResultsDt(
                 "SELECT PROccuLevel_Key,PROccuLevel_Name "
-                + "FROM PROccuLevel WHERE PPROccuLevel_Status !=9").Rows)
+                + "FROM PROccuLevel WHERE PROccuLevel_Status !=9").Rows)
             {
                 sd = Convert.ToInt32(dr["PROccuLevel_Key"].ToString());
                 qd = dr["PROccuLevel_Name"].ToString();
