@@ -376,7 +376,7 @@ namespace AccountsManagement.Debtors
             if (ClType == 1)//Purchases
             {
                 // Aliased to the SalesCredit_ names so the shared loop can read both tables.
-                Text = "SELECT PurchaseCredit_Date AS SalesCredit_Date,PurchaseCredit_Month AS SalesCredit_Month,PurchaseCredit_Year AS SalesCredit_Year,PurchaseCredit_ShortCode AS SalesCredit_ShortCode,PurchaseCredit_Total AS SalesCredit_Total,PurchaseCredit_Key AS SalesCredit_Key,PurchaseCredit_Number AS SalesCredit_Number FROM pPurchasecredit " +
+                Text = "SELECT PurchaseCredit_Date AS SalesCredit_Date,PurchaseCredit_Month AS SalesCredit_Month,PurchaseCredit_Year AS SalesCredit_Year,PurchaseCredit_ShortCode AS SalesCredit_ShortCode,PurchaseCredit_Total AS SalesCredit_Total,PurchaseCredit_Key AS SalesCredit_Key,PurchaseCredit_Number AS SalesCredit_Number FROM purchasecredit " +
                 "WHERE PurchaseCredit_PurKey=" + invkey + " ORDER BY PurchaseCredit_Date";
             }
             dtt = DbApi.LoadDbResultsDt(Text);
