@@ -1,0 +1,137 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AccountsManagement;
+using AccountsManagement.Administration;
+using AccountsManagement.Backup;
+using AccountsManagement.Client;
+using AccountsManagement.Hospitality;
+using AccountsManagement.POS;
+using MySql.Data.MySqlClient;
+using Xunit;
+
+namespace Tests.Screens1
+{
+    /// <summary>
+    /// The screens Form1 opens (issue 13), driven through their own controls against a company
+    /// database made from 021_AMSetup/Prg/CreateDbN.sql (company key 1 for $$).
+    /// </summary>
+    public class Screens1Tests
+    {
+        const string Server = "SERVER=127.0.0.1;UID=am;PASSWORD=am;";
+
+        static Screens1Tests()
+        {
+            string sql = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "../../../../021_AMSetup/Prg/CreateDbN.sql")).Replace("$$", "1");
+            using (var conn = new MySqlConnection(Server))
+            {
+                conn.Open();
+                new MySqlCommand("DROP DATABASE IF EXISTS screens1test; CREATE DATABASE screens1test; USE screens1test;", conn).ExecuteNonQuery();
+                foreach (string st in sql.Split(';').Where(s => s.Trim().Length > 3))
+                    new MySqlCommand(st, conn).ExecuteNonQuery();
+            }
+            Common.ConStr = "DATABASE=screens1test;" + Server + "AllowZeroDateTime=true;";
+            Common.PRG = new PrgReg { CurCmpKey = 1, CurRgnKey = 0, CurBrnKey = 0, GlobalDate = new DateTime(2026, 3, 10), m_Dsn = "screens1test" };
+        }
+
+        static DataTable Query(string sql)
+        {
+            var dt = new DataTable();
+            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); dt.Load(new MySqlCommand(sql, conn).ExecuteReader()); }
+            return dt;
+        }
+
+        /// <summary>Shows the form and lets it draw, as OpenFormCenter would.</summary>
+        static T Open<T>(T f) where T : Form
+        {
+            f.Show();
+            for (int i = 0; i < 50; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            return f;
+        }
+
+        static C Ctl<C>(Form f, string name) where C : Control { return (C)f.Controls.Find(name, true)[0]; }
+
+        [Fact]
+        public void ClientAdminWritesANewDebtor()
+        {
+            var f = Open(new ClientAdmin(0, 0));
+            Ctl<TextBox>(f, "mAccNo").Text = "D100";
+            Ctl<TextBox>(f, "mName").Text = "A Buyer";
+            Ctl<TextBox>(f, "mAdd1").Text = "2 Main Rd";
+            Ctl<TextBox>(f, "mCellNo").Text = "0820000000";
+            Ctl<Button>(f, "bUpdate").PerformClick();
+            f.Close();
+
+            Clients cl = Common.CLN.Single(c => c.AccountNo == "D100");
+            Assert.Equal("A Buyer", cl.Name);
+            Assert.Equal(0, cl.Type);
+            Assert.Equal("2 Main Rd", cl.Add1);
+            Assert.Equal("0820000000", cl.Cell);
+            Assert.True(Query("SELECT * FROM clientbalance WHERE ClientBalance_ClientKey=" + cl.Key).Rows.Count > 0);
+        }
+
+        [Fact]
+        public void PosTermAdminWritesTheTerminal()
+        {
+            var f = Open(new PosTermAdmin());
+            Ctl<ComboBox>(f, "mTermNo").SelectedIndex = 2;
+            Ctl<TextBox>(f, "mID").Text = "TILL3";
+            Ctl<TextBox>(f, "mPosPrn").Text = "EPSON";
+            Ctl<Button>(f, "bUpdate").PerformClick();
+
+            Common.LoadPosPrefs(3, 1, 0, 0);
+            Assert.Equal("TILL3", Common.POS.ID);
+            Assert.Equal("EPSON", Common.POS.PosPrn);
+        }
+
+        [Fact]
+        public void MenuNamesAdminAddsAName()
+        {
+            var f = Open(new MenuNamesAdmin());
+            var grid = Ctl<AxCTGRIDLib.AxctGrid>(f, "mGrid1");
+            grid.set_CellText(grid.ItemCount() - 1, 0, "Breakfast");
+            Ctl<Button>(f, "bUpdate").PerformClick();
+
+            PosCommon.LoadPosMenuNames(1);
+            Assert.Contains(PosCommon.PMN, m => m.Name == "Breakfast");
+        }
+
+        [Fact]
+        public void SystemDateSetsTheWorkingDate()
+        {
+            var f = Open(new SystemDate());
+            Ctl<DateTimePicker>(f, "mDate").Value = new DateTime(2026, 2, 28);
+            Ctl<Button>(f, "bUpdate").PerformClick();
+            Assert.Equal(new DateTime(2026, 2, 28), Common.PRG.GlobalDate);
+            Common.PRG.GlobalDate = new DateTime(2026, 3, 10);
+        }
+
+        [Fact]
+        public void BackupDumpsTheCompanyDatabase()
+        {
+            Common.PRG.m_MySqlPath = DbApi.GetDbName();
+            string file = Path.Combine(Path.GetTempPath(), "screens1test.sql");
+            var f = Open(new BackupDlg());
+            Ctl<TextBox>(f, "mFile").Text = file;
+            Ctl<Button>(f, "bBackup").PerformClick();
+            Assert.Contains("CREATE TABLE `posterminal`", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void MailServerPrefsAreReadBackForSending()
+        {
+            var f = Open(new MailServerPrefs());
+            Ctl<TextBox>(f, "mServer").Text = "smtp.example.org";
+            Ctl<TextBox>(f, "mPort").Text = "587";
+            Ctl<ComboBox>(f, "mEncription").SelectedIndex = 2;
+            Ctl<Button>(f, "bUpdate").PerformClick();
+
+            MailServerPrefs.LoadMailPrefs();
+            Assert.Equal("smtp.example.org", MailServerPrefs.MML.Server);
+            Assert.Equal(587, MailServerPrefs.MML.Port);
+            Assert.Equal(2, MailServerPrefs.MML.Encription);
+        }
+    }
+}
