@@ -7,8 +7,10 @@ using AccountsManagement;
 using AccountsManagement.Administration;
 using AccountsManagement.Backup;
 using AccountsManagement.Client;
+using AccountsManagement.Club;
 using AccountsManagement.Hospitality;
 using AccountsManagement.POS;
+using AccountsManagement.Service;
 using MySql.Data.MySqlClient;
 using Xunit;
 
@@ -32,6 +34,11 @@ namespace Tests.Screens1
                 foreach (string st in sql.Split(';').Where(s => s.Trim().Length > 3))
                     new MySqlCommand(st, conn).ExecuteNonQuery();
             }
+        }
+
+        // Common is shared with the other 015 test classes, so each test sets it again.
+        public Screens1Tests()
+        {
             Common.ConStr = "DATABASE=screens1test;" + Server + "AllowZeroDateTime=true;";
             Common.PRG = new PrgReg { CurCmpKey = 1, CurRgnKey = 0, CurBrnKey = 0, GlobalDate = new DateTime(2026, 3, 10), m_Dsn = "screens1test" };
         }
@@ -105,7 +112,6 @@ namespace Tests.Screens1
             Ctl<DateTimePicker>(f, "mDate").Value = new DateTime(2026, 2, 28);
             Ctl<Button>(f, "bUpdate").PerformClick();
             Assert.Equal(new DateTime(2026, 2, 28), Common.PRG.GlobalDate);
-            Common.PRG.GlobalDate = new DateTime(2026, 3, 10);
         }
 
         [Fact]
@@ -132,6 +138,76 @@ namespace Tests.Screens1
             Assert.Equal("smtp.example.org", MailServerPrefs.MML.Server);
             Assert.Equal(587, MailServerPrefs.MML.Port);
             Assert.Equal(2, MailServerPrefs.MML.Encription);
+        }
+
+        static Clients NewDebtor(string acc)
+        {
+            int key = ClientCommon.InsertClient(acc, "Service Client " + acc, "", 0, 1, 0, 0, 0);
+            ClientCommon.InsertClientData(key, "3 Side St", "", "", "", "");
+            Common.LoadClients();
+            return Common.CLN.Single(c => c.Key == key);
+        }
+
+        [Fact]
+        public void LogCallsLogsAnActiveCall()
+        {
+            Clients cl = NewDebtor("S200");
+            var f = Open(new LogCalls());
+            var client = Ctl<ComboBox>(f, "mClient");
+            client.SelectedItem = client.Items.Cast<Clients>().Single(c => c.Key == cl.Key);
+            Ctl<TextBox>(f, "mRefNo").Text = "C1";
+            Ctl<TextBox>(f, "mCallDesc").Text = "No power";
+            Ctl<Button>(f, "bUpdate").PerformClick();
+            f.Close();
+
+            ServiceCommon.LoadCallMan(0, 1);
+            CallManagement cm = ServiceCommon.CMN.Single(c => c.RefNo == "C1");
+            Assert.Equal(cl.Key, cm.ClientKey);
+            Assert.Equal("No power", cm.CallDesc);
+            Assert.Equal(0, cm.Status);
+        }
+
+        [Fact]
+        public void ContractAdminWritesAContractFoundByItsNumber()
+        {
+            Clients cl = NewDebtor("S300");
+            var f = Open(new ContractAdmin());
+            var client = Ctl<ComboBox>(f, "mClient");
+            client.SelectedItem = client.Items.Cast<Clients>().Single(c => c.Key == cl.Key);
+            Ctl<TextBox>(f, "mDocNo").Text = "SC1";
+            Ctl<TextBox>(f, "mAmount").Text = "250";
+            Ctl<Button>(f, "bUpdate").PerformClick();
+            f.Close();
+
+            Assert.Equal(1, ServiceCommon.LoadServCont("SC1", 1));
+            Assert.Equal(cl.Key, ServiceCommon.SVS.ClientKey);
+            Assert.Equal(250, ServiceCommon.SVS.ContAmount);
+        }
+
+        [Fact]
+        public void MemberAdminAddsAMember()
+        {
+            var f = Open(new MemberAdmin());
+            Ctl<TextBox>(f, "mAccNo").Text = "M1";
+            Ctl<TextBox>(f, "mName").Text = "Ann";
+            Ctl<TextBox>(f, "mSurName").Text = "Lee";
+            Ctl<Button>(f, "bUpdate").PerformClick();
+            f.Close();
+
+            ClubCommon.LoadMembers(1, 0, 0);
+            Assert.Contains(ClubCommon.CLB, m => m.AccountNo == "M1" && m.SurName == "Lee");
+        }
+
+        [Fact]
+        public void ServTeamAdminAddsATeam()
+        {
+            var f = Open(new ServTeamAdmin());
+            var grid = Ctl<AxCTGRIDLib.AxctGrid>(f, "mGrid1");
+            grid.set_CellText(grid.ItemCount() - 1, 0, "TEAM A");
+            Ctl<Button>(f, "bUpdate").PerformClick();
+
+            ServiceCommon.LoadServTeams();
+            Assert.Contains(ServiceCommon.SVT, t => t.Code == "TEAM A" && t.CmpKey == 1);
         }
     }
 }
