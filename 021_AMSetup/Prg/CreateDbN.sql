@@ -63,6 +63,7 @@ CREATE TABLE branch (
 );
 
 CREATE TABLE callmanagement (
+  CallManagement_Key INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   CallManagement_BrnKey INT NOT NULL DEFAULT 0,
   CallManagement_CallDesc VARCHAR(255) NOT NULL DEFAULT '',
   CallManagement_ClientKey INT NOT NULL DEFAULT 0,
@@ -284,6 +285,7 @@ CREATE TABLE clientsequip (
 );
 
 CREATE TABLE clientsservcont (
+  ClientsServCont_Key INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   ClientsServCont_Amount DOUBLE NOT NULL DEFAULT 0,
   ClientsServCont_BrnKey INT NOT NULL DEFAULT 0,
   ClientsServCont_ClientKey INT NOT NULL DEFAULT 0,
@@ -866,6 +868,7 @@ CREATE TABLE manufactresitems (
 );
 
 CREATE TABLE member (
+  Member_Key INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   Member_AccountNo VARCHAR(255) NOT NULL DEFAULT '',
   Member_Add1 VARCHAR(255) NOT NULL DEFAULT '',
   Member_Add2 VARCHAR(255) NOT NULL DEFAULT '',
@@ -1332,6 +1335,7 @@ CREATE TABLE posmenuitems (
 );
 
 CREATE TABLE posmenunames (
+  PosMenuNames_Key INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   PosMenuNames_CmpKey INT NOT NULL DEFAULT 0,
   PosMenuNames_Name VARCHAR(255) NOT NULL DEFAULT '',
   PosMenuNames_Status INT NOT NULL DEFAULT 0,
@@ -1357,6 +1361,7 @@ CREATE TABLE posmenuswop (
 );
 
 CREATE TABLE posterminal (
+  PosTerminal_Key INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   PosTerminal_AutoMenuNo INT NOT NULL DEFAULT 0,
   PosTerminal_Blob LONGBLOB NULL,
   PosTerminal_BrnKey INT NOT NULL DEFAULT 0,
@@ -2129,6 +2134,7 @@ CREATE TABLE servshed (
 );
 
 CREATE TABLE servteam (
+  ServTeam_Key INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   ServTeam_BrnKey INT NOT NULL DEFAULT 0,
   ServTeam_ClientKey INT NOT NULL DEFAULT 0,
   ServTeam_CmpKey INT NOT NULL DEFAULT 0,
