@@ -17,7 +17,7 @@ namespace AM_Setup
         /// Shared setup state held in static fields; every method below reads or writes these, so
         /// callers must set them before calling the writers.
         /// </summary>
-        public static int WinVer = 0, MySql = 0, Bit64 = 0, CanOnline = 0, apitimeout = 0;
+        public static int WinVer = 0, MySql = 0, Bit64 = 0, CanOnline = 0, apitimeout = 0, WhereFrm = 0;
         public static int CurCmpKey = 0, DefCmpKey = 0, InsSel = 0, whatins = 0;
         public static int Satellite = 0, SatNo = 0;
         public static string ConStr, KTCompany, RegPath, CurCompany, ListCompany, 
@@ -203,8 +203,8 @@ namespace AM_Setup
             // Today's date as yyyyMMdd; for example, 5 March 2024 gives "20240305" before
             // encryption.
             k1 = Convert.ToString(tYr.Year) + tYr.Month.ToString("#00") + tYr.Day.ToString("#00");
-            k1 = StringCipher.Encrypt(k1, "PASSPHRASE_PLACEHOLDER");
-            k2 = StringCipher.Encrypt("DEMO", "PASSPHRASE_PLACEHOLDER");
+            k1 = StringCipher.Encrypt(k1, "CIPHER_KEY");
+            k2 = StringCipher.Encrypt("DEMO", "CIPHER_KEY");
 
             p2F = "sta";
             // InsSel values 1 and 3 mark a server install, and all others a station.
@@ -231,12 +231,12 @@ namespace AM_Setup
             else
                 cm += ";BRN";
 
-            cm = StringCipher.Encrypt(cm, "PASSPHRASE_PLACEHOLDER");
+            cm = StringCipher.Encrypt(cm, "CIPHER_KEY");
 
             p3T = Common.CurCompany + ";" + Common.DbUser + ";" + Common.DbPwrd + ";" + Common.IpAdd + ";C:\\mysql-5.5.54-winx64";
             if (Common.Bit64 == 0)
                 p3T = Common.CurCompany + ";" + Common.DbUser + ";" + Common.DbPwrd + ";" + Common.IpAdd + ";C:\\mysql-5.5.54-winx32";
-            p3T = StringCipher.Encrypt(p3T, "PASSPHRASE_PLACEHOLDER");
+            p3T = StringCipher.Encrypt(p3T, "CIPHER_KEY");
 
             // This flag is "1" only when Satellite is above 1, while p2T above is already "HD" for
             // any Satellite above 0.
@@ -247,7 +247,7 @@ namespace AM_Setup
             // and key 1 the result is "CMP;TERM 1;1;111;111;0".
             p2F = Common.CurCompany.Substring(0, 3) + ";TERM " + Common.CurCmpKey.ToString() +
                 ";1;" + Common.CurCmpKey.ToString() + "11;" + Common.CurCmpKey.ToString() + "11;" + p3F;
-            p2F = StringCipher.Encrypt(p2F, "PASSPHRASE_PLACEHOLDER");
+            p2F = StringCipher.Encrypt(p2F, "CIPHER_KEY");
 
             // StreamWriter overwrites any existing file. The line order here is the file format,
             // so it must not be changed.
@@ -347,7 +347,7 @@ namespace AM_Setup
         }
         /// <summary>
         /// Starts Program and blocks until it exits. Returns 0 on success and 1 when no process was
-        /// started or Win32 reports an error, for example a missing file.
+        /// started, it exits with a non-zero code, or Win32 reports an error, for example a missing file.
         /// </summary>
         public static int RunApplication(string Program, string Args)
         {
@@ -364,7 +364,7 @@ namespace AM_Setup
                 bool evt = process.Start();
                 process.WaitForExit();
 
-                if (evt == false)
+                if (evt == false || process.ExitCode != 0)
                     res = 1;
             }
             catch (System.ComponentModel.Win32Exception w32ex)

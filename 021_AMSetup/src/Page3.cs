@@ -24,7 +24,6 @@ namespace AM_Setup
             Common.CanOnline = 0;
             mSatTxt.Visible = false;
             SatNo.Visible = false;
-            MySqlConnection Conn = Common.MySql;
         }
 
         private void bTest1_Click(object sender, EventArgs e)
