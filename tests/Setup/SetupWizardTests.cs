@@ -1,0 +1,231 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using MySql.Data.MySqlClient;
+using Xunit;
+using AM_Setup;
+
+namespace Tests.Setup
+{
+    [CollectionDefinition("AM_Setup", DisableParallelization = true)]
+    public class SetupCollection { }
+
+    /// <summary>
+    /// AM_Setup's wizard walked through its real pages (Form1, Page2, Page3, Page4) against MariaDB on
+    /// 127.0.0.1 (user am/am), in a fresh working folder as run/ is. Needs MONO_IOMAP=all, as the programs do.
+    /// </summary>
+    [Collection("AM_Setup")]
+    public class SetupWizardTests : IDisposable
+    {
+        const string Server = "server=127.0.0.1;port=3306;uid=am;pwd=am;";
+        readonly List<string> Boxes = new List<string>();
+        readonly List<string> Dirs = new List<string>();
+
+        // rm: Mono maps the "\" in the folder Page4's unzip makes ("C:\Contoso Apps") and cannot delete it.
+        public void Dispose() => Dirs.ForEach(d => Process.Start("rm", "-rf \"" + d + "\"").WaitForExit());
+
+        [Fact]
+        public void FullInstallCreatesTheCompanyDatabaseAndTheConf()
+        {
+            string cmp = "amsetup_full";
+            Sql("DROP DATABASE IF EXISTS " + cmp);
+            string dir = RunFolder();
+            try
+            {
+                Wizard(dir, f =>
+                {
+                    AcceptLicence(f);
+                    Page3 p = f.P3;
+                    Click<RadioButton>(p, "radioButton1");          // Retail
+                    Click<RadioButton>(p, "Wi2");                   // File Server and Workstation
+                    Fill(p, "127.0.0.1", "am", cmp);
+                    Assert.True(Next(f).Enabled);
+                    Next(f).PerformClick();                         // Page4 installs and closes the wizard
+                });
+                DataTable co = Rows(cmp, "SELECT GLCompany_Key, GLCompany_UKey, GLCompany_Name, GLCompany_Prefix FROM glcompany");
+                Assert.Equal(new object[] { 1, 11, cmp, "ams" }, co.Rows.Cast<DataRow>().Single().ItemArray.Select(Norm).ToArray());
+                Assert.Equal(111, Convert.ToInt32(Rows(cmp, "SELECT Staff_UKey FROM staff").Rows[0][0]));
+                Assert.Equal(31, Convert.ToInt32(Rows(cmp, "SELECT GLDefaults_CloseDay FROM gldefaults").Rows[0][0]));
+                Assert.Equal(11, Convert.ToInt32(Rows(cmp, "SELECT Region_UKey FROM region").Rows[0][0]));   // MainDbIns.sql, $$ = 11
+
+                // The conf as 015's Common.LoadReg reads it: 8 lines, lines 0, 1, 4 under "CIPHER_KEY".
+                foreach (string name in new[] { "AccountsManagement.conf", "ExtraManagement.conf" })
+                {
+                    string[] l = File.ReadAllLines(Path.Combine(dir, "C:", "IXTADOR Software", "Accounts Management 5", name));
+                    Assert.Equal(8, l.Length);
+                    Assert.Equal("ams;TERM 1;1;111;111;0", AM_Setup.StringCipher.Decrypt(l[0], "CIPHER_KEY"));
+                    Assert.Equal(cmp + ";am;am;127.0.0.1;C:\\mysql-5.5.54-winx64", AM_Setup.StringCipher.Decrypt(l[1], "CIPHER_KEY"));
+                    Assert.Equal("DEMO", AM_Setup.StringCipher.Decrypt(l[3], "CIPHER_KEY"));
+                    Assert.StartsWith("RETAIL;Svr;Loc;", AM_Setup.StringCipher.Decrypt(l[4], "CIPHER_KEY"));
+                    Assert.Equal(";0", l[7]);
+                }
+                // The desktop shortcuts (.lnk) do not ship: each copy shows its error and the install goes on.
+                Assert.All(Boxes, b => Assert.Contains(".lnk", b));
+            }
+            finally
+            {
+                Sql("DROP DATABASE IF EXISTS " + cmp);
+            }
+        }
+
+        [Fact]
+        public void AnEmptyCompanyNameKeepsNextOff()
+        {
+            Wizard(RunFolder(), f =>
+            {
+                AcceptLicence(f);
+                Page3 p = f.P3;
+                Click<RadioButton>(p, "radioButton1");
+                Click<RadioButton>(p, "Wi2");
+                Fill(p, "127.0.0.1", "am", "");
+                Assert.False(Next(f).Enabled);
+                Ctl<TextBox>(p, "mCompany").Text = "amsetup_none";
+                Leave(Ctl<TextBox>(p, "mCompany"));
+                Assert.True(Next(f).Enabled);
+                f.Close();
+            });
+            Assert.Empty(Boxes);
+        }
+
+        [Fact]
+        public void TheServerTestTurnsNextOnOnlyWhenTheConnectionOpens()
+        {
+            Wizard(RunFolder(), f =>
+            {
+                AcceptLicence(f);
+                Page3 p = f.P3;
+                Click<RadioButton>(p, "radioButton1");
+                Click<RadioButton>(p, "Wi3");                   // New Company: the server is tested
+                Ctl<TextBox>(p, "mPort").Text = "3306";
+                Fill(p, "127.0.0.1", "wrong", "amsetup_new", false);   // typed, then Test clicked
+                Ctl<Button>(p, "bTest1").PerformClick();
+                Assert.False(Next(f).Enabled);
+                Ctl<TextBox>(p, "mPassword").Text = "am";
+                Ctl<Button>(p, "bTest1").PerformClick();
+                Assert.True(Next(f).Enabled);
+                f.Close();
+            });
+            Assert.Empty(Boxes);
+        }
+
+        static void AcceptLicence(Form1 f)
+        {
+            Assert.False(Next(f).Enabled);
+            Ctl<CheckBox>(Ctl<Form>(f, "P2"), "checkBox1").Checked = true;
+            Assert.True(Next(f).Enabled);
+            Next(f).PerformClick();
+        }
+
+        /// <summary>Types the server and company answers, leaving each box as a user would.</summary>
+        static void Fill(Page3 p, string ip, string pwd, string company, bool leave = true)
+        {
+            Ctl<TextBox>(p, "mIpAdd").Text = ip;
+            Ctl<TextBox>(p, "mUserName").Text = "am";
+            Ctl<TextBox>(p, "mPassword").Text = pwd;
+            foreach (var a in new[] { ("mCompany", company), ("mName", "admin"), ("mPass", "secret"), ("mLastDay", "31") })
+            {
+                Ctl<TextBox>(p, a.Item1).Text = a.Item2;
+                if (leave) Leave(Ctl<TextBox>(p, a.Item1));
+            }
+        }
+
+        /// <summary>A fresh working folder holding what run/ holds beside AM_Setup.exe for these steps.</summary>
+        string RunFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "amsetup-" + Guid.NewGuid().ToString("N"));
+            Dirs.Add(dir);
+            // On Windows the program folder exists once the program is installed; Mono does not make
+            // nested folders from a path written with backslashes.
+            Directory.CreateDirectory(Path.Combine(dir, "C:", "IXTADOR Software", "Accounts Management 5"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CMD.exe"), Path.Combine(dir, "CMD.exe"));
+            return dir;
+        }
+
+        /// <summary>
+        /// Shows Form1 in its own message loop in folder dir, runs drive once it is shown, and closes
+        /// every message box the wizard shows, keeping its text in Boxes.
+        /// </summary>
+        void Wizard(string dir, Action<Form1> drive)
+        {
+            string cwd = Environment.CurrentDirectory;
+            Exception err = null;
+            // AM_Setup.exe's base folder ends in a separator, which the code's paths take for granted;
+            // the test host's does not.
+            if (!AppDomain.CurrentDomain.BaseDirectory.EndsWith("/"))
+                ((AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .GetValue(AppDomain.CurrentDomain)).ApplicationBase = AppDomain.CurrentDomain.BaseDirectory + "/";
+            Thread t = new Thread(() =>
+            {
+                try
+                {
+                    Environment.CurrentDirectory = dir;
+                    Form1 f = new Form1();
+                    System.Windows.Forms.Timer tm = new System.Windows.Forms.Timer { Interval = 100 };
+                    tm.Tick += (s, e) =>
+                    {
+                        foreach (Form b in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
+                        {
+                            FieldInfo fi = b.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                            Boxes.Add(b.Text + ": " + (fi == null ? "" : fi.GetValue(b)));
+                            b.Close();
+                        }
+                    };
+                    tm.Start();
+                    f.Shown += (s, e) =>
+                    {
+                        try { drive(f); }
+                        catch (Exception ex) { err = ex; Application.Exit(); }
+                    };
+                    Application.Run(f);
+                    tm.Dispose();
+                }
+                catch (Exception ex) { err = ex; }
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            bool done = t.Join(TimeSpan.FromMinutes(3));
+            Environment.CurrentDirectory = cwd;
+            Assert.True(done, "the wizard did not close");
+            if (err != null) throw new Exception("wizard: " + err.Message + " (boxes: " + string.Join(" | ", Boxes) + ")", err);
+        }
+
+        static Button Next(Form1 f) => Ctl<Button>(f, "bNext");
+
+        static T Ctl<T>(object o, string name) where T : class =>
+            (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+
+        static void Click<T>(Form page, string name) where T : RadioButton => Ctl<T>(page, name).Checked = true;
+
+        /// <summary>Raises Leave on c as the focus leaving it does.</summary>
+        static void Leave(Control c) =>
+            typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+
+        static object Norm(object v) => v is string ? v : (object)Convert.ToInt32(v);
+
+        static void Sql(string sql)
+        {
+            using (MySqlConnection c = new MySqlConnection(Server))
+            {
+                c.Open();
+                new MySqlCommand(sql, c).ExecuteNonQuery();
+            }
+        }
+
+        static DataTable Rows(string db, string sql)
+        {
+            DataTable dt = new DataTable();
+            using (MySqlConnection c = new MySqlConnection(Server + "database=" + db))
+            {
+                c.Open();
+                dt.Load(new MySqlCommand(sql, c).ExecuteReader());
+            }
+            return dt;
+        }
+    }
+}
