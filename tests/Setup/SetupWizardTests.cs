@@ -75,6 +75,37 @@ namespace Tests.Setup
         }
 
         [Fact]
+        public void NewCompanyOverAnEarlierInstallClearsTheProgramFolderAndAddsTheCompany()
+        {
+            string cmp = "amsetup_newcmp";
+            Sql("DROP DATABASE IF EXISTS " + cmp);
+            string dir = RunFolder();
+            Directory.CreateDirectory(Path.Combine(dir, "C:\\Contoso Apps"));   // left by an earlier install: Del.bat runs
+            try
+            {
+                Wizard(dir, f =>
+                {
+                    AcceptLicence(f);
+                    Page3 p = f.P3;
+                    Click<RadioButton>(p, "radioButton4");          // Service
+                    Click<RadioButton>(p, "Wi3");                   // New Company and Workstation
+                    Ctl<TextBox>(p, "mPort").Text = "3306";
+                    Fill(p, "127.0.0.1", "am", cmp);
+                    Next(f).PerformClick();
+                });
+                Assert.Equal(cmp, Rows(cmp, "SELECT GLCompany_Name FROM glcompany").Rows[0][0]);
+                Assert.Empty(Rows(cmp, "SELECT * FROM gldefaults").Rows);                       // a new company writes no defaults
+                string[] l = File.ReadAllLines(Path.Combine(dir, "C:", "IXTADOR Software", "Accounts Management 5", "AccountsManagement.conf"));
+                Assert.Equal("SERVICE;sta;Loc;MAN", AM_Setup.StringCipher.Decrypt(l[4], "CIPHER_KEY"));
+                Assert.Equal("Information: Program Installed.", Boxes.Last());
+            }
+            finally
+            {
+                Sql("DROP DATABASE IF EXISTS " + cmp);
+            }
+        }
+
+        [Fact]
         public void AnEmptyCompanyNameKeepsNextOff()
         {
             Wizard(RunFolder(), f =>
