@@ -42,8 +42,8 @@ namespace Tests.Setup
                 {
                     AcceptLicence(f);
                     Page3 p = f.P3;
-                    Click<RadioButton>(p, "radioButton1");          // Retail
-                    Click<RadioButton>(p, "Wi2");                   // File Server and Workstation
+                    Check(p, "radioButton1");          // Retail
+                    Check(p, "Wi2");                   // File Server and Workstation
                     Fill(p, "127.0.0.1", "am", cmp);
                     Assert.True(Next(f).Enabled);
                     Next(f).PerformClick();                         // Page4 installs and closes the wizard
@@ -54,13 +54,14 @@ namespace Tests.Setup
                 Assert.Equal(31, Convert.ToInt32(Rows(cmp, "SELECT GLDefaults_CloseDay FROM gldefaults").Rows[0][0]));
                 Assert.Equal(11, Convert.ToInt32(Rows(cmp, "SELECT Region_UKey FROM region").Rows[0][0]));   // MainDbIns.sql, $$ = 11
 
-                // The conf as 015's Common.LoadReg reads it: 8 lines, lines 0, 1, 4 under "CIPHER_KEY".
+                // The conf as 015's Common.LoadReg reads it: 8 lines, lines 0 to 4 under "CIPHER_KEY".
                 foreach (string name in new[] { "AccountsManagement.conf", "ExtraManagement.conf" })
                 {
                     string[] l = File.ReadAllLines(Path.Combine(dir, "C:", "IXTADOR Software", "Accounts Management 5", name));
                     Assert.Equal(8, l.Length);
                     Assert.Equal("ams;TERM 1;1;111;111;0", AM_Setup.StringCipher.Decrypt(l[0], "CIPHER_KEY"));
                     Assert.Equal(cmp + ";am;am;127.0.0.1;C:\\mysql-5.5.54-winx64", AM_Setup.StringCipher.Decrypt(l[1], "CIPHER_KEY"));
+                    Assert.Equal(DateTime.Now.ToString("yyyyMMdd"), AM_Setup.StringCipher.Decrypt(l[2], "CIPHER_KEY"));   // the trial counts from here
                     Assert.Equal("DEMO", AM_Setup.StringCipher.Decrypt(l[3], "CIPHER_KEY"));
                     Assert.StartsWith("RETAIL;Svr;Loc;", AM_Setup.StringCipher.Decrypt(l[4], "CIPHER_KEY"));
                     Assert.Equal(";0", l[7]);
@@ -87,8 +88,8 @@ namespace Tests.Setup
                 {
                     AcceptLicence(f);
                     Page3 p = f.P3;
-                    Click<RadioButton>(p, "radioButton4");          // Service
-                    Click<RadioButton>(p, "Wi3");                   // New Company and Workstation
+                    Check(p, "radioButton4");          // Service
+                    Check(p, "Wi3");                   // New Company and Workstation
                     Ctl<TextBox>(p, "mPort").Text = "3306";
                     Fill(p, "127.0.0.1", "am", cmp);
                     Next(f).PerformClick();
@@ -112,8 +113,8 @@ namespace Tests.Setup
             {
                 AcceptLicence(f);
                 Page3 p = f.P3;
-                Click<RadioButton>(p, "radioButton1");
-                Click<RadioButton>(p, "Wi2");
+                Check(p, "radioButton1");
+                Check(p, "Wi2");
                 Fill(p, "127.0.0.1", "am", "");
                 Assert.False(Next(f).Enabled);
                 Ctl<TextBox>(p, "mCompany").Text = "amsetup_none";
@@ -131,8 +132,8 @@ namespace Tests.Setup
             {
                 AcceptLicence(f);
                 Page3 p = f.P3;
-                Click<RadioButton>(p, "radioButton1");
-                Click<RadioButton>(p, "Wi3");                   // New Company: the server is tested
+                Check(p, "radioButton1");
+                Check(p, "Wi3");                   // New Company: the server is tested
                 Ctl<TextBox>(p, "mPort").Text = "3306";
                 Fill(p, "127.0.0.1", "wrong", "amsetup_new", false);   // typed, then Test clicked
                 Ctl<Button>(p, "bTest1").PerformClick();
@@ -231,7 +232,7 @@ namespace Tests.Setup
         static T Ctl<T>(object o, string name) where T : class =>
             (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
 
-        static void Click<T>(Form page, string name) where T : RadioButton => Ctl<T>(page, name).Checked = true;
+        static void Check(Form page, string name) => Ctl<RadioButton>(page, name).Checked = true;
 
         /// <summary>Raises Leave on c as the focus leaving it does.</summary>
         static void Leave(Control c) =>
