@@ -124,12 +124,13 @@ namespace AccountsManagement.Debtors
 
         private void bPrint_Click(object sender, EventArgs e)
         {
-            Save();
+            if (RePrint != 1 && Save() == 0) return;
+            PosPrinter.Print(6, mInvNo.Text, CmpKey, RgnKey, BrnKey);
         }
 
         /// <summary>
         /// Refuses a 0 total or no client, as CrdCreditNote does; returns the salescredit key
-        /// (0 when nothing was saved). The posting tags are the debtor ones of mInvoice (source 0,
+        /// (0 when nothing was saved, or CurRec when already saved). The posting tags are the debtor ones of mInvoice (source 0,
         /// contra 9) with the credit flag and sub-source 3 that CrdCreditNote gives a credit note.
         /// </summary>
         public int Save()
@@ -146,7 +147,7 @@ namespace AccountsManagement.Debtors
                 Common.mMessageBox("Please select a client.", "Information", 0);
                 return 0;
             }
-            if (RePrint != 1 && CurRec == 0)
+            if (CurRec == 0)
             {
                 int inv = DbApi.GetNextNumberMysql("CrnNo", 1, 0, CmpKey, BrnKey);
                 if (Common.GLD.PadInvNo == 1) mInvNo.Text = Common.LoadCompanyPrefix(CmpKey) + inv.ToString();
@@ -170,7 +171,7 @@ namespace AccountsManagement.Debtors
 
                 // As CrdCreditNote: the invoice is closed only when the whole of it is credited.
                 if (CrTotal.ToString("#0.00") == mSubTot.Text)
-                    if (DbPar.Exec("UPDATE sales SET Sales_Status=2 WHERE Sales_UKey=@p0", InvKey) == -1) return CurRec;
+                    if (DbPar.Exec("UPDATE sales SET Sales_Status=2 WHERE Sales_UKey=@p0", InvKey) == -1) return 0;
 
                 for (int inv1 = mGrid1.ItemCount(), i = 0; i < inv1; i++)
                 {
@@ -179,15 +180,14 @@ namespace AccountsManagement.Debtors
                     if (lp <= 0) continue;
                     if (DbPar.Exec("INSERT INTO crnotedata (CrnoteData_StockCode,CrnoteData_StockName,CrnoteData_InvKey,CrnoteData_StockKey,CrnoteData_Qty,CrnoteData_Price," +
                         "CrnoteData_Total,CrnoteData_Cost,CrnoteData_StockDataKey) VALUES (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8)",
-                        mGrid1.get_CellText(i, 0), mGrid1.get_CellText(i, 1), CurRec, key, qty, up, lp, lc, keyd) == -1) return CurRec;
-                    if (DbPar.Exec("UPDATE invoicedata SET InvoiceData_Status=2 WHERE InvoiceData_InvKey=@p0 AND InvoiceData_StockDataKey=@p1", InvKey, keyd) == -1) return CurRec;
+                        mGrid1.get_CellText(i, 0), mGrid1.get_CellText(i, 1), CurRec, key, qty, up, lp, lc, keyd) == -1) return 0;
+                    if (DbPar.Exec("UPDATE invoicedata SET InvoiceData_Status=2 WHERE InvoiceData_InvKey=@p0 AND InvoiceData_StockDataKey=@p1", InvKey, keyd) == -1) return 0;
                     // The sale is taken back out of the stock months and the quantity returns to stock.
                     StockCommon.UpdateStockMonths(keyd, Common.PRG.GlobalDate, 0, 0, -qty, -lp, -(lp - lc));
-                    if (DbPar.Exec("UPDATE stockdata SET StockData_Qty=StockData_Qty+@p0 WHERE StockData_UKey=@p1", qty, keyd) == -1) return CurRec;
+                    if (DbPar.Exec("UPDATE stockdata SET StockData_Qty=StockData_Qty+@p0 WHERE StockData_UKey=@p1", qty, keyd) == -1) return 0;
                 }
                 SetReadOnly(0);
             }
-            PosPrinter.Print(6, mInvNo.Text, CmpKey, RgnKey, BrnKey);
             return CurRec;
         }
 

@@ -1,0 +1,178 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AccountsManagement;
+using AccountsManagement.Debtors;
+using AccountsManagement.GeneralLedger;
+using AccountsManagement.GeneralLedger.Reports;
+using AccountsManagement.Pawn.Reports;
+using MySql.Data.MySqlClient;
+using Xunit;
+
+namespace Tests.Screens2
+{
+    /// <summary>
+    /// The part-2 screens of 015 doing their job against a company database made from
+    /// 021_AMSetup/Prg/CreateDbN.sql (company key 1), driven as the user drives them.
+    /// </summary>
+    public class Screens2Tests
+    {
+        const string Server = "SERVER=127.0.0.1;UID=am;PASSWORD=am;";
+
+        static Screens2Tests()
+        {
+            string sql = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "../../../../021_AMSetup/Prg/CreateDbN.sql")).Replace("$$", "1");
+            using (var conn = new MySqlConnection(Server))
+            {
+                conn.Open();
+                new MySqlCommand("DROP DATABASE IF EXISTS screens2test; CREATE DATABASE screens2test; USE screens2test;", conn).ExecuteNonQuery();
+                foreach (string st in sql.Split(';').Where(s => s.Trim().Length > 3))
+                    new MySqlCommand(st, conn).ExecuteNonQuery();
+            }
+            Common.ConStr = "DATABASE=screens2test;" + Server + "AllowZeroDateTime=true;";
+            Common.PRG = new PrgReg { CurCmpKey = 1, CurRgnKey = 0, CurBrnKey = 0, GlobalDate = new DateTime(2026, 3, 10) };
+            GlCommon.GLP.CurAccountMonth = 3; GlCommon.GLP.CurAccountYear = 2026; GlCommon.GLP.VatRate1 = 15;
+            Exec("INSERT INTO client (Client_UKey,Client_Name,Client_AccountNo,Client_CmpKey,Client_Type) VALUES (7,'A Buyer','D007',1,0)");
+        }
+
+        static void Exec(string sql)
+        {
+            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); new MySqlCommand(sql, conn).ExecuteNonQuery(); }
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); return new MySqlCommand(sql, conn).ExecuteScalar(); }
+        }
+
+        static T Get<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        static void Set(object form, string name, object v) => form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, v);
+        static void Click(object form, string handler) => form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        static AxCTGRIDLib.AxctGrid Grid(object form) => Get<AxCTGRIDLib.AxctGrid>(form, "mGrid1");
+
+        [Fact]
+        public void CreditNotePostsAndPutsTheStockBack()
+        {
+            Exec("INSERT INTO curnumbers (CurNumbers_Name,CurNumbers_No,CurNumbers_CmpKey,CurNumbers_BrnKey) VALUES ('CrnNo',5,1,0)");
+            Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_Qty,StockData_Status) VALUES (31,30,1,2,0)");
+            Exec("INSERT INTO sales (Sales_UKey,Sales_Number,Sales_ClientKey,Sales_CmpKey,Sales_SubTotal,Sales_Total) VALUES (40,'IN40',7,1,200,230)");
+            Exec("INSERT INTO invoicedata (InvoiceData_InvKey,InvoiceData_StockKey,InvoiceData_StockDataKey,InvoiceData_StockCode,InvoiceData_Qty,InvoiceData_Price,InvoiceData_Total,InvoiceData_Cost) VALUES (40,30,31,'RING',2,100,200,120)");
+            var crn = new CrNote("0");
+            Set(crn, "ClientKey", 7); Set(crn, "InvKey", 40);
+            crn.AddLine("RING", "Gold ring", 2, 100, 30, 31, 120);
+
+            int key = crn.Save();
+
+            Assert.True(key > 0);
+            Assert.Equal(230.0, Convert.ToDouble(Scalar("SELECT SalesCredit_Total FROM salescredit WHERE SalesCredit_UKey=" + key)));
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM crnotedata WHERE CrnoteData_InvKey=" + key)));
+            Assert.Equal(4.0, Convert.ToDouble(Scalar("SELECT StockData_Qty FROM stockdata WHERE StockData_UKey=31")));
+            Assert.Equal(2, Convert.ToInt32(Scalar("SELECT Sales_Status FROM sales WHERE Sales_UKey=40")));
+        }
+
+        [Fact]
+        public void CreditNoteWithoutAClientIsRefused()
+        {
+            var crn = new CrNote("0");
+            crn.AddLine("RING", "Gold ring", 1, 100, 30, 31, 60);
+            var t = new Timer { Interval = 200 };
+            t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != crn).ToArray()) f.Close(); };
+            t.Start();
+            int key = crn.Save();
+            t.Stop();
+
+            Assert.Equal(0, key);
+        }
+
+        [Fact]
+        public void RedeemReportListsRedeemsButNotRenewals()
+        {
+            Exec("INSERT INTO pawnredeem (PawnRedeem_UKey,PawnRedeem_ClientKey,PawnRedeem_CmpKey,PawnRedeem_Date,PawnRedeem_PawnDocNo,PawnRedeem_AmtPaid,PawnRedeem_Status) VALUES (50,7,1,'2026-03-10','P50',300,0),(51,7,1,'2026-03-10','P51',999,2)");
+            Exec("INSERT INTO pawnredeemdata (PawnRedeemData_PawnKey,PawnRedeemData_ItemCode,PawnRedeemData_GivenAmt) VALUES (50,'W1',250),(51,'W2',800)");
+            var rep = new PawnRedRep(0);
+
+            Click(rep, "bList_Click");
+
+            var g = Grid(rep);
+            Assert.Equal("P50", g.get_CellText(0, 0));
+            Assert.Equal(300, g.get_CellValue(g.ItemCount() - 1, 9));
+        }
+
+        [Fact]
+        public void OutstandingReportListsOpenPledgesAndClears()
+        {
+            Exec("INSERT INTO pawngoods (PawnGoods_UKey,PawnGoods_Number,PawnGoods_ClientKey,PawnGoods_CmpKey,PawnGoods_Date,PawnGoods_DueDate,PawnGoods_GivenAmount,PawnGoods_Status) VALUES (60,'G60',7,1,'2026-01-05','2026-02-05',500,0),(61,'G61',7,1,'2026-01-05','2026-02-05',700,1)");
+            var rep = new PawnOutstandRep(1);
+
+            Click(rep, "bList_Click");
+            var g = Grid(rep);
+            Assert.Equal("G60", g.get_CellText(0, 0));
+            Assert.Equal(500, g.get_CellValue(g.ItemCount() - 1, 4));
+
+            rep.Clear();
+            Assert.Equal(0, g.ItemCount());
+        }
+
+        [Fact]
+        public void VatPayableIsOutputLessInput()
+        {
+            Exec("INSERT INTO sales (Sales_CmpKey,Sales_Date,Sales_SubTotal,Sales_Vat,Sales_Total) VALUES (1,'2025-06-02',1000,150,1150)");
+            Exec("INSERT INTO purchases (Purchases_CmpKey,Purchases_Date,Purchases_SubTotal,Purchases_Vat,Purchases_Total) VALUES (1,'2025-06-03',400,60,460)");
+            var rep = new VatReport();
+            Get<DateTimePicker>(rep, "mDateFrom").Value = new DateTime(2025, 6, 1);
+            Get<DateTimePicker>(rep, "mDateTo").Value = new DateTime(2025, 6, 30);
+
+            Click(rep, "bList_Click");
+
+            var g = Grid(rep);
+            Assert.Equal("Vat Payable", g.get_CellText(g.ItemCount() - 1, 0));
+            Assert.Equal(90, g.get_CellValue(g.ItemCount() - 1, 3), 6);
+        }
+
+        [Fact]
+        public void EnquiryRunsTheClientBalance()
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_Name,Client_CmpKey,Client_Type) VALUES (8,'B Buyer',1,0)");
+            Exec("INSERT INTO sales (Sales_ClientKey,Sales_Number,Sales_CmpKey,Sales_Date,Sales_Total) VALUES (8,'IN80',1,'2026-03-01',500)");
+            Exec("INSERT INTO salespayment (SalesPayment_ClientKey,SalesPayment_CmpKey,SalesPayment_Date,SalesPayment_ShortCode,SalesPayment_Total) VALUES (8,1,'2026-03-05','PM',200)");
+            var enq = new mEnquiries(0, 0);
+            Set(enq, "ClientKey", 8);
+
+            Click(enq, "bList_Click");
+
+            var g = Grid(enq);
+            Assert.Equal(2, g.ItemCount());
+            Assert.Equal(300, g.get_CellValue(1, 5), 6);
+        }
+
+        [Fact]
+        public void SearchFindsTheInvoiceOfAStockCode()
+        {
+            Exec("INSERT INTO sales (Sales_UKey,Sales_Number,Sales_ClientKey,Sales_CmpKey,Sales_Date,Sales_Total) VALUES (90,'IN90',7,1,'2026-03-04',80)");
+            Exec("INSERT INTO invoicedata (InvoiceData_InvKey,InvoiceData_StockCode) VALUES (90,'CHAIN9')");
+            var srch = new DebtorSearch();
+            Get<TextBox>(srch, "mSearch").Text = "CHAIN9";
+            Get<ComboBox>(srch, "mHow").SelectedIndex = 2;
+
+            Click(srch, "bSearch_Click");
+
+            Assert.Equal(1, Grid(srch).ItemCount());
+            Assert.Equal("IN90", Grid(srch).get_CellText(0, 0));
+        }
+
+        [Fact]
+        public void GlPreferencesSaveTheVatRate()
+        {
+            Exec("INSERT INTO gldefaults (GLDefaults_UKey,GLDefaults_CmpKey,GLDefaults_CloseDay,GLDefaults_Vat1,GLDefaults_CurrentAccMonth,GLDefaults_CurrentAccYear) VALUES (1,1,25,14,3,2026)");
+            var prefs = new GL_Prefernces();
+            Get<TextBox>(prefs, "mVat1").Text = "15";
+
+            Click(prefs, "bSave_Click");
+
+            Assert.Equal(15.0, Convert.ToDouble(Scalar("SELECT GLDefaults_Vat1 FROM gldefaults WHERE GLDefaults_CmpKey=1")));
+            Assert.Equal(15.0, GlCommon.GLP.VatRate1);
+        }
+    }
+}
