@@ -3,7 +3,9 @@ namespace AccountsManagement.GeneralLedger
     partial class YearEndRollover
     {
         private System.ComponentModel.IContainer components = null;
-        private AxCTGRIDLib.AxctGrid mGrid1;
+        private System.Windows.Forms.Label mYearTxt;
+        private System.Windows.Forms.Label mNextTxt;
+        private System.Windows.Forms.Button bRollover;
         private System.Windows.Forms.Button bClose;
 
         protected override void Dispose(bool disposing)
@@ -18,25 +20,46 @@ namespace AccountsManagement.GeneralLedger
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(YearEndRollover));
-            this.mGrid1 = new AxCTGRIDLib.AxctGrid();
+            this.mYearTxt = new System.Windows.Forms.Label();
+            this.mNextTxt = new System.Windows.Forms.Label();
+            this.bRollover = new System.Windows.Forms.Button();
             this.bClose = new System.Windows.Forms.Button();
-            ((System.ComponentModel.ISupportInitialize)(this.mGrid1)).BeginInit();
             this.SuspendLayout();
             // 
-            // mGrid1
+            // mYearTxt
             // 
-            this.mGrid1.Location = new System.Drawing.Point(12, 12);
-            this.mGrid1.Name = "mGrid1";
-            this.mGrid1.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("mGrid1.OcxState")));
-            this.mGrid1.Size = new System.Drawing.Size(866, 480);
-            this.mGrid1.TabIndex = 0;
+            this.mYearTxt.AutoSize = true;
+            this.mYearTxt.Location = new System.Drawing.Point(20, 20);
+            this.mYearTxt.Name = "mYearTxt";
+            this.mYearTxt.Size = new System.Drawing.Size(380, 13);
+            this.mYearTxt.TabIndex = 0;
+            this.mYearTxt.Text = "";
+            // 
+            // mNextTxt
+            // 
+            this.mNextTxt.AutoSize = true;
+            this.mNextTxt.Location = new System.Drawing.Point(20, 45);
+            this.mNextTxt.Name = "mNextTxt";
+            this.mNextTxt.Size = new System.Drawing.Size(380, 13);
+            this.mNextTxt.TabIndex = 1;
+            this.mNextTxt.Text = "";
+            // 
+            // bRollover
+            // 
+            this.bRollover.Location = new System.Drawing.Point(230, 100);
+            this.bRollover.Name = "bRollover";
+            this.bRollover.Size = new System.Drawing.Size(80, 23);
+            this.bRollover.TabIndex = 2;
+            this.bRollover.Text = "Rollover";
+            this.bRollover.UseVisualStyleBackColor = true;
+            this.bRollover.Click += new System.EventHandler(this.bRollover_Click);
             // 
             // bClose
             // 
-            this.bClose.Location = new System.Drawing.Point(803, 503);
+            this.bClose.Location = new System.Drawing.Point(320, 100);
             this.bClose.Name = "bClose";
-            this.bClose.Size = new System.Drawing.Size(75, 23);
-            this.bClose.TabIndex = 1;
+            this.bClose.Size = new System.Drawing.Size(80, 23);
+            this.bClose.TabIndex = 3;
             this.bClose.Text = "Close";
             this.bClose.UseVisualStyleBackColor = true;
             this.bClose.Click += new System.EventHandler(this.bClose_Click);
@@ -45,15 +68,16 @@ namespace AccountsManagement.GeneralLedger
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.ClientSize = new System.Drawing.Size(890, 542);
+            this.ClientSize = new System.Drawing.Size(420, 140);
             this.Controls.Add(this.bClose);
-            this.Controls.Add(this.mGrid1);
+            this.Controls.Add(this.bRollover);
+            this.Controls.Add(this.mNextTxt);
+            this.Controls.Add(this.mYearTxt);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "YearEndRollover";
-            this.Text = "Year End";
-            ((System.ComponentModel.ISupportInitialize)(this.mGrid1)).EndInit();
+            this.Text = "Year End Rollover";
             this.ResumeLayout(false);
             this.PerformLayout();
         }
