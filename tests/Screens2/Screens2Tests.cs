@@ -52,6 +52,16 @@ namespace Tests.Screens2
         static void Click(object form, string handler) => form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
         static AxCTGRIDLib.AxctGrid Grid(object form) => Get<AxCTGRIDLib.AxctGrid>(form, "mGrid1");
 
+        /// <summary>Runs the step, closing any message box it shows.</summary>
+        static void Dismissing(Action step)
+        {
+            var t = new Timer { Interval = 200 };
+            t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) f.Close(); };
+            t.Start();
+            step();
+            t.Stop();
+        }
+
         [Fact]
         public void CreditNotePostsAndPutsTheStockBack()
         {
@@ -77,11 +87,8 @@ namespace Tests.Screens2
         {
             var crn = new CrNote("0");
             crn.AddLine("RING", "Gold ring", 1, 100, 30, 31, 60);
-            var t = new Timer { Interval = 200 };
-            t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != crn).ToArray()) f.Close(); };
-            t.Start();
-            int key = crn.Save();
-            t.Stop();
+            int key = -1;
+            Dismissing(() => key = crn.Save());
 
             Assert.Equal(0, key);
         }
@@ -165,6 +172,7 @@ namespace Tests.Screens2
         [Fact]
         public void GlPreferencesSaveTheVatRate()
         {
+            Exec("DELETE FROM gldefaults");
             Exec("INSERT INTO gldefaults (GLDefaults_UKey,GLDefaults_CmpKey,GLDefaults_CloseDay,GLDefaults_Vat1,GLDefaults_CurrentAccMonth,GLDefaults_CurrentAccYear) VALUES (1,1,25,14,3,2026)");
             var prefs = new GL_Prefernces();
             Get<TextBox>(prefs, "mVat1").Text = "15";
@@ -173,6 +181,32 @@ namespace Tests.Screens2
 
             Assert.Equal(15.0, Convert.ToDouble(Scalar("SELECT GLDefaults_Vat1 FROM gldefaults WHERE GLDefaults_CmpKey=1")));
             Assert.Equal(15.0, GlCommon.GLP.VatRate1);
+        }
+    
+        [Fact]
+        public void YearEndRolloverMovesTheYearEndOn()
+        {
+            Exec("DELETE FROM gldefaults");
+            Exec("INSERT INTO gldefaults (GLDefaults_UKey,GLDefaults_CmpKey,GLDefaults_CloseDay,GLDefaults_YearStart,GLDefaults_Vat1,GLDefaults_CurrentAccMonth,GLDefaults_CurrentAccYear) VALUES (1,1,25,'20260228',15,3,2026)");
+            Common.LoadGLPrefs();
+            var ye = new YearEndRollover();
+
+            Dismissing(() => Click(ye, "bRollover_Click"));
+
+            Assert.Equal("20270228", Scalar("SELECT GLDefaults_YearStart FROM gldefaults WHERE GLDefaults_CmpKey=1").ToString());
+        }
+
+        [Fact]
+        public void LaybyCreditMarksTheLaybyCredited()
+        {
+            Exec("INSERT INTO laybuy (LayBuy_UKey,LayBuy_Number,Laybuy_Code,Laybuy_Sell,Laybuy_Total,Laybuy_CmpKey) VALUES (70,'L70','RING',900,600,1)");
+            Exec("INSERT INTO laybuypayments (LaybuyPayments_LaybuyKey,LaybuyPayments_Amount,LaybuyPayments_DebCrd) VALUES (70,300,0)");
+            var lbc = new AccountsManagement.Stock.LayBuyCredit("L70");
+
+            Assert.Equal(1, lbc.Credit());
+
+            Assert.Equal("300.00", Get<TextBox>(lbc, "mDeposit").Text);
+            Assert.Equal(2, Convert.ToInt32(Scalar("SELECT Laybuy_Status FROM laybuy WHERE LayBuy_UKey=70")));
         }
     }
 }
