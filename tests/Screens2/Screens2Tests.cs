@@ -208,5 +208,21 @@ namespace Tests.Screens2
             Assert.Equal("300.00", Get<TextBox>(lbc, "mDeposit").Text);
             Assert.Equal(2, Convert.ToInt32(Scalar("SELECT Laybuy_Status FROM laybuy WHERE LayBuy_UKey=70")));
         }
+    
+        [Fact]
+        public void PriceListKeepsTheSuppliersCodeAndPrice()
+        {
+            Exec("INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Status) VALUES (35,'BANGLE',0)");
+            var pl = new AccountsManagement.Creditors.PriceListAdmin();
+            Set(pl, "ClKey", 9);
+            Get<TextBox>(pl, "mCode").Text = "S-1";
+            Get<TextBox>(pl, "mPrice").Text = "55.50";
+            Get<TextBox>(pl, "mOurCode").Text = "BANGLE";
+
+            Assert.Equal(1, pl.Save());
+
+            Assert.Equal(55.5, Convert.ToDouble(Scalar("SELECT SupplierStock_Price FROM supplierstock WHERE SupplierStock_ClientKey=9 AND SupplierStock_OurStockKey=35")));
+            Assert.Equal(1, Grid(pl).ItemCount());
+        }
     }
 }
