@@ -224,5 +224,19 @@ namespace Tests.Screens2
             Assert.Equal(55.5, Convert.ToDouble(Scalar("SELECT SupplierStock_Price FROM supplierstock WHERE SupplierStock_ClientKey=9 AND SupplierStock_OurStockKey=35")));
             Assert.Equal(1, Grid(pl).ItemCount());
         }
+    
+        [Fact]
+        public void TakeOnBalancePostsToTheAccount()
+        {
+            Exec("INSERT INTO chartofaccounts (ChartOfAccounts_UKey,ChartOfAccounts_AccountNo,ChartOfAccounts_Name,ChartOfAccounts_Type,ChartOfAccounts_Status) VALUES (80,'1000','Bank',1,0)");
+            var tob = new TakeOnBal();
+            var g = Grid(tob);
+            g.Selected = Enumerable.Range(0, g.ItemCount()).First(i => g.get_CellText(i, 0) == "1000");
+            Get<TextBox>(tob, "mAmount").Text = "500";
+
+            Assert.Equal(1, tob.Post());
+
+            Assert.Equal(500.0, Convert.ToDouble(Scalar("SELECT GlAccountBalance_Balance FROM glaccountbalance WHERE GlAccountBalance_AccountKey=80")));
+        }
     }
 }
