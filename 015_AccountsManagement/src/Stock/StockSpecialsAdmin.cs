@@ -3,6 +3,10 @@ using System.Windows.Forms;
 
 namespace AccountsManagement.Stock
 {
+    /// <summary>
+    /// Capture stock specials (SpcStock, read by mInvoice and ServInvoice from StockCommon.SSP; number "StockSpecial").
+    /// No table holds specials and nothing loads SSP, so only the screen stands here.
+    /// </summary>
     public partial class StockSpecialsAdmin : Form
     {
         public StockSpecialsAdmin()

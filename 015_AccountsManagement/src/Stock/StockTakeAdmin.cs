@@ -3,6 +3,9 @@ using System.Windows.Forms;
 
 namespace AccountsManagement.Stock
 {
+    /// <summary>
+    /// Stock take administration. Nothing in the code shows what it does, so only the screen stands here.
+    /// </summary>
     public partial class StockTakeAdmin : Form
     {
         public StockTakeAdmin()
