@@ -56,7 +56,7 @@ namespace Tests.Screens2
         static void Dismissing(Action step)
         {
             var t = new Timer { Interval = 200 };
-            t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) f.Close(); };
+            t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToArray()) f.Close(); };
             t.Start();
             step();
             t.Stop();
@@ -70,7 +70,7 @@ namespace Tests.Screens2
             Exec("INSERT INTO sales (Sales_UKey,Sales_Number,Sales_ClientKey,Sales_CmpKey,Sales_SubTotal,Sales_Total) VALUES (40,'IN40',7,1,200,230)");
             Exec("INSERT INTO invoicedata (InvoiceData_InvKey,InvoiceData_StockKey,InvoiceData_StockDataKey,InvoiceData_StockCode,InvoiceData_Qty,InvoiceData_Price,InvoiceData_Total,InvoiceData_Cost) VALUES (40,30,31,'RING',2,100,200,120)");
             var crn = new CrNote("0");
-            Set(crn, "ClientKey", 7); Set(crn, "InvKey", 40);
+            Set(crn, "ClientKey", 7); Set(crn, "InvKey", 40); Set(crn, "CrTotal", 200.0);
             crn.AddLine("RING", "Gold ring", 2, 100, 30, 31, 120);
 
             int key = crn.Save();
