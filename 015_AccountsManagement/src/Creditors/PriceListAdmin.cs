@@ -17,10 +17,10 @@ namespace AccountsManagement.Creditors
         public PriceListAdmin()
         {
             InitializeComponent();
-            SyteNix.SetGridCol(mGrid1);
             CmpKey = Common.PRG.CurCmpKey; RgnKey = Common.PRG.CurRgnKey; BrnKey = Common.PRG.CurBrnKey;
             foreach (var c in new[] { ("Code", 120), ("Description", 360), ("Price", 100), ("Our Code", 120), ("", 0) })
                 mGrid1.AddColumn(c.Item1, c.Item2);
+            SyteNix.SetGridCol(mGrid1);
         }
 
         private void bClient_Click(object sender, EventArgs e)

@@ -20,7 +20,6 @@ namespace AccountsManagement.Debtors
         public CrNote(string docno)
         {
             InitializeComponent();
-            SyteNix.SetGridCol(mGrid1);
             CmpKey = Common.PRG.CurCmpKey; RgnKey = Common.PRG.CurRgnKey; BrnKey = Common.PRG.CurBrnKey;
             LoadFlg = 1;
             mVatInd.Items.AddRange(new object[] { "1", "2", "3", "4" });
@@ -29,6 +28,7 @@ namespace AccountsManagement.Debtors
             // 8 unit cost, 9 quantity on the invoice.
             foreach (var c in new[] { ("Code", 100), ("Description", 300), ("Qty", 70), ("Price", 90), ("Total", 90), ("", 0), ("", 0), ("", 0), ("", 0), ("", 0) })
                 mGrid1.AddColumn(c.Item1, c.Item2);
+            SyteNix.SetGridCol(mGrid1);
             mGrid1.PreviewKeyDown += new PreviewKeyDownEventHandler(mGrid1_PreviewKeyDown);
             mDate.Value = Common.PRG.GlobalDate;
             LoadFlg = 0;

@@ -14,13 +14,13 @@ namespace AccountsManagement.Debtors
         public DebtorSearch()
         {
             InitializeComponent();
-            SyteNix.SetGridCol(mGrid1);
             mHow.Items.AddRange(new object[] { "Invoice No", "Client", "Stock Code", "Stock Description" });
             mHow.SelectedIndex = 0;
             mDateFrom.Value = Common.PRG.GlobalDate.AddMonths(-1);
             mDateTo.Value = Common.PRG.GlobalDate;
             foreach (var c in new[] { ("Invoice No", 90), ("Date", 80), ("Client", 250), ("Sub Total", 90), ("Vat", 80), ("Total", 90), ("", 0), ("", 0) })
                 mGrid1.AddColumn(c.Item1, c.Item2);
+            SyteNix.SetGridCol(mGrid1);
         }
 
         private void bSearch_Click(object sender, EventArgs e)

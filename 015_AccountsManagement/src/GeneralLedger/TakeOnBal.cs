@@ -13,11 +13,11 @@ namespace AccountsManagement.GeneralLedger
         public TakeOnBal()
         {
             InitializeComponent();
-            SyteNix.SetGridCol(mGrid1);
             mDebCrd.Items.AddRange(new object[] { "Debit", "Credit" });
             mDebCrd.SelectedIndex = 0;
             foreach (var c in new[] { ("Account No", 120), ("Name", 400), ("Balance", 140), ("", 0) })
                 mGrid1.AddColumn(c.Item1, c.Item2);
+            SyteNix.SetGridCol(mGrid1);
             LoadAcc();
         }
 

@@ -17,16 +17,16 @@ namespace AccountsManagement.GeneralLedger
         public mEnquiries(int deb, int how)
         {
             InitializeComponent();
-            SyteNix.SetGridCol(mGrid1);
-            SyteNix.SetGridCol(mAge);
             Deb = deb;
             Text = Deb == 0 ? "Debtor Enquiries" : "Creditor Enquiries";
             mDateFrom.Value = Common.PRG.GlobalDate.AddMonths(-3);
             mDateTo.Value = Common.PRG.GlobalDate;
             foreach (var c in new[] { ("Date", 90), ("Type", 60), ("Document", 100), ("Debit", 100), ("Credit", 100), ("Balance", 100) })
                 mGrid1.AddColumn(c.Item1, c.Item2);
+            SyteNix.SetGridCol(mGrid1);
             foreach (var c in new[] { ("Current", 120), ("30 Days", 120), ("60 Days", 120), ("90 Days", 120), ("120 Days", 120), ("Total", 120) })
                 mAge.AddColumn(c.Item1, c.Item2);
+            SyteNix.SetGridCol(mAge);
         }
 
         private void bClient_Click(object sender, EventArgs e)

@@ -14,12 +14,12 @@ namespace AccountsManagement.GeneralLedger.Reports
         public VatReport()
         {
             InitializeComponent();
-            SyteNix.SetGridCol(mGrid1);
             SyteNix.SetProgress(mProgress);
             mDateFrom.Value = new DateTime(Common.PRG.GlobalDate.Year, Common.PRG.GlobalDate.Month, 1);
             mDateTo.Value = Common.PRG.GlobalDate;
             foreach (var c in new[] { ("Description", 300), ("Documents", 100), ("Excl Vat", 140), ("Vat", 140), ("Incl Vat", 140) })
                 mGrid1.AddColumn(c.Item1, c.Item2);
+            SyteNix.SetGridCol(mGrid1);
         }
 
         private void bList_Click(object sender, EventArgs e)

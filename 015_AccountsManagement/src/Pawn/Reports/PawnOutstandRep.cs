@@ -16,13 +16,13 @@ namespace AccountsManagement.Pawn.Reports
         public PawnOutstandRep(int what)
         {
             InitializeComponent();
-            SyteNix.SetGridCol(mGrid1);
             SyteNix.SetProgress(mProgress);
             What = what;
             if (What == 0) Text = "Outstanding Pawned Items";
             mDateTo.Value = Common.PRG.GlobalDate;
             foreach (var c in new[] { ("Docket No", 80), ("Client", 200), ("Date", 80), ("Due Date", 80), ("Given", 80), ("Due", 80), ("Months", 60) })
                 mGrid1.AddColumn(c.Item1, c.Item2);
+            SyteNix.SetGridCol(mGrid1);
         }
 
         public void Clear()

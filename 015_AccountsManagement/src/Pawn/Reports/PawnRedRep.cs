@@ -16,7 +16,6 @@ namespace AccountsManagement.Pawn.Reports
         public PawnRedRep(int what)
         {
             InitializeComponent();
-            SyteNix.SetGridCol(mGrid1);
             SyteNix.SetProgress(mProgress);
             What = what;
             if (What == 1) Text = "Pledge Redeems for a Period Report";
@@ -24,6 +23,7 @@ namespace AccountsManagement.Pawn.Reports
             mDateTo.Value = Common.PRG.GlobalDate;
             foreach (var c in new[] { ("Docket No", 80), ("Item Code", 80), ("Client", 180), ("Redeemed", 80), ("Due Date", 80), ("Given", 70), ("Interest", 70), ("Ini Fee", 60), ("Serv Charge", 70), ("Paid", 70), ("", 70) })
                 mGrid1.AddColumn(c.Item1, c.Item2);
+            SyteNix.SetGridCol(mGrid1);
         }
 
         private void bList_Click(object sender, EventArgs e)
