@@ -7,8 +7,6 @@ namespace AccountsManagement.Debtors
         private System.Windows.Forms.TextBox mName;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox mInvNo;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.TextBox mSrcNo;
         private System.Windows.Forms.DateTimePicker mDate;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.ComboBox mVatInd;
@@ -39,8 +37,6 @@ namespace AccountsManagement.Debtors
             this.mName = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.mInvNo = new System.Windows.Forms.TextBox();
-            this.label2 = new System.Windows.Forms.Label();
-            this.mSrcNo = new System.Windows.Forms.TextBox();
             this.mDate = new System.Windows.Forms.DateTimePicker();
             this.label3 = new System.Windows.Forms.Label();
             this.mVatInd = new System.Windows.Forms.ComboBox();
@@ -92,23 +88,6 @@ namespace AccountsManagement.Debtors
             this.mInvNo.TabIndex = 3;
             this.mInvNo.Leave += new System.EventHandler(this.mInvNo_Leave);
             // 
-            // label2
-            // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(605, 17);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(60, 13);
-            this.label2.TabIndex = 4;
-            this.label2.Text = "Invoice No";
-            // 
-            // mSrcNo
-            // 
-            this.mSrcNo.Location = new System.Drawing.Point(670, 13);
-            this.mSrcNo.Name = "mSrcNo";
-            this.mSrcNo.Size = new System.Drawing.Size(100, 20);
-            this.mSrcNo.TabIndex = 5;
-            this.mSrcNo.ReadOnly = true;
-            // 
             // mDate
             // 
             this.mDate.CustomFormat = "dd/MM/yyyy";
@@ -116,7 +95,7 @@ namespace AccountsManagement.Debtors
             this.mDate.Location = new System.Drawing.Point(12, 40);
             this.mDate.Name = "mDate";
             this.mDate.Size = new System.Drawing.Size(110, 20);
-            this.mDate.TabIndex = 6;
+            this.mDate.TabIndex = 4;
             // 
             // label3
             // 
@@ -124,7 +103,7 @@ namespace AccountsManagement.Debtors
             this.label3.Location = new System.Drawing.Point(140, 44);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(25, 13);
-            this.label3.TabIndex = 7;
+            this.label3.TabIndex = 5;
             this.label3.Text = "Vat";
             // 
             // mVatInd
@@ -133,7 +112,7 @@ namespace AccountsManagement.Debtors
             this.mVatInd.Location = new System.Drawing.Point(170, 40);
             this.mVatInd.Name = "mVatInd";
             this.mVatInd.Size = new System.Drawing.Size(48, 21);
-            this.mVatInd.TabIndex = 8;
+            this.mVatInd.TabIndex = 6;
             this.mVatInd.SelectedIndexChanged += new System.EventHandler(this.mVatInd_SelectedIndexChanged);
             // 
             // mGrid1
@@ -142,7 +121,7 @@ namespace AccountsManagement.Debtors
             this.mGrid1.Name = "mGrid1";
             this.mGrid1.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("mGrid1.OcxState")));
             this.mGrid1.Size = new System.Drawing.Size(866, 380);
-            this.mGrid1.TabIndex = 9;
+            this.mGrid1.TabIndex = 7;
             // 
             // label4
             // 
@@ -150,7 +129,7 @@ namespace AccountsManagement.Debtors
             this.label4.Location = new System.Drawing.Point(600, 458);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(55, 13);
-            this.label4.TabIndex = 10;
+            this.label4.TabIndex = 8;
             this.label4.Text = "Sub Total";
             // 
             // mSubTot
@@ -158,7 +137,7 @@ namespace AccountsManagement.Debtors
             this.mSubTot.Location = new System.Drawing.Point(660, 455);
             this.mSubTot.Name = "mSubTot";
             this.mSubTot.Size = new System.Drawing.Size(100, 20);
-            this.mSubTot.TabIndex = 11;
+            this.mSubTot.TabIndex = 9;
             this.mSubTot.ReadOnly = true;
             // 
             // label5
@@ -167,7 +146,7 @@ namespace AccountsManagement.Debtors
             this.label5.Location = new System.Drawing.Point(600, 480);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(55, 13);
-            this.label5.TabIndex = 12;
+            this.label5.TabIndex = 10;
             this.label5.Text = "Vat";
             // 
             // mVat
@@ -175,7 +154,7 @@ namespace AccountsManagement.Debtors
             this.mVat.Location = new System.Drawing.Point(660, 477);
             this.mVat.Name = "mVat";
             this.mVat.Size = new System.Drawing.Size(100, 20);
-            this.mVat.TabIndex = 13;
+            this.mVat.TabIndex = 11;
             this.mVat.ReadOnly = true;
             // 
             // label6
@@ -184,7 +163,7 @@ namespace AccountsManagement.Debtors
             this.label6.Location = new System.Drawing.Point(770, 458);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(40, 13);
-            this.label6.TabIndex = 14;
+            this.label6.TabIndex = 12;
             this.label6.Text = "Total";
             // 
             // mTot
@@ -192,7 +171,7 @@ namespace AccountsManagement.Debtors
             this.mTot.Location = new System.Drawing.Point(770, 477);
             this.mTot.Name = "mTot";
             this.mTot.Size = new System.Drawing.Size(100, 20);
-            this.mTot.TabIndex = 15;
+            this.mTot.TabIndex = 13;
             this.mTot.ReadOnly = true;
             // 
             // bPrint
@@ -200,7 +179,7 @@ namespace AccountsManagement.Debtors
             this.bPrint.Location = new System.Drawing.Point(455, 503);
             this.bPrint.Name = "bPrint";
             this.bPrint.Size = new System.Drawing.Size(75, 23);
-            this.bPrint.TabIndex = 16;
+            this.bPrint.TabIndex = 14;
             this.bPrint.Text = "Save/Print";
             this.bPrint.UseVisualStyleBackColor = true;
             this.bPrint.Click += new System.EventHandler(this.bPrint_Click);
@@ -210,7 +189,7 @@ namespace AccountsManagement.Debtors
             this.bNew.Location = new System.Drawing.Point(360, 503);
             this.bNew.Name = "bNew";
             this.bNew.Size = new System.Drawing.Size(75, 23);
-            this.bNew.TabIndex = 17;
+            this.bNew.TabIndex = 15;
             this.bNew.Text = "New";
             this.bNew.UseVisualStyleBackColor = true;
             this.bNew.Click += new System.EventHandler(this.bNew_Click);
@@ -220,7 +199,7 @@ namespace AccountsManagement.Debtors
             this.bClose.Location = new System.Drawing.Point(265, 503);
             this.bClose.Name = "bClose";
             this.bClose.Size = new System.Drawing.Size(75, 23);
-            this.bClose.TabIndex = 18;
+            this.bClose.TabIndex = 16;
             this.bClose.Text = "Close";
             this.bClose.UseVisualStyleBackColor = true;
             this.bClose.Click += new System.EventHandler(this.bClose_Click);
@@ -243,8 +222,6 @@ namespace AccountsManagement.Debtors
             this.Controls.Add(this.mVatInd);
             this.Controls.Add(this.label3);
             this.Controls.Add(this.mDate);
-            this.Controls.Add(this.mSrcNo);
-            this.Controls.Add(this.label2);
             this.Controls.Add(this.mInvNo);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.mName);
