@@ -2402,6 +2402,7 @@ CREATE TABLE stockworking (
 );
 
 CREATE TABLE supplierstock (
+  SupplierStock_Key INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   SupplierStock_BrnKey INT NOT NULL DEFAULT 0,
   SupplierStock_ClientKey INT NOT NULL DEFAULT 0,
   SupplierStock_CmpKey INT NOT NULL DEFAULT 0,
