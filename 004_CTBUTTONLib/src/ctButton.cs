@@ -103,7 +103,112 @@ namespace CTBUTTONLib
 		void CheckStatus();
 		[MethodImpl((MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig))]
 		[DispId(-552)]
-		void AboutBox();
+		void AboutBox();		[DispId(-512)]
+		stdole.StdFont Font { [DispId(-512)] get; [DispId(-512)] set; }
+		[DispId(-513)]
+		uint ForeColor { [DispId(-513)] get; [DispId(-513)] set; }
+		[DispId(-501)]
+		uint BackColor { [DispId(-501)] get; [DispId(-501)] set; }
+		[DispId(-515)]
+		int hWnd { [DispId(-515)] get; [DispId(-515)] set; }
+		[DispId(-514)]
+		bool Enabled { [DispId(-514)] get; [DispId(-514)] set; }
+		[DispId(-518)]
+		string Caption { [DispId(-518)] get; [DispId(-518)] set; }
+		[DispId(0)]
+		string _Caption { [DispId(0)] get; [DispId(0)] set; }
+		[DispId(1)]
+		enumBackStyle BackStyle { [DispId(1)] get; [DispId(1)] set; }
+		[DispId(2)]
+		stdole.StdPicture Picture { [DispId(2)] get; [DispId(2)] set; }
+		[DispId(3)]
+		stdole.StdPicture PictureOver { [DispId(3)] get; [DispId(3)] set; }
+		[DispId(4)]
+		stdole.StdPicture PictureDisabled { [DispId(4)] get; [DispId(4)] set; }
+		[DispId(5)]
+		stdole.StdPicture PictureDown { [DispId(5)] get; [DispId(5)] set; }
+		[DispId(6)]
+		enumBorder BorderType { [DispId(6)] get; [DispId(6)] set; }
+		[DispId(7)]
+		enumBorderExtra BorderOver { [DispId(7)] get; [DispId(7)] set; }
+		[DispId(8)]
+		string SoundClick { [DispId(8)] get; [DispId(8)] set; }
+		[DispId(9)]
+		string SoundOver { [DispId(9)] get; [DispId(9)] set; }
+		[DispId(10)]
+		short TextXOffset { [DispId(10)] get; [DispId(10)] set; }
+		[DispId(11)]
+		short TextYOffset { [DispId(11)] get; [DispId(11)] set; }
+		[DispId(12)]
+		enumBorder BorderDown { [DispId(12)] get; [DispId(12)] set; }
+		[DispId(13)]
+		uint BorderColor { [DispId(13)] get; [DispId(13)] set; }
+		[DispId(14)]
+		bool State { [DispId(14)] get; [DispId(14)] set; }
+		[DispId(15)]
+		bool Toggle { [DispId(15)] get; [DispId(15)] set; }
+		[DispId(16)]
+		enumMultiLine MultiLine { [DispId(16)] get; [DispId(16)] set; }
+		[DispId(17)]
+		enumPicPosn PicPosition { [DispId(17)] get; [DispId(17)] set; }
+		[DispId(18)]
+		uint DisableColor { [DispId(18)] get; [DispId(18)] set; }
+		[DispId(19)]
+		bool PicOnly { [DispId(19)] get; [DispId(19)] set; }
+		[DispId(20)]
+		enumTextAlign TextAlign { [DispId(20)] get; [DispId(20)] set; }
+		[DispId(21)]
+		uint ForeColorOver { [DispId(21)] get; [DispId(21)] set; }
+		[DispId(22)]
+		short PicXOffset { [DispId(22)] get; [DispId(22)] set; }
+		[DispId(23)]
+		short PicYOffset { [DispId(23)] get; [DispId(23)] set; }
+		[DispId(24)]
+		stdole.StdFont FontOver { [DispId(24)] get; [DispId(24)] set; }
+		[DispId(25)]
+		bool DrawFocus { [DispId(25)] get; [DispId(25)] set; }
+		[DispId(26)]
+		uint LineColorDark { [DispId(26)] get; [DispId(26)] set; }
+		[DispId(27)]
+		uint LineColorLight { [DispId(27)] get; [DispId(27)] set; }
+		[DispId(28)]
+		uint DownColor { [DispId(28)] get; [DispId(28)] set; }
+		[DispId(29)]
+		uint MaskColor { [DispId(29)] get; [DispId(29)] set; }
+		[DispId(30)]
+		bool MaskBitmap { [DispId(30)] get; [DispId(30)] set; }
+		[DispId(31)]
+		bool EraseBkGnd { [DispId(31)] get; [DispId(31)] set; }
+		[DispId(32)]
+		enumMousePointer MousePointer { [DispId(32)] get; [DispId(32)] set; }
+		[DispId(33)]
+		int ParentHwnd { [DispId(33)] get; [DispId(33)] set; }
+		[DispId(34)]
+		int RectBottom { [DispId(34)] get; [DispId(34)] set; }
+		[DispId(35)]
+		int RectLeft { [DispId(35)] get; [DispId(35)] set; }
+		[DispId(36)]
+		int RectRight { [DispId(36)] get; [DispId(36)] set; }
+		[DispId(37)]
+		int RectTop { [DispId(37)] get; [DispId(37)] set; }
+		[DispId(38)]
+		stdole.StdPicture BackImage { [DispId(38)] get; [DispId(38)] set; }
+		[DispId(39)]
+		short ImageXOffset { [DispId(39)] get; [DispId(39)] set; }
+		[DispId(40)]
+		short ImageYOffset { [DispId(40)] get; [DispId(40)] set; }
+		[DispId(41)]
+		stdole.StdPicture MouseIcon { [DispId(41)] get; [DispId(41)] set; }
+		[DispId(42)]
+		bool OffsetPicture { [DispId(42)] get; [DispId(42)] set; }
+		[DispId(43)]
+		short MouseIndex { [DispId(43)] get; [DispId(43)] set; }
+		[DispId(44)]
+		uint FocusBackColor { [DispId(44)] get; [DispId(44)] set; }
+		[DispId(45)]
+		uint FocusForeColor { [DispId(45)] get; [DispId(45)] set; }
+		[DispId(46)]
+		uint BackColorOver { [DispId(46)] get; [DispId(46)] set; }
 	}
 
 	[ComVisible(false)]
@@ -162,7 +267,140 @@ namespace CTBUTTONLib
 		public virtual extern void CheckStatus();
 		[DispId(-552)]
 		[MethodImpl((MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig))]
-		public virtual extern void AboutBox();
+		public virtual extern void AboutBox();		[DispId(-512)]
+		public virtual extern stdole.StdFont Font { [DispId(-512)] get; [DispId(-512)] set; }
+		[DispId(-513)]
+		public virtual extern uint ForeColor { [DispId(-513)] get; [DispId(-513)] set; }
+		[DispId(-501)]
+		public virtual extern uint BackColor { [DispId(-501)] get; [DispId(-501)] set; }
+		[DispId(-515)]
+		public virtual extern int hWnd { [DispId(-515)] get; [DispId(-515)] set; }
+		[DispId(-514)]
+		public virtual extern bool Enabled { [DispId(-514)] get; [DispId(-514)] set; }
+		[DispId(-518)]
+		public virtual extern string Caption { [DispId(-518)] get; [DispId(-518)] set; }
+		[DispId(0)]
+		public virtual extern string _Caption { [DispId(0)] get; [DispId(0)] set; }
+		[DispId(1)]
+		public virtual extern enumBackStyle BackStyle { [DispId(1)] get; [DispId(1)] set; }
+		[DispId(2)]
+		public virtual extern stdole.StdPicture Picture { [DispId(2)] get; [DispId(2)] set; }
+		[DispId(3)]
+		public virtual extern stdole.StdPicture PictureOver { [DispId(3)] get; [DispId(3)] set; }
+		[DispId(4)]
+		public virtual extern stdole.StdPicture PictureDisabled { [DispId(4)] get; [DispId(4)] set; }
+		[DispId(5)]
+		public virtual extern stdole.StdPicture PictureDown { [DispId(5)] get; [DispId(5)] set; }
+		[DispId(6)]
+		public virtual extern enumBorder BorderType { [DispId(6)] get; [DispId(6)] set; }
+		[DispId(7)]
+		public virtual extern enumBorderExtra BorderOver { [DispId(7)] get; [DispId(7)] set; }
+		[DispId(8)]
+		public virtual extern string SoundClick { [DispId(8)] get; [DispId(8)] set; }
+		[DispId(9)]
+		public virtual extern string SoundOver { [DispId(9)] get; [DispId(9)] set; }
+		[DispId(10)]
+		public virtual extern short TextXOffset { [DispId(10)] get; [DispId(10)] set; }
+		[DispId(11)]
+		public virtual extern short TextYOffset { [DispId(11)] get; [DispId(11)] set; }
+		[DispId(12)]
+		public virtual extern enumBorder BorderDown { [DispId(12)] get; [DispId(12)] set; }
+		[DispId(13)]
+		public virtual extern uint BorderColor { [DispId(13)] get; [DispId(13)] set; }
+		[DispId(14)]
+		public virtual extern bool State { [DispId(14)] get; [DispId(14)] set; }
+		[DispId(15)]
+		public virtual extern bool Toggle { [DispId(15)] get; [DispId(15)] set; }
+		[DispId(16)]
+		public virtual extern enumMultiLine MultiLine { [DispId(16)] get; [DispId(16)] set; }
+		[DispId(17)]
+		public virtual extern enumPicPosn PicPosition { [DispId(17)] get; [DispId(17)] set; }
+		[DispId(18)]
+		public virtual extern uint DisableColor { [DispId(18)] get; [DispId(18)] set; }
+		[DispId(19)]
+		public virtual extern bool PicOnly { [DispId(19)] get; [DispId(19)] set; }
+		[DispId(20)]
+		public virtual extern enumTextAlign TextAlign { [DispId(20)] get; [DispId(20)] set; }
+		[DispId(21)]
+		public virtual extern uint ForeColorOver { [DispId(21)] get; [DispId(21)] set; }
+		[DispId(22)]
+		public virtual extern short PicXOffset { [DispId(22)] get; [DispId(22)] set; }
+		[DispId(23)]
+		public virtual extern short PicYOffset { [DispId(23)] get; [DispId(23)] set; }
+		[DispId(24)]
+		public virtual extern stdole.StdFont FontOver { [DispId(24)] get; [DispId(24)] set; }
+		[DispId(25)]
+		public virtual extern bool DrawFocus { [DispId(25)] get; [DispId(25)] set; }
+		[DispId(26)]
+		public virtual extern uint LineColorDark { [DispId(26)] get; [DispId(26)] set; }
+		[DispId(27)]
+		public virtual extern uint LineColorLight { [DispId(27)] get; [DispId(27)] set; }
+		[DispId(28)]
+		public virtual extern uint DownColor { [DispId(28)] get; [DispId(28)] set; }
+		[DispId(29)]
+		public virtual extern uint MaskColor { [DispId(29)] get; [DispId(29)] set; }
+		[DispId(30)]
+		public virtual extern bool MaskBitmap { [DispId(30)] get; [DispId(30)] set; }
+		[DispId(31)]
+		public virtual extern bool EraseBkGnd { [DispId(31)] get; [DispId(31)] set; }
+		[DispId(32)]
+		public virtual extern enumMousePointer MousePointer { [DispId(32)] get; [DispId(32)] set; }
+		[DispId(33)]
+		public virtual extern int ParentHwnd { [DispId(33)] get; [DispId(33)] set; }
+		[DispId(34)]
+		public virtual extern int RectBottom { [DispId(34)] get; [DispId(34)] set; }
+		[DispId(35)]
+		public virtual extern int RectLeft { [DispId(35)] get; [DispId(35)] set; }
+		[DispId(36)]
+		public virtual extern int RectRight { [DispId(36)] get; [DispId(36)] set; }
+		[DispId(37)]
+		public virtual extern int RectTop { [DispId(37)] get; [DispId(37)] set; }
+		[DispId(38)]
+		public virtual extern stdole.StdPicture BackImage { [DispId(38)] get; [DispId(38)] set; }
+		[DispId(39)]
+		public virtual extern short ImageXOffset { [DispId(39)] get; [DispId(39)] set; }
+		[DispId(40)]
+		public virtual extern short ImageYOffset { [DispId(40)] get; [DispId(40)] set; }
+		[DispId(41)]
+		public virtual extern stdole.StdPicture MouseIcon { [DispId(41)] get; [DispId(41)] set; }
+		[DispId(42)]
+		public virtual extern bool OffsetPicture { [DispId(42)] get; [DispId(42)] set; }
+		[DispId(43)]
+		public virtual extern short MouseIndex { [DispId(43)] get; [DispId(43)] set; }
+		[DispId(44)]
+		public virtual extern uint FocusBackColor { [DispId(44)] get; [DispId(44)] set; }
+		[DispId(45)]
+		public virtual extern uint FocusForeColor { [DispId(45)] get; [DispId(45)] set; }
+		[DispId(46)]
+		public virtual extern uint BackColorOver { [DispId(46)] get; [DispId(46)] set; }
+		public virtual extern event _DctButtonEvents_ClickEventHandler Click;
+		public virtual extern event _DctButtonEvents_DblClickEventHandler DblClick;
+		public virtual extern event _DctButtonEvents_MouseDownEventHandler MouseDown;
+		public virtual extern event _DctButtonEvents_MouseMoveEventHandler MouseMove;
+		public virtual extern event _DctButtonEvents_MouseUpEventHandler MouseUp;
+		public virtual extern event _DctButtonEvents_KeyDownEventHandler KeyDown;
+		public virtual extern event _DctButtonEvents_KeyPressEventHandler KeyPress;
+		public virtual extern event _DctButtonEvents_KeyUpEventHandler KeyUp;
+		public virtual extern event _DctButtonEvents_MouseOnEventHandler MouseOn;
+	}
+
+	[ComImport, Guid("B1531009-BAD8-11D4-A85D-0080C8DFC881"), CoClass(typeof(ctButtonClass))]
+	public interface ctButton : _DctButton, _DctButtonEvents_Event
+	{
+	}
+
+	[ComEventInterface(typeof(_DctButtonEvents), typeof(_DctButtonEvents_EventProvider)), TypeLibType(((short)16)), ComVisible(false)]
+	public interface _DctButtonEvents_Event
+	{
+		event _DctButtonEvents_ClickEventHandler Click;
+		event _DctButtonEvents_DblClickEventHandler DblClick;
+		event _DctButtonEvents_MouseDownEventHandler MouseDown;
+		event _DctButtonEvents_MouseMoveEventHandler MouseMove;
+		event _DctButtonEvents_MouseUpEventHandler MouseUp;
+		event _DctButtonEvents_KeyDownEventHandler KeyDown;
+		event _DctButtonEvents_KeyPressEventHandler KeyPress;
+		event _DctButtonEvents_KeyUpEventHandler KeyUp;
+		event _DctButtonEvents_MouseOnEventHandler MouseOn;
 	}
 
 	/// <summary>
@@ -1040,6 +1278,16 @@ namespace CTBUTTONLib
 		{
 			this.m_ConnectionPointContainer = (IConnectionPointContainer)container;
 		}
+
+		event _DctButtonEvents_ClickEventHandler _DctButtonEvents_Event.Click { add { add_Click(value); } remove { remove_Click(value); } }
+		event _DctButtonEvents_DblClickEventHandler _DctButtonEvents_Event.DblClick { add { add_DblClick(value); } remove { remove_DblClick(value); } }
+		event _DctButtonEvents_MouseDownEventHandler _DctButtonEvents_Event.MouseDown { add { add_MouseDown(value); } remove { remove_MouseDown(value); } }
+		event _DctButtonEvents_MouseMoveEventHandler _DctButtonEvents_Event.MouseMove { add { add_MouseMove(value); } remove { remove_MouseMove(value); } }
+		event _DctButtonEvents_MouseUpEventHandler _DctButtonEvents_Event.MouseUp { add { add_MouseUp(value); } remove { remove_MouseUp(value); } }
+		event _DctButtonEvents_KeyDownEventHandler _DctButtonEvents_Event.KeyDown { add { add_KeyDown(value); } remove { remove_KeyDown(value); } }
+		event _DctButtonEvents_KeyPressEventHandler _DctButtonEvents_Event.KeyPress { add { add_KeyPress(value); } remove { remove_KeyPress(value); } }
+		event _DctButtonEvents_KeyUpEventHandler _DctButtonEvents_Event.KeyUp { add { add_KeyUp(value); } remove { remove_KeyUp(value); } }
+		event _DctButtonEvents_MouseOnEventHandler _DctButtonEvents_Event.MouseOn { add { add_MouseOn(value); } remove { remove_MouseOn(value); } }
 
 		public void Dispose()
 		{

@@ -61,6 +61,84 @@ namespace AxCTBUTTONLib {
     }
     
     /// <summary>
+    ///_DctButtonEvents_MouseDownEvent
+    ///</summary>
+    public class _DctButtonEvents_MouseDownEvent {
+        
+        public short button;
+        
+        public short shift;
+        
+        public int x;
+        
+        public int y;
+        
+        /// <summary>Sets only the non-read-only properties</summary>
+        /// <param name="button"></param>
+        /// <param name="shift"></param>
+        /// <param name="x"></param>
+        /// <param name="y"></param>
+        public _DctButtonEvents_MouseDownEvent(short button, short shift, int x, int y) {
+            this.button = button;
+            this.shift = shift;
+            this.x = x;
+            this.y = y;
+        }
+    }
+    
+    /// <summary>
+    ///_DctButtonEvents_MouseMoveEvent
+    ///</summary>
+    public class _DctButtonEvents_MouseMoveEvent {
+        
+        public short button;
+        
+        public short shift;
+        
+        public int x;
+        
+        public int y;
+        
+        /// <summary>Sets only the non-read-only properties</summary>
+        /// <param name="button"></param>
+        /// <param name="shift"></param>
+        /// <param name="x"></param>
+        /// <param name="y"></param>
+        public _DctButtonEvents_MouseMoveEvent(short button, short shift, int x, int y) {
+            this.button = button;
+            this.shift = shift;
+            this.x = x;
+            this.y = y;
+        }
+    }
+    
+    /// <summary>
+    ///_DctButtonEvents_MouseUpEvent
+    ///</summary>
+    public class _DctButtonEvents_MouseUpEvent {
+        
+        public short button;
+        
+        public short shift;
+        
+        public int x;
+        
+        public int y;
+        
+        /// <summary>Sets only the non-read-only properties</summary>
+        /// <param name="button"></param>
+        /// <param name="shift"></param>
+        /// <param name="x"></param>
+        /// <param name="y"></param>
+        public _DctButtonEvents_MouseUpEvent(short button, short shift, int x, int y) {
+            this.button = button;
+            this.shift = shift;
+            this.x = x;
+            this.y = y;
+        }
+    }
+    
+    /// <summary>
     /// With ClassInterfaceType.None, COM sees this object only through the _DctButtonEvents sink
     /// interface it implements.
     /// </summary>

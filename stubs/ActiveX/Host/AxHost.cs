@@ -98,6 +98,9 @@ namespace ActiveXHost
 		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public System.Windows.Forms.AxHost.State OcxState { get; set; }
 
+		/// <summary>Virtual like System.Windows.Forms.AxHost.Enabled, which the wrappers override.</summary>
+		public virtual new bool Enabled { get { return base.Enabled; } set { base.Enabled = value; } }
+
 		public void BeginInit() { }
 		public void EndInit() { }
 
