@@ -9,6 +9,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using System.Resources;
 using System.Windows.Forms;
 
 namespace ActiveXHost
@@ -32,12 +33,54 @@ namespace ActiveXHost
 	public class StandInControl : UserControl, IEventSource
 	{
 		readonly List<object> sinks = new List<object>();
+		bool enabled = true;
+
+		/// <summary>
+		/// The ocx side of Enabled, from the stand-in's own state. The wrappers answer the host's Enabled
+		/// from the ocx, and WinForms reads the parent's Enabled, so reading Control.Enabled here would
+		/// loop; the same holds for BackColor, ForeColor and Font, which a stand-in keeps in fields.
+		/// </summary>
+		public new bool Enabled { get { return enabled; } set { enabled = value; base.Enabled = value; } }
+
 		public void Advise(object sink) { sinks.Add(sink); }
 		public void Unadvise(object sink) { sinks.Remove(sink); }
 		/// <summary>Calls the event on every sink of the event interface T.</summary>
 		protected void Raise<T>(Action<T> call) where T : class
 		{
 			foreach (T sink in sinks.OfType<T>().ToArray()) call(sink);
+		}
+
+		/// <summary>
+		/// Reads "&lt;host name&gt;.&lt;property&gt;" from the resources of the form or control holding the host
+		/// (what lived in the lost OcxState, e.g. a caption); null where none has it.
+		/// </summary>
+		protected string HostResourceString(string property)
+		{
+			Control host = Parent;
+			if (host == null || string.IsNullOrEmpty(host.Name)) return null;
+			for (Control c = host.Parent; c != null; c = c.Parent)
+			{
+				try
+				{
+					string s = new ComponentResourceManager(c.GetType()).GetString(host.Name + "." + property);
+					if (s != null) return s;
+				}
+				catch (MissingManifestResourceException) { }
+			}
+			return null;
+		}
+
+		/// <summary>The OLE button number of a mouse event: 1 left, 2 right, 4 middle.</summary>
+		protected static short MouseButton(MouseEventArgs e)
+		{
+			return (short)((e.Button & MouseButtons.Left) != 0 ? 1 : (e.Button & MouseButtons.Right) != 0 ? 2 : (e.Button & MouseButtons.Middle) != 0 ? 4 : 0);
+		}
+
+		/// <summary>The OLE shift state of the keyboard now: 1 Shift, 2 Ctrl, 4 Alt.</summary>
+		protected static short ShiftState()
+		{
+			Keys m = ModifierKeys;
+			return (short)(((m & Keys.Shift) != 0 ? 1 : 0) | ((m & Keys.Control) != 0 ? 2 : 0) | ((m & Keys.Alt) != 0 ? 4 : 0));
 		}
 	}
 
