@@ -64,6 +64,54 @@ namespace AxCTCOMBOLib
         }
     }
 
+    public class _DctComboEvents_MouseDownEvent
+    {
+        public short button;
+        public short shift;
+        public int x;
+        public int y;
+
+        public _DctComboEvents_MouseDownEvent(short button, short shift, int x, int y)
+        {
+            this.button = button;
+            this.shift = shift;
+            this.x = x;
+            this.y = y;
+        }
+    }
+
+    public class _DctComboEvents_MouseMoveEvent
+    {
+        public short button;
+        public short shift;
+        public int x;
+        public int y;
+
+        public _DctComboEvents_MouseMoveEvent(short button, short shift, int x, int y)
+        {
+            this.button = button;
+            this.shift = shift;
+            this.x = x;
+            this.y = y;
+        }
+    }
+
+    public class _DctComboEvents_MouseUpEvent
+    {
+        public short button;
+        public short shift;
+        public int x;
+        public int y;
+
+        public _DctComboEvents_MouseUpEvent(short button, short shift, int x, int y)
+        {
+            this.button = button;
+            this.shift = shift;
+            this.x = x;
+            this.y = y;
+        }
+    }
+
     [ClassInterface(ClassInterfaceType.None)]
     public class AxctComboEventMulticaster : _DctComboEvents
     {

@@ -101,6 +101,13 @@ namespace CTCOMBOLib
         [return: MarshalAs(UnmanagedType.Interface)] StdPicture get_ListImage(short nIndex);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), SpecialName, DispId(90)]
         void set_ListImage(short nIndex, [MarshalAs(UnmanagedType.Interface)] StdPicture p1);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), SpecialName, DispId(84)]
+        [return: MarshalAs(UnmanagedType.BStr)] string get_ListText(short nIndex);
+        [DispId(-517)]
+        string Text { [DispId(-517)] get; [DispId(-517)] set; }
+        short ListIndex { get; set; }
+        short DataColumn { get; set; }
+        string BreakChar { get; set; }
         /// <summary>
         /// DispId -552 is the standard OLE Automation id for AboutBox, so hosts and designers can
         /// invoke it without knowing this control.
@@ -255,6 +262,32 @@ namespace CTCOMBOLib
         StyleList = 1
     }
 
+    [ComImport, Guid("D0403D8F-6752-42E0-B868-2B11650397D4"), CoClass(typeof(ctComboClass))]
+    public interface ctCombo : _DctCombo, _DctComboEvents_Event
+    {
+    }
+
+    [ComEventInterface(typeof(_DctComboEvents), typeof(_DctComboEvents_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
+    public interface _DctComboEvents_Event
+    {
+        event _DctComboEvents_ClickEventHandler Click;
+        event _DctComboEvents_DblClickEventHandler DblClick;
+        event _DctComboEvents_KeyDownEventHandler KeyDown;
+        event _DctComboEvents_KeyPressEventHandler KeyPress;
+        event _DctComboEvents_KeyUpEventHandler KeyUp;
+        event _DctComboEvents_MouseDownEventHandler MouseDown;
+        event _DctComboEvents_MouseMoveEventHandler MouseMove;
+        event _DctComboEvents_MouseUpEventHandler MouseUp;
+        event _DctComboEvents_ReadyStateChangeEventHandler ReadyStateChange;
+        event _DctComboEvents_CtrlErrorEventHandler CtrlError;
+        event _DctComboEvents_ChangeEventHandler Change;
+        event _DctComboEvents_SelectEventHandler Select;
+        event _DctComboEvents_ItemAddedEventHandler ItemAdded;
+        event _DctComboEvents_ScrollEventHandler Scroll;
+        event _DctComboEvents_MouseOnEventHandler MouseOn;
+        event _DctComboEvents_FirstDrawEventHandler FirstDraw;
+    }
+
     /// <summary>
     /// Creatable, licensed coclass for the drop-down control. Every member is an extern stub bound
     /// to the COM object, so the DispId on each must match its counterpart in _DctCombo; a mismatch
@@ -316,6 +349,29 @@ namespace CTCOMBOLib
         public virtual extern StdPicture get_ListImage(short nIndex);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), SpecialName, DispId(90)]
         public virtual extern void set_ListImage(short nIndex, [MarshalAs(UnmanagedType.Interface)] StdPicture p1);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), SpecialName, DispId(84)]
+        public virtual extern string get_ListText(short nIndex);
+        [DispId(-517)]
+        public virtual extern string Text { [DispId(-517)] get; [DispId(-517)] set; }
+        public virtual extern short ListIndex { get; set; }
+        public virtual extern short DataColumn { get; set; }
+        public virtual extern string BreakChar { get; set; }
+        public virtual extern event _DctComboEvents_ClickEventHandler Click;
+        public virtual extern event _DctComboEvents_DblClickEventHandler DblClick;
+        public virtual extern event _DctComboEvents_KeyDownEventHandler KeyDown;
+        public virtual extern event _DctComboEvents_KeyPressEventHandler KeyPress;
+        public virtual extern event _DctComboEvents_KeyUpEventHandler KeyUp;
+        public virtual extern event _DctComboEvents_MouseDownEventHandler MouseDown;
+        public virtual extern event _DctComboEvents_MouseMoveEventHandler MouseMove;
+        public virtual extern event _DctComboEvents_MouseUpEventHandler MouseUp;
+        public virtual extern event _DctComboEvents_ReadyStateChangeEventHandler ReadyStateChange;
+        public virtual extern event _DctComboEvents_CtrlErrorEventHandler CtrlError;
+        public virtual extern event _DctComboEvents_ChangeEventHandler Change;
+        public virtual extern event _DctComboEvents_SelectEventHandler Select;
+        public virtual extern event _DctComboEvents_ItemAddedEventHandler ItemAdded;
+        public virtual extern event _DctComboEvents_ScrollEventHandler Scroll;
+        public virtual extern event _DctComboEvents_MouseOnEventHandler MouseOn;
+        public virtual extern event _DctComboEvents_FirstDrawEventHandler FirstDraw;
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(-552)]
         public virtual extern void AboutBox();
     }
