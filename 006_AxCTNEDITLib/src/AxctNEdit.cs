@@ -1444,37 +1444,37 @@ namespace AxCTNEDITLib
 		/// The key, mouse, spin and error events carry the control's own argument types rather than
 		/// standard Forms event arguments, so subscribers depend on the control library's types.
 		/// </summary>
-		internal void RaiseOnKeyDownEvent(object sender, CTNEDITLib._DctNEditEvents_KeyDownEvent e) {
+		internal void RaiseOnKeyDownEvent(object sender, _DctNEditEvents_KeyDownEvent e) {
 			if ((this.onKeyDownEvent != null)) {
 				this.onKeyDownEvent(sender, e);
 			}
 		}
 		
-		internal void RaiseOnKeyPressEvent(object sender, CTNEDITLib._DctNEditEvents_KeyPressEvent e) {
+		internal void RaiseOnKeyPressEvent(object sender, _DctNEditEvents_KeyPressEvent e) {
 			if ((this.onKeyPressEvent != null)) {
 				this.onKeyPressEvent(sender, e);
 			}
 		}
 		
-		internal void RaiseOnKeyUpEvent(object sender, CTNEDITLib._DctNEditEvents_KeyUpEvent e) {
+		internal void RaiseOnKeyUpEvent(object sender, _DctNEditEvents_KeyUpEvent e) {
 			if ((this.onKeyUpEvent != null)) {
 				this.onKeyUpEvent(sender, e);
 			}
 		}
 		
-		internal void RaiseOnMouseDownEvent(object sender, CTNEDITLib._DctNEditEvents_MouseDownEvent e) {
+		internal void RaiseOnMouseDownEvent(object sender, _DctNEditEvents_MouseDownEvent e) {
 			if ((this.onMouseDownEvent != null)) {
 				this.onMouseDownEvent(sender, e);
 			}
 		}
 		
-		internal void RaiseOnMouseMoveEvent(object sender, CTNEDITLib._DctNEditEvents_MouseMoveEvent e) {
+		internal void RaiseOnMouseMoveEvent(object sender, _DctNEditEvents_MouseMoveEvent e) {
 			if ((this.onMouseMoveEvent != null)) {
 				this.onMouseMoveEvent(sender, e);
 			}
 		}
 		
-		internal void RaiseOnMouseUpEvent(object sender, CTNEDITLib._DctNEditEvents_MouseUpEvent e) {
+		internal void RaiseOnMouseUpEvent(object sender, _DctNEditEvents_MouseUpEvent e) {
 			if ((this.onMouseUpEvent != null)) {
 				this.onMouseUpEvent(sender, e);
 			}
@@ -1486,13 +1486,13 @@ namespace AxCTNEDITLib
 			}
 		}
 		
-		internal void RaiseOnClickSpin(object sender, CTNEDITLib._DctNEditEvents_ClickSpinEvent e) {
+		internal void RaiseOnClickSpin(object sender, _DctNEditEvents_ClickSpinEvent e) {
 			if ((this.onClickSpin != null)) {
 				this.onClickSpin(sender, e);
 			}
 		}
 		
-		internal void RaiseOnEditError(object sender, CTNEDITLib._DctNEditEvents_EditErrorEvent e) {
+		internal void RaiseOnEditError(object sender, _DctNEditEvents_EditErrorEvent e) {
 			if ((this.onEditError != null)) {
 				this.onEditError(sender, e);
 			}

@@ -71,41 +71,6 @@ namespace CTNEDITLib
     [Guid("7A522731-BA90-43A5-A1F5-D1889F2DDC9E")]
     [CoClass(typeof(ctNEditClass))]
     public interface ctNEdit : _DctNEdit {
-        /// <summary>
-        /// Each DispId must match the control's type library, because calls through IDispatch are
-        /// routed by this number and not by the method name.
-        /// </summary>
-        [DispId(40)]
-        string FormattedText();
-
-        [DispId(41)]
-        void StopTimer();
-
-        [DispId(42)]
-        short CaretPosition();
-
-        [DispId(43)]
-        short SelEnd();
-
-        [DispId(44)]
-        short SelStart();
-
-        /// <summary>
-        /// The start and end positions are 16-bit, so offsets above 32767 cannot be passed.
-        /// bNoScroll is an int used as a COM boolean, where zero means false.
-        /// </summary>
-        [DispId(45)]
-        void SetSel(short nStartChar, short nEndChar, int bNoScroll);
-
-        [DispId(46)]
-        int EditHwnd();
-
-        /// <summary>
-        /// DispId -552 is the standard OLE number for AboutBox, so hosts that look for an about box
-        /// find it without this library.
-        /// </summary>
-        [DispId(-552)]
-        void AboutBox();
     }
 
     /// <summary>
@@ -164,12 +129,323 @@ namespace CTNEDITLib
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(-552)]
         public virtual extern void AboutBox();
+
+        [DispId(-515)]
+        public virtual extern int hWnd { [DispId(-515)] get; [DispId(-515)] set; }
+
+        [DispId(-514)]
+        public virtual extern bool Enabled { [DispId(-514)] get; [DispId(-514)] set; }
+
+        [DispId(-512)]
+        public virtual extern stdole.StdFont Font { [DispId(-512)] get; [DispId(-512)] set; }
+
+        [DispId(-513)]
+        public virtual extern uint ForeColor { [DispId(-513)] get; [DispId(-513)] set; }
+
+        [DispId(-517)]
+        public virtual extern string Text { [DispId(-517)] get; [DispId(-517)] set; }
+
+        [DispId(0)]
+        public virtual extern string _Text { [DispId(0)] get; [DispId(0)] set; }
+
+        [DispId(1)]
+        public virtual extern uint BorderColor { [DispId(1)] get; [DispId(1)] set; }
+
+        [DispId(2)]
+        public virtual extern enumBorder BorderType { [DispId(2)] get; [DispId(2)] set; }
+
+        [DispId(3)]
+        public virtual extern bool SpinButton { [DispId(3)] get; [DispId(3)] set; }
+
+        [DispId(4)]
+        public virtual extern short SpinWidth { [DispId(4)] get; [DispId(4)] set; }
+
+        [DispId(5)]
+        public virtual extern bool DropButton { [DispId(5)] get; [DispId(5)] set; }
+
+        [DispId(6)]
+        public virtual extern short DropWidth { [DispId(6)] get; [DispId(6)] set; }
+
+        [DispId(7)]
+        public virtual extern uint DropBackColor { [DispId(7)] get; [DispId(7)] set; }
+
+        [DispId(8)]
+        public virtual extern uint DropForeColor { [DispId(8)] get; [DispId(8)] set; }
+
+        [DispId(9)]
+        public virtual extern uint SpinBackColor { [DispId(9)] get; [DispId(9)] set; }
+
+        [DispId(10)]
+        public virtual extern uint SpinForeColor { [DispId(10)] get; [DispId(10)] set; }
+
+        [DispId(11)]
+        public virtual extern uint DisabledColor { [DispId(11)] get; [DispId(11)] set; }
+
+        [DispId(12)]
+        public virtual extern short ButtonBevel { [DispId(12)] get; [DispId(12)] set; }
+
+        [DispId(13)]
+        public virtual extern short ArrowSize { [DispId(13)] get; [DispId(13)] set; }
+
+        [DispId(14)]
+        public virtual extern short InitialDelay { [DispId(14)] get; [DispId(14)] set; }
+
+        [DispId(15)]
+        public virtual extern short RepeatRate { [DispId(15)] get; [DispId(15)] set; }
+
+        [DispId(16)]
+        public virtual extern stdole.StdPicture DropPicture { [DispId(16)] get; [DispId(16)] set; }
+
+        [DispId(17)]
+        public virtual extern short PicXOffset { [DispId(17)] get; [DispId(17)] set; }
+
+        [DispId(18)]
+        public virtual extern short PicYOffset { [DispId(18)] get; [DispId(18)] set; }
+
+        [DispId(19)]
+        public virtual extern enumNumbFormat NumberFormat { [DispId(19)] get; [DispId(19)] set; }
+
+        [DispId(20)]
+        public virtual extern double Value { [DispId(20)] get; [DispId(20)] set; }
+
+        [DispId(21)]
+        public virtual extern short DecimalPoints { [DispId(21)] get; [DispId(21)] set; }
+
+        [DispId(22)]
+        public virtual extern enumAlignment Alignment { [DispId(22)] get; [DispId(22)] set; }
+
+        [DispId(23)]
+        public virtual extern string CommaChar { [DispId(23)] get; [DispId(23)] set; }
+
+        [DispId(24)]
+        public virtual extern string DecimalChar { [DispId(24)] get; [DispId(24)] set; }
+
+        [DispId(25)]
+        public virtual extern bool FormatText { [DispId(25)] get; [DispId(25)] set; }
+
+        [DispId(26)]
+        public virtual extern string CurrencyChar { [DispId(26)] get; [DispId(26)] set; }
+
+        [DispId(27)]
+        public virtual extern short MaxDigits { [DispId(27)] get; [DispId(27)] set; }
+
+        [DispId(28)]
+        public virtual extern double Number { [DispId(28)] get; [DispId(28)] set; }
+
+        [DispId(29)]
+        public virtual extern bool SelectOnFocus { [DispId(29)] get; [DispId(29)] set; }
+
+        [DispId(30)]
+        public virtual extern enumDisplay DisplayStyle { [DispId(30)] get; [DispId(30)] set; }
+
+        [DispId(31)]
+        public virtual extern bool MaskBitmap { [DispId(31)] get; [DispId(31)] set; }
+
+        [DispId(32)]
+        public virtual extern uint MaskColor { [DispId(32)] get; [DispId(32)] set; }
+
+        [DispId(33)]
+        public virtual extern bool EmbossBitmap { [DispId(33)] get; [DispId(33)] set; }
+
+        [DispId(34)]
+        public virtual extern enumFillType ButtonFillType { [DispId(34)] get; [DispId(34)] set; }
+
+        [DispId(35)]
+        public virtual extern uint DropBackColorTo { [DispId(35)] get; [DispId(35)] set; }
+
+        [DispId(36)]
+        public virtual extern uint SpinBackColorTo { [DispId(36)] get; [DispId(36)] set; }
+
+        [DispId(37)]
+        public virtual extern enumArrowType ArrowType { [DispId(37)] get; [DispId(37)] set; }
+
+        [DispId(38)]
+        public virtual extern bool ReverseBorder { [DispId(38)] get; [DispId(38)] set; }
+
+        [DispId(39)]
+        public virtual extern enumButtonStyle ButtonStyle { [DispId(39)] get; [DispId(39)] set; }
+
+        [DispId(-501)]
+        public virtual extern uint BackColor { [DispId(-501)] get; [DispId(-501)] set; }
     }
 
     [ComImport()]
     [Guid("E6159439-3A29-404C-87F1-486356557F8A")]
     [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
     public interface _DctNEdit {
+        /// <summary>
+        /// Each DispId must match the control's type library, because calls through IDispatch are
+        /// routed by this number and not by the method name.
+        /// </summary>
+        [DispId(40)]
+        string FormattedText();
+
+        [DispId(41)]
+        void StopTimer();
+
+        [DispId(42)]
+        short CaretPosition();
+
+        [DispId(43)]
+        short SelEnd();
+
+        [DispId(44)]
+        short SelStart();
+
+        /// <summary>
+        /// The start and end positions are 16-bit, so offsets above 32767 cannot be passed.
+        /// bNoScroll is an int used as a COM boolean, where zero means false.
+        /// </summary>
+        [DispId(45)]
+        void SetSel(short nStartChar, short nEndChar, int bNoScroll);
+
+        [DispId(46)]
+        int EditHwnd();
+
+        /// <summary>
+        /// DispId -552 is the standard OLE number for AboutBox, so hosts that look for an about box
+        /// find it without this library.
+        /// </summary>
+        [DispId(-552)]
+        void AboutBox();
+
+        [DispId(-515)]
+        int hWnd { [DispId(-515)] get; [DispId(-515)] set; }
+
+        [DispId(-514)]
+        bool Enabled { [DispId(-514)] get; [DispId(-514)] set; }
+
+        [DispId(-512)]
+        stdole.StdFont Font { [DispId(-512)] get; [DispId(-512)] set; }
+
+        [DispId(-513)]
+        uint ForeColor { [DispId(-513)] get; [DispId(-513)] set; }
+
+        [DispId(-517)]
+        string Text { [DispId(-517)] get; [DispId(-517)] set; }
+
+        [DispId(0)]
+        string _Text { [DispId(0)] get; [DispId(0)] set; }
+
+        [DispId(1)]
+        uint BorderColor { [DispId(1)] get; [DispId(1)] set; }
+
+        [DispId(2)]
+        enumBorder BorderType { [DispId(2)] get; [DispId(2)] set; }
+
+        [DispId(3)]
+        bool SpinButton { [DispId(3)] get; [DispId(3)] set; }
+
+        [DispId(4)]
+        short SpinWidth { [DispId(4)] get; [DispId(4)] set; }
+
+        [DispId(5)]
+        bool DropButton { [DispId(5)] get; [DispId(5)] set; }
+
+        [DispId(6)]
+        short DropWidth { [DispId(6)] get; [DispId(6)] set; }
+
+        [DispId(7)]
+        uint DropBackColor { [DispId(7)] get; [DispId(7)] set; }
+
+        [DispId(8)]
+        uint DropForeColor { [DispId(8)] get; [DispId(8)] set; }
+
+        [DispId(9)]
+        uint SpinBackColor { [DispId(9)] get; [DispId(9)] set; }
+
+        [DispId(10)]
+        uint SpinForeColor { [DispId(10)] get; [DispId(10)] set; }
+
+        [DispId(11)]
+        uint DisabledColor { [DispId(11)] get; [DispId(11)] set; }
+
+        [DispId(12)]
+        short ButtonBevel { [DispId(12)] get; [DispId(12)] set; }
+
+        [DispId(13)]
+        short ArrowSize { [DispId(13)] get; [DispId(13)] set; }
+
+        [DispId(14)]
+        short InitialDelay { [DispId(14)] get; [DispId(14)] set; }
+
+        [DispId(15)]
+        short RepeatRate { [DispId(15)] get; [DispId(15)] set; }
+
+        [DispId(16)]
+        stdole.StdPicture DropPicture { [DispId(16)] get; [DispId(16)] set; }
+
+        [DispId(17)]
+        short PicXOffset { [DispId(17)] get; [DispId(17)] set; }
+
+        [DispId(18)]
+        short PicYOffset { [DispId(18)] get; [DispId(18)] set; }
+
+        [DispId(19)]
+        enumNumbFormat NumberFormat { [DispId(19)] get; [DispId(19)] set; }
+
+        [DispId(20)]
+        double Value { [DispId(20)] get; [DispId(20)] set; }
+
+        [DispId(21)]
+        short DecimalPoints { [DispId(21)] get; [DispId(21)] set; }
+
+        [DispId(22)]
+        enumAlignment Alignment { [DispId(22)] get; [DispId(22)] set; }
+
+        [DispId(23)]
+        string CommaChar { [DispId(23)] get; [DispId(23)] set; }
+
+        [DispId(24)]
+        string DecimalChar { [DispId(24)] get; [DispId(24)] set; }
+
+        [DispId(25)]
+        bool FormatText { [DispId(25)] get; [DispId(25)] set; }
+
+        [DispId(26)]
+        string CurrencyChar { [DispId(26)] get; [DispId(26)] set; }
+
+        [DispId(27)]
+        short MaxDigits { [DispId(27)] get; [DispId(27)] set; }
+
+        [DispId(28)]
+        double Number { [DispId(28)] get; [DispId(28)] set; }
+
+        [DispId(29)]
+        bool SelectOnFocus { [DispId(29)] get; [DispId(29)] set; }
+
+        [DispId(30)]
+        enumDisplay DisplayStyle { [DispId(30)] get; [DispId(30)] set; }
+
+        [DispId(31)]
+        bool MaskBitmap { [DispId(31)] get; [DispId(31)] set; }
+
+        [DispId(32)]
+        uint MaskColor { [DispId(32)] get; [DispId(32)] set; }
+
+        [DispId(33)]
+        bool EmbossBitmap { [DispId(33)] get; [DispId(33)] set; }
+
+        [DispId(34)]
+        enumFillType ButtonFillType { [DispId(34)] get; [DispId(34)] set; }
+
+        [DispId(35)]
+        uint DropBackColorTo { [DispId(35)] get; [DispId(35)] set; }
+
+        [DispId(36)]
+        uint SpinBackColorTo { [DispId(36)] get; [DispId(36)] set; }
+
+        [DispId(37)]
+        enumArrowType ArrowType { [DispId(37)] get; [DispId(37)] set; }
+
+        [DispId(38)]
+        bool ReverseBorder { [DispId(38)] get; [DispId(38)] set; }
+
+        [DispId(39)]
+        enumButtonStyle ButtonStyle { [DispId(39)] get; [DispId(39)] set; }
+
+        [DispId(-501)]
+        uint BackColor { [DispId(-501)] get; [DispId(-501)] set; }
     }
 
     /// <summary>
