@@ -61,6 +61,60 @@ namespace AxCTMEDITLib
     /// ClassInterfaceType.None means COM sees this sink only through the _DctMEditEvents interface
     /// it implements.
     /// </summary>
+    public class _DctMEditEvents_MouseDownEvent
+    {
+        public short button;
+        public short shift;
+        public int x;
+        public int y;
+        public _DctMEditEvents_MouseDownEvent(short button, short shift, int x, int y)
+        {
+            this.button = button;
+            this.shift = shift;
+            this.x = x;
+            this.y = y;
+        }
+    }
+    public class _DctMEditEvents_MouseMoveEvent
+    {
+        public short button;
+        public short shift;
+        public int x;
+        public int y;
+        public _DctMEditEvents_MouseMoveEvent(short button, short shift, int x, int y)
+        {
+            this.button = button;
+            this.shift = shift;
+            this.x = x;
+            this.y = y;
+        }
+    }
+    public class _DctMEditEvents_MouseUpEvent
+    {
+        public short button;
+        public short shift;
+        public int x;
+        public int y;
+        public _DctMEditEvents_MouseUpEvent(short button, short shift, int x, int y)
+        {
+            this.button = button;
+            this.shift = shift;
+            this.x = x;
+            this.y = y;
+        }
+    }
+    public class _DctMEditEvents_StatusEvent
+    {
+        public int n1;
+        public int n2;
+        public int n3;
+        public _DctMEditEvents_StatusEvent(int n1, int n2, int n3)
+        {
+            this.n1 = n1;
+            this.n2 = n2;
+            this.n3 = n3;
+        }
+    }
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class AxctMEditEventMulticaster : CTMEDITLib._DctMEditEvents
     {
