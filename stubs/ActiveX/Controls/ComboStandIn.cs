@@ -89,7 +89,8 @@ namespace ActiveXControls
 		Row RowAt(short nIndex) { return (Row)combo.Items[nIndex]; }
 
 		public override string Text { get { return combo.Text; } set { combo.Text = value; } }
-		public short ListIndex { get { return (short)combo.SelectedIndex; } set { combo.SelectedIndex = value; } }
+		/// <summary>The chosen row, -1 for none; an index outside the rows (e.g. set before FirstDraw fills the list) chooses none.</summary>
+		public short ListIndex { get { return (short)combo.SelectedIndex; } set { combo.SelectedIndex = value >= 0 && value < combo.Items.Count ? value : -1; } }
 		public short DataColumn { get; set; }
 		public string BreakChar { get; set; }
 
@@ -114,7 +115,7 @@ namespace ActiveXControls
 			return true;
 		}
 		public void HideList() { combo.DroppedDown = false; }
-		public string get_ListText(short nIndex) { return RowAt(nIndex).Text; }
+		public string get_ListText(short nIndex) { return nIndex >= 0 && nIndex < combo.Items.Count ? RowAt(nIndex).Text : ""; }
 		public string get_ListCargo(short nIndex) { return RowAt(nIndex).Cargo; }
 		public void set_ListCargo(short nIndex, string p1) { RowAt(nIndex).Cargo = p1; }
 		public int get_ListData(short nIndex) { return RowAt(nIndex).Data; }
