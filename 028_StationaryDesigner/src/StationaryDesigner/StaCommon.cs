@@ -1,5 +1,4 @@
 using System;
-using AccMngmnt;
 using System.Windows.Forms;
 using System.Drawing;
 
