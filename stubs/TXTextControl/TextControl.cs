@@ -104,8 +104,9 @@ namespace TXTextControl
         // Lines are counted in Text ('\n'), not on screen, so wrapping does not move a table.
         internal int LineOf(int pos)
         {
+            string t = Text;
             int n = 0;
-            for (int i = 0; i < pos && i < Text.Length; i++) if (Text[i] == '\n') n++;
+            for (int i = 0; i < pos && i < t.Length; i++) if (t[i] == '\n') n++;
             return n;
         }
 
