@@ -4,10 +4,10 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using AccountsManagement;
 using MySql.Data.MySqlClient;
 using StationaryDesigner;
 using Xunit;
+using StringCipher = AccountsManagement.StringCipher;
 
 namespace Tests.Stationary
 {
