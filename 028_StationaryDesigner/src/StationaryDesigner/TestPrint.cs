@@ -14,7 +14,6 @@ namespace StationaryDesigner
         public TestPrint()
         {
             InitializeComponent();
-            this.Text = "Test Print - " + Form1.FileName;
         }
 
         private void PrintB_Click(object sender, EventArgs e)
