@@ -33,10 +33,6 @@ namespace CTDAYSLib
 
         public void Dispose()
         {
-            // Disposing and finalizing share one teardown path through Finalize.
-            Finalize();
-            // Finalize has already run, so the garbage collector is told not to call it a second
-            // time.
             System.GC.SuppressFinalize(this);
         }
         #endregion

@@ -235,9 +235,6 @@ namespace FileLib
 
 		public void Dispose()
 		{
-			// Shares its cleanup path with finalization, then suppresses the finalizer so cleanup
-			// runs only once.
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}

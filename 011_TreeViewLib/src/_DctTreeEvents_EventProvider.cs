@@ -20,9 +20,7 @@ namespace TreeViewLib
 
         public void Dispose()
         {
-            this.Finalize();
-            // Keeps the runtime from running this object's finalizer again after Dispose has run
-            // it directly.
+            // Keeps the runtime from running this object's finalizer after Dispose.
             GC.SuppressFinalize(this);
         }
 

@@ -1723,9 +1723,6 @@ namespace CTSCHEDULELib {
         }
 
         public void Dispose() {
-            this.Finalize();
-            // Finalization has already run its work through the call above, so the garbage
-            // collector is told not to run it a second time.
             GC.SuppressFinalize(this);
         }
     }

@@ -2223,14 +2223,9 @@ namespace CTLISTLib
             }
         }
 
-        /// <summary>
-        /// Disposing runs the same Finalize the runtime would otherwise call.
-        /// </summary>
         public void Dispose()
         {
-            Finalize();
-            // Stops the runtime from calling the finalizer again later for an object already
-            // disposed.
+            // Stops the runtime from calling the finalizer later for an object already disposed.
             GC.SuppressFinalize(this);
         }
     }

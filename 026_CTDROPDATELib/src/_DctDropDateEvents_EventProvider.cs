@@ -709,13 +709,8 @@ namespace CTDROPDATELib
 		{
 			m_ConnectionPointContainer = (IConnectionPointContainer)connectionPointContainer;
 		}
-		/// <summary>
-		/// Runs the finalizer logic directly, then suppresses finalization so that cleanup does not
-		/// run a second time from the GC.
-		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 		// Private data members

@@ -461,7 +461,6 @@ internal sealed class _DctTabsEvents_EventProvider : _DctTabsEvents_Event, IDisp
 
     public void Dispose()
     {
-        Finalize();
         GC.SuppressFinalize(this);
     }
 }

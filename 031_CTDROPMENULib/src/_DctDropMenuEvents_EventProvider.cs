@@ -169,7 +169,6 @@ namespace CTDROPMENULib {
     }
     
     public void Dispose() {
-      this.Finalize();
       System.GC.SuppressFinalize(this);
     }
   }

@@ -330,9 +330,6 @@ namespace TextLib
 
 		public void Dispose()
 		{
-			// Runs the same cleanup as the finalizer, then suppresses the finalizer so the cleanup
-			// runs only once.
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}
