@@ -869,6 +869,72 @@ namespace AxTreeViewLib
             }
         }
         
+        [DispId(227)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual bool PrintAllNodes
+        {
+            get
+            {
+                if ((this.ocx == null))
+                {
+                    throw new AxHost.InvalidActiveXStateException("PrintAllNodes", AxHost.ActiveXInvokeKind.PropertyGet);
+                }
+                return this.ocx.PrintAllNodes;
+            }
+            set
+            {
+                if ((this.ocx == null))
+                {
+                    throw new AxHost.InvalidActiveXStateException("PrintAllNodes", AxHost.ActiveXInvokeKind.PropertySet);
+                }
+                this.ocx.PrintAllNodes = value;
+            }
+        }
+        
+        [DispId(228)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual string PrintTitle
+        {
+            get
+            {
+                if ((this.ocx == null))
+                {
+                    throw new AxHost.InvalidActiveXStateException("PrintTitle", AxHost.ActiveXInvokeKind.PropertyGet);
+                }
+                return this.ocx.PrintTitle;
+            }
+            set
+            {
+                if ((this.ocx == null))
+                {
+                    throw new AxHost.InvalidActiveXStateException("PrintTitle", AxHost.ActiveXInvokeKind.PropertySet);
+                }
+                this.ocx.PrintTitle = value;
+            }
+        }
+        
+        [DispId(229)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual string PrintSubTitle
+        {
+            get
+            {
+                if ((this.ocx == null))
+                {
+                    throw new AxHost.InvalidActiveXStateException("PrintSubTitle", AxHost.ActiveXInvokeKind.PropertyGet);
+                }
+                return this.ocx.PrintSubTitle;
+            }
+            set
+            {
+                if ((this.ocx == null))
+                {
+                    throw new AxHost.InvalidActiveXStateException("PrintSubTitle", AxHost.ActiveXInvokeKind.PropertySet);
+                }
+                this.ocx.PrintSubTitle = value;
+            }
+        }
+        
         /// <summary>
         /// The string is passed as is in both directions; the wrapper does not check it for null or
         /// empty before handing it to the control.

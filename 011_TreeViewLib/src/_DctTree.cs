@@ -762,5 +762,14 @@ public interface _DctTree
 
 		[DispId(226)]
 		void set_NodeBackColor(int nIndex, uint p1);
+
+		[DispId(227)]
+		bool PrintAllNodes { get; set; }
+
+		[DispId(228)]
+		string PrintTitle { get; set; }
+
+		[DispId(229)]
+		string PrintSubTitle { get; set; }
 	}
 }

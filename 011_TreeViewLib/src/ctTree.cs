@@ -384,6 +384,9 @@ namespace TreeViewLib
 		[DispId(67)] public virtual extern stdole.StdPicture CheckPicUp { get; set; }
 		[DispId(226)] public virtual extern uint get_NodeBackColor(int nIndex);
 		[DispId(226)] public virtual extern void set_NodeBackColor(int nIndex, uint p1);
+		[DispId(227)] public virtual extern bool PrintAllNodes { get; set; }
+		[DispId(228)] public virtual extern string PrintTitle { get; set; }
+		[DispId(229)] public virtual extern string PrintSubTitle { get; set; }
 		public virtual extern event _DctTreeEvents_ClickEventHandler Click;
 		public virtual extern event _DctTreeEvents_DblClickEventHandler DblClick;
 		public virtual extern event _DctTreeEvents_MouseMoveEventHandler MouseMove;
