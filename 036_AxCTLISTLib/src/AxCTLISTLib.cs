@@ -102,14 +102,14 @@ namespace AxCTLISTLib
                 if ((object)ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CheckPicDown", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 // GetPictureFromIPicture returns an object, so the cast to Image is needed to
                 // satisfy the property type.
-                return (System.Drawing.Image) System.Windows.Forms.AxHost.GetPictureFromIPicture(ocx.CheckPicDown);
+                return (System.Drawing.Image) GetPictureFromIPicture(ocx.CheckPicDown);
             }
             set
             {
                 if ((object)ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CheckPicDown", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 // The Image is turned into an OLE picture object before it is assigned. The cast
                 // to StdPicture is needed because the helper's return type is object.
-                ocx.CheckPicDown = (stdole.StdPicture)System.Windows.Forms.AxHost.GetIPictureFromPicture(value);
+                ocx.CheckPicDown = (stdole.StdPicture)GetIPictureFromPicture(value);
             }
         }
 
@@ -127,12 +127,12 @@ namespace AxCTLISTLib
                 if ((object)ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CheckPicUp", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 // This uses the same picture conversion as CheckPicDown. Each check picture is a
                 // separate control property with its own DispId.
-                return (System.Drawing.Image) System.Windows.Forms.AxHost.GetPictureFromIPicture(ocx.CheckPicUp);
+                return (System.Drawing.Image) GetPictureFromIPicture(ocx.CheckPicUp);
             }
             set
             {
                 if ((object)ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CheckPicUp", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
-                ocx.CheckPicUp = (stdole.StdPicture)System.Windows.Forms.AxHost.GetIPictureFromPicture(value);
+                ocx.CheckPicUp = (stdole.StdPicture)GetIPictureFromPicture(value);
             }
         }
 
@@ -305,13 +305,13 @@ namespace AxCTLISTLib
                 if ((object)ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("BackImage", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 // The background picture uses the same IPicture-to-Image conversion as the check
                 // pictures.
-                return (System.Drawing.Image) System.Windows.Forms.AxHost.GetPictureFromIPicture(ocx.BackImage);
+                return (System.Drawing.Image) GetPictureFromIPicture(ocx.BackImage);
             }
             set
             {
                 if ((object)ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("BackImage", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 // The assigned Image is converted to a StdPicture before it reaches the control.
-                ocx.BackImage = (stdole.StdPicture)System.Windows.Forms.AxHost.GetIPictureFromPicture(value);
+                ocx.BackImage = (stdole.StdPicture)GetIPictureFromPicture(value);
             }
         }
 
@@ -333,7 +333,7 @@ namespace AxCTLISTLib
                 if ((object)ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("NoFocusBackColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 // The 32-bit OLE colour is converted to a Color. In an OLE colour the low byte is
                 // red, then green, then blue, so 0x000000FF reads back as red.
-                return System.Windows.Forms.AxHost.GetColorFromOleColor(ocx.NoFocusBackColor);
+                return GetColorFromOleColor(ocx.NoFocusBackColor);
             }
             set
             {
@@ -342,7 +342,7 @@ namespace AxCTLISTLib
                 // Color.FromArgb(255, 0, 0) becomes 0x000000FF and Color.FromArgb(0, 0, 255)
                 // becomes 0x00FF0000. The alpha channel is dropped, so a translucent colour is
                 // stored as opaque.
-                ocx.NoFocusBackColor = System.Windows.Forms.AxHost.GetOleColorFromColor(value);
+                ocx.NoFocusBackColor = GetOleColorFromColor(value);
             }
         }
 
@@ -359,14 +359,14 @@ namespace AxCTLISTLib
             {
                 if ((object)ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("NoFocusForeColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 // This uses the same OLE colour conversion as NoFocusBackColor.
-                return System.Windows.Forms.AxHost.GetColorFromOleColor(ocx.NoFocusForeColor);
+                return GetColorFromOleColor(ocx.NoFocusForeColor);
             }
             set
             {
                 if ((object)ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("NoFocusForeColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 // Alpha is lost on this conversion too. Reading the property back can return a
                 // Color that is not equal to the one assigned.
-                ocx.NoFocusForeColor = System.Windows.Forms.AxHost.GetOleColorFromColor(value);
+                ocx.NoFocusForeColor = GetOleColorFromColor(value);
             }
         }
 
@@ -491,12 +491,12 @@ namespace AxCTLISTLib
                 if ((object)ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CheckPicDisabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 // The disabled check picture uses the same picture conversion as the other check
                 // pictures.
-                return (System.Drawing.Image) System.Windows.Forms.AxHost.GetPictureFromIPicture(ocx.CheckPicDisabled);
+                return (System.Drawing.Image) GetPictureFromIPicture(ocx.CheckPicDisabled);
             }
             set
             {
                 if ((object)ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CheckPicDisabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
-                ocx.CheckPicDisabled = (stdole.StdPicture)System.Windows.Forms.AxHost.GetIPictureFromPicture(value);
+                ocx.CheckPicDisabled = (stdole.StdPicture)GetIPictureFromPicture(value);
             }
         }
 
@@ -518,14 +518,14 @@ namespace AxCTLISTLib
                 if ((object)ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PrintTitleFont", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 // GetFontFromIFont builds a new System.Drawing.Font from the control's font
                 // object.
-                return System.Windows.Forms.AxHost.GetFontFromIFont(ocx.PrintTitleFont);
+                return GetFontFromIFont(ocx.PrintTitleFont);
             }
             set
             {
                 if ((object)ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PrintTitleFont", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 // GetIFontFromFont returns an object, so the cast to StdFont is needed before
                 // assignment.
-                ocx.PrintTitleFont = (stdole.StdFont)System.Windows.Forms.AxHost.GetIFontFromFont(value);
+                ocx.PrintTitleFont = (stdole.StdFont)GetIFontFromFont(value);
             }
         }
 
@@ -673,13 +673,13 @@ namespace AxCTLISTLib
                 if ((object)ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PrintBackColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 // This uses the same OLE colour conversion as the no-focus colours, with red in
                 // the low byte.
-                return System.Windows.Forms.AxHost.GetColorFromOleColor(ocx.PrintBackColor);
+                return GetColorFromOleColor(ocx.PrintBackColor);
             }
             set
             {
                 if ((object)ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PrintBackColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 // The alpha channel is dropped when this colour is stored.
-                ocx.PrintBackColor = System.Windows.Forms.AxHost.GetOleColorFromColor(value);
+                ocx.PrintBackColor = GetOleColorFromColor(value);
             }
         }
 
@@ -740,13 +740,13 @@ namespace AxCTLISTLib
                 if ((object)ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MouseIcon", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 // The mouse icon is converted from IPicture to Image in the same way as the other
                 // pictures.
-                return (System.Drawing.Image) System.Windows.Forms.AxHost.GetPictureFromIPicture(ocx.MouseIcon);
+                return (System.Drawing.Image) GetPictureFromIPicture(ocx.MouseIcon);
             }
             set
             {
                 if ((object)ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MouseIcon", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 // The assigned Image is converted to a StdPicture for the control.
-                ocx.MouseIcon = (stdole.StdPicture)System.Windows.Forms.AxHost.GetIPictureFromPicture(value);
+                ocx.MouseIcon = (stdole.StdPicture)GetIPictureFromPicture(value);
             }
         }
 
@@ -828,14 +828,14 @@ namespace AxCTLISTLib
             {
                 if ((object)ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PreColumnBackColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 // This uses the same OLE colour conversion as the other colour properties.
-                return System.Windows.Forms.AxHost.GetColorFromOleColor(ocx.PreColumnBackColor);
+                return GetColorFromOleColor(ocx.PreColumnBackColor);
             }
             set
             {
                 if ((object)ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PreColumnBackColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 // Alpha is discarded here as well, so a round trip through the control can change
                 // the Color's alpha value.
-                ocx.PreColumnBackColor = System.Windows.Forms.AxHost.GetOleColorFromColor(value);
+                ocx.PreColumnBackColor = GetOleColorFromColor(value);
             }
         }
 

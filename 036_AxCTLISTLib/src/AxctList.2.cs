@@ -6,7 +6,7 @@ using stdole;
 
 namespace AxCTLISTLib
 {
-	public partial class AxctList : System.Windows.Forms.AxHost
+	public partial class AxctList : AxHost
     {
 		/// <summary>
 		/// Every member below first checks that the ActiveX instance exists. Before the control is
@@ -188,7 +188,7 @@ namespace AxCTLISTLib
 			stdole.StdPicture retVal =  ocx.get_ListImage(nIndex);
 			// The control returns an OLE picture. AxHost turns it into a System.Drawing.Image so
 			// callers never handle the COM picture object.
-			return  (System.Drawing.Image) System.Windows.Forms.AxHost.GetPictureFromIPicture(retVal);
+			return  (System.Drawing.Image) GetPictureFromIPicture(retVal);
 		}
 		public virtual void set_ListImage(short nIndex, System.Drawing.Image param0)
 		{
@@ -198,7 +198,7 @@ namespace AxCTLISTLib
 			}
 			// The image is converted to an OLE picture and cast to StdPicture, which is the type
 			// the control's interface expects.
-			stdole.StdPicture p0 = (stdole.StdPicture) System.Windows.Forms.AxHost.GetIPictureFromPicture(param0);
+			stdole.StdPicture p0 = (stdole.StdPicture) GetIPictureFromPicture(param0);
 			ocx.set_ListImage(nIndex, p0);
 		}
 		public virtual bool get_ListHeader(int nIndex)
@@ -392,7 +392,7 @@ namespace AxCTLISTLib
 			}
 			// The .NET font is converted to an OLE font and cast to StdFont before it reaches the
 			// control.
-			stdole.StdFont p0 = (stdole.StdFont) System.Windows.Forms.AxHost.GetIFontFromFont(fntFont);
+			stdole.StdFont p0 = (stdole.StdFont) GetIFontFromFont(fntFont);
 			ocx.ListFont(p0, nIndex);
 		}
 		public virtual short ItemHeight()
@@ -510,7 +510,7 @@ namespace AxCTLISTLib
 			{
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddImage", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			stdole.StdPicture p0 = (stdole.StdPicture) System.Windows.Forms.AxHost.GetIPictureFromPicture(picImage);
+			stdole.StdPicture p0 = (stdole.StdPicture) GetIPictureFromPicture(picImage);
 			short retVal =  ocx.AddImage(p0);
 			return retVal;
 		}
@@ -734,7 +734,7 @@ namespace AxCTLISTLib
 			uint retVal =  ocx.get_ListBackColor(nIndex);
 			// The control stores colours as 32-bit OLE colour values. This getter converts that
 			// value to a System.Drawing.Color.
-			return  (System.Drawing.Color) System.Windows.Forms.AxHost.GetColorFromOleColor(retVal);
+			return  (System.Drawing.Color) GetColorFromOleColor(retVal);
 		}
 		/// <summary>
 		/// This setter takes the raw OLE colour value as a uint and passes it on unchanged. It does
@@ -758,7 +758,7 @@ namespace AxCTLISTLib
 			uint retVal =  ocx.get_ListForeColor(nIndex);
 			// The OLE colour value from the control is converted to a System.Drawing.Color, as in
 			// get_ListBackColor.
-			return  (System.Drawing.Color) System.Windows.Forms.AxHost.GetColorFromOleColor(retVal);
+			return  (System.Drawing.Color) GetColorFromOleColor(retVal);
 		}
 		/// <summary>
 		/// Takes a raw OLE colour value, not a Color, the same as set_ListBackColor.
@@ -779,7 +779,7 @@ namespace AxCTLISTLib
 			}
 			uint retVal =  ocx.get_ColumnBackColor(nIndex);
 			// The per-column OLE colour value is converted to a System.Drawing.Color.
-			return  (System.Drawing.Color) System.Windows.Forms.AxHost.GetColorFromOleColor(retVal);
+			return  (System.Drawing.Color) GetColorFromOleColor(retVal);
 		}
 		/// <summary>
 		/// Takes a raw OLE colour value, the same as the other colour setters.
@@ -817,7 +817,7 @@ namespace AxCTLISTLib
 			}
 			uint retVal =  ocx.get_ColumnForeColor(nIndex);
 			// The per-column foreground OLE colour value is converted to a System.Drawing.Color.
-			return  (System.Drawing.Color) System.Windows.Forms.AxHost.GetColorFromOleColor(retVal);
+			return  (System.Drawing.Color) GetColorFromOleColor(retVal);
 		}
 
 		/// <summary>
@@ -834,7 +834,7 @@ namespace AxCTLISTLib
 			{
 				eventMulticaster = new AxctListEventMulticaster(this);
 				// Wire up the event sink
-				cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(CTLISTLib._DctListEvents));
+				cookie = new AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(CTLISTLib._DctListEvents));
 			}
 			catch (Exception)
 			{

@@ -21,7 +21,7 @@ namespace AxCTLISTLib
 	/// 一个事件时，它就会调用这个连接好的回调接口来激活一个事件。
 	/// 另外，AxHost 类会将请求重新发送回 ActiveX 类。
 	/// </summary>
-	public partial class AxctList : System.Windows.Forms.AxHost
+	public partial class AxctList : AxHost
 	{
 		/// <summary>
 		/// 把已绑定到 AxHost 基类中的控件接口保存到 ocx 中。

@@ -3,8 +3,81 @@ namespace AxCTLISTLib
     using System;
     using System.Windows.Forms;
     
+    [AxHost.ClsidAttribute("{dd002a9a-2be6-4f50-9571-5a487c85d2f1}")]
     public partial class AxctList : AxHost
     {
+        private CTLISTLib._DctList ocx;
+
+        private AxctListEventMulticaster eventMulticaster;
+
+        private AxHost.ConnectionPointCookie cookie;
+
+        private System.EventHandler a;
+
+        private System.EventHandler b;
+
+        private _DctListEvents_KeyDownEventHandler c;
+
+        private _DctListEvents_KeyPressEventHandler d;
+
+        private _DctListEvents_KeyUpEventHandler f;
+
+        private _DctListEvents_MouseDownEventHandler g;
+
+        private _DctListEvents_MouseMoveEventHandler h;
+
+        private _DctListEvents_MouseUpEventHandler i;
+
+        private _DctListEvents_CtrlErrorEventHandler j;
+
+        private _DctListEvents_ItemClickEventHandler k;
+
+        private _DctListEvents_SetTipsEventHandler l;
+
+        private _DctListEvents_CheckClickEventHandler m;
+
+        private _DctListEvents_HeaderClickEventHandler n;
+
+        private _DctListEvents_ItemDblClickEventHandler o;
+
+        private _DctListEvents_HeaderDblClickEventHandler p;
+
+        private _DctListEvents_RightClickEventHandler q;
+
+        private System.EventHandler r;
+
+        private _DctListEvents_ChangeEventHandler s;
+
+        private _DctListEvents_DragListEventHandler t;
+
+        private _DctListEvents_DropListEventHandler u;
+
+        private _DctListEvents_PreSortEventHandler v;
+
+        private _DctListEvents_ColumnResizeEventHandler w;
+
+        private _DctListEvents_BeforeLabelEditEventHandler z;
+
+        private _DctListEvents_AfterLabelEditEventHandler aa;
+
+        private System.EventHandler ab;
+
+        private _DctListEvents_PrePrintEventHandler ac;
+
+        private _DctListEvents_ColumnSortedEventHandler ad;
+
+        private _DctListEvents_CellOverEventHandler ae;
+
+        private System.EventHandler af;
+
+        public AxctList() : base("dd002a9a-2be6-4f50-9571-5a487c85d2f1")
+        {
+        }
+
+        public event System.EventHandler ClickEvent { add { a += value; } remove { a -= value; } }
+
+        public event System.EventHandler DblClick { add { b += value; } remove { b -= value; } }
+
         /// <summary>
         /// The Key Down event.
         /// </summary>
