@@ -6,6 +6,119 @@ namespace AxCTSCHEDULELib
 {
 	public partial class AxctSchedule : AxHost
 	{
+		private CTSCHEDULELib._DctSchedule ocx;
+
+		private AxctScheduleEventMulticaster eventMulticaster;
+
+		private AxHost.ConnectionPointCookie cookie;
+
+		private EventHandler a;
+		private EventHandler b;
+		private _DctScheduleEvents_KeyDownEventHandler c;
+		private _DctScheduleEvents_KeyPressEventHandler d;
+		private _DctScheduleEvents_MouseUpEventHandler f;
+		private _DctScheduleEvents_MouseDownEventHandler g;
+		private _DctScheduleEvents_MouseMoveEventHandler h;
+		private _DctScheduleEvents_KeyUpEventHandler i;
+		private _DctScheduleEvents_CtrlErrorEventHandler j;
+		private _DctScheduleEvents_BarRightClickEventHandler k;
+		private _DctScheduleEvents_BarLeftClickEventHandler l;
+		private _DctScheduleEvents_BarDblClickEventHandler m;
+		private _DctScheduleEvents_ItemSelectEventHandler n;
+		private _DctScheduleEvents_ListClickEventHandler o;
+		private _DctScheduleEvents_ListDblClickEventHandler p;
+		private _DctScheduleEvents_BarAddedEventHandler q;
+		private _DctScheduleEvents_BarDeletedEventHandler r;
+		private _DctScheduleEvents_BarSelectEventHandler s;
+		private _DctScheduleEvents_BarUnSelectEventHandler t;
+		private _DctScheduleEvents_BarPreSelectEventHandler u;
+		private _DctScheduleEvents_BarChangedEventHandler v;
+		private _DctScheduleEvents_BarSizingEventHandler w;
+		private _DctScheduleEvents_UndoChangedEventHandler z;
+		private _DctScheduleEvents_ScheduleOverEventHandler aa;
+		private _DctScheduleEvents_ScrollTrackEventHandler ab;
+		private _DctScheduleEvents_BarVertMoveEventHandler ac;
+		private _DctScheduleEvents_BarPreDropEventHandler ad;
+		private _DctScheduleEvents_PrePrintEventHandler ae;
+		private EventHandler af;
+		private _DctScheduleEvents_ScheduleClickEventHandler ag;
+		private _DctScheduleEvents_CheckClickEventHandler ah;
+		private _DctScheduleEvents_ListSizeEventHandler ai;
+		private _DctScheduleEvents_PreLoadEventHandler aj;
+		private _DctScheduleEvents_SetTipsEventHandler ak;
+		private _DctScheduleEvents_DropItemEventHandler al;
+		private _DctScheduleEvents_ValuePointEventHandler am;
+
+		public AxctSchedule() : base("e5547788-da26-4a69-bbd3-b0af198e86e8")
+		{
+		}
+
+		public event _DctScheduleEvents_BarVertMoveEventHandler BarVertMove
+		{
+			add { ac += value; }
+			remove { ac -= value; }
+		}
+
+		public event _DctScheduleEvents_BarPreDropEventHandler BarPreDrop
+		{
+			add { ad += value; }
+			remove { ad -= value; }
+		}
+
+		public event _DctScheduleEvents_PrePrintEventHandler PrePrint
+		{
+			add { ae += value; }
+			remove { ae -= value; }
+		}
+
+		public event EventHandler FirstDraw
+		{
+			add { af += value; }
+			remove { af -= value; }
+		}
+
+		public event _DctScheduleEvents_ScheduleClickEventHandler ScheduleClick
+		{
+			add { ag += value; }
+			remove { ag -= value; }
+		}
+
+		public event _DctScheduleEvents_CheckClickEventHandler CheckClick
+		{
+			add { ah += value; }
+			remove { ah -= value; }
+		}
+
+		public event _DctScheduleEvents_ListSizeEventHandler ListSize
+		{
+			add { ai += value; }
+			remove { ai -= value; }
+		}
+
+		public event _DctScheduleEvents_PreLoadEventHandler PreLoad
+		{
+			add { aj += value; }
+			remove { aj -= value; }
+		}
+
+		public event _DctScheduleEvents_SetTipsEventHandler SetTips
+		{
+			add { ak += value; }
+			remove { ak -= value; }
+		}
+
+		public event _DctScheduleEvents_DropItemEventHandler DropItem
+		{
+			add { al += value; }
+			remove { al -= value; }
+		}
+
+		public event _DctScheduleEvents_ValuePointEventHandler ValuePoint
+		{
+			add { am += value; }
+			remove { am -= value; }
+		}
+
 
 		/// <summary >
 		///           Provides access to the TitleFillType property on the control.
@@ -84,6 +197,90 @@ namespace AxCTSCHEDULELib
 					throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MaxJPGHeight", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
 				}
 				 ocx.MaxJPGHeight=value;
+			}
+		}
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		[DispId(7)]
+		public virtual short ListCount
+		{
+			get
+			{
+				if( ocx == null )
+				{
+					throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ListCount", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
+				}
+				return ocx.ListCount;
+			}
+			set
+			{
+				if( ocx == null )
+				{
+					throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ListCount", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
+				}
+				ocx.ListCount = value;
+			}
+		}
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		[DispId(8)]
+		public virtual short Selected
+		{
+			get
+			{
+				if( ocx == null )
+				{
+					throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Selected", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
+				}
+				return ocx.Selected;
+			}
+			set
+			{
+				if( ocx == null )
+				{
+					throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Selected", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
+				}
+				ocx.Selected = value;
+			}
+		}
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		[DispId(9)]
+		public virtual int DateStart
+		{
+			get
+			{
+				if( ocx == null )
+				{
+					throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DateStart", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
+				}
+				return ocx.DateStart;
+			}
+			set
+			{
+				if( ocx == null )
+				{
+					throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DateStart", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
+				}
+				ocx.DateStart = value;
+			}
+		}
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		[DispId(10)]
+		public virtual int DateEnd
+		{
+			get
+			{
+				if( ocx == null )
+				{
+					throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DateEnd", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
+				}
+				return ocx.DateEnd;
+			}
+			set
+			{
+				if( ocx == null )
+				{
+					throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DateEnd", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
+				}
+				ocx.DateEnd = value;
 			}
 		}
 		/// <summary>

@@ -9,7 +9,7 @@ namespace AxCTSCHEDULELib
 	[DesignTimeVisible(true)]
 	[DefaultEvent("CtrlError")]
     [System.Windows.Forms.AxHost.ClsidAttribute("{e5547788-da26-4a69-bbd3-b0af198e86e8}")]
-    public partial class AxctSchedule : System.Windows.Forms.AxHost
+    public partial class AxctSchedule : AxHost
     {
         /// <summary>
         /// Reads the start time of one bar, where nIndex selects the row and nBar the bar within
@@ -25,6 +25,96 @@ namespace AxCTSCHEDULELib
 			// units comes from the control, not from this wrapper.
 			int retVal = (int) ocx.get_BarTimeStart(nIndex, nBar);
 			return retVal;
+        }
+
+        public virtual short AddItem(string strText)
+        {
+			if( ocx == null ) throw new Exception("Cannot call methods until the OCX is Reloaded");
+			return ocx.AddItem(strText);
+        }
+
+        public virtual short AddTimeBar(short nIndex, int nTimeStart, int nTimeEnd, int nDateStart, int nDateEnd)
+        {
+			if( ocx == null ) throw new Exception("Cannot call methods until the OCX is Reloaded");
+			return ocx.AddTimeBar(nIndex, nTimeStart, nTimeEnd, nDateStart, nDateEnd);
+        }
+
+        public virtual bool PrintSchedule()
+        {
+			if( ocx == null ) throw new Exception("Cannot call methods until the OCX is Reloaded");
+			return ocx.PrintSchedule();
+        }
+
+        public virtual int DateAt(short nxPoint)
+        {
+			if( ocx == null ) throw new Exception("Cannot call methods until the OCX is Reloaded");
+			return ocx.DateAt(nxPoint);
+        }
+
+        public virtual void CancelSelect()
+        {
+			if( ocx == null ) throw new Exception("Cannot call methods until the OCX is Reloaded");
+			ocx.CancelSelect();
+        }
+
+        public virtual void TimeScroll(int nDate, int nTime)
+        {
+			if( ocx == null ) throw new Exception("Cannot call methods until the OCX is Reloaded");
+			ocx.TimeScroll(nDate, nTime);
+        }
+
+        public virtual string get_CellText(short nIndex, short nColumn)
+        {
+			if( ocx == null ) throw new Exception("Cannot call methods until the OCX is Reloaded");
+			return ocx.get_CellText(nIndex, nColumn);
+        }
+
+        public virtual void set_CellText(short nIndex, short nColumn, string param0)
+        {
+			if( ocx == null ) throw new Exception("Cannot call methods until the OCX is Reloaded");
+			ocx.set_CellText(nIndex, nColumn, param0);
+        }
+
+        public virtual void set_ColumnWidth(short nColumn, short param0)
+        {
+			if( ocx == null ) throw new Exception("Cannot call methods until the OCX is Reloaded");
+			ocx.set_ColumnWidth(nColumn, param0);
+        }
+
+        public virtual short get_BarCount(short nIndex)
+        {
+			if( ocx == null ) throw new Exception("Cannot call methods until the OCX is Reloaded");
+			return ocx.get_BarCount(nIndex);
+        }
+
+        public virtual string get_BarText(short nIndex, short nBar)
+        {
+			if( ocx == null ) throw new Exception("Cannot call methods until the OCX is Reloaded");
+			return ocx.get_BarText(nIndex, nBar);
+        }
+
+        public virtual void set_BarText(short nIndex, short nBar, string param0)
+        {
+			if( ocx == null ) throw new Exception("Cannot call methods until the OCX is Reloaded");
+			ocx.set_BarText(nIndex, nBar, param0);
+        }
+
+        public virtual string get_BarCargo(short nIndex, short nBar)
+        {
+			if( ocx == null ) throw new Exception("Cannot call methods until the OCX is Reloaded");
+			return ocx.get_BarCargo(nIndex, nBar);
+        }
+
+        public virtual void set_BarCargo(short nIndex, short nBar, string param0)
+        {
+			if( ocx == null ) throw new Exception("Cannot call methods until the OCX is Reloaded");
+			ocx.set_BarCargo(nIndex, nBar, param0);
+        }
+
+        public virtual int get_BarDateStart(short nIndex, short nBar)
+        {
+			if( ocx == null ) throw new Exception("Cannot call methods until the OCX is Reloaded");
+			return ocx.get_BarDateStart(nIndex, nBar);
         }
        
         /// <summary>
@@ -94,8 +184,8 @@ namespace AxCTSCHEDULELib
 		/// </summary>
 		internal void RaiseOnClickEvent(object sender, EventArgs e)
 		{
-			if (OnClick != null)
-				OnClick(sender, e);
+			if (a != null)
+				a(sender, e);
 		}
 
 		/// <summary>
@@ -103,8 +193,8 @@ namespace AxCTSCHEDULELib
 		/// </summary>
 		internal void RaiseOnDblClick(object sender, EventArgs e)
 		{
-			if (OnDblClick != null)
-				OnDblClick(sender, e);
+			if (b != null)
+				b(sender, e);
 		}
 
 		/// <summary>
@@ -113,8 +203,8 @@ namespace AxCTSCHEDULELib
 		/// </summary>
 		internal void RaiseOnKeyDownEvent(object sender, _DctScheduleEvents_KeyDownEvent e)
 		{
-			if (OnKeyDown != null)
-				OnKeyDown(sender, e);
+			if (c != null)
+				c(sender, e);
 		}
 
 		/// <summary>
@@ -123,32 +213,32 @@ namespace AxCTSCHEDULELib
 		/// </summary>
 		internal void RaiseOnKeyPressEvent(object sender, _DctScheduleEvents_KeyPressEvent e)
 		{
-			if (OnKeyPress != null)
-				OnKeyPress(sender, e);
+			if (d != null)
+				d(sender, e);
 		}
 
 		internal void RaiseOnMouseUpEvent(object sender, _DctScheduleEvents_MouseUpEvent e)
 		{
-			if (OnMouseUp != null)
-				OnMouseUp(sender, e);
+			if (f != null)
+				f(sender, e);
 		}
 
 		internal void RaiseOnMouseDownEvent(object sender, _DctScheduleEvents_MouseDownEvent e)
 		{
-			if (OnMouseDown != null)
-				OnMouseDown(sender, e);
+			if (g != null)
+				g(sender, e);
 		}
 
 		internal void RaiseOnMouseMoveEvent(object sender, _DctScheduleEvents_MouseMoveEvent e)
 		{
-			if (OnMouseMove != null)
-				OnMouseMove(sender, e);
+			if (h != null)
+				h(sender, e);
 		}
 
 		internal void RaiseOnKeyUpEvent(object sender, _DctScheduleEvents_KeyUpEvent e)
 		{
-			if (OnKeyUp != null)
-				OnKeyUp(sender, e);
+			if (i != null)
+				i(sender, e);
 		}
 
 		/// <summary>
@@ -156,68 +246,68 @@ namespace AxCTSCHEDULELib
 		/// </summary>
 		internal void RaiseOnCtrlError(object sender, _DctScheduleEvents_CtrlErrorEvent e)
 		{
-			if (OnCtrlError != null)
-				OnCtrlError(sender, e);
+			if (j != null)
+				j(sender, e);
 		}
 
 		internal void RaiseOnBarRightClick(object sender, _DctScheduleEvents_BarRightClickEvent e)
 		{
-			if (OnBarRightClick != null)
-				OnBarRightClick(sender, e);
+			if (k != null)
+				k(sender, e);
 		}
 
 		internal void RaiseOnBarLeftClick(object sender, _DctScheduleEvents_BarLeftClickEvent e)
 		{
-			if (OnBarLeftClick != null)
-				OnBarLeftClick(sender, e);
+			if (l != null)
+				l(sender, e);
 		}
 
 		internal void RaiseOnBarDblClick(object sender, _DctScheduleEvents_BarDblClickEvent e)
 		{
-			if (OnBarDblClick != null)
-				OnBarDblClick(sender, e);
+			if (m != null)
+				m(sender, e);
 		}
 
 		internal void RaiseOnItemSelect(object sender, _DctScheduleEvents_ItemSelectEvent e)
 		{
-			if (OnItemSelect != null)
-				OnItemSelect(sender, e);
+			if (n != null)
+				n(sender, e);
 		}
 
 		internal void RaiseOnListClick(object sender, _DctScheduleEvents_ListClickEvent e)
 		{
-			if (OnListClick != null)
-				OnListClick(sender, e);
+			if (o != null)
+				o(sender, e);
 		}
 
 		internal void RaiseOnListDblClick(object sender, _DctScheduleEvents_ListDblClickEvent e)
 		{
-			if (OnListDblClick != null)
-				OnListDblClick(sender, e);
+			if (p != null)
+				p(sender, e);
 		}
 
 		internal void RaiseOnBarAdded(object sender, _DctScheduleEvents_BarAddedEvent e)
 		{
-			if (OnBarAdded != null)
-				OnBarAdded(sender, e);
+			if (q != null)
+				q(sender, e);
 		}
 
 		internal void RaiseOnBarDeleted(object sender, _DctScheduleEvents_BarDeletedEvent e)
 		{
-			if (OnBarDeleted != null)
-				OnBarDeleted(sender, e);
+			if (r != null)
+				r(sender, e);
 		}
 
 		internal void RaiseOnBarSelect(object sender, _DctScheduleEvents_BarSelectEvent e)
 		{
-			if (OnBarSelect != null)
-				OnBarSelect(sender, e);
+			if (s != null)
+				s(sender, e);
 		}
 
 		internal void RaiseOnBarUnSelect(object sender, _DctScheduleEvents_BarUnSelectEvent e)
 		{
-			if (OnBarUnSelect != null)
-				OnBarUnSelect(sender, e);
+			if (t != null)
+				t(sender, e);
 		}
 
 		/// <summary>
@@ -227,20 +317,20 @@ namespace AxCTSCHEDULELib
 		/// </summary>
 		internal void RaiseOnBarPreSelect(object sender, _DctScheduleEvents_BarPreSelectEvent e)
 		{
-			if (OnBarPreSelect != null)
-				OnBarPreSelect(sender, e);
+			if (u != null)
+				u(sender, e);
 		}
 
 		internal void RaiseOnBarChanged(object sender, _DctScheduleEvents_BarChangedEvent e)
 		{
-			if (OnBarChanged != null)
-				OnBarChanged(sender, e);
+			if (v != null)
+				v(sender, e);
 		}
 
 		internal void RaiseOnBarSizing(object sender, _DctScheduleEvents_BarSizingEvent e)
 		{
-			if (OnBarSizing != null)
-				OnBarSizing(sender, e);
+			if (w != null)
+				w(sender, e);
 		}
 
 		/// <summary>
@@ -249,38 +339,38 @@ namespace AxCTSCHEDULELib
 		/// </summary>
 		internal void RaiseOnUndoChanged(object sender, _DctScheduleEvents_UndoChangedEvent e)
 		{
-			if (OnUndoChanged != null)
-				OnUndoChanged(sender, e);
+			if (z != null)
+				z(sender, e);
 		}
 
 		internal void RaiseOnScheduleOver(object sender, _DctScheduleEvents_ScheduleOverEvent e)
 		{
-			if (OnScheduleOver != null)
-				OnScheduleOver(sender, e);
+			if (aa != null)
+				aa(sender, e);
 		}
 
 		internal void RaiseOnScrollTrack(object sender, _DctScheduleEvents_ScrollTrackEvent e)
 		{
-			if (OnScrollTrack != null)
-				OnScrollTrack(sender, e);
+			if (ab != null)
+				ab(sender, e);
 		}
 
 		internal void RaiseOnBarVertMove(object sender, _DctScheduleEvents_BarVertMoveEvent e)
 		{
-			if (OnBarVertMove != null)
-				OnBarVertMove(sender, e);
+			if (ac != null)
+				ac(sender, e);
 		}
 
 		internal void RaiseOnBarPreDrop(object sender, _DctScheduleEvents_BarPreDropEvent e)
 		{
-			if (OnBarPreDrop != null)
-				OnBarPreDrop(sender, e);
+			if (ad != null)
+				ad(sender, e);
 		}
 
 		internal void RaiseOnPrePrint(object sender, _DctScheduleEvents_PrePrintEvent e)
 		{
-			if (OnPrePrint != null)
-				OnPrePrint(sender, e);
+			if (ae != null)
+				ae(sender, e);
 		}
 
 		/// <summary>
@@ -288,50 +378,50 @@ namespace AxCTSCHEDULELib
 		/// </summary>
 		internal void RaiseOnFirstDraw(object sender, EventArgs e)
 		{
-			if (OnFirstDraw != null)
-				OnFirstDraw(sender, e);
+			if (af != null)
+				af(sender, e);
 		}
 
 		internal void RaiseOnScheduleClick(object sender, _DctScheduleEvents_ScheduleClickEvent e)
 		{
-			if (OnScheduleClick != null)
-				OnScheduleClick(sender, e);
+			if (ag != null)
+				ag(sender, e);
 		}
 
 		internal void RaiseOnCheckClick(object sender, _DctScheduleEvents_CheckClickEvent e)
 		{
-			if (OnCheckClick != null)
-				OnCheckClick(sender, e);
+			if (ah != null)
+				ah(sender, e);
 		}
 
 		internal void RaiseOnListSize(object sender, _DctScheduleEvents_ListSizeEvent e)
 		{
-			if (OnListSize != null)
-				OnListSize(sender, e);
+			if (ai != null)
+				ai(sender, e);
 		}
 
 		internal void RaiseOnPreLoad(object sender, _DctScheduleEvents_PreLoadEvent e)
 		{
-			if (OnPreLoad != null)
-				OnPreLoad(sender, e);
+			if (aj != null)
+				aj(sender, e);
 		}
 
 		internal void RaiseOnSetTips(object sender, _DctScheduleEvents_SetTipsEvent e)
 		{
-			if (OnSetTips != null)
-				OnSetTips(sender, e);
+			if (ak != null)
+				ak(sender, e);
 		}
 
 		internal void RaiseOnDropItem(object sender, _DctScheduleEvents_DropItemEvent e)
 		{
-			if (OnDropItem != null)
-				OnDropItem(sender, e);
+			if (al != null)
+				al(sender, e);
 		}
 
 		internal void RaiseOnValuePoint(object sender, _DctScheduleEvents_ValuePointEvent e)
 		{
-			if (OnValuePoint != null)
-				OnValuePoint(sender, e);
+			if (am != null)
+				am(sender, e);
 		}
 	}
 
