@@ -277,5 +277,34 @@ namespace CTDROPMENULib {
 		[MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispIdAttribute(-552)]
 		public virtual extern void AboutBox();
+		[DispId(-514)] public virtual extern bool Enabled { get; set; }
+		[DispId(1)] public virtual extern uint SelectBackColor { get; set; }
+		[DispId(2)] public virtual extern uint SelectForeColor { get; set; }
+		[DispId(3)] public virtual extern uint SelectBorderColor { get; set; }
+		[DispId(4)] public virtual extern uint MenuBackColor { get; set; }
+		[DispId(5)] public virtual extern uint MenuForeColor { get; set; }
+		[DispId(6)] public virtual extern uint MenuMarginColor { get; set; }
+		[DispId(7)] public virtual extern uint MaskColor { get; set; }
+		[DispId(8)] public virtual extern bool MaskBitmap { get; set; }
+		[DispId(9)] public virtual extern bool EmbossBitmap { get; set; }
+		[DispId(10)] public virtual extern bool SmallIcons { get; set; }
+		[DispId(11)] public virtual extern bool LimitSelect { get; set; }
+		[DispId(12)] public virtual extern short MenuOffset { get; set; }
+		[DispId(13)] public virtual extern uint DisableColor { get; set; }
+		[DispId(14)] public virtual extern uint SubTextColor { get; set; }
+		[DispId(15)] public virtual extern enumAlign Alignment { get; set; }
+		[DispId(16)] public virtual extern int ControlPointer { get; set; }
+		[DispId(17)] public virtual extern short ImageListCount { get; set; }
+		[DispId(18)] public virtual extern uint MarginBackColor { get; set; }
+		[DispId(19)] public virtual extern uint MarginBackColorTo { get; set; }
+		[DispId(20)] public virtual extern enumFillType MarginFillType { get; set; }
+		[DispId(44)] public virtual extern string get_ItemText(short nIndex);
+		[DispId(44)] public virtual extern void set_ItemText(short nIndex, [MarshalAs(UnmanagedType.BStr)] string p1);
+		public virtual extern void add_ItemClick(_DctDropMenuEvents_ItemClickEventHandler handler);
+		public virtual extern void remove_ItemClick(_DctDropMenuEvents_ItemClickEventHandler handler);
+		public virtual extern void add_ItemOver(_DctDropMenuEvents_ItemOverEventHandler handler);
+		public virtual extern void remove_ItemOver(_DctDropMenuEvents_ItemOverEventHandler handler);
+		public virtual extern void add_CtrlError(_DctDropMenuEvents_CtrlErrorEventHandler handler);
+		public virtual extern void remove_CtrlError(_DctDropMenuEvents_CtrlErrorEventHandler handler);
 	}
 }

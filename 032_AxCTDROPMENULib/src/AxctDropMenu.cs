@@ -9,7 +9,7 @@ namespace AxCTDROPMENULib {
     [System.ComponentModel.DefaultEvent("ItemClick")]
     [System.ComponentModel.DesignTimeVisible(true)]
     [System.Windows.Forms.AxHost.ClsidAttribute("{f590c81d-9456-409b-8d61-999fb8b335e6}")]
-    public class AxctDropMenu : System.Windows.Forms.AxHost {
+    public class AxctDropMenu : AxHost {
         
         /// <summary>
         /// The control's dispatch interface. It is null until AttachInterfaces succeeds, and every
@@ -22,7 +22,7 @@ namespace AxCTDROPMENULib {
         /// <summary>
         /// The connection-point registration made in CreateSink. It stays null if that step failed.
         /// </summary>
-        private System.Windows.Forms.AxHost.ConnectionPointCookie cookie;
+        private ConnectionPointCookie cookie;
         
         /// <summary>
         /// Backing handler lists for the three events. Each is changed only through the
@@ -884,7 +884,7 @@ namespace AxCTDROPMENULib {
                 // cookie holds the connection-point registration for the _DctDropMenuEvents
                 // interface, and it must be kept so that DetachSink can disconnect it later.
                 this.eventMulticaster = new AxctDropMenuEventMulticaster(this);
-                this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(CTDROPMENULib._DctDropMenuEvents));
+                this.cookie = new ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(CTDROPMENULib._DctDropMenuEvents));
             }
             catch (System.Exception ) {
             }
