@@ -44,7 +44,7 @@ namespace AxCTDAYSLib
 	  DesignTimeVisible,
 	  DefaultProperty("_TimeUnits"),
 	  AxHost.ClsidAttribute("{B101123C-0362-404F-B5D4-C05A224BFDAA}")]
-	public class AxctDays : System.Windows.Forms.AxHost
+	public class AxctDays : AxHost
 	{
 
 		#region Exposed Events
@@ -128,7 +128,7 @@ namespace AxCTDAYSLib
 		/// Connection to the control's event source. DetachSink disconnects it; it stays null if
 		/// CreateSink threw before it was assigned.
 		/// </summary>
-		private System.Windows.Forms.AxHost.ConnectionPointCookie cookie = null;
+		private ConnectionPointCookie cookie = null;
 
 		#endregion
 
@@ -3738,7 +3738,7 @@ namespace AxCTDAYSLib
 				// sink object to call into.
 				eventMulticaster = new AxctDaysEventMulticaster(this);
 				// Create a Connection Point Cookie for the Sink with the OCX.
-				cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(CTDAYSLib._DCtDaysEvents));
+				cookie = new ConnectionPointCookie(ocx, eventMulticaster, typeof(CTDAYSLib._DCtDaysEvents));
 			} 
 			catch( Exception ) 
 			{
