@@ -409,6 +409,39 @@ namespace ColorLib {
         [DispId(-552)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void AboutBox();
+
+        [DispId(-514)]
+        bool Enabled { get; set; }
+
+        [DispId(1)]
+        uint Color { get; set; }
+
+        [DispId(2)]
+        short DialogueLeft { get; set; }
+
+        [DispId(3)]
+        short DialogueTop { get; set; }
+
+        [DispId(4)]
+        short Flags { get; set; }
+
+        [DispId(5)]
+        bool ShowHelp { get; set; }
+
+        [DispId(6)]
+        int Owner { get; set; }
+
+        [DispId(7)]
+        enumOpenType OpenType { get; set; }
+
+        [DispId(8)]
+        enumPosition Position { get; set; }
+
+        [DispId(10)]
+        uint get_CustomColor(short nIndex);
+
+        [DispId(10)]
+        void set_CustomColor(short nIndex, uint p1);
     }
     
     /// <summary>
@@ -524,6 +557,23 @@ namespace ColorLib {
         [DispId(-552)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void AboutBox();
+        [DispId(-514)] public virtual extern bool Enabled { get; set; }
+        [DispId(1)] public virtual extern uint Color { get; set; }
+        [DispId(2)] public virtual extern short DialogueLeft { get; set; }
+        [DispId(3)] public virtual extern short DialogueTop { get; set; }
+        [DispId(4)] public virtual extern short Flags { get; set; }
+        [DispId(5)] public virtual extern bool ShowHelp { get; set; }
+        [DispId(6)] public virtual extern int Owner { get; set; }
+        [DispId(7)] public virtual extern enumOpenType OpenType { get; set; }
+        [DispId(8)] public virtual extern enumPosition Position { get; set; }
+        [DispId(10)] public virtual extern uint get_CustomColor(short nIndex);
+        [DispId(10)] public virtual extern void set_CustomColor(short nIndex, uint p1);
+        public virtual extern void add_Cancel(_DctColorEvents_CancelEventHandler handler);
+        public virtual extern void remove_Cancel(_DctColorEvents_CancelEventHandler handler);
+        public virtual extern void add_OK(_DctColorEvents_OKEventHandler handler);
+        public virtual extern void remove_OK(_DctColorEvents_OKEventHandler handler);
+        public virtual extern void add_Help(_DctColorEvents_HelpEventHandler handler);
+        public virtual extern void remove_Help(_DctColorEvents_HelpEventHandler handler);
     }
 }
 
