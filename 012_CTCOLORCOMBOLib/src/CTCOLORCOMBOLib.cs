@@ -148,6 +148,34 @@ namespace CTCOLORCOMBOLib
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [PreserveSig()]
         public virtual extern void HideList();
+        public virtual extern void add_Click(_DctColorComboEvents_ClickEventHandler handler);
+        public virtual extern void remove_Click(_DctColorComboEvents_ClickEventHandler handler);
+        public virtual extern void add_DblClick(_DctColorComboEvents_DblClickEventHandler handler);
+        public virtual extern void remove_DblClick(_DctColorComboEvents_DblClickEventHandler handler);
+        public virtual extern void add_MouseDown(_DctColorComboEvents_MouseDownEventHandler handler);
+        public virtual extern void remove_MouseDown(_DctColorComboEvents_MouseDownEventHandler handler);
+        public virtual extern void add_MouseMove(_DctColorComboEvents_MouseMoveEventHandler handler);
+        public virtual extern void remove_MouseMove(_DctColorComboEvents_MouseMoveEventHandler handler);
+        public virtual extern void add_MouseUp(_DctColorComboEvents_MouseUpEventHandler handler);
+        public virtual extern void remove_MouseUp(_DctColorComboEvents_MouseUpEventHandler handler);
+        public virtual extern void add_KeyDown(_DctColorComboEvents_KeyDownEventHandler handler);
+        public virtual extern void remove_KeyDown(_DctColorComboEvents_KeyDownEventHandler handler);
+        public virtual extern void add_KeyPress(_DctColorComboEvents_KeyPressEventHandler handler);
+        public virtual extern void remove_KeyPress(_DctColorComboEvents_KeyPressEventHandler handler);
+        public virtual extern void add_KeyUp(_DctColorComboEvents_KeyUpEventHandler handler);
+        public virtual extern void remove_KeyUp(_DctColorComboEvents_KeyUpEventHandler handler);
+        public virtual extern void add_CtrlError(_DctColorComboEvents_CtrlErrorEventHandler handler);
+        public virtual extern void remove_CtrlError(_DctColorComboEvents_CtrlErrorEventHandler handler);
+        public virtual extern void add_Change(_DctColorComboEvents_ChangeEventHandler handler);
+        public virtual extern void remove_Change(_DctColorComboEvents_ChangeEventHandler handler);
+        public virtual extern void add_MouseOn(_DctColorComboEvents_MouseOnEventHandler handler);
+        public virtual extern void remove_MouseOn(_DctColorComboEvents_MouseOnEventHandler handler);
+        public virtual extern void add_Scroll(_DctColorComboEvents_ScrollEventHandler handler);
+        public virtual extern void remove_Scroll(_DctColorComboEvents_ScrollEventHandler handler);
+        public virtual extern void add_Select(_DctColorComboEvents_SelectEventHandler handler);
+        public virtual extern void remove_Select(_DctColorComboEvents_SelectEventHandler handler);
+        public virtual extern void add_FirstDraw(_DctColorComboEvents_FirstDrawEventHandler handler);
+        public virtual extern void remove_FirstDraw(_DctColorComboEvents_FirstDrawEventHandler handler);
 
         [DispId(38)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
