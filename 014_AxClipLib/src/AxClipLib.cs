@@ -11,7 +11,7 @@ namespace AxClipLib
 	/// </summary>
 	[System.ComponentModel.DesignTimeVisible(true)]
 	[System.Windows.Forms.AxHost.ClsidAttribute("{40097d86-d111-11d4-a85d-0080c8dfc881}")]
-	public  class AxctClip : System.Windows.Forms.AxHost
+	public  class AxctClip : AxHost
 	{
 
 		/// <summary>
@@ -28,7 +28,7 @@ namespace AxClipLib
 		{
 			// The delegate calls AboutBox, which throws InvalidActiveXStateException while ocx is
 			// null.
-			SetAboutBoxDelegate(new System.Windows.Forms.AxHost.AboutBoxDelegate(this.AboutBox));
+			SetAboutBoxDelegate(new AboutBoxDelegate(this.AboutBox));
 		}
 
 
@@ -44,7 +44,7 @@ namespace AxClipLib
 				// its properties may be read. Until then the getter returns the base value that
 				// the setter stored.
 				if (ocx != null && PropsValid())
-				return System.Windows.Forms.AxHost.GetColorFromOleColor(ocx.BackColor);
+				return GetColorFromOleColor(ocx.BackColor);
 				else
 				return base.BackColor;
 			}
@@ -56,7 +56,7 @@ namespace AxClipLib
 				// UInt32 per the ComAliasName.
 				base.BackColor = value;
 				if (ocx != null)
-					ocx.BackColor = System.Windows.Forms.AxHost.GetOleColorFromColor(value);
+					ocx.BackColor = GetOleColorFromColor(value);
 			}
 		}
 		[Browsable(true)]
@@ -167,7 +167,7 @@ namespace AxClipLib
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Picture", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
 				// The control holds an IPicture. AxHost converts it to a System.Drawing.Image on
 				// each read, so repeated reads are separate conversions.
-				return System.Windows.Forms.AxHost.GetPictureFromIPicture((System.Object) ocx.Picture);
+				return GetPictureFromIPicture((System.Object) ocx.Picture);
 			}
 
 			set
@@ -176,7 +176,7 @@ namespace AxClipLib
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Picture", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
 				// The Image is converted to an IPicture and cast to stdole.StdPicture. The
 				// control's interface types the property that way.
-				ocx.Picture = (stdole.StdPicture) System.Windows.Forms.AxHost.GetIPictureFromPicture((System.Drawing.Image)value);
+				ocx.Picture = (stdole.StdPicture) GetIPictureFromPicture((System.Drawing.Image)value);
 			}
 		}
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -226,14 +226,14 @@ namespace AxClipLib
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("BorderColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
 				// The OLE colour read from the control is converted to a System.Drawing.Color. The
 				// same conversion is used for the shadow and mask colours.
-				return System.Windows.Forms.AxHost.GetColorFromOleColor(ocx.BorderColor);
+				return GetColorFromOleColor(ocx.BorderColor);
 			}
 
 			set
 			{
 				if (ocx == null)
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("BorderColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
-				ocx.BorderColor = System.Windows.Forms.AxHost.GetOleColorFromColor(value);
+				ocx.BorderColor = GetOleColorFromColor(value);
 			}
 		}
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -245,14 +245,14 @@ namespace AxClipLib
 			{
 				if (ocx == null)
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ShadowColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
-				return System.Windows.Forms.AxHost.GetColorFromOleColor(ocx.ShadowColor);
+				return GetColorFromOleColor(ocx.ShadowColor);
 			}
 
 			set
 			{
 				if (ocx == null)
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ShadowColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
-				ocx.ShadowColor = System.Windows.Forms.AxHost.GetOleColorFromColor(value);
+				ocx.ShadowColor = GetOleColorFromColor(value);
 			}
 		}
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -264,14 +264,14 @@ namespace AxClipLib
 			{
 				if (ocx == null)
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MaskColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
-				return System.Windows.Forms.AxHost.GetColorFromOleColor(ocx.MaskColor);
+				return GetColorFromOleColor(ocx.MaskColor);
 			}
 
 			set
 			{
 				if (ocx == null)
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MaskColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
-				ocx.MaskColor = System.Windows.Forms.AxHost.GetOleColorFromColor(value);
+				ocx.MaskColor = GetOleColorFromColor(value);
 			}
 		}
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -301,14 +301,14 @@ namespace AxClipLib
 			{
 				if (ocx == null)
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("BackImage", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
-				return System.Windows.Forms.AxHost.GetPictureFromIPicture((System.Object) ocx.BackImage);
+				return GetPictureFromIPicture((System.Object) ocx.BackImage);
 			}
 
 			set
 			{
 				if (ocx == null)
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("BackImage", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
-				ocx.BackImage = (stdole.StdPicture) System.Windows.Forms.AxHost.GetIPictureFromPicture((System.Drawing.Image)value);
+				ocx.BackImage = (stdole.StdPicture) GetIPictureFromPicture((System.Drawing.Image)value);
 			}
 		}
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -374,14 +374,14 @@ namespace AxClipLib
 			{
 				if (ocx == null)
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MouseIcon", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
-				return System.Windows.Forms.AxHost.GetPictureFromIPicture((System.Object) ocx.MouseIcon);
+				return GetPictureFromIPicture((System.Object) ocx.MouseIcon);
 			}
 
 			set
 			{
 				if (ocx == null)
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MouseIcon", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
-				ocx.MouseIcon = (stdole.StdPicture) System.Windows.Forms.AxHost.GetIPictureFromPicture((System.Drawing.Image)value);
+				ocx.MouseIcon = (stdole.StdPicture) GetIPictureFromPicture((System.Drawing.Image)value);
 			}
 		}
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -460,7 +460,7 @@ namespace AxClipLib
 		/// is in place.
 		/// </summary>
 		private AxctClipEventMulticaster eventMulticaster;
-		private System.Windows.Forms.AxHost.ConnectionPointCookie cookie;
+		private ConnectionPointCookie cookie;
 
 		protected  override void CreateSink()
 		{
@@ -471,7 +471,7 @@ namespace AxClipLib
 				// point. Creating it needs ocx to be set already, so AttachInterfaces has to run
 				// first. If this call throws, the exception is dropped, cookie stays null and none
 				// of the events below ever fire.
-				cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(_DctClipEvents));
+				cookie = new ConnectionPointCookie(ocx, eventMulticaster, typeof(_DctClipEvents));
 			}
 			catch (System.Exception)
 			{
