@@ -345,5 +345,33 @@ namespace CTDROPDATELib {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [return: ComAliasName("stdole.OLE_HANDLE")]
         public virtual extern int EditHwnd();
+        public virtual extern void add_Click(_DctDropDateEvents_ClickEventHandler handler);
+        public virtual extern void remove_Click(_DctDropDateEvents_ClickEventHandler handler);
+        public virtual extern void add_DblClick(_DctDropDateEvents_DblClickEventHandler handler);
+        public virtual extern void remove_DblClick(_DctDropDateEvents_DblClickEventHandler handler);
+        public virtual extern void add_KeyDown(_DctDropDateEvents_KeyDownEventHandler handler);
+        public virtual extern void remove_KeyDown(_DctDropDateEvents_KeyDownEventHandler handler);
+        public virtual extern void add_KeyPress(_DctDropDateEvents_KeyPressEventHandler handler);
+        public virtual extern void remove_KeyPress(_DctDropDateEvents_KeyPressEventHandler handler);
+        public virtual extern void add_KeyUp(_DctDropDateEvents_KeyUpEventHandler handler);
+        public virtual extern void remove_KeyUp(_DctDropDateEvents_KeyUpEventHandler handler);
+        public virtual extern void add_MouseDown(_DctDropDateEvents_MouseDownEventHandler handler);
+        public virtual extern void remove_MouseDown(_DctDropDateEvents_MouseDownEventHandler handler);
+        public virtual extern void add_MouseMove(_DctDropDateEvents_MouseMoveEventHandler handler);
+        public virtual extern void remove_MouseMove(_DctDropDateEvents_MouseMoveEventHandler handler);
+        public virtual extern void add_MouseUp(_DctDropDateEvents_MouseUpEventHandler handler);
+        public virtual extern void remove_MouseUp(_DctDropDateEvents_MouseUpEventHandler handler);
+        public virtual extern void add_CtrlError(_DctDropDateEvents_CtrlErrorEventHandler handler);
+        public virtual extern void remove_CtrlError(_DctDropDateEvents_CtrlErrorEventHandler handler);
+        public virtual extern void add_Change(_DctDropDateEvents_ChangeEventHandler handler);
+        public virtual extern void remove_Change(_DctDropDateEvents_ChangeEventHandler handler);
+        public virtual extern void add_ClickDrop(_DctDropDateEvents_ClickDropEventHandler handler);
+        public virtual extern void remove_ClickDrop(_DctDropDateEvents_ClickDropEventHandler handler);
+        public virtual extern void add_ClickSpin(_DctDropDateEvents_ClickSpinEventHandler handler);
+        public virtual extern void remove_ClickSpin(_DctDropDateEvents_ClickSpinEventHandler handler);
+        public virtual extern void add_MouseOn(_DctDropDateEvents_MouseOnEventHandler handler);
+        public virtual extern void remove_MouseOn(_DctDropDateEvents_MouseOnEventHandler handler);
+        public virtual extern void add_FirstDraw(_DctDropDateEvents_FirstDrawEventHandler handler);
+        public virtual extern void remove_FirstDraw(_DctDropDateEvents_FirstDrawEventHandler handler);
     }
 }
