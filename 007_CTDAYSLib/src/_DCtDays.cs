@@ -475,250 +475,168 @@ namespace CTDAYSLib
 
     [DispId(-512)]
     stdole.StdFont Font { get; set; }
-
     [DispId(-514)]
     bool Enabled { get; set; }
-
     [DispId(-501)]
     uint BackColor { get; set; }
-
     [DispId(-513)]
     uint ForeColor { get; set; }
-
     [DispId(-515)]
     int hWnd { get; set; }
-
     [DispId(0)]
     short _TimeUnits { get; set; }
-
     [DispId(1)]
     enumUnits TimeUnits { get; set; }
-
     [DispId(2)]
     short HeightOffset { get; set; }
-
     [DispId(3)]
     short TimeStart { get; set; }
-
     [DispId(4)]
     short TimeEnd { get; set; }
-
     [DispId(5)]
     bool TimeBar { get; set; }
-
     [DispId(6)]
     bool MilitaryTime { get; set; }
-
     [DispId(7)]
     enumBorder BorderType { get; set; }
-
     [DispId(8)]
     uint BorderColor { get; set; }
-
     [DispId(9)]
     enumBorder TimeBorder { get; set; }
-
     [DispId(10)]
     short TimeBarWidth { get; set; }
-
     [DispId(11)]
     short TimeTextWidth { get; set; }
-
     [DispId(12)]
     bool IncludeAmPm { get; set; }
-
     [DispId(13)]
     short Selected { get; set; }
-
     [DispId(14)]
     uint SelectedBackColor { get; set; }
-
     [DispId(15)]
     uint SelectedForeColor { get; set; }
-
     [DispId(16)]
     stdole.StdFont TimeFont { get; set; }
-
     [DispId(17)]
     uint SelectedTimeColor { get; set; }
-
     [DispId(18)]
     uint PrimeTimeColor { get; set; }
-
     [DispId(19)]
     short PrimeTimeStart { get; set; }
-
     [DispId(20)]
     short PrimeTimeEnd { get; set; }
-
     [DispId(21)]
     uint TimeBackColor { get; set; }
-
     [DispId(22)]
     uint TimeForeColor { get; set; }
-
     [DispId(23)]
     bool TaskBars { get; set; }
-
     [DispId(24)]
     short TaskBarWidth { get; set; }
-
     [DispId(25)]
     uint BarMoveColor { get; set; }
-
     [DispId(26)]
     uint BarSizeColor { get; set; }
-
     [DispId(27)]
     uint DefTaskColor { get; set; }
-
     [DispId(28)]
     uint DefBackColor { get; set; }
-
     [DispId(29)]
     short TopTime { get; set; }
-
     [DispId(30)]
     uint NonPrimeColor { get; set; }
-
     [DispId(31)]
     enumBorder TimeBarBorder { get; set; }
-
     [DispId(32)]
     short TimeBarInterval { get; set; }
-
     [DispId(33)]
     stdole.StdFont TimeBarFont { get; set; }
-
     [DispId(34)]
     short TimeBarXOffset { get; set; }
-
     [DispId(35)]
     uint TimeBarForeColor { get; set; }
-
     [DispId(36)]
     uint TentativeColor { get; set; }
-
     [DispId(37)]
     stdole.StdPicture Image1 { get; set; }
-
     [DispId(38)]
     stdole.StdPicture Image2 { get; set; }
-
     [DispId(39)]
     stdole.StdPicture Image3 { get; set; }
-
     [DispId(40)]
     stdole.StdFont HourFont { get; set; }
-
     [DispId(41)]
     enumTimeType TimeType { get; set; }
-
     [DispId(42)]
     short AppointSelect { get; set; }
-
     [DispId(43)]
     bool DisplayOnly { get; set; }
-
     [DispId(44)]
     short SetTopTime { get; set; }
-
     [DispId(45)]
     string PrintTitle { get; set; }
-
     [DispId(46)]
     string PrintSubTitle { get; set; }
-
     [DispId(47)]
     stdole.StdFont PrintTitleFont { get; set; }
-
     [DispId(48)]
     enumAlign PrintTitleAlign { get; set; }
-
     [DispId(49)]
     stdole.StdFont PrintFont { get; set; }
-
     [DispId(50)]
     short PrintTimeWidth { get; set; }
-
     [DispId(51)]
     short PrintTimeStart { get; set; }
-
     [DispId(52)]
     short PrintTimeEnd { get; set; }
-
     [DispId(53)]
     short PrintOffset { get; set; }
-
     [DispId(54)]
     uint PrintAppColor { get; set; }
-
     [DispId(55)]
     bool PrintTimeStats { get; set; }
-
     [DispId(56)]
     enumMapMode PrintMapMode { get; set; }
-
     [DispId(57)]
     short PrintTaskWidth { get; set; }
-
     [DispId(58)]
     short PrintSpace { get; set; }
-
     [DispId(59)]
     stdole.StdFont PrintTimeFont { get; set; }
-
     [DispId(60)]
     uint LineColor { get; set; }
-
     [DispId(61)]
     bool MultiZones { get; set; }
-
     [DispId(62)]
     short ZoneOffset { get; set; }
-
     [DispId(63)]
     bool CustomMenu { get; set; }
-
     [DispId(64)]
     enumUnits PrintTimeUnits { get; set; }
-
     [DispId(65)]
     int Date { get; set; }
-
     [DispId(66)]
     short PageXOffset { get; set; }
-
     [DispId(67)]
     short PageYOffset { get; set; }
-
     [DispId(68)]
     bool UseImageList { get; set; }
-
     [DispId(69)]
     short ImageListCount { get; set; }
-
     [DispId(70)]
     bool SmallIcons { get; set; }
-
     [DispId(71)]
     short TextYOffset { get; set; }
-
     [DispId(72)]
     bool KillFocusEvent { get; set; }
-
     [DispId(73)]
     short ConflictOffset { get; set; }
-
     [DispId(74)]
     int ControlPointer { get; set; }
-
     [DispId(75)]
     bool LocationPriority { get; set; }
-
     [DispId(76)]
     uint TimeBackColorTo { get; set; }
-
     [DispId(77)]
     enumFillType TimeFillType { get; set; }
 

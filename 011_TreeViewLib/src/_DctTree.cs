@@ -438,322 +438,216 @@ public interface _DctTree
 
 		[DispId(-514)]
 		bool Enabled { get; set; }
-
 		[DispId(-512)]
 		stdole.StdFont Font { get; set; }
-
 		[DispId(-515)]
 		int hWnd { get; set; }
-
 		[DispId(1)]
 		uint BackColor { get; set; }
-
 		[DispId(2)]
 		uint ForeColor { get; set; }
-
 		[DispId(3)]
 		enumBorder BorderType { get; set; }
-
 		[DispId(4)]
 		uint BorderColor { get; set; }
-
 		[DispId(5)]
 		enumLoadType LoadType { get; set; }
-
 		[DispId(6)]
 		short HeightOffset { get; set; }
-
 		[DispId(7)]
 		short TextXOffset { get; set; }
-
 		[DispId(8)]
 		short TextYOffset { get; set; }
-
 		[DispId(9)]
 		stdole.StdPicture PictureClose { get; set; }
-
 		[DispId(10)]
 		stdole.StdPicture PictureMinus { get; set; }
-
 		[DispId(11)]
 		stdole.StdPicture PictureOpen { get; set; }
-
 		[DispId(12)]
 		stdole.StdPicture PicturePlus { get; set; }
-
 		[DispId(13)]
 		stdole.StdPicture PictureLeaf { get; set; }
-
 		[DispId(14)]
 		enumPicType PictureType { get; set; }
-
 		[DispId(15)]
 		bool TreeLines { get; set; }
-
 		[DispId(16)]
 		uint TreeLineColor { get; set; }
-
 		[DispId(17)]
 		short PicXOffset { get; set; }
-
 		[DispId(18)]
 		short PicYOffset { get; set; }
-
 		[DispId(19)]
 		uint SelectedBackColor { get; set; }
-
 		[DispId(20)]
 		uint SelectedForeColor { get; set; }
-
 		[DispId(21)]
 		int Selected { get; set; }
-
 		[DispId(22)]
 		bool MultiLine { get; set; }
-
 		[DispId(23)]
 		bool MultiSelect { get; set; }
-
 		[DispId(24)]
 		bool HorzScroll { get; set; }
-
 		[DispId(25)]
 		short HorzRange { get; set; }
-
 		[DispId(26)]
 		int ListCount { get; set; }
-
 		[DispId(27)]
 		string PathSeparator { get; set; }
-
 		[DispId(28)]
 		short HideLines { get; set; }
-
 		[DispId(29)]
 		bool TipsDisplay { get; set; }
-
 		[DispId(30)]
 		short TipsDelay { get; set; }
-
 		[DispId(31)]
 		bool CloseOnCollapse { get; set; }
-
 		[DispId(68)]
 		System.Int16 CheckXOffset { get; set; }
-
 		[DispId(69)]
 		System.Int16 CheckYOffset { get; set; }
-
 		[DispId(70)]
 		enumAlign CheckAlign { get; set; }
-
 		[DispId(71)]
 		bool ScrollOnHThumb { get; set; }
-
 		[DispId(72)]
 		bool ScrollOnVThumb { get; set; }
-
 		[DispId(73)]
 		System.Int16 VirtualAlign { get; set; }
-
 		[DispId(74)]
 		uint VirtualForeColor { get; set; }
-
 		[DispId(75)]
 		string VirtualText { get; set; }
-
 		[DispId(76)]
 		enumTipsType TipsType { get; set; }
-
 		[DispId(77)]
 		bool TipsOnScroll { get; set; }
-
 		[DispId(78)]
 		enumTipsPosn TipsPosition { get; set; }
-
 		[DispId(79)]
 		System.Int16 TipsDistance { get; set; }
-
 		[DispId(80)]
 		stdole.StdPicture RadioPicDown { get; set; }
-
 		[DispId(81)]
 		stdole.StdPicture RadioPicUp { get; set; }
-
 		[DispId(82)]
 		System.Int16 RadioXOffset { get; set; }
-
 		[DispId(83)]
 		System.Int16 RadioYOffset { get; set; }
-
 		[DispId(84)]
 		bool SmoothScroll { get; set; }
-
 		[DispId(85)]
 		System.Int16 ScrollSpeed { get; set; }
-
 		[DispId(86)]
 		uint NoFocusBackColor { get; set; }
-
 		[DispId(87)]
 		uint NoFocusForeColor { get; set; }
-
 		[DispId(88)]
 		bool LabelEdit { get; set; }
-
 		[DispId(89)]
 		enumFocus FocusType { get; set; }
-
 		[DispId(90)]
 		string EditText { get; set; }
-
 		[DispId(91)]
 		System.Int16 ImageListCount { get; set; }
-
 		[DispId(92)]
 		enumAlign PicAlign { get; set; }
-
 		[DispId(93)]
 		stdole.StdPicture BackImage { get; set; }
-
 		[DispId(94)]
 		enumSortDir SortDirection { get; set; }
-
 		[DispId(95)]
 		bool SortOnCase { get; set; }
-
 		[DispId(96)]
 		System.Int16 SortColumn { get; set; }
-
 		[DispId(97)]
 		bool SortArrows { get; set; }
-
 		[DispId(98)]
 		enumArrowAlign ArrowAlign { get; set; }
-
 		[DispId(99)]
 		System.Int16 ArrowXOffset { get; set; }
-
 		[DispId(100)]
 		System.Int16 ArrowYOffset { get; set; }
-
 		[DispId(101)]
 		System.Int16 SmallIcons { get; set; }
-
 		[DispId(102)]
 		stdole.StdPicture CheckPicDisabled { get; set; }
-
 		[DispId(103)]
 		int ControlPointer { get; set; }
-
 		[DispId(104)]
 		enumAlign HeaderPicAlign { get; set; }
-
 		[DispId(32)]
 		uint TipsBackColor { get; set; }
-
 		[DispId(33)]
 		uint TipsForeColor { get; set; }
-
 		[DispId(34)]
 		bool ExpandOnDClick { get; set; }
-
 		[DispId(35)]
 		enumLineType LineType { get; set; }
-
 		[DispId(36)]
 		int ListIndex { get; set; }
-
 		[DispId(37)]
 		string TipsText { get; set; }
-
 		[DispId(38)]
 		uint SubTextColor { get; set; }
-
 		[DispId(39)]
 		stdole.StdFont SubTextFont { get; set; }
-
 		[DispId(40)]
 		enumAlign TitleAlign { get; set; }
-
 		[DispId(41)]
 		uint TitleBackColor { get; set; }
-
 		[DispId(42)]
 		stdole.StdPicture TitleBackImage { get; set; }
-
 		[DispId(43)]
 		enumBorder TitleBorder { get; set; }
-
 		[DispId(44)]
 		stdole.StdFont TitleFont { get; set; }
-
 		[DispId(45)]
 		uint TitleForeColor { get; set; }
-
 		[DispId(46)]
 		short TitleOffset { get; set; }
-
 		[DispId(47)]
 		string TitleText { get; set; }
-
 		[DispId(48)]
 		enumTitles TitleTextStyle { get; set; }
-
 		[DispId(49)]
 		short TitleXOffset { get; set; }
-
 		[DispId(50)]
 		short TitleYOffset { get; set; }
-
 		[DispId(51)]
 		bool ShowTitle { get; set; }
-
 		[DispId(52)]
 		bool ShowHeader { get; set; }
-
 		[DispId(53)]
 		stdole.StdFont HeaderFont { get; set; }
-
 		[DispId(54)]
 		enumAlign HeaderAlign { get; set; }
-
 		[DispId(55)]
 		enumBorder HeaderBorder { get; set; }
-
 		[DispId(56)]
 		short HeaderOffset { get; set; }
-
 		[DispId(57)]
 		short HeaderXOffset { get; set; }
-
 		[DispId(58)]
 		short HeaderYOffset { get; set; }
-
 		[DispId(59)]
 		uint HeaderBackColor { get; set; }
-
 		[DispId(60)]
 		uint HeaderForeColor { get; set; }
-
 		[DispId(61)]
 		bool MaskBitmap { get; set; }
-
 		[DispId(62)]
 		uint MaskColor { get; set; }
-
 		[DispId(63)]
 		bool HorzAutoSize { get; set; }
-
 		[DispId(64)]
 		enumSelectStyle SelectedStyle { get; set; }
-
 		[DispId(65)]
 		string BreakChar { get; set; }
-
 		[DispId(66)]
 		stdole.StdPicture CheckPicDown { get; set; }
-
 		[DispId(67)]
 		stdole.StdPicture CheckPicUp { get; set; }
 
@@ -765,10 +659,8 @@ public interface _DctTree
 
 		[DispId(227)]
 		bool PrintAllNodes { get; set; }
-
 		[DispId(228)]
 		string PrintTitle { get; set; }
-
 		[DispId(229)]
 		string PrintSubTitle { get; set; }
 	}

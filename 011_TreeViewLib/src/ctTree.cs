@@ -10,100 +10,68 @@ namespace TreeViewLib
 {
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_ClickEventHandler();
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_DblClickEventHandler();
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_MouseMoveEventHandler(short Button, short Shift, [ComAliasName("stdole.OLE_XPOS_PIXELS")] int X, [ComAliasName("stdole.OLE_YPOS_PIXELS")] int Y);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_MouseDownEventHandler(short Button, short Shift, [ComAliasName("stdole.OLE_XPOS_PIXELS")] int X, [ComAliasName("stdole.OLE_YPOS_PIXELS")] int Y);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_MouseUpEventHandler(short Button, short Shift, [ComAliasName("stdole.OLE_XPOS_PIXELS")] int X, [ComAliasName("stdole.OLE_YPOS_PIXELS")] int Y);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_KeyDownEventHandler(ref short KeyCode, short Shift);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_KeyPressEventHandler(ref short KeyAscii);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_KeyUpEventHandler(ref short KeyCode, short Shift);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_ChangeEventHandler(int nIndex);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_CollapseEventHandler(int nIndex);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_ExpandEventHandler(int nIndex);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_DropNodeEventHandler(int nIndex);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_RightClickEventHandler(int nIndex);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_DragNodeEventHandler(int nIndex);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_ClickClipEventHandler(int nIndex);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_NodeOverEventHandler(int nIndex);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_CtrlErrorEventHandler(short nError, int nIndex);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_ColumnResizeEventHandler(short nColumn, short nWidth);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_GetNodeEventHandler(int nIndex, short nColumn);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_StartDragOutEventHandler();
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_SetTipsEventHandler(int nIndex, short nType);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_AfterLabelEditEventHandler(int nIndex, [MarshalAs(UnmanagedType.BStr)] string strText);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_SetLabelEditEventHandler(int nIndex);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_CheckClickEventHandler(int nIndex, short nColumn, bool bValue);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_RadioClickEventHandler(int nIndex, short nValue);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_BeforeLabelEditEventHandler(int nIndex);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_PreSortEventHandler(short nColumn);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_HeaderClickEventHandler(short nColumn);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_HeaderDblClickEventHandler(short nColumn);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_FirstDrawEventHandler();
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_NodeClickEventHandler(int nIndex, short nColumn);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_ColumnSortedEventHandler(short nColumn, bool bSorted);
-
 	[ComVisible(false)]
 	public delegate void _DctTreeEvents_PrePrintEventHandler(short nPaperSize, short nOrientation);
 

@@ -11,109 +11,74 @@ namespace CTSCHEDULELib
 {
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_ClickEventHandler();
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_DblClickEventHandler();
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_KeyDownEventHandler(ref short KeyCode, short Shift);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_KeyPressEventHandler(ref short KeyAscii);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_MouseUpEventHandler( short Button, short Shift, [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_XPOS_PIXELS")] int x, [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_YPOS_PIXELS")] int y);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_MouseDownEventHandler( short Button, short Shift, [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_XPOS_PIXELS")] int x, [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_YPOS_PIXELS")] int y);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_MouseMoveEventHandler( short Button, short Shift, [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_XPOS_PIXELS")] int x, [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_YPOS_PIXELS")] int y);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_KeyUpEventHandler(ref short KeyCode, short Shift);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_CtrlErrorEventHandler(short nError, short nIndex);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_BarRightClickEventHandler(short nIndex, short nBar);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_BarLeftClickEventHandler(short nIndex, short nBar);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_BarDblClickEventHandler(short nIndex, short nBar);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_ItemSelectEventHandler(short nIndex, short nBar);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_ListClickEventHandler(short nIndex);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_ListDblClickEventHandler(short nIndex);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_BarAddedEventHandler(short nIndex, short nBar, bool bMouseBar, bool bKeyedBar);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_BarDeletedEventHandler(short nIndex, short nBar, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string cKeyID);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_BarSelectEventHandler(short nIndex, short nBar);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_BarUnSelectEventHandler(short nIndex, short nBar);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_BarPreSelectEventHandler(short nIndex, short nBar);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_BarChangedEventHandler(short nIndex, short nBar, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string cKeyID, int lTimeStart, int lTimeEnd, int lDateStart, int lDateEnd);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_BarSizingEventHandler(short nIndex, short nBar, short nType, int lTimeStart, int lTimeEnd, int lDateStart, int lDateEnd);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_UndoChangedEventHandler(short nUndoType);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_ScheduleOverEventHandler(short nIndex, short nBar);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_ScrollTrackEventHandler(short nScrollBar, short nValue, short nScrollType);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_BarVertMoveEventHandler(short nIndexOld, short nBarOld, short nIndexNew, short nBarNew);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_BarPreDropEventHandler(short nIndex, short nBar, int nStartDate, int nEndDate, int nStartTime, int nEndTime, short nRow, bool bNewApp);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_PrePrintEventHandler(short nPaperSize, short nOrientation);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_FirstDrawEventHandler();
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_ScheduleClickEventHandler(short nxPoint, short nyPoint, short nButton);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_CheckClickEventHandler(short nIndex, short nColumn, short nValue);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_ListSizeEventHandler(short nListWidth);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_PreLoadEventHandler(short nIndex);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_SetTipsEventHandler(short nType, short nIndex, short nItem);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_DropItemEventHandler(short nType, short nIndex, short nObject, int nTime, int nDate);
-
 	[ComVisible(false)]
 	public delegate void _DctScheduleEvents_ValuePointEventHandler(int nValue1, int nValue2);
 

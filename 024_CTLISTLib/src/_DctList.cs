@@ -623,109 +623,74 @@ namespace CTLISTLib {
 
         [DispId(67)]
         enumSortDir SortDirection { get; set; }
-
         [DispId(68)]
         bool SortOnCase { get; set; }
-
         [DispId(69)]
         bool SortArrows { get; set; }
-
         [DispId(70)]
         stdole.StdPicture CheckPicDown { get; set; }
-
         [DispId(71)]
         stdole.StdPicture CheckPicUp { get; set; }
-
         [DispId(72)]
         string BreakChar { get; set; }
-
         [DispId(73)]
         short SubColumnStart { get; set; }
-
         [DispId(74)]
         short SubColumnEnd { get; set; }
-
         [DispId(75)]
         bool SmoothScroll { get; set; }
-
         [DispId(76)]
         short ScrollSpeed { get; set; }
-
         [DispId(77)]
         short ImageListCount { get; set; }
-
         [DispId(78)]
         bool SmallIcons { get; set; }
-
         [DispId(79)]
         stdole.StdPicture BackImage { get; set; }
-
         [DispId(80)]
         uint NoFocusBackColor { get; set; }
-
         [DispId(81)]
         uint NoFocusForeColor { get; set; }
-
         [DispId(82)]
         bool LabelEdit { get; set; }
-
         [DispId(83)]
         enumSelectStyle SelectedStyle { get; set; }
-
         [DispId(84)]
         enumArrowAlign ArrowAlign { get; set; }
-
         [DispId(85)]
         short ArrowXOffset { get; set; }
-
         [DispId(86)]
         short ArrowYOffset { get; set; }
-
         [DispId(87)]
         stdole.StdPicture CheckPicDisabled { get; set; }
-
         [DispId(88)]
         stdole.StdFont PrintTitleFont { get; set; }
-
         [DispId(89)]
         string PrintTitle { get; set; }
-
         [DispId(90)]
         string PrintSubTitle { get; set; }
-
         [DispId(91)]
         short PageXOffset { get; set; }
-
         [DispId(92)]
         short PageYOffset { get; set; }
-
         [DispId(93)]
         short PrintOffset { get; set; }
-
         [DispId(94)]
         enumAlign PrintTitleAlign { get; set; }
-
         [DispId(95)]
         uint PrintBackColor { get; set; }
-
         [DispId(96)]
         int ControlPointer { get; set; }
-
         [DispId(97)]
         short AlternateItems { get; set; }
-
         [DispId(98)]
         stdole.StdPicture MouseIcon { get; set; }
-
         [DispId(99)]
         enumMousePointer MousePointer { get; set; }
-
         [DispId(100)]
         short MouseIndex { get; set; }
-
         [DispId(101)]
         enumBorderType PreColumnBorder { get; set; }
-
         [DispId(102)]
         uint PreColumnBackColor { get; set; }
 

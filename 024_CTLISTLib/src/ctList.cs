@@ -11,88 +11,60 @@ namespace CTLISTLib
 {
 	[ComVisible(false)]
 	public delegate void _DctListEvents_ClickEventHandler();
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_DblClickEventHandler();
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_KeyDownEventHandler(ref short KeyCode, short Shift);
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_KeyPressEventHandler(ref short KeyAscii);
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_KeyUpEventHandler(ref short KeyCode, short Shift);
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_MouseDownEventHandler(short Button, short Shift, [System.Runtime.InteropServices.ComAliasName("stdole.OLE_XPOS_PIXELS")] int x, [System.Runtime.InteropServices.ComAliasName("stdole.OLE_YPOS_PIXELS")] int y);
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_MouseMoveEventHandler(short Button, short Shift, [System.Runtime.InteropServices.ComAliasName("stdole.OLE_XPOS_PIXELS")] int x, [System.Runtime.InteropServices.ComAliasName("stdole.OLE_YPOS_PIXELS")] int y);
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_MouseUpEventHandler(short Button, short Shift, [System.Runtime.InteropServices.ComAliasName("stdole.OLE_XPOS_PIXELS")] int x, [System.Runtime.InteropServices.ComAliasName("stdole.OLE_YPOS_PIXELS")] int y);
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_CtrlErrorEventHandler(short nError, int nPosn);
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_ItemClickEventHandler(int nIndex, short nColumn);
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_SetTipsEventHandler(int nIndex);
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_CheckClickEventHandler(int nIndex, short nColumn, short nValue);
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_HeaderClickEventHandler(short nColumn);
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_ItemDblClickEventHandler(int nIndex, short nColumn);
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_HeaderDblClickEventHandler(short nColumn);
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_RightClickEventHandler(int nIndex, short nColumn);
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_StartDragOutEventHandler();
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_ChangeEventHandler(int nIndex);
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_DragListEventHandler(int nIndex, short nColumn);
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_DropListEventHandler(int nIndex, short nColumn);
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_PreSortEventHandler(short nColumn);
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_ColumnResizeEventHandler(short nColumn, short nWidth);
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_BeforeLabelEditEventHandler(int nIndex);
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_AfterLabelEditEventHandler(int nIndex, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strText);
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_FirstDrawEventHandler();
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_PrePrintEventHandler(short nPapaerSize, short nOrientation);
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_ColumnSortedEventHandler(short nColumn, bool bSorted);
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_CellOverEventHandler(int nIndex, short nColumn);
-
 	[ComVisible(false)]
 	public delegate void _DctListEvents_ReSizedEventHandler();
 

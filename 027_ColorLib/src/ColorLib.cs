@@ -412,28 +412,20 @@ namespace ColorLib {
 
         [DispId(-514)]
         bool Enabled { get; set; }
-
         [DispId(1)]
         uint Color { get; set; }
-
         [DispId(2)]
         short DialogueLeft { get; set; }
-
         [DispId(3)]
         short DialogueTop { get; set; }
-
         [DispId(4)]
         short Flags { get; set; }
-
         [DispId(5)]
         bool ShowHelp { get; set; }
-
         [DispId(6)]
         int Owner { get; set; }
-
         [DispId(7)]
         enumOpenType OpenType { get; set; }
-
         [DispId(8)]
         enumPosition Position { get; set; }
 

@@ -128,64 +128,44 @@ namespace CTDROPMENULib {
 
     [DispId(-514)]
     bool Enabled { get; set; }
-
     [DispId(1)]
     uint SelectBackColor { get; set; }
-
     [DispId(2)]
     uint SelectForeColor { get; set; }
-
     [DispId(3)]
     uint SelectBorderColor { get; set; }
-
     [DispId(4)]
     uint MenuBackColor { get; set; }
-
     [DispId(5)]
     uint MenuForeColor { get; set; }
-
     [DispId(6)]
     uint MenuMarginColor { get; set; }
-
     [DispId(7)]
     uint MaskColor { get; set; }
-
     [DispId(8)]
     bool MaskBitmap { get; set; }
-
     [DispId(9)]
     bool EmbossBitmap { get; set; }
-
     [DispId(10)]
     bool SmallIcons { get; set; }
-
     [DispId(11)]
     bool LimitSelect { get; set; }
-
     [DispId(12)]
     short MenuOffset { get; set; }
-
     [DispId(13)]
     uint DisableColor { get; set; }
-
     [DispId(14)]
     uint SubTextColor { get; set; }
-
     [DispId(15)]
     enumAlign Alignment { get; set; }
-
     [DispId(16)]
     int ControlPointer { get; set; }
-
     [DispId(17)]
     short ImageListCount { get; set; }
-
     [DispId(18)]
     uint MarginBackColor { get; set; }
-
     [DispId(19)]
     uint MarginBackColorTo { get; set; }
-
     [DispId(20)]
     enumFillType MarginFillType { get; set; }
 

@@ -42,61 +42,42 @@ namespace ClipLib
 	{
 		[DispId(-501)]
 		uint BackColor { get; set; }
-
 		[DispId(-514)]
 		bool Enabled { get; set; }
-
 		[DispId(-515)]
 		int hWnd { get; set; }
-
 		[DispId(1)]
 		short ActivePicture { get; set; }
-
 		[DispId(2)]
 		short PicCols { get; set; }
-
 		[DispId(3)]
 		short PicRows { get; set; }
-
 		[DispId(4)]
 		stdole.StdPicture Picture { get; set; }
-
 		[DispId(5)]
 		short RepeatRate { get; set; }
-
 		[DispId(6)]
 		enumBorder BorderType { get; set; }
-
 		[DispId(7)]
 		uint BorderColor { get; set; }
-
 		[DispId(8)]
 		uint ShadowColor { get; set; }
-
 		[DispId(9)]
 		uint MaskColor { get; set; }
-
 		[DispId(10)]
 		bool MaskBitmap { get; set; }
-
 		[DispId(11)]
 		stdole.StdPicture BackImage { get; set; }
-
 		[DispId(12)]
 		short ImageXOffset { get; set; }
-
 		[DispId(13)]
 		short ImageYOffset { get; set; }
-
 		[DispId(14)]
 		enumMousePointer MousePointer { get; set; }
-
 		[DispId(15)]
 		stdole.StdPicture MouseIcon { get; set; }
-
 		[DispId(16)]
 		short MouseIndex { get; set; }
-
 		[DispId(17)]
 		short VirtualClips { get; set; }
 
