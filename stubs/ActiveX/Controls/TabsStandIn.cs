@@ -1,6 +1,7 @@
 // Stand-in for the ct tabs control (TabsLib._DctTabs) on a WinForms TabControl with empty pages:
 // Caption is the tab texts separated by ';', Amount the number of tabs, SelectedTab counts from 1.
 // Raises TabChange (new tab, old tab) when the user picks a tab, and Click.
+// Tabs the form set only in the lost OcxState are read from the form's resources, "<name>.Caption".
 using System;
 using System.Windows.Forms;
 using ActiveXHost;
@@ -28,6 +29,14 @@ namespace ActiveXControls
 				selected = (short)(tabs.SelectedIndex + 1);
 				if (!setting && selected > 0) Raise<_DctTabsEvents>(x => x.TabChange(selected, old));
 			};
+		}
+
+		// Captions the form set only in the lost OcxState come from its resources ("<name>.Caption").
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			string c = caption == "" ? HostResourceString("Caption") : null;
+			if (c != null) { caption = c; ShowTabs((short)c.Split(';').Length); }
 		}
 
 		void ShowTabs(short amount)
