@@ -6,9 +6,14 @@ using Xunit;
 
 namespace Tests.Families
 {
+	// Forms are made one test at a time: WinForms under Mono does not stand forms made on several threads at once.
+	[CollectionDefinition("Families", DisableParallelization = true)]
+	public class FamiliesCollection { }
+
 	// The order tree of SellMenuItem (001) in a form, wired as that screen wires it: a parent
 	// and a child node are added through the wrapper, and a double click on the tree removes the
 	// selected node in the screen's DblClick handler.
+	[Collection("Families")]
 	public class TreeTests
 	{
 		[Fact]
