@@ -95,7 +95,7 @@ namespace ActiveXControls
 
 		public bool PrintList()
 		{
-			return Printout.Print(PrintTitle, PrintSubTitle, list.Items.Cast<ListViewItem>().Select(i => string.Join("   ",
+			return Printout.Print("List", PrintTitle, PrintSubTitle, list.Items.Cast<ListViewItem>().Select(i => string.Join("   ",
 				i.SubItems.Cast<ListViewItem.ListViewSubItem>().Where((c, n) => list.Columns[n].Width > 0).Select(c => c.Text))));
 		}
 

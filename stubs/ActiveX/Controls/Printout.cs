@@ -1,31 +1,22 @@
-// Prints what a ct control's Print call lists (title, subtitle, then one line a row) on the
-// default printer, as the stand-ins for tree, list and schedule do.
-using System;
+// What a ct control's Print call lists (title, subtitle, then one line a row), printed as the
+// other print stand-ins do, in place of the printer device: a text copy at
+// Printers/<default printer>/<control> <title>.txt under the working folder.
 using System.Collections.Generic;
-using System.Drawing;
 using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
 
 namespace ActiveXControls
 {
 	static class Printout
 	{
-		public static bool Print(string title, string subTitle, IEnumerable<string> lines)
+		public static bool Print(string control, string title, string subTitle, IEnumerable<string> lines)
 		{
-			List<string> rows = new[] { title, subTitle, "" }.Concat(lines).ToList();
-			int next = 0;
-			using (PrintDocument doc = new PrintDocument { DocumentName = title ?? "" })
-			{
-				doc.PrintPage += (s, e) =>
-				{
-					Font f = SystemFonts.DefaultFont;
-					float y = e.MarginBounds.Top, h = f.GetHeight(e.Graphics);
-					for (; next < rows.Count && y + h <= e.MarginBounds.Bottom; y += h)
-						e.Graphics.DrawString(rows[next++] ?? "", f, Brushes.Black, e.MarginBounds.Left, y);
-					e.HasMorePages = next < rows.Count;
-				};
-				doc.Print();
-			}
+			string printer = new PrinterSettings().PrinterName;
+			string folder = Path.Combine("Printers", string.IsNullOrEmpty(printer) ? "Default" : printer);
+			string name = string.Concat((control + " " + title).Trim().Split(Path.GetInvalidFileNameChars()));
+			Directory.CreateDirectory(folder);
+			File.WriteAllLines(Path.Combine(folder, name + ".txt"), new[] { title, subTitle, "" }.Concat(lines));
 			return true;
 		}
 	}

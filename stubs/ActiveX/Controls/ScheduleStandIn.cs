@@ -131,7 +131,7 @@ namespace ActiveXControls
 
 		public bool PrintSchedule()
 		{
-			return Printout.Print("", "", rows.SelectMany(r => new[] { string.Join("   ", r.Cells.Where((c, i) => ColWidth(i) > 0)) }
+			return Printout.Print("Schedule", "", "", rows.SelectMany(r => new[] { string.Join("   ", r.Cells.Where((c, i) => ColWidth(i) > 0)) }
 				.Concat(r.Bars.Select(b => "    " + DateTime.FromOADate(b.DateStart + 2).ToShortDateString() + "  " + b.Text))));
 		}
 

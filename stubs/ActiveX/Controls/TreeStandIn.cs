@@ -106,7 +106,7 @@ namespace ActiveXControls
 
 		public bool PrintTree()
 		{
-			return Printout.Print(PrintTitle, PrintSubTitle, nodes.Where(n => PrintAllNodes || n.IsVisible).Select(n => new string(' ', 4 * n.Level) + n.Text));
+			return Printout.Print("Tree", PrintTitle, PrintSubTitle, nodes.Where(n => PrintAllNodes || n.IsVisible).Select(n => new string(' ', 4 * n.Level) + n.Text));
 		}
 
 		bool _DctTree.Enabled { get { return Enabled; } set { Enabled = value; } }
