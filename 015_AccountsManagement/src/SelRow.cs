@@ -46,7 +46,7 @@ namespace AccountsManagement
 
         private void mGrid1_CellDblClick(object sender, AxCTGRIDLib._DctGridEvents_CellDblClickEvent e)
         {
-            bOK_Click(sender, e);
+            bOK_Click(sender, EventArgs.Empty);
         }
 
         private void bCancel_Click(object sender, EventArgs e)

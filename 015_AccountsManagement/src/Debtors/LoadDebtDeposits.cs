@@ -574,7 +574,7 @@ namespace AccountsManagement.Debtors
             // 
             mGrid1.Location = new Point(15, 53);
             mGrid1.Name = "mGrid1";
-            mGrid1.OcxState = (AxHost.State)resources.GetObject("mGrid1.OcxState");
+            mGrid1.OcxState = (System.Windows.Forms.AxHost.State)resources.GetObject("mGrid1.OcxState");
             mGrid1.Size = new Size(558, 416);
             mGrid1.TabIndex = 61;
             mGrid1.AfterCellExit += mGrid1_AfterCellExit;

@@ -2478,7 +2478,7 @@ namespace AccountsManagement.Gold
             this.mAmtGiven.TextAlign = HorizontalAlignment.Right;
             this.mGlPost.Location = new Point(0x8e, 0x10d);
             this.mGlPost.Name = "mGlPost";
-            this.mGlPost.OcxState = (AxHost.State) manager.GetObject("mGlPost.OcxState");
+            this.mGlPost.OcxState = (System.Windows.Forms.AxHost.State) manager.GetObject("mGlPost.OcxState");
             this.mGlPost.Size = new Size(0x6b, 0x17);
             this.mGlPost.TabIndex = 0x62;
             this.mGlPost.SelectEvent += new EventHandler(this.mGlPost_SelectEvent);

@@ -1559,12 +1559,12 @@ namespace AccountsManagement.MyUtils
 			bBalance.Click += new System.EventHandler(bBalance_Click);
 			((Control)mProgress).Location = new System.Drawing.Point(12, 12);
 			((Control)mProgress).Name = "mProgress";
-			((AxHost)mProgress).OcxState = (AxHost.State)(resources.GetObject("mProgress.OcxState"));
+			((AxMeterLib.AxHost)mProgress).OcxState = (System.Windows.Forms.AxHost.State)(resources.GetObject("mProgress.OcxState"));
 			((Control)mProgress).Size = new System.Drawing.Size(336, 20);
 			((Control)mProgress).TabIndex = 4;
 			((Control)dProgress).Location = new System.Drawing.Point(13, 43);
 			((Control)dProgress).Name = "dProgress";
-			((AxHost)dProgress).OcxState = (AxHost.State)(resources.GetObject("dProgress.OcxState"));
+			((AxMeterLib.AxHost)dProgress).OcxState = (System.Windows.Forms.AxHost.State)(resources.GetObject("dProgress.OcxState"));
 			((Control)dProgress).Size = new System.Drawing.Size(336, 20);
 			((Control)dProgress).TabIndex = 7;
 			AutoScaleDimensions = new System.Drawing.SizeF(96f, 96f);
