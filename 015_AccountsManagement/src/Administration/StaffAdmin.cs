@@ -109,12 +109,12 @@ namespace AccountsManagement.Administration
                  sup = Convert.ToInt32(rw["Staff_PosSupervisor"].ToString());
                  cmp = Convert.ToInt32(rw["Staff_CmpKey"].ToString());
                 Int32 gl = Convert.ToInt32(rw["Staff_CashFloatGL"].ToString());
-                nam = StringCipher.Decrypt(nam, "ENCRYPTION_KEY_PLACEHOLDER");
+                nam = StringCipher.Decrypt(nam, "CIPHER_KEY_PLACEHOLDER");
                 if (sur != "")
                 {
-                    sur = StringCipher.Decrypt(sur, "ENCRYPTION_KEY_PLACEHOLDER");
+                    sur = StringCipher.Decrypt(sur, "CIPHER_KEY_PLACEHOLDER");
                 }
-                pw = StringCipher.Decrypt(pw, "ENCRYPTION_KEY_PLACEHOLDER");
+                pw = StringCipher.Decrypt(pw, "CIPHER_KEY_PLACEHOLDER");
                 Common.STF.Add(new Staff
                 {
                     Key = key,
@@ -174,11 +174,11 @@ namespace AccountsManagement.Administration
                 return;
             }
             name = mName.Text;
-            string enName = StringCipher.Encrypt(mName.Text, "ENCRYPTION_KEY_PLACEHOLDER");
+            string enName = StringCipher.Encrypt(mName.Text, "CIPHER_KEY_PLACEHOLDER");
             string surname;
             if (mSurname.Text != "")
             {
-                surname = StringCipher.Encrypt(mSurname.Text, "ENCRYPTION_KEY_PLACEHOLDER");
+                surname = StringCipher.Encrypt(mSurname.Text, "CIPHER_KEY_PLACEHOLDER");
                 name = name + " " + mSurname.Text;
             }
             else
@@ -187,7 +187,7 @@ namespace AccountsManagement.Administration
             }
 
 
-            string enPw = StringCipher.Encrypt(mPassword.Text, "ENCRYPTION_KEY_PLACEHOLDER");
+            string enPw = StringCipher.Encrypt(mPassword.Text, "CIPHER_KEY_PLACEHOLDER");
             if (mSalesStaff.Checked)
             {
                 sales = 1;
