@@ -1,4 +1,4 @@
-namespace Service_Management
+namespace AccountsManagement
 {
     partial class Login
     {

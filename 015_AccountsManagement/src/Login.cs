@@ -1,13 +1,12 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using AccountsManagement;
 
-namespace Service_Management
+namespace AccountsManagement
 {
     public partial class Login : Form
     {
-        public Login(int how)
+        public Login(int how = 0)
         {
             InitializeComponent();
             LoadCompany();
@@ -81,10 +80,10 @@ namespace Service_Management
                 salesStaffKy = Convert.ToInt32(rows["Staff_SalesStaff"].ToString());
                 cashier = Convert.ToInt32(rows["Staff_PosCashier"].ToString());
                 supervisor = Convert.ToInt32(rows["Staff_PosSupervisor"].ToString());
-                stfNme = StringCipher.Decrypt(stfNme, "ENCRYPT_PASS_PHRASE_PLACEHOLDER");
-                stfPsw = StringCipher.Decrypt(stfPsw, "ENCRYPT_PASS_PHRASE_PLACEHOLDER");
+                stfNme = StringCipher.Decrypt(stfNme, "CIPHER_KEY_PLACEHOLDER");
+                stfPsw = StringCipher.Decrypt(stfPsw, "CIPHER_KEY_PLACEHOLDER");
                 if (stfSurname != "")
-                    stfSurname = StringCipher.Decrypt(stfSurname, "ENCRYPT_PASS_PHRASE_PLACEHOLDER");
+                    stfSurname = StringCipher.Decrypt(stfSurname, "CIPHER_KEY_PLACEHOLDER");
                 Common.STF.Add(new Staff
                 {
                     Key = stfKy,
