@@ -1,0 +1,106 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
+using AccountsManagement;
+using MySql.Data.MySqlClient;
+using Xunit;
+
+namespace Tests.AmStart
+{
+    /// <summary>
+    /// 015's Login form against a company database made as AM_Setup makes it: CreateDbN.sql and
+    /// MainDbIns.sql for company key 1 ($$ = "11"), then Page4's glcompany and staff rows, the staff
+    /// name and password under AM_Setup's staff passphrase string.
+    /// </summary>
+    public class LoginTests
+    {
+        const string Server = "SERVER=127.0.0.1;UID=am;PASSWORD=am;";
+
+        static LoginTests()
+        {
+            string dir = Path.Combine(AppContext.BaseDirectory, "../../../../021_AMSetup/Prg/");
+            string sql = File.ReadAllText(dir + "CreateDbN.sql") + ";" + File.ReadAllText(dir + "MainDbIns.sql").Replace("$$", "11");
+            using (var conn = new MySqlConnection(Server))
+            {
+                conn.Open();
+                new MySqlCommand("DROP DATABASE IF EXISTS amstarttest; CREATE DATABASE amstarttest; USE amstarttest;", conn).ExecuteNonQuery();
+                foreach (string st in sql.Split(';').Where(s => s.Trim().Length > 3))
+                    new MySqlCommand(st, conn).ExecuteNonQuery();
+                var cmd = new MySqlCommand("INSERT INTO glcompany (GLCompany_Key,GLCompany_UKey,GLCompany_Name,GLCompany_Prefix,Company,GLCompany_Level,GLCompany_RgnName,GLCompany_BrnName,GLCompany_RgnKey,GLCompany_BrnKey,GLCompany_Status,GLCompany_RgnPrefix,GLCompany_BrnPrefix) VALUES (1,11,'CMP01','CMP',1,0,'Region','Branch',11,11,1,'RGN','BRN');"
+                    + "INSERT INTO staff (Staff_Key,Staff_UKey,Staff_Password,Staff_Level,Staff_Name,Staff_SalesStaff,Staff_CmpKey,Staff_WorkStation,Staff_Status,Staff_PosCashier,Staff_PosSupervisor) VALUES (1,111,@pw,'1000',@name,0,11,111,0,1,1)", conn);
+                cmd.Parameters.AddWithValue("@pw", StringCipher.Encrypt("secret", "CIPHER_KEY_PLACEHOLDER"));
+                cmd.Parameters.AddWithValue("@name", StringCipher.Encrypt("Admin", "CIPHER_KEY_PLACEHOLDER"));
+                cmd.ExecuteNonQuery();
+            }
+            Common.ConStr = "DATABASE=amstarttest;" + Server + "AllowZeroDateTime=true;";
+        }
+
+        /// <summary>
+        /// Opens the Login form in a message loop as Form1 does, types the password and presses
+        /// Login. Returns the caption of the message box the form shows, if any: that box is left
+        /// open on its own thread, since closing it ends the program (ExitPrg), as it should.
+        /// </summary>
+        static string LogIn(string password)
+        {
+            string shown = null;
+            bool done = false;
+            Common.PRG = new PrgReg { DefCmp = 1 };
+            Common.STF.Clear();
+            Common.Level = new char[456];
+            var ui = new Thread(() =>
+            {
+                var frm = new Login();
+                var go = new Timer { Interval = 100 };
+                var look = new Timer { Interval = 200 };
+                go.Tick += (s, e) =>
+                {
+                    go.Stop();
+                    frm.Controls["mPassword"].Text = password;
+                    look.Start();
+                    ((Button)frm.Controls["bLogin"]).PerformClick();
+                };
+                look.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != frm);
+                    if (box == null) return;
+                    look.Stop();
+                    GC.SuppressFinalize(box);
+                    GC.SuppressFinalize(frm);
+                    shown = box.Text;
+                };
+                frm.Shown += (s, e) => go.Start();
+                Application.Run(frm);
+                look.Stop();
+                frm.Dispose();
+                done = true;
+            }) { IsBackground = true };
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            for (int i = 0; i < 300 && shown == null && !done; i++) Thread.Sleep(100);
+            return shown;
+        }
+
+        [Fact]
+        public void RightPasswordLogsTheStaffMemberIn()
+        {
+            Assert.Null(LogIn("secret"));
+            Assert.Equal(11, Common.PRG.CurCmpKey);
+            Assert.Equal(111, Common.PRG.CurUserKey);
+            Assert.Equal("Admin ", Common.PRG.CurUser);
+            Assert.Equal(111, Common.PRG.CurBrnKey);
+            Assert.Equal('1', Common.Level[0]);
+        }
+
+        [Fact]
+        public void WrongPasswordShowsAnErrorAndLogsNobodyIn()
+        {
+            Assert.Equal("ERROR", LogIn("guess"));
+            Assert.Equal(0, Common.PRG.CurUserKey);
+            Assert.Null(Common.PRG.CurUser);
+            Assert.Equal('\0', Common.Level[0]);
+        }
+    }
+}
