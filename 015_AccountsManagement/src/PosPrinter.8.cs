@@ -436,12 +436,12 @@ namespace AccountsManagement
                     // reset.
                     if (s != "")
                     {
-                        PosTrans_StaffName = StringCipher.Decrypt(s, "<cipher-passphrase>");
+                        PosTrans_StaffName = StringCipher.Decrypt(s, "CIPHER_KEY_PLACEHOLDER");
                     }
                     s = dr1["Staff_Surname"].ToString();
                     if (s != "")
                     {
-                        PosTrans_StaffSurname = StringCipher.Decrypt(s, "<cipher-passphrase>");
+                        PosTrans_StaffSurname = StringCipher.Decrypt(s, "CIPHER_KEY_PLACEHOLDER");
                     }
                     else
                     {

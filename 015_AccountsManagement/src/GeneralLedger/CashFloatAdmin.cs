@@ -225,11 +225,11 @@ namespace AccountsManagement.GeneralLedger
 				Surname = curRow["Staff_Surname"].ToString();
 				CfGlKey = curRow["Staff_CashFloatGL"].ToString();
 
-				Name = StringCipher.Decrypt(Name,"<cipher-key>");
+				Name = StringCipher.Decrypt(Name,"CIPHER_KEY_PLACEHOLDER");
 				// An empty surname is left as is, so it is never passed to Decrypt.
 				if(Surname != "")
 				{
-					Surname = StringCipher.Decrypt(Surname,"<cipher-key>");
+					Surname = StringCipher.Decrypt(Surname,"CIPHER_KEY_PLACEHOLDER");
 				}
 
 				// The display text has the form "Name Surname", padding, ";", then the cashier's
@@ -286,7 +286,7 @@ namespace AccountsManagement.GeneralLedger
 
                 if (Name != "")
                 {
-                    Name = StringCipher.Decrypt(Name, "<cipher-key>");
+                    Name = StringCipher.Decrypt(Name, "CIPHER_KEY_PLACEHOLDER");
                 }
                 else
                 {
@@ -297,7 +297,7 @@ namespace AccountsManagement.GeneralLedger
 
                 if (Surname != "")
                 {
-                    Surname = StringCipher.Decrypt(Surname, "<cipher-key>");
+                    Surname = StringCipher.Decrypt(Surname, "CIPHER_KEY_PLACEHOLDER");
                 }
                 else
                 {
@@ -381,7 +381,7 @@ namespace AccountsManagement.GeneralLedger
 
                 if (Name != "")
                 {
-                    Name = StringCipher.Decrypt(Name, "<cipher-key>");
+                    Name = StringCipher.Decrypt(Name, "CIPHER_KEY_PLACEHOLDER");
                 }
                 else
                 {
@@ -392,7 +392,7 @@ namespace AccountsManagement.GeneralLedger
 
                 if (Surname != "")
                 {
-                    Surname = StringCipher.Decrypt(Surname, "<cipher-key>");
+                    Surname = StringCipher.Decrypt(Surname, "CIPHER_KEY_PLACEHOLDER");
                 }
                 else
                 {

@@ -946,9 +946,9 @@ namespace AccountsManagement.GeneralLedger
                 // left blank.
                 if (staffkey > 0)
                 {
-                    decryptedstr = StringCipher.Decrypt(semp, "STAFF_NAME_KEY_PLACEHOLDER");
+                    decryptedstr = StringCipher.Decrypt(semp, "CIPHER_KEY_PLACEHOLDER");
                     if (decryptedstr3 != "")
-                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "STAFF_NAME_KEY_PLACEHOLDER");
+                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "CIPHER_KEY_PLACEHOLDER");
                     semp = decryptedstr + " " + decryptedstr3;
                 }
                 else
@@ -1024,9 +1024,9 @@ namespace AccountsManagement.GeneralLedger
                 decryptedstr3 = dr["Staff_Surname"].ToString();
                 if (staffkey > 0)
                 {
-                    decryptedstr = StringCipher.Decrypt(semp, "STAFF_NAME_KEY_PLACEHOLDER");
+                    decryptedstr = StringCipher.Decrypt(semp, "CIPHER_KEY_PLACEHOLDER");
                     if (decryptedstr3 != "")
-                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "STAFF_NAME_KEY_PLACEHOLDER");
+                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "CIPHER_KEY_PLACEHOLDER");
                     semp = decryptedstr + " " + decryptedstr3;
                 }
                 else
@@ -1119,9 +1119,9 @@ namespace AccountsManagement.GeneralLedger
                 decryptedstr3 = dr["Staff_Surname"].ToString();
                 if (staffkey > 0)
                 {
-                    decryptedstr = StringCipher.Decrypt(semp, "STAFF_NAME_KEY_PLACEHOLDER");
+                    decryptedstr = StringCipher.Decrypt(semp, "CIPHER_KEY_PLACEHOLDER");
                     if (decryptedstr3 != "")
-                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "STAFF_NAME_KEY_PLACEHOLDER");
+                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "CIPHER_KEY_PLACEHOLDER");
                     semp = decryptedstr + " " + decryptedstr3;
                 }
                 else
@@ -1210,9 +1210,9 @@ namespace AccountsManagement.GeneralLedger
                 decryptedstr3 = dr["Staff_Surname"].ToString();
                 if (staffkey > 0)
                 {
-                    decryptedstr = StringCipher.Decrypt(semp, "STAFF_NAME_KEY_PLACEHOLDER");
+                    decryptedstr = StringCipher.Decrypt(semp, "CIPHER_KEY_PLACEHOLDER");
                     if (decryptedstr3 != "")
-                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "STAFF_NAME_KEY_PLACEHOLDER");
+                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "CIPHER_KEY_PLACEHOLDER");
                     semp = decryptedstr + " " + decryptedstr3;
                 }
                 else
@@ -1298,9 +1298,9 @@ namespace AccountsManagement.GeneralLedger
                 decryptedstr3 = dr["Staff_Surname"].ToString();
                 if (staffkey > 0)
                 {
-                    decryptedstr = StringCipher.Decrypt(semp, "STAFF_NAME_KEY_PLACEHOLDER");
+                    decryptedstr = StringCipher.Decrypt(semp, "CIPHER_KEY_PLACEHOLDER");
                     if (decryptedstr3 != "")
-                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "STAFF_NAME_KEY_PLACEHOLDER");
+                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "CIPHER_KEY_PLACEHOLDER");
                     semp = decryptedstr + " " + decryptedstr3;
                 }
                 else
@@ -1411,9 +1411,9 @@ namespace AccountsManagement.GeneralLedger
                 decryptedstr3 = dr["Staff_Surname"].ToString();
                 if (staffkey > 0)
                 {
-                    decryptedstr = StringCipher.Decrypt(semp, "STAFF_NAME_KEY_PLACEHOLDER");
+                    decryptedstr = StringCipher.Decrypt(semp, "CIPHER_KEY_PLACEHOLDER");
                     if (decryptedstr3 != "")
-                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "STAFF_NAME_KEY_PLACEHOLDER");
+                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "CIPHER_KEY_PLACEHOLDER");
                     semp = decryptedstr + " " + decryptedstr3;
                 }
                 else
@@ -1534,9 +1534,9 @@ namespace AccountsManagement.GeneralLedger
                 decryptedstr3 = dr["Staff_Surname"].ToString();
                 if (staffkey > 0)
                 {
-                    decryptedstr = StringCipher.Decrypt(semp, "STAFF_NAME_KEY_PLACEHOLDER");
+                    decryptedstr = StringCipher.Decrypt(semp, "CIPHER_KEY_PLACEHOLDER");
                     if (decryptedstr3 != "")
-                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "STAFF_NAME_KEY_PLACEHOLDER");
+                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "CIPHER_KEY_PLACEHOLDER");
                     semp = decryptedstr + " " + decryptedstr3;
                 }
                 else
@@ -1618,9 +1618,9 @@ namespace AccountsManagement.GeneralLedger
 
                 if (staffkey > 0)
                 {
-                    decryptedstr = StringCipher.Decrypt(semp, "STAFF_NAME_KEY_PLACEHOLDER");
+                    decryptedstr = StringCipher.Decrypt(semp, "CIPHER_KEY_PLACEHOLDER");
                     if (decryptedstr3 != "")
-                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "STAFF_NAME_KEY_PLACEHOLDER");
+                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "CIPHER_KEY_PLACEHOLDER");
                     semp = decryptedstr + " " + decryptedstr3;
                 }
                 else
@@ -1681,9 +1681,9 @@ namespace AccountsManagement.GeneralLedger
                 decryptedstr3 = dr["Staff_Surname"].ToString();
                 if (staffkey > 0)
                 {
-                    decryptedstr = StringCipher.Decrypt(semp, "STAFF_NAME_KEY_PLACEHOLDER");
+                    decryptedstr = StringCipher.Decrypt(semp, "CIPHER_KEY_PLACEHOLDER");
                     if (decryptedstr3 != "")
-                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "STAFF_NAME_KEY_PLACEHOLDER");
+                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "CIPHER_KEY_PLACEHOLDER");
                     semp = decryptedstr + " " + decryptedstr3;
                 }
                 else
@@ -2071,9 +2071,9 @@ namespace AccountsManagement.GeneralLedger
                 decryptedstr3 = dr["Staff_Surname"].ToString();
                 if (staffkey > 0)
                 {
-                    decryptedstr = StringCipher.Decrypt(semp, "STAFF_NAME_KEY_PLACEHOLDER");
+                    decryptedstr = StringCipher.Decrypt(semp, "CIPHER_KEY_PLACEHOLDER");
                     if (decryptedstr3 != "")
-                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "STAFF_NAME_KEY_PLACEHOLDER");
+                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "CIPHER_KEY_PLACEHOLDER");
                     semp = decryptedstr + " " + decryptedstr3;
                 }
                 else
@@ -2152,9 +2152,9 @@ namespace AccountsManagement.GeneralLedger
                 decryptedstr3 = dr["Staff_Surname"].ToString();
                 if (staffkey > 0)
                 {
-                    decryptedstr = StringCipher.Decrypt(semp, "STAFF_NAME_KEY_PLACEHOLDER");
+                    decryptedstr = StringCipher.Decrypt(semp, "CIPHER_KEY_PLACEHOLDER");
                     if (decryptedstr3 != "")
-                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "STAFF_NAME_KEY_PLACEHOLDER");
+                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "CIPHER_KEY_PLACEHOLDER");
                     semp = decryptedstr + " " + decryptedstr3;
                 }
                 else
@@ -2228,9 +2228,9 @@ namespace AccountsManagement.GeneralLedger
                 decryptedstr3 = dr["Staff_Surname"].ToString();
                 if (staffkey > 0)
                 {
-                    decryptedstr = StringCipher.Decrypt(semp, "STAFF_NAME_KEY_PLACEHOLDER");
+                    decryptedstr = StringCipher.Decrypt(semp, "CIPHER_KEY_PLACEHOLDER");
                     if (decryptedstr3 != "")
-                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "STAFF_NAME_KEY_PLACEHOLDER");
+                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "CIPHER_KEY_PLACEHOLDER");
                     semp = decryptedstr + " " + decryptedstr3;
                 }
                 else
@@ -2534,9 +2534,9 @@ MyTime.GetStringShortDate(mDateF.Value) + "' AND DATE(CbTransactions_Date) <='" 
                 decryptedstr3 = dr["Staff_Surname"].ToString();
                 if (staffkey > 0)
                 {
-                    decryptedstr = StringCipher.Decrypt(semp, "STAFF_NAME_KEY_PLACEHOLDER");
+                    decryptedstr = StringCipher.Decrypt(semp, "CIPHER_KEY_PLACEHOLDER");
                     if (decryptedstr3 != "")
-                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "STAFF_NAME_KEY_PLACEHOLDER");
+                        decryptedstr3 = StringCipher.Decrypt(decryptedstr3, "CIPHER_KEY_PLACEHOLDER");
                     semp = decryptedstr + " " + decryptedstr3;
                 }
                 else

@@ -502,12 +502,12 @@ namespace AccountsManagement.GeneralLedger
                 // Staff names are stored encrypted. Empty values are not passed to Decrypt and
                 // show as blank.
                 if (CellVal != "")
-                    DescF = StringCipher.Decrypt(CellVal, "<ENCRYPTION_KEY>");
+                    DescF = StringCipher.Decrypt(CellVal, "CIPHER_KEY_PLACEHOLDER");
                 else
                     DescF = "";
                 CellVal = row["Staff_Surname"].ToString();
                 if (CellVal != "")
-                    DescL = StringCipher.Decrypt(CellVal, "<ENCRYPTION_KEY>");
+                    DescL = StringCipher.Decrypt(CellVal, "CIPHER_KEY_PLACEHOLDER");
                 else
                     DescL = "";
                 Desc = DescF + " " + DescL;

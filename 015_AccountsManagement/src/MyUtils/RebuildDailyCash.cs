@@ -213,9 +213,9 @@ namespace AccountsManagement.MyUtils
 				// An empty surname is left as it is rather than decrypted.
 				if (intSalesKey > 0)
 				{
-					FName = StringCipher.Decrypt(FName, "STAFF_CIPHER_KEY");
+					FName = StringCipher.Decrypt(FName, "CIPHER_KEY_PLACEHOLDER");
 					if (LName != "")
-						LName = StringCipher.Decrypt(LName, "STAFF_CIPHER_KEY");
+						LName = StringCipher.Decrypt(LName, "CIPHER_KEY_PLACEHOLDER");
 					StaffST = FName + " " + LName;
 				}
 				else
@@ -315,9 +315,9 @@ namespace AccountsManagement.MyUtils
 				LName = Convert.ToString(dr["Staff_Surname"]);
 				if (intSalesKey > 0)
 				{
-					FName = StringCipher.Decrypt(FName, "STAFF_CIPHER_KEY");
+					FName = StringCipher.Decrypt(FName, "CIPHER_KEY_PLACEHOLDER");
 					if (LName != "")
-						LName = StringCipher.Decrypt(LName, "STAFF_CIPHER_KEY");
+						LName = StringCipher.Decrypt(LName, "CIPHER_KEY_PLACEHOLDER");
 					StaffST = FName + " " + LName;
 				}
 				else
@@ -410,9 +410,9 @@ namespace AccountsManagement.MyUtils
 				LName = Convert.ToString(dr["Staff_Surname"]);
 				if (intSalesKey > 0)
 				{
-					FName = StringCipher.Decrypt(FName, "STAFF_CIPHER_KEY");
+					FName = StringCipher.Decrypt(FName, "CIPHER_KEY_PLACEHOLDER");
 					if (LName != "")
-						LName = StringCipher.Decrypt(LName, "STAFF_CIPHER_KEY");
+						LName = StringCipher.Decrypt(LName, "CIPHER_KEY_PLACEHOLDER");
 					StaffST = FName + " " + LName;
 				}
 				else
@@ -496,9 +496,9 @@ namespace AccountsManagement.MyUtils
 				LName = Convert.ToString(dr["Staff_Surname"]);
 				if (intSalesKey > 0)
 				{
-					FName = StringCipher.Decrypt(FName, "STAFF_CIPHER_KEY");
+					FName = StringCipher.Decrypt(FName, "CIPHER_KEY_PLACEHOLDER");
 					if (LName != "")
-						LName = StringCipher.Decrypt(LName, "STAFF_CIPHER_KEY");
+						LName = StringCipher.Decrypt(LName, "CIPHER_KEY_PLACEHOLDER");
 					StaffST = FName + " " + LName;
 				}
 				else
@@ -601,9 +601,9 @@ namespace AccountsManagement.MyUtils
 				LName = Convert.ToString(dr["Staff_Surname"]);
 				if (intSalesKey > 0)
 				{
-					FName = StringCipher.Decrypt(FName, "STAFF_CIPHER_KEY");
+					FName = StringCipher.Decrypt(FName, "CIPHER_KEY_PLACEHOLDER");
 					if (LName != "")
-						LName = StringCipher.Decrypt(LName, "STAFF_CIPHER_KEY");
+						LName = StringCipher.Decrypt(LName, "CIPHER_KEY_PLACEHOLDER");
 					StaffST = FName + " " + LName;
 				}
 				else
@@ -885,9 +885,9 @@ namespace AccountsManagement.MyUtils
 				string StaffST;
 				if (intSalesKey > 0)
 				{
-					FName = StringCipher.Decrypt(FName, "STAFF_CIPHER_KEY");
+					FName = StringCipher.Decrypt(FName, "CIPHER_KEY_PLACEHOLDER");
 					if (LName != "")
-						LName = StringCipher.Decrypt(LName, "STAFF_CIPHER_KEY");
+						LName = StringCipher.Decrypt(LName, "CIPHER_KEY_PLACEHOLDER");
 					StaffST = FName + " " + LName;
 				}
 				else
@@ -994,9 +994,9 @@ namespace AccountsManagement.MyUtils
 				LName = Convert.ToString(dr["Staff_Surname"]);
 				if (intSalesKey > 0)
 				{
-					FName = StringCipher.Decrypt(FName, "STAFF_CIPHER_KEY");
+					FName = StringCipher.Decrypt(FName, "CIPHER_KEY_PLACEHOLDER");
 					if (LName != "")
-						LName = StringCipher.Decrypt(LName, "STAFF_CIPHER_KEY");
+						LName = StringCipher.Decrypt(LName, "CIPHER_KEY_PLACEHOLDER");
 					StaffST = FName + " " + LName;
 				}
 				else
@@ -1095,9 +1095,9 @@ namespace AccountsManagement.MyUtils
 				LName = Convert.ToString(dr["Staff_Surname"]);
 				if (intSalesKey > 0)
 				{
-					FName = StringCipher.Decrypt(FName, "STAFF_CIPHER_KEY");
+					FName = StringCipher.Decrypt(FName, "CIPHER_KEY_PLACEHOLDER");
 					if (LName != "")
-						LName = StringCipher.Decrypt(LName, "STAFF_CIPHER_KEY");
+						LName = StringCipher.Decrypt(LName, "CIPHER_KEY_PLACEHOLDER");
 					StaffST = FName + " " + LName;
 				}
 				else
@@ -1193,9 +1193,9 @@ namespace AccountsManagement.MyUtils
 				LName = Convert.ToString(dr["Staff_Surname"]);
 				if (intSalesKey > 0)
 				{
-					FName = StringCipher.Decrypt(FName, "STAFF_CIPHER_KEY");
+					FName = StringCipher.Decrypt(FName, "CIPHER_KEY_PLACEHOLDER");
 					if (LName != "")
-						LName = StringCipher.Decrypt(LName, "STAFF_CIPHER_KEY");
+						LName = StringCipher.Decrypt(LName, "CIPHER_KEY_PLACEHOLDER");
 					StaffST = FName + " " + LName;
 				}
 				else

@@ -917,8 +917,8 @@ namespace AccountsManagement.MyUtils
                     Name = ConvertString(Name, 1);
                     Pass = ConvertString(Pass, 1);
 
-                    Name = StringCipher.Encrypt(Name, "CIPHER_KEY");
-                    Pass = StringCipher.Encrypt(Pass, "CIPHER_KEY");
+                    Name = StringCipher.Encrypt(Name, "CIPHER_KEY_PLACEHOLDER");
+                    Pass = StringCipher.Encrypt(Pass, "CIPHER_KEY_PLACEHOLDER");
 
                     QryStr = "INSERT INTO staff (Staff_Name,Staff_Password,Staff_WorkStation,Staff_CmpKey,Staff_PosCashier) VALUES ('"
                         + Name + "','"

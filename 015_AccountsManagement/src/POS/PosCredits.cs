@@ -224,12 +224,12 @@ namespace AccountsManagement.POS
                 mTxt = r["Staff_Name"].ToString();
                 // An empty stored name is shown as empty rather than passed to Decrypt.
                 if (mTxt != "")
-                    mDis1 = StringCipher.Decrypt(mTxt, "STAFF_CIPHER_KEY");
+                    mDis1 = StringCipher.Decrypt(mTxt, "CIPHER_KEY_PLACEHOLDER");
                 else
                     mDis1 = "";
                 mTxt = r["Staff_Surname"].ToString();
                 if (mTxt != "")
-                    mDis2 = StringCipher.Decrypt(mTxt, "STAFF_CIPHER_KEY");
+                    mDis2 = StringCipher.Decrypt(mTxt, "CIPHER_KEY_PLACEHOLDER");
                 else
                     mDis2 = "";
                 mTxt = mDis1 + " " + mDis2;
@@ -266,12 +266,12 @@ namespace AccountsManagement.POS
                 mGrid1.set_CellDate(i, 2, tDate);
                 mTxt = r["Staff_Name"].ToString();
                 if (mTxt != "")
-                    mDis1 = StringCipher.Decrypt(mTxt, "STAFF_CIPHER_KEY");
+                    mDis1 = StringCipher.Decrypt(mTxt, "CIPHER_KEY_PLACEHOLDER");
                 else
                     mDis1 = "";
                 mTxt = r["Staff_Surname"].ToString();
                 if (mTxt != "")
-                    mDis2 = StringCipher.Decrypt(mTxt, "STAFF_CIPHER_KEY");
+                    mDis2 = StringCipher.Decrypt(mTxt, "CIPHER_KEY_PLACEHOLDER");
                 else
                     mDis2 = "";
                 mTxt = mDis1 + " " + mDis2;

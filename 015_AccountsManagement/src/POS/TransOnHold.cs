@@ -263,9 +263,9 @@ namespace AccountsManagement.POS
                 nm = dr["Staff_Name"].ToString();
                 // Empty name fields skip decryption and count as blank. The full name is first
                 // name, a space, then surname, so a missing part leaves a single space at one end.
-                if (nm != "") name = StringCipher.Decrypt(nm, "<CIPHER_KEY>"); else name = "";
+                if (nm != "") name = StringCipher.Decrypt(nm, "CIPHER_KEY_PLACEHOLDER"); else name = "";
                 nm = dr["Staff_Surname"].ToString();
-                if (nm != "") surname = StringCipher.Decrypt(nm, "<CIPHER_KEY>"); else surname = "";
+                if (nm != "") surname = StringCipher.Decrypt(nm, "CIPHER_KEY_PLACEHOLDER"); else surname = "";
                 name = name + " " + surname;
                 mGrid1.set_CellText(row, 3, name);
                 mGrid1.set_CellValue(row, 4, Convert.ToDouble(dr["PosTrans_SubTotal"]));

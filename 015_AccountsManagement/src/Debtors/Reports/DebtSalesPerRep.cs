@@ -16,7 +16,7 @@ namespace AccountsManagement.Debtors.Reports
         /// must match the key used when those values were stored, or the Sales Person column cannot
         /// be read.
         /// </summary>
-        private const string StaffCipherKey = "CIPHER-KEY-PLACEHOLDER";
+        private const string StaffCipherKey = "CIPHER_KEY_PLACEHOLDER";
         int CmpKey, RgnKey, BrnKey, CurRep;
         int ClientKey, ClType, LoadFlg;
         private AxCTCOMBOLib.AxctCombo mCList;

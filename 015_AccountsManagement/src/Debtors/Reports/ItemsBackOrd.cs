@@ -213,7 +213,7 @@ namespace AccountsManagement.Debtors.Reports
                 {
                     // Staff names are stored encrypted, so each non-empty part is decrypted before
                     // display; empty parts skip the decrypt call.
-                    mUser = StringCipher.Decrypt(qs1, "CIPHER_PASSPHRASE");
+                    mUser = StringCipher.Decrypt(qs1, "CIPHER_KEY_PLACEHOLDER");
                 }
                 else
                 {
@@ -223,7 +223,7 @@ namespace AccountsManagement.Debtors.Reports
                 qs1 = row["Staff_Name"].ToString();
                 if (qs1 != "")
                 {
-                    qs1 = StringCipher.Decrypt(qs1, "CIPHER_PASSPHRASE");
+                    qs1 = StringCipher.Decrypt(qs1, "CIPHER_KEY_PLACEHOLDER");
                 }
                 else
                 {

@@ -242,12 +242,12 @@ namespace AccountsManagement.Debtors.Reports
                 Per = Convert.ToDouble(Dr["StaffComm_Percent"]);
                 Tgt = Convert.ToDouble(Dr["StaffComm_ComTarget"]);
                 Bsc = Convert.ToDouble(Dr["StaffComm_Basic"]);
-                Name = StringCipher.Decrypt(Name, "YOUR_CIPHER_KEY");
+                Name = StringCipher.Decrypt(Name, "CIPHER_KEY_PLACEHOLDER");
                 // Only the name is always decrypted. An empty surname is kept as an empty string
                 // and is not passed to Decrypt.
                 if (Surn != "")
                 {
-                    Surn = StringCipher.Decrypt(Surn, "YOUR_CIPHER_KEY");
+                    Surn = StringCipher.Decrypt(Surn, "CIPHER_KEY_PLACEHOLDER");
                 }
                 Nr = mGrid1.AddItem(Name + " " + Surn);
                 // The column order must match the grid's layout: target, basic, total, cost,

@@ -485,10 +485,10 @@ namespace AccountsManagement.GeneralLedger.Reports
                 // surname that is empty is left as it is, since there is nothing to decrypt.
                 if (salesPerson > 0)
                 {
-                    lname = StringCipher.Decrypt(lname, "PASSPHRASE_PLACEHOLDER");
+                    lname = StringCipher.Decrypt(lname, "CIPHER_KEY_PLACEHOLDER");
                     if (fname != "")
                     {
-                        fname = StringCipher.Decrypt(fname, "PASSPHRASE_PLACEHOLDER");
+                        fname = StringCipher.Decrypt(fname, "CIPHER_KEY_PLACEHOLDER");
                     }
                     salespersonDesc = lname + " " + fname;
                 }

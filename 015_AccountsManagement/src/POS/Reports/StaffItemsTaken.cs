@@ -212,12 +212,12 @@ namespace AccountsManagement.POS.Reports
 				string name = dr["Staff_Name"].ToString();
 				// Only non-empty values are decrypted. An empty name stays empty.
 				if (name != "")
-					name = StringCipher.Decrypt(name, "<CIPHER_PASSWORD>");
+					name = StringCipher.Decrypt(name, "CIPHER_KEY_PLACEHOLDER");
 				else
 					name = "";
 				string surname = dr["Staff_Surname"].ToString();
 				if (surname != "")
-					surname = StringCipher.Decrypt(surname, "<CIPHER_PASSWORD>");
+					surname = StringCipher.Decrypt(surname, "CIPHER_KEY_PLACEHOLDER");
 				else
 					surname = "";
 

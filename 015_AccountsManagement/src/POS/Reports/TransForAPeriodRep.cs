@@ -341,7 +341,7 @@ namespace AccountsManagement.POS.Reports
                 // Staff names are stored encrypted; empty values are not passed to Decrypt.
                 if (Name != "")
                 {
-                    Name = StringCipher.Decrypt(Name, "<STAFF_CIPHER_KEY>");
+                    Name = StringCipher.Decrypt(Name, "CIPHER_KEY_PLACEHOLDER");
                 }
                 else
                 {
@@ -352,7 +352,7 @@ namespace AccountsManagement.POS.Reports
 
                 if (Surname != "")
                 {
-                    Surname = StringCipher.Decrypt(Surname, "<STAFF_CIPHER_KEY>");
+                    Surname = StringCipher.Decrypt(Surname, "CIPHER_KEY_PLACEHOLDER");
                 }
                 else
                 {
