@@ -75,7 +75,7 @@ namespace AccountsManagement
                 {
                     if (Line == 0)
                     {
-                        string ENC1 = StringCipher.Decrypt(line, "PASSPHRASE_PLACEHOLDER");
+                        string ENC1 = StringCipher.Decrypt(line, "CIPHER_KEY");
                         string[] Data1 = ENC1.Split(';');
                         Company = Data1[0];
                         Name = Data1[1];
@@ -86,7 +86,7 @@ namespace AccountsManagement
                     }
                     if (Line == 1)
                     {
-                        string ENC2 = StringCipher.Decrypt(line, "PASSPHRASE_PLACEHOLDER");
+                        string ENC2 = StringCipher.Decrypt(line, "CIPHER_KEY");
                         string[] Data2 = ENC2.Split(';');
                         DBP1 = Data2[0];
                         DBP2 = Data2[1];
@@ -106,7 +106,7 @@ namespace AccountsManagement
                     }
                     if (Line == 4)
                     {
-                        string ENC3 = StringCipher.Decrypt(line, "PASSPHRASE_PLACEHOLDER");
+                        string ENC3 = StringCipher.Decrypt(line, "CIPHER_KEY");
                         string[] Data3 = ENC3.Split(';');
                         Product = Data3[0];
                         // Only the exact texts "Svr", "Loc" and "BRN" set the flags; anything
@@ -172,8 +172,8 @@ namespace AccountsManagement
 
             // Lines 2 and 3 are decrypted only after the whole file has been read. If the file has
             // fewer than four lines they are still "".
-            string Reg1 = StringCipher.Decrypt(Reg, "PASSPHRASE_PLACEHOLDER");
-            string Key1 = StringCipher.Decrypt(Key, "PASSPHRASE_PLACEHOLDER");
+            string Reg1 = StringCipher.Decrypt(Reg, "CIPHER_KEY");
+            string Key1 = StringCipher.Decrypt(Key, "CIPHER_KEY");
             PRG = new PrgReg(0, DBP1, DBP2, DBP3, DBP4, "", Reg1, Key1, ExportPath, Company, N, Credits, Product, Name, DBP1, 1, MaxUsers, LocalServer, BranchServer, BranchTransfers);
 
             // This connection string turns pooling on with a minimum of five connections. The
@@ -222,7 +222,7 @@ namespace AccountsManagement
                 {
                     if (Line == 0)
                     {
-                        string ENC1 = StringCipher.Decrypt(line, "PASSPHRASE_PLACEHOLDER");
+                        string ENC1 = StringCipher.Decrypt(line, "CIPHER_KEY");
                         string[] Data1 = ENC1.Split(';');
                         Company = Data1[0];
                         Name = Data1[1];
@@ -235,7 +235,7 @@ namespace AccountsManagement
                     }
                     if (Line == 1)
                     {
-                        string ENC2 = StringCipher.Decrypt(line, "PASSPHRASE_PLACEHOLDER");
+                        string ENC2 = StringCipher.Decrypt(line, "CIPHER_KEY");
                         string[] Data2 = ENC2.Split(';');
                         DBP1 = Data2[0];
                         DBP2 = Data2[1];
@@ -253,7 +253,7 @@ namespace AccountsManagement
                     }
                     if (Line == 4)
                     {
-                        string ENC3 = StringCipher.Decrypt(line, "PASSPHRASE_PLACEHOLDER");
+                        string ENC3 = StringCipher.Decrypt(line, "CIPHER_KEY");
                         string[] Data3 = ENC3.Split(';');
                         Product = Data3[0];
                         if (Data3[1] == "Svr")
@@ -309,8 +309,8 @@ namespace AccountsManagement
                 ExitPrg();
             }
 
-            string Reg1 = StringCipher.Decrypt(Reg, "PASSPHRASE_PLACEHOLDER");
-            string Key1 = StringCipher.Decrypt(Key, "PASSPHRASE_PLACEHOLDER");
+            string Reg1 = StringCipher.Decrypt(Reg, "CIPHER_KEY");
+            string Key1 = StringCipher.Decrypt(Key, "CIPHER_KEY");
             // Replaces PRG with a new instance. Values set on the previous instance, such as
             // DefTerm, DefFunc and m_PrgRegPath, are not copied over by this method.
             PRG = new PrgReg(0, DBP1, DBP2, DBP3, DBP4, "", Reg1, Key1, ExportPath, Company, N, Credits, Product, Name, DBP1, 1, MaxUsers, LocalServer, BranchServer, BranchTransfers);
@@ -379,11 +379,11 @@ namespace AccountsManagement
         public static void WriteReg()
         {
             string Path = PRG.m_PrgRegPath + "AccountsManagement.conf";
-            string Data = StringCipher.Encrypt("20250909", "PASSPHRASE_PLACEHOLDER");
-            string d1 = StringCipher.Encrypt("DEMO", "PASSPHRASE_PLACEHOLDER");
-            string Reg = StringCipher.Encrypt("SERVICE;Svr;Loc", "PASSPHRASE_PLACEHOLDER");
-            string Pat = StringCipher.Encrypt(@"alvotec_ObtaRa;root;DB_PASSWORD;127.0.0.1;C:\mysql-5.5.54-winx64", "PASSPHRASE_PLACEHOLDER");
-            string Com = StringCipher.Encrypt("CMP;TERM 1;1;111;111;1", "PASSPHRASE_PLACEHOLDER");
+            string Data = StringCipher.Encrypt("20250909", "CIPHER_KEY");
+            string d1 = StringCipher.Encrypt("DEMO", "CIPHER_KEY");
+            string Reg = StringCipher.Encrypt("SERVICE;Svr;Loc", "CIPHER_KEY");
+            string Pat = StringCipher.Encrypt(@"alvotec_ObtaRa;root;DB_PASSWORD;127.0.0.1;C:\mysql-5.5.54-winx64", "CIPHER_KEY");
+            string Com = StringCipher.Encrypt("CMP;TERM 1;1;111;111;1", "CIPHER_KEY");
 
 
 
@@ -483,11 +483,11 @@ namespace AccountsManagement
             if( DoDemo == 0 )  Pat = CurDB + ";root;DB_PASSWORD;127.0.0.1;C:\\mysql-5.5.54-winx64";
 
 
-            string Dat = StringCipher.Encrypt(PRG.m_Date, "PASSPHRASE_PLACEHOLDER");
-            string d1 = StringCipher.Encrypt("DEMO", "PASSPHRASE_PLACEHOLDER");
-            string Reg = StringCipher.Encrypt(Pat1, "PASSPHRASE_PLACEHOLDER");
-            Pat2 = StringCipher.Encrypt(Pat, "PASSPHRASE_PLACEHOLDER");
-            Com = StringCipher.Encrypt("DEM;TERM 1;1;111;111;1", "PASSPHRASE_PLACEHOLDER");
+            string Dat = StringCipher.Encrypt(PRG.m_Date, "CIPHER_KEY");
+            string d1 = StringCipher.Encrypt("DEMO", "CIPHER_KEY");
+            string Reg = StringCipher.Encrypt(Pat1, "CIPHER_KEY");
+            Pat2 = StringCipher.Encrypt(Pat, "CIPHER_KEY");
+            Com = StringCipher.Encrypt("DEM;TERM 1;1;111;111;1", "CIPHER_KEY");
 
             ConStr = Pat;        
 

@@ -29,7 +29,7 @@ namespace AccountsManagement.Backup
             }
             string Path = Common.PRG.m_PrgRegPath + "AccountsManagement.conf";
             string[] Lines = File.ReadAllLines(Path);
-            Lines[3] = StringCipher.Encrypt(Common.PRG.m_Registration, "PASSPHRASE_PLACEHOLDER");
+            Lines[3] = StringCipher.Encrypt(Common.PRG.m_Registration, "CIPHER_KEY");
             File.WriteAllLines(Path, Lines);
             Common.mMessageBox("The program has been registered. Please restart the program.", "Information", 0);
             Close();
