@@ -21,7 +21,7 @@ namespace Tests.AmStart
 
         static LoginTests()
         {
-            string dir = Path.Combine(AppContext.BaseDirectory, "../../../../021_AMSetup/Prg/");
+            string dir = Path.Combine(AppContext.BaseDirectory, "../../../021_AMSetup/Prg/");
             string sql = File.ReadAllText(dir + "CreateDbN.sql") + ";" + File.ReadAllText(dir + "MainDbIns.sql").Replace("$$", "11");
             using (var conn = new MySqlConnection(Server))
             {
@@ -50,6 +50,7 @@ namespace Tests.AmStart
             Common.PRG = new PrgReg { DefCmp = 1 };
             Common.STF.Clear();
             Common.Level = new char[456];
+            var earlier = Application.OpenForms.Cast<Form>().ToList();
             var ui = new Thread(() =>
             {
                 var frm = new Login();
@@ -64,7 +65,7 @@ namespace Tests.AmStart
                 };
                 look.Tick += (s, e) =>
                 {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != frm);
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != frm && !earlier.Contains(f));
                     if (box == null) return;
                     look.Stop();
                     GC.SuppressFinalize(box);
