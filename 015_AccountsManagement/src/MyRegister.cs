@@ -156,7 +156,7 @@ namespace AccountsManagement {
 
         public static string GetWindowsRegopn() {
             CultureInfo systemCultureInfo = CultureInfo.CurrentCulture;
-            RegionInfo ri = new RegionInfo(systemCultureInfo.Name);
+            RegionInfo ri = RegionInfo.CurrentRegion;
             string str = ri.DisplayName;
             // Only the en-ZA culture triggers the separator change. The display name is taken
             // before that change either way.
