@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests.AmStart
 {
     /// <summary>
-    /// 015's Login form against a company database made as AM_Setup makes it: CreateDbN.sql and
+    /// 015's Login and RegisterAM forms against a company database made as AM_Setup makes it: CreateDbN.sql and
     /// MainDbIns.sql for company key 1 ($$ = "11"), then Page4's glcompany and staff rows, the staff
     /// name and password under AM_Setup's staff passphrase string.
     /// </summary>
@@ -39,29 +39,27 @@ namespace Tests.AmStart
         }
 
         /// <summary>
-        /// Opens the Login form in a message loop as Form1 does, types the password and presses
-        /// Login. Returns the caption of the message box the form shows, if any: that box is left
-        /// open on its own thread, since closing it ends the program (ExitPrg), as it should.
+        /// Opens the form in a message loop as Form1 does, types the text into the field and presses
+        /// the button. Returns the caption of the message box the form shows, if any: that box is
+        /// left open on its own thread, since closing it after a refused login ends the program
+        /// (ExitPrg), as it should.
         /// </summary>
-        static string LogIn(string password)
+        static string Press(Func<Form> open, string field, string text, string button)
         {
             string shown = null;
             bool done = false;
-            Common.PRG = new PrgReg { DefCmp = 1 };
-            Common.STF.Clear();
-            Common.Level = new char[456];
             var earlier = Application.OpenForms.Cast<Form>().ToList();
             var ui = new Thread(() =>
             {
-                var frm = new Login();
+                Form frm = open();
                 var go = new Timer { Interval = 100 };
                 var look = new Timer { Interval = 200 };
                 go.Tick += (s, e) =>
                 {
                     go.Stop();
-                    frm.Controls["mPassword"].Text = password;
+                    frm.Controls[field].Text = text;
                     look.Start();
-                    ((Button)frm.Controls["bLogin"]).PerformClick();
+                    ((Button)frm.Controls[button]).PerformClick();
                 };
                 look.Tick += (s, e) =>
                 {
@@ -84,6 +82,14 @@ namespace Tests.AmStart
             return shown;
         }
 
+        static string LogIn(string password)
+        {
+            Common.PRG = new PrgReg { DefCmp = 1 };
+            Common.STF.Clear();
+            Common.Level = new char[456];
+            return Press(() => new Login(), "mPassword", password, "bLogin");
+        }
+
         [Fact]
         public void RightPasswordLogsTheStaffMemberIn()
         {
@@ -102,6 +108,19 @@ namespace Tests.AmStart
             Assert.Equal(0, Common.PRG.CurUserKey);
             Assert.Null(Common.PRG.CurUser);
             Assert.Equal('\0', Common.Level[0]);
+        }
+
+        [Fact]
+        public void RegistrationTheLicenceCheckRefusesIsNotStored()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "amstart-reg") + "/";
+            Directory.CreateDirectory(dir);
+            File.WriteAllLines(dir + "AccountsManagement.conf", new[] { "0", "1", "2", "3", "4", "5000", dir, ";0" });
+            Common.PRG = new PrgReg { m_PrgRegPath = dir, m_Registration = "DEMO" };
+
+            Assert.Equal("ERROR", Press(() => new AccountsManagement.Backup.RegisterAM(), "mRegNo", "2021-3051-7777-1001", "bRegister"));
+            Assert.Equal("DEMO", Common.PRG.m_Registration);
+            Assert.Equal("3", File.ReadAllLines(dir + "AccountsManagement.conf")[3]);
         }
     }
 }
