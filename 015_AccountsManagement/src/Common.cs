@@ -1720,7 +1720,7 @@ namespace AccountsManagement
                 {
                     // Staff names are stored encrypted, so every staff row of the company is
                     // decrypted and compared in memory, with exact case. The last match wins.
-                    if (StringCipher.Decrypt(row["Staff_Name"].ToString(), "CIPHER_KEY") == Name)
+                    if (StringCipher.Decrypt(row["Staff_Name"].ToString(), "CIPHER_KEY_PLACEHOLDER") == Name)
                     {
                         Key = Convert.ToInt32(row["Staff_UKey"].ToString());
                     }

@@ -223,11 +223,11 @@ namespace AccountsManagement.GeneralLedger
 				Surname = curRow["Staff_Surname"].ToString();
 				CfGlKey = curRow["Staff_CashFloatGL"].ToString();
 
-				Name = StringCipher.Decrypt(Name,"<cipher-key>");
+				Name = StringCipher.Decrypt(Name,"CIPHER_KEY_PLACEHOLDER");
 				// An empty surname is left as is, so it is never passed to Decrypt.
 				if(Surname != "")
 				{
-					Surname = StringCipher.Decrypt(Surname,"<cipher-key>");
+					Surname = StringCipher.Decrypt(Surname,"CIPHER_KEY_PLACEHOLDER");
 				}
 
 				// The display text has the form "Name Surname", padding, ";", then the cashier's
@@ -284,7 +284,7 @@ namespace AccountsManagement.GeneralLedger
 
                 if (Name != "")
                 {
-                    Name = StringCipher.Decrypt(Name, "<cipher-key>");
+                    Name = StringCipher.Decrypt(Name, "CIPHER_KEY_PLACEHOLDER");
                 }
                 else
                 {
@@ -295,7 +295,7 @@ namespace AccountsManagement.GeneralLedger
 
                 if (Surname != "")
                 {
-                    Surname = StringCipher.Decrypt(Surname, "<cipher-key>");
+                    Surname = StringCipher.Decrypt(Surname, "CIPHER_KEY_PLACEHOLDER");
                 }
                 else
                 {
@@ -379,7 +379,7 @@ namespace AccountsManagement.GeneralLedger
 
                 if (Name != "")
                 {
-                    Name = StringCipher.Decrypt(Name, "<cipher-key>");
+                    Name = StringCipher.Decrypt(Name, "CIPHER_KEY_PLACEHOLDER");
                 }
                 else
                 {
@@ -390,7 +390,7 @@ namespace AccountsManagement.GeneralLedger
 
                 if (Surname != "")
                 {
-                    Surname = StringCipher.Decrypt(Surname, "<cipher-key>");
+                    Surname = StringCipher.Decrypt(Surname, "CIPHER_KEY_PLACEHOLDER");
                 }
                 else
                 {
