@@ -79,7 +79,7 @@ namespace Gold_Management
                 AccountsManagement.Common.ExitPrg();
             }
             // Login is opened before any client, preference or ledger data is loaded.
-            AccountsManagement.DispResolution.OpenFormCenter(new Login(0));
+            AccountsManagement.DispResolution.OpenFormCenter(new AccountsManagement.Login(0));
 
             AccountsManagement.Common.LoadClients();
             AccountsManagement.Common.LoadPrgPrefs();
