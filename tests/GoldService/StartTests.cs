@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using AccountsManagement;
+using MySql.Data.MySqlClient;
+using Xunit;
+
+namespace Tests.GoldService
+{
+    [CollectionDefinition("GoldService", DisableParallelization = true)]
+    public class GoldServiceCollection { }
+
+    /// <summary>
+    /// Gold_Management and Service_Management started as `mono &lt;exe&gt;` starts them, in a fresh
+    /// working folder as run/ is (needs MONO_IOMAP=all): a company database made as AM_Setup makes
+    /// it (its scripts, then Page4's glcompany and staff rows, Staff_Level 256 long) and the
+    /// ExtraManagement.conf WriteMainConf writes; the staff password typed into Login.
+    /// </summary>
+    [Collection("GoldService")]
+    public class StartTests
+    {
+        const string Server = "SERVER=127.0.0.1;UID=am;PASSWORD=am;";
+        readonly List<string> Boxes = new List<string>();
+
+        /// <summary>The database named cmp and the run folder with ExtraManagement.conf for product.</summary>
+        static string Install(string cmp, string product)
+        {
+            Common.PRG = new PrgReg();
+            Common.STF.Clear();
+            string prg = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../021_AMSetup/Prg/");
+            string sql = File.ReadAllText(prg + "CreateDbN.sql") + ";" + File.ReadAllText(prg + "MainDbIns.sql").Replace("$$", "1");
+            using (var conn = new MySqlConnection(Server))
+            {
+                conn.Open();
+                new MySqlCommand("DROP DATABASE IF EXISTS " + cmp + "; CREATE DATABASE " + cmp + "; USE " + cmp + ";", conn).ExecuteNonQuery();
+                foreach (string st in sql.Split(';').Where(s => s.Trim().Length > 3))
+                    new MySqlCommand(st, conn).ExecuteNonQuery();
+                var cmd = new MySqlCommand("INSERT INTO glcompany (GLCompany_Key,GLCompany_UKey,GLCompany_Name,GLCompany_Prefix,Company,GLCompany_Level,GLCompany_RgnName,GLCompany_BrnName,GLCompany_RgnKey,GLCompany_BrnKey,GLCompany_Status,GLCompany_RgnPrefix,GLCompany_BrnPrefix) VALUES (1,11,@cmp,@pre,1,0,'Region','Branch',11,11,1,'RGN','BRN');"
+                    + "INSERT INTO staff (Staff_Key,Staff_UKey,Staff_Password,Staff_Level,Staff_Name,Staff_SalesStaff,Staff_CmpKey,Staff_WorkStation,Staff_Status,Staff_PosCashier,Staff_PosSupervisor) VALUES (1,111,@pw,@lvl,@name,0,11,111,0,1,1)", conn);
+                cmd.Parameters.AddWithValue("@cmp", cmp);
+                cmd.Parameters.AddWithValue("@pre", cmp.Substring(0, 3));
+                cmd.Parameters.AddWithValue("@pw", StringCipher.Encrypt("secret", "CIPHER_KEY_PLACEHOLDER"));
+                cmd.Parameters.AddWithValue("@lvl", "1" + new string('0', 255));
+                cmd.Parameters.AddWithValue("@name", StringCipher.Encrypt("Admin", "CIPHER_KEY_PLACEHOLDER"));
+                cmd.ExecuteNonQuery();
+            }
+            string dir = Path.Combine(Path.GetTempPath(), "goldservice-" + Guid.NewGuid().ToString("N"));
+            string reg = Path.Combine(dir, "C:", "IXTADOR Software", "Accounts Management 5");
+            Directory.CreateDirectory(reg);
+            File.WriteAllLines(Path.Combine(reg, "ExtraManagement.conf"), new[] {
+                StringCipher.Encrypt(cmp.Substring(0, 3) + ";TERM 1;1;111;111;0", "CIPHER_KEY"),
+                StringCipher.Encrypt(cmp + ";am;am;127.0.0.1;C:\\mysql-5.5.54-winx64", "CIPHER_KEY"),
+                StringCipher.Encrypt(DateTime.Now.ToString("yyyyMMdd"), "CIPHER_KEY"),
+                StringCipher.Encrypt("DEMO", "CIPHER_KEY"),
+                StringCipher.Encrypt(product + ";Svr;Loc;BRN", "CIPHER_KEY"),
+                "5000", "C:\\IXTADOR Software\\Accounts Management 5\\", ";0" });
+            return dir;
+        }
+
+        /// <summary>
+        /// Runs main in its own message loop in folder dir. Every 100 ms: message boxes are closed
+        /// (their text kept in Boxes), the password is typed into Login, and once ready says the
+        /// main window is up, atMain runs and the window closes. Returns the other forms seen.
+        /// </summary>
+        List<string> Start(string dir, Func<Form> main, Func<Form, bool> ready, Action<Form> atMain)
+        {
+            var seen = new List<string>();
+            string cwd = Environment.CurrentDirectory;
+            Exception err = null;
+            var ui = new Thread(() =>
+            {
+                try
+                {
+                    Environment.CurrentDirectory = dir;
+                    Form f = main();
+                    bool up = false;
+                    var tm = new System.Windows.Forms.Timer { Interval = 100 };
+                    tm.Tick += (s, e) =>
+                    {
+                        // the screens 018 hosts inside its window are not top-level
+                        List<Form> others = Application.OpenForms.Cast<Form>().Where(x => x != f && x.TopLevel).ToList();
+                        foreach (Form b in others)
+                        {
+                            if (b.GetType().Name == "MessageBoxForm")
+                            {
+                                FieldInfo fi = b.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                                Boxes.Add(b.Text + ": " + (fi == null ? "" : fi.GetValue(b)));
+                                b.Close();
+                            }
+                            else if (b is Login && b.Controls["mPassword"].Text == "")
+                            {
+                                b.Controls["mPassword"].Text = "secret";
+                                ((Button)b.Controls["bLogin"]).PerformClick();
+                            }
+                            else if (!(b is Login) && !(b is SplashForm) && !seen.Contains(b.GetType().Name))
+                            {
+                                seen.Add(b.GetType().Name);
+                                b.Close();
+                            }
+                        }
+                        if (!up && others.Count == 0 && ready(f))
+                        {
+                            up = true;
+                            f.BeginInvoke(new Action(() => { atMain(f); f.Close(); }));
+                        }
+                    };
+                    tm.Start();
+                    Application.Run(f);
+                    tm.Dispose();
+                }
+                catch (Exception ex) { err = ex; }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            bool done = ui.Join(TimeSpan.FromMinutes(2));
+            Environment.CurrentDirectory = cwd;
+            Assert.True(done, "the program did not reach its main window (boxes: " + string.Join(" | ", Boxes) + ")");
+            if (err != null) throw new Exception(err.Message + " (boxes: " + string.Join(" | ", Boxes) + ")", err);
+            return seen;
+        }
+
+        static T Field<T>(Form f, string name) =>
+            (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+
+        [Fact]
+        public void GoldManagementLogsInAndHostsItsScreens()
+        {
+            string dir = Install("goldsvc_gold", "GOLD");
+            GroupBox screens = null;
+            Start(dir, () => new Gold_Management.Form1(), f => Field<ToolStripStatusLabel>(f, "mDate").Text != "Date",
+                f => screens = Field<GroupBox>(f, "groupBox1"));
+            Assert.Equal(111, Common.PRG.CurUserKey);
+            Assert.Equal(16, screens.Controls.Count);
+            Assert.True(screens.Controls.OfType<AccountsManagement.Gold.GoldPledge>().Single().Visible);
+            // Staff_Level as AM_Setup writes it is 256 long: each of the 12 SetMenu calls says so.
+            Assert.Equal(12, Boxes.Count(b => b.Contains("The Staff need to be edited")));
+        }
+
+        [Fact]
+        public void ServiceManagementLogsInAndOpensAServiceScreen()
+        {
+            string dir = Install("goldsvc_service", "SERVICE");
+            var seen = Start(dir, () => new Service_Management.Form1(), f => Common.PRG.CurUserKey == 111 && Common.PRG.GlobalDate != default(DateTime),
+                f => Field<Button>(f, "ShedService").PerformClick());
+            Assert.Contains("Information: You have 30 left of  your trail run.", Boxes);
+            Assert.Equal(new[] { "ShedService" }, seen);
+        }
+    }
+}
