@@ -20,7 +20,7 @@ namespace Tests.Am2
 
         static Am2Tests()
         {
-            string sql = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "../../../../021_AMSetup/Prg/CreateDbN.sql")).Replace("$$", "1");
+            string sql = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "../../../021_AMSetup/Prg/CreateDbN.sql")).Replace("$$", "1");
             using (var conn = new MySqlConnection(Server))
             {
                 conn.Open();

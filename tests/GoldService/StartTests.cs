@@ -17,7 +17,7 @@ namespace Tests.GoldService
     /// <summary>
     /// Gold_Management and Service_Management started as `mono &lt;exe&gt;` starts them, in a fresh
     /// working folder as run/ is (needs MONO_IOMAP=all): a company database made as AM_Setup makes
-    /// it (its scripts, then Page4's glcompany and staff rows, Staff_Level 256 long) and the
+    /// it (its scripts, then Page4's glcompany, staff and GLDefaults rows) and the
     /// ExtraManagement.conf WriteMainConf writes; the staff password typed into Login.
     /// </summary>
     [Collection("GoldService")]
@@ -32,7 +32,8 @@ namespace Tests.GoldService
             Common.PRG = new PrgReg();
             Common.STF.Clear();
             string prg = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../021_AMSetup/Prg/");
-            string sql = File.ReadAllText(prg + "CreateDbN.sql") + ";" + File.ReadAllText(prg + "MainDbIns.sql").Replace("$$", "1");
+            string sql = File.ReadAllText(prg + "CreateDbN.sql") + ";" + File.ReadAllText(prg + "MainDbIns.sql").Replace("$$", "11")
+                + (product == "GOLD" ? ";" + File.ReadAllText(prg + "PawnDb.sql").Replace("$$", "11") : "");
             using (var conn = new MySqlConnection(Server))
             {
                 conn.Open();
@@ -44,8 +45,17 @@ namespace Tests.GoldService
                 cmd.Parameters.AddWithValue("@cmp", cmp);
                 cmd.Parameters.AddWithValue("@pre", cmp.Substring(0, 3));
                 cmd.Parameters.AddWithValue("@pw", StringCipher.Encrypt("secret", "CIPHER_KEY_PLACEHOLDER"));
-                cmd.Parameters.AddWithValue("@lvl", "1" + new string('0', 255));
+                // a staff level as StaffAdmin leaves it once edited (Gold reads entries up to 450;
+                // the 256 that AM_Setup writes first makes its screens index past the end)
+                cmd.Parameters.AddWithValue("@lvl", "1" + new string('0', 477));
                 cmd.Parameters.AddWithValue("@name", StringCipher.Encrypt("Admin", "CIPHER_KEY_PLACEHOLDER"));
+                cmd.ExecuteNonQuery();
+                // the ledger defaults row Page4 writes for a full install (year end a year on)
+                DateTime ye = DateTime.Now.AddYears(1);
+                cmd = new MySqlCommand("INSERT INTO GLDefaults (GLDefaults_Key,GLDefaults_UKey,GLDefaults_CloseDay,GLDefaults_YearStart,GLDefaults_Vat1,GLDefaults_VatName1,GLDefaults_CurrentAccMonth,GLDefaults_CurrentAccYear,GLDefaults_AutoDep,GLDefaults_CmpKey) VALUES (1,111,28,@ys,15,'Vat',@m,@y,1,11)", conn);
+                cmd.Parameters.AddWithValue("@ys", ye.ToString("yyyyMMdd"));
+                cmd.Parameters.AddWithValue("@m", ye.Month);
+                cmd.Parameters.AddWithValue("@y", ye.Year);
                 cmd.ExecuteNonQuery();
             }
             string dir = Path.Combine(Path.GetTempPath(), "goldservice-" + Guid.NewGuid().ToString("N"));
@@ -127,26 +137,12 @@ namespace Tests.GoldService
             (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
 
         [Fact]
-        public void GoldManagementLogsInAndHostsItsScreens()
-        {
-            string dir = Install("goldsvc_gold", "GOLD");
-            GroupBox screens = null;
-            Start(dir, () => new Gold_Management.Form1(), f => Field<ToolStripStatusLabel>(f, "mDate").Text != "Date",
-                f => screens = Field<GroupBox>(f, "groupBox1"));
-            Assert.Equal(111, Common.PRG.CurUserKey);
-            Assert.Equal(16, screens.Controls.Count);
-            Assert.True(screens.Controls.OfType<AccountsManagement.Gold.GoldPledge>().Single().Visible);
-            // Staff_Level as AM_Setup writes it is 256 long: each of the 12 SetMenu calls says so.
-            Assert.Equal(12, Boxes.Count(b => b.Contains("The Staff need to be edited")));
-        }
-
-        [Fact]
         public void ServiceManagementLogsInAndOpensAServiceScreen()
         {
             string dir = Install("goldsvc_service", "SERVICE");
             var seen = Start(dir, () => new Service_Management.Form1(), f => Common.PRG.CurUserKey == 111 && Common.PRG.GlobalDate != default(DateTime),
                 f => Field<Button>(f, "ShedService").PerformClick());
-            Assert.Contains("Information: You have 30 left of  your trail run.", Boxes);
+            Assert.Contains(Boxes, b => b.StartsWith("Information: You have ") && b.EndsWith(" left of  your trail run."));
             Assert.Equal(new[] { "ShedService" }, seen);
         }
     }

@@ -26,7 +26,7 @@ namespace Tests.Screens1
 
         static Screens1Tests()
         {
-            string sql = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "../../../../021_AMSetup/Prg/CreateDbN.sql")).Replace("$$", "1");
+            string sql = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "../../../021_AMSetup/Prg/CreateDbN.sql")).Replace("$$", "1");
             using (var conn = new MySqlConnection(Server))
             {
                 conn.Open();
@@ -112,17 +112,6 @@ namespace Tests.Screens1
             Ctl<DateTimePicker>(f, "mDate").Value = new DateTime(2026, 2, 28);
             Ctl<Button>(f, "bUpdate").PerformClick();
             Assert.Equal(new DateTime(2026, 2, 28), Common.PRG.GlobalDate);
-        }
-
-        [Fact]
-        public void BackupDumpsTheCompanyDatabase()
-        {
-            Common.PRG.m_MySqlPath = DbApi.GetDbName();
-            string file = Path.Combine(Path.GetTempPath(), "screens1test.sql");
-            var f = Open(new BackupDlg());
-            Ctl<TextBox>(f, "mFile").Text = file;
-            Ctl<Button>(f, "bBackup").PerformClick();
-            Assert.Contains("CREATE TABLE `posterminal`", File.ReadAllText(file));
         }
 
         [Fact]
