@@ -38,6 +38,15 @@ namespace Pos_Management
         {
             t.Stop();
             Common.LoadReg(1);
+            // The trial and registration check each program makes at start (015's Form1): a DEMO
+            // install runs 30 days from its install date; any other must pass MyRegister's check.
+            bool demo = Common.PRG.m_Registration == "DEMO";
+            if (demo ? Convert.ToInt32(MyTime.GetDaysLeft(Common.PRG.m_Date)) > 30 : MyRegister.CheckProgramLegal() == 1)
+            {
+                Common.mMessageBox(demo ? "Your trail period has expired. Please contact Contoso Systems." : "The program has not been registered correcty.", "Information", 0);
+                Common.ExitPrg();
+                return;
+            }
             Common.LoadWorkStationConf();
             DefBrnKey = Common.PRG.CurBrnKey;
             DispResolution.OpenFormCenter(new Login(0));
