@@ -43,7 +43,7 @@ namespace Tests.Pos
             File.WriteAllLines(Conf + "ExtraManagement.conf", new[] {
                 StringCipher.Encrypt("CMP;TERM 1;1;11;111;0", "CIPHER_KEY"),
                 StringCipher.Encrypt("posstarttest;am;am;127.0.0.1;C:\\mysql-5.5.54-winx64", "CIPHER_KEY"),
-                StringCipher.Encrypt("20260314", "CIPHER_KEY"),
+                StringCipher.Encrypt(DateTime.Now.ToString("yyyyMMdd"), "CIPHER_KEY"),  // installed today: the 30-day trial runs
                 StringCipher.Encrypt("DEMO", "CIPHER_KEY"),
                 StringCipher.Encrypt("RETAIL;sta;Loc;BRN", "CIPHER_KEY"),
                 "1000", "", ";0" });
