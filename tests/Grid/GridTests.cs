@@ -1,71 +1,92 @@
-// Tests of the ct grid as the screens use it: a form fills AxctGrid when it first draws and reads
-// cells back through the wrapper, which runs on the stand-in grid control.
+// 001's held-sales recall screen (mReCallItems) on its ct grid: the screen fills the grid from the
+// database when it first draws, reads the chosen row's hidden key back through the wrapper and
+// recalls that sale; with no row chosen it refuses.
 using System;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using AccountsManagement;
 using AxCTGRIDLib;
+using Timer = System.Windows.Forms.Timer;
+using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace Tests.Grid
 {
 	public class GridTests
 	{
-		/// <summary>A form laid out like the held-sales recall screen: its grid is filled on FirstDraw.</summary>
-		class HeldSales : Form
-		{
-			public readonly AxctGrid mGrid1 = new AxctGrid();
-			public bool Drawn;
+		const string Db = "DATABASE=gridtest;SERVER=127.0.0.1;UID=am;PASSWORD=am;AllowZeroDateTime=true;";
 
-			public HeldSales()
+		static GridTests()
+		{
+			string sql = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "../../../021_AMSetup/Prg/CreateDbN.sql"));
+			using (var conn = new MySqlConnection("SERVER=127.0.0.1;UID=am;PASSWORD=am;"))
 			{
-				((System.ComponentModel.ISupportInitialize)mGrid1).BeginInit();
-				mGrid1.Size = new System.Drawing.Size(323, 223);
-				mGrid1.FirstDraw += (s, e) =>
-				{
-					mGrid1.set_ColumnWidth((short)3, 0);
-					int rows = mGrid1.AddItem("B0007");
-					mGrid1.set_CellDate(rows, 1, new DateTime(2026, 3, 14, 14, 5, 30));
-					mGrid1.set_CellTime(rows, 2, 14 * 3600 + 5 * 60 + 30);
-					mGrid1.set_CellValue(rows, 3, 42);
-					Drawn = true;
-				};
-				Controls.Add(mGrid1);
-				((System.ComponentModel.ISupportInitialize)mGrid1).EndInit();
+				conn.Open();
+				new MySqlCommand("DROP DATABASE IF EXISTS gridtest; CREATE DATABASE gridtest; USE gridtest;", conn).ExecuteNonQuery();
+				foreach (string st in sql.Split(';').Where(s => s.Trim().Length > 3))
+					new MySqlCommand(st, conn).ExecuteNonQuery();
 			}
 		}
 
-		static HeldSales ShowFilled()
+		/// <summary>A held sale (status 4) of cashier 111, and the recall screen shown once its grid has drawn.</summary>
+		static (Pos_Management.mReCallItems, AxctGrid) ShowHeld()
 		{
-			var f = new HeldSales();
+			Common.ConStr = Db;
+			Common.PRG = new PrgReg { CurUserKey = 111 };
+			using (var conn = new MySqlConnection(Db))
+			{
+				conn.Open();
+				new MySqlCommand("DELETE FROM postrans; INSERT INTO postrans (PosTrans_BatchID,PosTrans_DateOpen,PosTrans_UKey,PosTrans_Status,PosTrans_SalesPersonKey) VALUES ('B0007','2026-03-14 14:05:30',42,4,111)", conn).ExecuteNonQuery();
+			}
+			var f = new Pos_Management.mReCallItems();
+			AxctGrid grid = (AxctGrid)typeof(Pos_Management.mReCallItems).GetField("mGrid1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f);
 			f.Show();
-			for (int i = 0; i < 200 && !f.Drawn; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-			Assert.True(f.Drawn);
-			return f;
+			for (int i = 0; i < 200 && grid.ItemCount() == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+			return (f, grid);
 		}
 
-		[Fact]
-		public void FirstDrawFillsGridAndCellsReadBack()
+		static int Status()
 		{
-			using (HeldSales f = ShowFilled())
+			using (var conn = new MySqlConnection(Db))
 			{
-				Assert.Equal(1, f.mGrid1.ItemCount());
-				Assert.Equal("B0007", f.mGrid1.get_CellText(0, 0));
-				Assert.Equal("14/03/2026", f.mGrid1.get_CellText(0, 1));
-				Assert.Equal("14:05:30", f.mGrid1.get_CellText(0, 2));
-				Assert.Equal(42, (int)f.mGrid1.get_CellValue(0, 3));
-				Assert.Equal(0, f.mGrid1.get_ColumnWidth(3));
+				conn.Open();
+				return Convert.ToInt32(new MySqlCommand("SELECT PosTrans_Status FROM postrans WHERE PosTrans_UKey=42", conn).ExecuteScalar());
 			}
 		}
 
-		/// <summary>The screens refuse to act when no row is chosen: Selected reads below 0 until one is.</summary>
 		[Fact]
-		public void SelectedIsNegativeUntilARowIsChosen()
+		public void HeldSaleIsListedAndTheChosenRowIsRecalled()
 		{
-			using (HeldSales f = ShowFilled())
+			var (f, grid) = ShowHeld();
+			Assert.Equal("B0007", grid.get_CellText(0, 0));
+			Assert.Equal("14/03/2026", grid.get_CellText(0, 1));
+			Assert.Equal("14:05:30", grid.get_CellText(0, 2));
+			Assert.Equal(0, grid.get_ColumnWidth(3));
+			grid.Selected = 0;
+			((Button)f.Controls.Find("bOK", true)[0]).PerformClick();
+			Assert.Equal(0, Status());
+			Assert.True(f.IsDisposed);
+		}
+
+		[Fact]
+		public void WithNoRowChosenNothingIsRecalled()
+		{
+			var (f, grid) = ShowHeld();
+			string box = null;
+			var t = new Timer { Interval = 100 };
+			t.Tick += (s, e) =>
 			{
-				Assert.True(f.mGrid1.Selected < 0);
-				f.mGrid1.Selected = 0;
-				Assert.Equal("B0007", f.mGrid1.get_CellText(f.mGrid1.Selected, 0));
-			}
+				Form b = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm");
+				if (b != null) { box = b.Text; b.Close(); t.Stop(); }
+			};
+			t.Start();
+			Assert.True(grid.Selected < 0);
+			((Button)f.Controls.Find("bOK", true)[0]).PerformClick();
+			t.Dispose();
+			Assert.Equal("Information", box);
+			Assert.Equal(4, Status());
+			f.Close();
 		}
 	}
 }
