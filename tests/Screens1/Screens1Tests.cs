@@ -13,6 +13,7 @@ using AccountsManagement.POS;
 using AccountsManagement.Service;
 using MySql.Data.MySqlClient;
 using Xunit;
+using Timer = System.Windows.Forms.Timer;
 
 namespace Tests.Screens1
 {
@@ -112,6 +113,28 @@ namespace Tests.Screens1
             Ctl<DateTimePicker>(f, "mDate").Value = new DateTime(2026, 2, 28);
             Ctl<Button>(f, "bUpdate").PerformClick();
             Assert.Equal(new DateTime(2026, 2, 28), Common.PRG.GlobalDate);
+        }
+
+        [Fact]
+        public void BackupDumpsTheCompanyDatabase()
+        {
+            // the MySQL tools of this machine: /usr/bin/mysqldump
+            Common.PRG.m_MySqlPath = "/usr";
+            string file = Path.Combine(Path.GetTempPath(), "screens1test.sql");
+            var f = Open(new BackupDlg());
+            Ctl<TextBox>(f, "mFile").Text = file;
+            string box = null;
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                Form b = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm");
+                if (b != null) { box = b.Text; b.Close(); t.Stop(); }
+            };
+            t.Start();
+            Ctl<Button>(f, "bBackup").PerformClick();
+            t.Dispose();
+            Assert.Equal("Information", box);  // "Backup complete"; a failing tool shows an ERROR box
+            Assert.Contains("CREATE TABLE `posterminal`", File.ReadAllText(file));
         }
 
         [Fact]
