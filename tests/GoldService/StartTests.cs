@@ -33,7 +33,8 @@ namespace Tests.GoldService
             Common.STF.Clear();
             string prg = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../021_AMSetup/Prg/");
             string sql = File.ReadAllText(prg + "CreateDbN.sql") + ";" + File.ReadAllText(prg + "MainDbIns.sql").Replace("$$", "11")
-                + (product == "GOLD" ? ";" + File.ReadAllText(prg + "PawnDb.sql").Replace("$$", "11") : "");
+                // a pawn shop's preferences as its owner sets them (the pledge screen adds an initiation fee)
+                + (product == "GOLD" ? ";" + File.ReadAllText(prg + "PawnDb.sql").Replace("$$", "11") + ";UPDATE pawnpref SET PawnPref_PawnIniPer=5" : "");
             using (var conn = new MySqlConnection(Server))
             {
                 conn.Open();
@@ -135,6 +136,23 @@ namespace Tests.GoldService
 
         static T Field<T>(Form f, string name) =>
             (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+
+        [Fact]
+        public void GoldManagementLogsInAndHostsItsScreens()
+        {
+            string dir = Install("goldsvc_gold", "GOLD");
+            int hosted = 0;
+            bool pledgeShown = false;
+            Start(dir, () => new Gold_Management.Form1(), f => Field<GroupBox>(f, "groupBox1").Controls.Count > 0, f =>
+            {
+                GroupBox screens = Field<GroupBox>(f, "groupBox1");
+                hosted = screens.Controls.Count;
+                pledgeShown = screens.Controls.OfType<AccountsManagement.Gold.GoldPledge>().Single().Visible;
+            });
+            Assert.Equal(111, Common.PRG.CurUserKey);
+            Assert.Equal(16, hosted);
+            Assert.True(pledgeShown);
+        }
 
         [Fact]
         public void ServiceManagementLogsInAndOpensAServiceScreen()
