@@ -20,14 +20,7 @@ namespace Tests.Am2
 
         static Am2Tests()
         {
-            string sql = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "../../../021_AMSetup/Prg/CreateDbN.sql")).Replace("$$", "1");
-            using (var conn = new MySqlConnection(Server))
-            {
-                conn.Open();
-                new MySqlCommand("DROP DATABASE IF EXISTS am2test; CREATE DATABASE am2test; USE am2test;", conn).ExecuteNonQuery();
-                foreach (string st in sql.Split(';').Where(s => s.Trim().Length > 3))
-                    new MySqlCommand(st, conn).ExecuteNonQuery();
-            }
+            CompanyDb.Create("am2test").Dispose();
             Common.ConStr = "DATABASE=am2test;" + Server + "AllowZeroDateTime=true;";
             Common.PRG = new PrgReg { CurCmpKey = 1, CurRgnKey = 0, CurBrnKey = 0, GlobalDate = new DateTime(2026, 3, 10) };
         }

@@ -21,14 +21,8 @@ namespace Tests.AmStart
 
         static LoginTests()
         {
-            string dir = Path.Combine(AppContext.BaseDirectory, "../../../021_AMSetup/Prg/");
-            string sql = File.ReadAllText(dir + "CreateDbN.sql") + ";" + File.ReadAllText(dir + "MainDbIns.sql").Replace("$$", "11");
-            using (var conn = new MySqlConnection(Server))
+            using (var conn = CompanyDb.Create("amstarttest", "MainDbIns"))
             {
-                conn.Open();
-                new MySqlCommand("DROP DATABASE IF EXISTS amstarttest; CREATE DATABASE amstarttest; USE amstarttest;", conn).ExecuteNonQuery();
-                foreach (string st in sql.Split(';').Where(s => s.Trim().Length > 3))
-                    new MySqlCommand(st, conn).ExecuteNonQuery();
                 var cmd = new MySqlCommand("INSERT INTO glcompany (GLCompany_Key,GLCompany_UKey,GLCompany_Name,GLCompany_Prefix,Company,GLCompany_Level,GLCompany_RgnName,GLCompany_BrnName,GLCompany_RgnKey,GLCompany_BrnKey,GLCompany_Status,GLCompany_RgnPrefix,GLCompany_BrnPrefix) VALUES (1,11,'CMP01','CMP',1,0,'Region','Branch',11,11,1,'RGN','BRN');"
                     + "INSERT INTO staff (Staff_Key,Staff_UKey,Staff_Password,Staff_Level,Staff_Name,Staff_SalesStaff,Staff_CmpKey,Staff_WorkStation,Staff_Status,Staff_PosCashier,Staff_PosSupervisor) VALUES (1,111,@pw,'1000',@name,0,11,111,0,1,1)", conn);
                 cmd.Parameters.AddWithValue("@pw", StringCipher.Encrypt("secret", "CIPHER_KEY_PLACEHOLDER"));

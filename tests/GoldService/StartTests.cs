@@ -31,16 +31,10 @@ namespace Tests.GoldService
         {
             Common.PRG = new PrgReg();
             Common.STF.Clear();
-            string prg = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../021_AMSetup/Prg/");
-            string sql = File.ReadAllText(prg + "CreateDbN.sql") + ";" + File.ReadAllText(prg + "MainDbIns.sql").Replace("$$", "11")
-                // a pawn shop's preferences as its owner sets them (the pledge screen adds an initiation fee)
-                + (product == "GOLD" ? ";" + File.ReadAllText(prg + "PawnDb.sql").Replace("$$", "11") + ";UPDATE pawnpref SET PawnPref_PawnIniPer=5" : "");
-            using (var conn = new MySqlConnection(Server))
+            using (var conn = CompanyDb.Create(cmp, product == "GOLD" ? new[] { "MainDbIns", "PawnDb" } : new[] { "MainDbIns" }))
             {
-                conn.Open();
-                new MySqlCommand("DROP DATABASE IF EXISTS " + cmp + "; CREATE DATABASE " + cmp + "; USE " + cmp + ";", conn).ExecuteNonQuery();
-                foreach (string st in sql.Split(';').Where(s => s.Trim().Length > 3))
-                    new MySqlCommand(st, conn).ExecuteNonQuery();
+                // a pawn shop's preferences as its owner sets them (the pledge screen adds an initiation fee)
+                if (product == "GOLD") new MySqlCommand("UPDATE pawnpref SET PawnPref_PawnIniPer=5", conn).ExecuteNonQuery();
                 var cmd = new MySqlCommand("INSERT INTO glcompany (GLCompany_Key,GLCompany_UKey,GLCompany_Name,GLCompany_Prefix,Company,GLCompany_Level,GLCompany_RgnName,GLCompany_BrnName,GLCompany_RgnKey,GLCompany_BrnKey,GLCompany_Status,GLCompany_RgnPrefix,GLCompany_BrnPrefix) VALUES (1,11,@cmp,@pre,1,0,'Region','Branch',11,11,1,'RGN','BRN');"
                     + "INSERT INTO staff (Staff_Key,Staff_UKey,Staff_Password,Staff_Level,Staff_Name,Staff_SalesStaff,Staff_CmpKey,Staff_WorkStation,Staff_Status,Staff_PosCashier,Staff_PosSupervisor) VALUES (1,111,@pw,@lvl,@name,0,11,111,0,1,1)", conn);
                 cmd.Parameters.AddWithValue("@cmp", cmp);

@@ -19,14 +19,7 @@ namespace Tests.Grid
 
 		static GridTests()
 		{
-			string sql = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "../../../021_AMSetup/Prg/CreateDbN.sql"));
-			using (var conn = new MySqlConnection("SERVER=127.0.0.1;UID=am;PASSWORD=am;"))
-			{
-				conn.Open();
-				new MySqlCommand("DROP DATABASE IF EXISTS gridtest; CREATE DATABASE gridtest; USE gridtest;", conn).ExecuteNonQuery();
-				foreach (string st in sql.Split(';').Where(s => s.Trim().Length > 3))
-					new MySqlCommand(st, conn).ExecuteNonQuery();
-			}
+			CompanyDb.Create("gridtest").Dispose();
 		}
 
 		/// <summary>A held sale (status 4) of cashier 111, and the recall screen shown once its grid has drawn.</summary>

@@ -27,14 +27,7 @@ namespace Tests.Screens1
 
         static Screens1Tests()
         {
-            string sql = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "../../../021_AMSetup/Prg/CreateDbN.sql")).Replace("$$", "1");
-            using (var conn = new MySqlConnection(Server))
-            {
-                conn.Open();
-                new MySqlCommand("DROP DATABASE IF EXISTS screens1test; CREATE DATABASE screens1test; USE screens1test;", conn).ExecuteNonQuery();
-                foreach (string st in sql.Split(';').Where(s => s.Trim().Length > 3))
-                    new MySqlCommand(st, conn).ExecuteNonQuery();
-            }
+            CompanyDb.Create("screens1test").Dispose();
         }
 
         // Common is shared with the other 015 test classes, so each test sets it again.

@@ -23,14 +23,7 @@ namespace Tests.Screens2
 
         static Screens2Tests()
         {
-            string sql = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "../../../021_AMSetup/Prg/CreateDbN.sql")).Replace("$$", "1");
-            using (var conn = new MySqlConnection(Server))
-            {
-                conn.Open();
-                new MySqlCommand("DROP DATABASE IF EXISTS screens2test; CREATE DATABASE screens2test; USE screens2test;", conn).ExecuteNonQuery();
-                foreach (string st in sql.Split(';').Where(s => s.Trim().Length > 3))
-                    new MySqlCommand(st, conn).ExecuteNonQuery();
-            }
+            CompanyDb.Create("screens2test").Dispose();
             Common.ConStr = "DATABASE=screens2test;" + Server + "AllowZeroDateTime=true;";
             Common.PRG = new PrgReg { CurCmpKey = 1, CurRgnKey = 0, CurBrnKey = 0, GlobalDate = new DateTime(2026, 3, 10) };
             GlCommon.GLP.CurAccountMonth = 3; GlCommon.GLP.CurAccountYear = 2026; GlCommon.GLP.VatRate1 = 15;

@@ -29,13 +29,8 @@ namespace Tests.Stationary
 
         static StationaryTests()
         {
-            string sql = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../021_AMSetup/Prg/CreateDbN.sql")).Replace("$$", "1");
-            using (var conn = new MySqlConnection(Server))
+            using (var conn = CompanyDb.Create("stationarytest"))
             {
-                conn.Open();
-                new MySqlCommand("DROP DATABASE IF EXISTS stationarytest; CREATE DATABASE stationarytest; USE stationarytest;", conn).ExecuteNonQuery();
-                foreach (string st in sql.Split(';').Where(s => s.Trim().Length > 3))
-                    new MySqlCommand(st, conn).ExecuteNonQuery();
                 var cmd = new MySqlCommand("INSERT INTO db_fields (Db_Fields_Code,Db_Fields_Name,Db_Fields_Type) VALUES (@c1,@n1,0),(@c2,@n2,1)", conn);
                 cmd.Parameters.AddWithValue("@c1", "<CmpName>");
                 cmd.Parameters.AddWithValue("@n1", "Company Name");
