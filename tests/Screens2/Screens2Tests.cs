@@ -116,6 +116,31 @@ namespace Tests.Screens2
         }
 
         [Fact]
+        public void PawnExtensionExtendsAPledge()
+        {
+            Exec("INSERT INTO pawngoods (PawnGoods_UKey,PawnGoods_Number,PawnGoods_ClientKey,PawnGoods_CmpKey,PawnGoods_Date,PawnGoods_DueDate,PawnGoods_GivenAmount,PawnGoods_IntPer,PawnGoods_DaysPerMonth,PawnGoods_Status) VALUES (70,'P70',7,1,'2026-02-10','2026-03-10',1000,10,30,0)");
+            Exec("INSERT INTO pawngoodsdata (PawnGoodsData_PawnKey,PawnGoodsData_ItemCode,PawnGoodsData_Desc,PawnGoodsData_GivenAmt,PawnGoodsData_Qty) VALUES (70,'W70','Watch',1000,1)");
+            // the company list Login fills
+            Common.CMP.Add(new Companys { Key = 1, CurCmpKey = 1, CurCmpPre = "C1" });
+            Common.PRG.CurCmpPre = "C1";
+            var f = new AccountsManagement.Pawn.PawnExtension("0");
+            f.Show();
+            T Field<T>(string name) => (T)typeof(AccountsManagement.Gold.GoldExt).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            void Run(string handler) => typeof(AccountsManagement.Gold.GoldExt).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+            Field<TextBox>("mDocNo").Text = "P70";
+            Dismissing(() => Run("mDocNo_Leave"));
+            Field<TextBox>("mExtNo").Text = "E70";
+            Field<TextBox>("mAmtPaid").Text = "150";
+
+            Dismissing(() => Run("bPrint_Click"));
+            f.Close();
+
+            Assert.Equal(70, Convert.ToInt32(Scalar("SELECT PawnExtension_PawnKey FROM pawnextension WHERE PawnExtension_DocNo='E70'")));
+            Assert.Equal(100.0, Convert.ToDouble(Scalar("SELECT PawnExtension_Interest FROM pawnextension WHERE PawnExtension_DocNo='E70'")));  // a month at 10%
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT PawnGoods_Status FROM pawngoods WHERE PawnGoods_UKey=70")));
+        }
+
+        [Fact]
         public void VatPayableIsOutputLessInput()
         {
             Exec("INSERT INTO sales (Sales_CmpKey,Sales_Date,Sales_SubTotal,Sales_Vat,Sales_Total) VALUES (1,'2025-06-02',1000,150,1150)");
