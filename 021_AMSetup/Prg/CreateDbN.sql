@@ -2347,6 +2347,41 @@ CREATE TABLE stockserial (
   StockSerial_StockKey INT NOT NULL DEFAULT 0
 );
 
+CREATE TABLE stockspecials (
+  StockSpecials_Key INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  StockSpecials_BrnKey INT NOT NULL DEFAULT 0,
+  StockSpecials_Calc INT NOT NULL DEFAULT 0,
+  StockSpecials_CmpKey INT NOT NULL DEFAULT 0,
+  StockSpecials_Code1 VARCHAR(255) NOT NULL DEFAULT '',
+  StockSpecials_Code2 VARCHAR(255) NOT NULL DEFAULT '',
+  StockSpecials_Code3 VARCHAR(255) NOT NULL DEFAULT '',
+  StockSpecials_Code4 VARCHAR(255) NOT NULL DEFAULT '',
+  StockSpecials_Code5 VARCHAR(255) NOT NULL DEFAULT '',
+  StockSpecials_DateEnd DATETIME NOT NULL DEFAULT '1980-01-01 01:01:01',
+  StockSpecials_DateStart DATETIME NOT NULL DEFAULT '1980-01-01 01:01:01',
+  StockSpecials_Desc1 VARCHAR(255) NOT NULL DEFAULT '',
+  StockSpecials_Desc2 VARCHAR(255) NOT NULL DEFAULT '',
+  StockSpecials_Desc3 VARCHAR(255) NOT NULL DEFAULT '',
+  StockSpecials_Desc4 VARCHAR(255) NOT NULL DEFAULT '',
+  StockSpecials_Desc5 VARCHAR(255) NOT NULL DEFAULT '',
+  StockSpecials_DocNo VARCHAR(255) NOT NULL DEFAULT '',
+  StockSpecials_Prc1 DOUBLE NOT NULL DEFAULT 0,
+  StockSpecials_Prc2 DOUBLE NOT NULL DEFAULT 0,
+  StockSpecials_Prc3 DOUBLE NOT NULL DEFAULT 0,
+  StockSpecials_Prc4 DOUBLE NOT NULL DEFAULT 0,
+  StockSpecials_Prc5 DOUBLE NOT NULL DEFAULT 0,
+  StockSpecials_Qty INT NOT NULL DEFAULT 0,
+  StockSpecials_RgnKey INT NOT NULL DEFAULT 0,
+  StockSpecials_SellPrc DOUBLE NOT NULL DEFAULT 0,
+  StockSpecials_StKey1 INT NOT NULL DEFAULT 0,
+  StockSpecials_StKey2 INT NOT NULL DEFAULT 0,
+  StockSpecials_StKey3 INT NOT NULL DEFAULT 0,
+  StockSpecials_StKey4 INT NOT NULL DEFAULT 0,
+  StockSpecials_StKey5 INT NOT NULL DEFAULT 0,
+  StockSpecials_Status INT NOT NULL DEFAULT 0,
+  StockSpecials_UKey INT NOT NULL DEFAULT 0
+);
+
 CREATE TABLE stocktrans (
   StockTrans_Key INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   StockTrans_BrnKey INT NOT NULL DEFAULT 0,

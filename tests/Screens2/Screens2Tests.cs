@@ -8,6 +8,7 @@ using AccountsManagement.Debtors;
 using AccountsManagement.GeneralLedger;
 using AccountsManagement.GeneralLedger.Reports;
 using AccountsManagement.Pawn.Reports;
+using AccountsManagement.Stock;
 using MySql.Data.MySqlClient;
 using Xunit;
 
@@ -230,6 +231,45 @@ namespace Tests.Screens2
             Assert.Equal(1, tob.Post());
 
             Assert.Equal(500.0, Convert.ToDouble(Scalar("SELECT GlAccountBalance_Balance FROM glaccountbalance WHERE GlAccountBalance_AccountKey=80")));
+        }
+
+        [Fact]
+        public void StockSpecialCapturedGivesTheInvoiceItsComboDiscount()
+        {
+            Exec("INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_Status) VALUES (101,'COLA','Cola',0),(102,'CHIPS','Chips',0)");
+            Exec("INSERT INTO stockdata (StockData_StockKey,StockData_CmpKey,StockData_RetailPrice,StockData_Status) VALUES (101,1,10,0),(102,1,15,0)");
+            var spc = new StockSpecialsAdmin();
+            var g = Grid(spc);
+            int row = g.ItemCount() - 1;
+            g.set_CellText(row, 0, "COLA"); g.set_CellText(row, 1, "CHIPS"); g.set_CellValue(row, 5, 20);
+
+            Click(spc, "bUpdate_Click");
+
+            var sp = StockCommon.SSP.Single(s => s.Code1 == "COLA");
+            Assert.Equal((102, "Chips", 15.0, 20.0, 2, 0), (sp.StKey2, sp.Desc2, sp.Prc2, sp.SellPrc, sp.Qty, sp.Calc));
+            var inv = new mInvoice("0");
+            var ig = Grid(inv);
+            ig.ClearItems();
+            foreach (var (code, key, price) in new[] { ("COLA", 101, 10.0), ("CHIPS", 102, 15.0) })
+            {
+                int r = ig.AddItem(code); ig.set_CellValue(r, 4, 1); ig.set_CellValue(r, 6, price); ig.set_CellValue(r, 8, key);
+            }
+            inv.GetType().GetMethod("CheckSpecials0", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(inv, null);
+            Assert.Equal("Combo Deal", ig.get_CellText(2, 1));
+            Assert.Equal(-5, ig.get_CellValue(2, 6), 6);
+        }
+
+        [Fact]
+        public void StockSpecialWithAnUnknownCodeIsRefused()
+        {
+            var spc = new StockSpecialsAdmin();
+            var g = Grid(spc);
+            int row = g.ItemCount() - 1;
+            g.set_CellText(row, 0, "NOSUCH"); g.set_CellValue(row, 5, 99);
+
+            Dismissing(() => Click(spc, "bUpdate_Click"));
+
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM stockspecials WHERE StockSpecials_SellPrc=99")));
         }
     }
 }

@@ -5,6 +5,8 @@ namespace AccountsManagement.Stock
         private System.ComponentModel.IContainer components = null;
         private AxCTGRIDLib.AxctGrid mGrid1;
         private System.Windows.Forms.Button bClose;
+        private System.Windows.Forms.Button bUpdate;
+        private System.Windows.Forms.Button bDelete;
 
         protected override void Dispose(bool disposing)
         {
@@ -20,6 +22,8 @@ namespace AccountsManagement.Stock
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(StockSpecialsAdmin));
             this.mGrid1 = new AxCTGRIDLib.AxctGrid();
             this.bClose = new System.Windows.Forms.Button();
+            this.bUpdate = new System.Windows.Forms.Button();
+            this.bDelete = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.mGrid1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -30,6 +34,7 @@ namespace AccountsManagement.Stock
             this.mGrid1.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("mGrid1.OcxState")));
             this.mGrid1.Size = new System.Drawing.Size(866, 480);
             this.mGrid1.TabIndex = 0;
+            this.mGrid1.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.mGrid1_PreviewKeyDown);
             // 
             // bClose
             // 
@@ -41,11 +46,33 @@ namespace AccountsManagement.Stock
             this.bClose.UseVisualStyleBackColor = true;
             this.bClose.Click += new System.EventHandler(this.bClose_Click);
             // 
+            // bUpdate
+            // 
+            this.bUpdate.Location = new System.Drawing.Point(722, 503);
+            this.bUpdate.Name = "bUpdate";
+            this.bUpdate.Size = new System.Drawing.Size(75, 23);
+            this.bUpdate.TabIndex = 2;
+            this.bUpdate.Text = "Update";
+            this.bUpdate.UseVisualStyleBackColor = true;
+            this.bUpdate.Click += new System.EventHandler(this.bUpdate_Click);
+            // 
+            // bDelete
+            // 
+            this.bDelete.Location = new System.Drawing.Point(641, 503);
+            this.bDelete.Name = "bDelete";
+            this.bDelete.Size = new System.Drawing.Size(75, 23);
+            this.bDelete.TabIndex = 3;
+            this.bDelete.Text = "Delete";
+            this.bDelete.UseVisualStyleBackColor = true;
+            this.bDelete.Click += new System.EventHandler(this.bDelete_Click);
+            // 
             // StockSpecialsAdmin
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.ClientSize = new System.Drawing.Size(890, 542);
+            this.Controls.Add(this.bDelete);
+            this.Controls.Add(this.bUpdate);
             this.Controls.Add(this.bClose);
             this.Controls.Add(this.mGrid1);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
