@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -11,6 +12,7 @@ using AccountsManagement.Club;
 using AccountsManagement.Hospitality;
 using AccountsManagement.POS;
 using AccountsManagement.Service;
+using InTheHand.Net.Sockets;
 using MySql.Data.MySqlClient;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
@@ -53,6 +55,29 @@ namespace Tests.Screens1
         }
 
         static C Ctl<C>(Form f, string name) where C : Control { return (C)f.Controls.Find(name, true)[0]; }
+
+        /// <summary>
+        /// Runs act, answering each message box it shows: Yes where the box asks (Mono's MessageBoxForm
+        /// builds its buttons before ShowDialog; its Yes button's click sets DialogResult.Yes and closes),
+        /// else closed. Returns the boxes' captions. Ticks only while a box's modal loop runs.
+        /// </summary>
+        static List<string> Answer(Action act)
+        {
+            var seen = new List<Form>();
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form b in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    Button yes = b.Controls.OfType<Button>().FirstOrDefault(x => x.Text == "Yes");
+                    if (seen.Contains(b)) b.Close();  // still up a tick later: closed, so no box can hang the test
+                    else { seen.Add(b); if (yes != null) yes.PerformClick(); else b.Close(); }
+                }
+            };
+            t.Start();
+            try { act(); } finally { t.Dispose(); }
+            return seen.Select(b => b.Text).ToList();
+        }
 
         [Fact]
         public void ClientAdminWritesANewDebtor()
@@ -213,6 +238,65 @@ namespace Tests.Screens1
 
             ServiceCommon.LoadServTeams();
             Assert.Contains(ServiceCommon.SVT, t => t.Code == "TEAM A" && t.CmpKey == 1);
+        }
+
+        [Fact]
+        public void ArchiveClientsArchivesTheChosenDebtor()
+        {
+            Clients cl = NewDebtor("A400");
+            var f = Open(new ArchiveClients());
+            var grid = Ctl<AxCTGRIDLib.AxctGrid>(f, "mGrid1");
+            Func<int> row = () => Enumerable.Range(0, grid.ItemCount()).Where(i => grid.get_CellText(i, 0) == "A400").DefaultIfEmpty(-1).First();
+            grid.Selected = row();
+            Assert.Equal(new[] { "Question" }, Answer(() => Ctl<Button>(f, "bArchive").PerformClick()));
+            Assert.Equal(4, Convert.ToInt32(Query("SELECT Client_Status FROM client WHERE Client_UKey=" + cl.Key).Rows[0][0]));
+            Assert.Equal(-1, row());
+            f.Close();
+        }
+
+        [Fact]
+        public void RestoreDlgBringsBackTheBackup()
+        {
+            Common.PRG.m_MySqlPath = "/usr";
+            Clients cl = NewDebtor("R500");
+            string file = Path.Combine(Path.GetTempPath(), "screens1restore.sql");
+            var b = Open(new BackupDlg());
+            Ctl<TextBox>(b, "mFile").Text = file;
+            Assert.Equal(new[] { "Information" }, Answer(() => Ctl<Button>(b, "bBackup").PerformClick()));
+            Query("UPDATE client SET Client_Name='Changed' WHERE Client_UKey=" + cl.Key);
+
+            var f = Open(new RestoreDlg());
+            Ctl<TextBox>(f, "mFile").Text = file;
+            // the question answered Yes, then "Restore complete" (a failing tool shows an ERROR box)
+            Assert.Equal(new[] { "Question", "Information" }, Answer(() => Ctl<Button>(f, "bRestore").PerformClick()));
+            Assert.Equal("Service Client R500", Query("SELECT Client_Name FROM client WHERE Client_UKey=" + cl.Key).Rows[0][0]);
+        }
+
+        [Fact]
+        public void BlueToothPairingKeepsTheChosenDevice()
+        {
+            // this machine has no BlueZ devices: one device where the stand-in reads them
+            string root = Path.Combine(Path.GetTempPath(), "screens1bt");
+            Directory.CreateDirectory(Path.Combine(root, "00:1A:7D:DA:71:13", "AA:BB:CC:DD:EE:01"));
+            File.WriteAllText(Path.Combine(root, "00:1A:7D:DA:71:13", "AA:BB:CC:DD:EE:01", "info"), "[General]\nName=Receipt Printer\n");
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\IXTADOR Software\Accounts Management 5\Bluetooth", false);
+            string was = BluetoothClient.Root;
+            BluetoothClient.Root = root;
+            try
+            {
+                var f = Open(new BlieToothPairing());
+                var dev = Ctl<ComboBox>(f, "mDevice");
+                dev.SelectedIndex = dev.Items.Cast<BluetoothDeviceInfo>().ToList().FindIndex(d => d.DeviceName == "Receipt Printer");
+                Ctl<Button>(f, "bUpdate").PerformClick();
+            }
+            finally { BluetoothClient.Root = was; }
+            Assert.Equal("AA:BB:CC:DD:EE:01", Common.PRG.BlueToothAdd);
+
+            // read back from the registry
+            Common.PRG.BlueToothName = Common.PRG.BlueToothAdd = null;
+            Common.LoadBlutooth();
+            Assert.Equal("Receipt Printer", Common.PRG.BlueToothName);
+            Assert.Equal("AA:BB:CC:DD:EE:01", Common.PRG.BlueToothAdd);
         }
     }
 }
