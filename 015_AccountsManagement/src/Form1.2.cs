@@ -121,42 +121,7 @@ namespace AccountsManagement
                 mBackup.Visible     = false;
                 mRestore.Visible    = false;
             }
-            if (Common.PRG.m_Registration == "DEMO")
-            {
-                // The trial counter compares days elapsed since m_Date against a fixed 30-day
-                // window. For example, 12 days used leaves 30 - 12 = 18 days, and anything past 30
-                // exits the program.
-                int left            = Convert.ToInt32(MyTime.GetDaysLeft(Common.PRG.m_Date));
-                if (left>30)
-                {
-                    Common.mMessageBox("Your trail period has expired. Please contact Contoso Systems.","Information",0);
-                    Common.ExitPrg();
-                }
-                else
-                {
-                    left        = 30 - left;   
-                    Common.mMessageBox("You have "+left.ToString()+" left of  your trail run.","Information",0);
-                }
-            }
-            else
-            {
-                // A result of 1 means the registration check failed. The program exits whether or
-                // not the user chooses to register, so registration takes effect only on the next
-                // start.
-                Int32 chk = MyRegister.CheckProgramLegal();
-                if (chk==1)
-                {
-                    if (Common.mMessageBox("The program has not been registered correcty.\nDo you want to register the program.", "Question", 3) == DialogResult.Yes)
-                    {
-                        DispResolution.OpenFormCenter(new Backup.RegisterAM());
-                        Common.ExitPrg();
-                    }
-                    else
-                    {
-                        Common.ExitPrg();
-                    }
-                }
-            }
+            MyRegister.CheckTrial();
             Cursor.Current  = Cursors.WaitCursor;
             // Online mode is forced off before login. The prompt further down can only run when
             // PrgOnLine is 1, so with this reset it does not run unless Login changes PrgOnLine.
@@ -606,6 +571,14 @@ namespace AccountsManagement
 
         //check user access
         public int SetMenu(int pos)
+        {
+            return MenuAllowed(pos);
+        }
+
+        /// <summary>
+        /// SetMenu's check, also made by Service Management's main window.
+        /// </summary>
+        public static int MenuAllowed(int pos)
         {
             // Permission strings shorter than 450 characters trigger a prompt to edit the staff
             // record. Access is refused outright only when the string is empty or pos is negative.

@@ -107,6 +107,49 @@ namespace AccountsManagement {
         /// Every character must be a hex digit in either case. Anything else, a dash included,
         /// throws KeyNotFoundException, and an empty input gives an empty string.
         /// </summary>
+        /// <summary>
+        /// The start check of the main windows: a DEMO install runs 30 days from PRG.m_Date, any
+        /// other must pass CheckProgramLegal or the program exits.
+        /// </summary>
+        public static void CheckTrial() {
+            if (Common.PRG.m_Registration == "DEMO")
+            {
+                // The trial counter compares days elapsed since m_Date against a fixed 30-day
+                // window. For example, 12 days used leaves 30 - 12 = 18 days, and anything past 30
+                // exits the program.
+                int left            = Convert.ToInt32(MyTime.GetDaysLeft(Common.PRG.m_Date));
+                if (left>30)
+                {
+                    Common.mMessageBox("Your trail period has expired. Please contact Contoso Systems.","Information",0);
+                    Common.ExitPrg();
+                }
+                else
+                {
+                    left        = 30 - left;   
+                    Common.mMessageBox("You have "+left.ToString()+" left of  your trail run.","Information",0);
+                }
+            }
+            else
+            {
+                // A result of 1 means the registration check failed. The program exits whether or
+                // not the user chooses to register, so registration takes effect only on the next
+                // start.
+                Int32 chk = MyRegister.CheckProgramLegal();
+                if (chk==1)
+                {
+                    if (Common.mMessageBox("The program has not been registered correcty.\nDo you want to register the program.", "Question", 3) == DialogResult.Yes)
+                    {
+                        DispResolution.OpenFormCenter(new Backup.RegisterAM());
+                        Common.ExitPrg();
+                    }
+                    else
+                    {
+                        Common.ExitPrg();
+                    }
+                }
+            }
+        }
+
         public static string HexStringToBinary(string hex) {
             int Tl = 0;
             var result = new System.Text.StringBuilder();

@@ -39,36 +39,7 @@ namespace Service_Management
         {
             t.Stop();
             Common.LoadReg(1);
-            if (Common.PRG.m_Registration == "DEMO")
-            {
-                int left            = Convert.ToInt32(MyTime.GetDaysLeft(Common.PRG.m_Date));
-                if (left>30)
-                {
-                    Common.mMessageBox("Your trail period has expired. Please contact Contoso Systems.","Information",0);
-                    Common.ExitPrg();
-                }
-                else
-                {
-                    left        = 30 - left;   
-                    Common.mMessageBox("You have "+left.ToString()+" left of  your trail run.","Information",0);
-                }
-            }
-            else
-            {
-                Int32 chk = MyRegister.CheckProgramLegal();
-                if (chk==1)
-                {
-                    if (Common.mMessageBox("The program has not been registered correcty.\nDo you want to register the program.", "Question", 3) == DialogResult.Yes)
-                    {
-                        DispResolution.OpenFormCenter(new AccountsManagement.Backup.RegisterAM());
-                        Common.ExitPrg();
-                    }
-                    else
-                    {
-                        Common.ExitPrg();
-                    }
-                }
-            }
+            MyRegister.CheckTrial();
             Common.PRG.PrgOnLine    = 0;
             DispResolution.OpenFormCenter(new Login(0));
             int    year, month, day;
@@ -80,33 +51,9 @@ namespace Service_Management
             DispResolution.OpenFormCenter(new SplashForm());
         }
 
-        /// <summary>
-        /// 015 Form1's check: returns 1 when the staff member may use the menu item at position
-        /// pos, and -1 (after a message) when not.
-        /// </summary>
-        public int SetMenu(int pos)
-        {
-            if (Common.Level.Length < 450)
-            {
-                Common.mMessageBox("The Staff need to be edited, Please do so.", "", 0);
-                if (Common.Level.Length == 0 || pos < 0)
-                {
-                    return -1;
-                }
-            }
-            String Level        = Convert.ToString(Common.Level[0]);
-            String menuLevel    = pos < Common.Level.Length ? Convert.ToString(Common.Level[pos]) : "0";
-            if (Level == "0" && menuLevel == "0")
-            {
-                Common.mMessageBox("You do not have privalages to perform this function","Information",0);
-                return -1;
-            }
-             return 1;
-        }
-
         private void ShedService_Click(object sender, EventArgs e)
         {
-            if ((this.SetMenu(300) == -1))
+            if ((AccountsManagement.Form1.MenuAllowed(300) == -1))
             {
                 return;
             }
@@ -115,7 +62,7 @@ namespace Service_Management
 
         private void mServInv_Click(object sender, EventArgs e)
         {
-            if ((this.SetMenu(311) == -1))
+            if ((AccountsManagement.Form1.MenuAllowed(311) == -1))
             {
                 return;
             }
@@ -124,7 +71,7 @@ namespace Service_Management
 
         private void InvCont_Click(object sender, EventArgs e)
         {
-            if ((this.SetMenu(301) == -1))
+            if ((AccountsManagement.Form1.MenuAllowed(301) == -1))
             {
                 return;
             }
@@ -133,7 +80,7 @@ namespace Service_Management
 
         private void ContAdmin_Click(object sender, EventArgs e)
         {
-            if ((this.SetMenu(303) == -1))
+            if ((AccountsManagement.Form1.MenuAllowed(303) == -1))
             {
                 return;
             }
@@ -142,7 +89,7 @@ namespace Service_Management
 
         private void bServTeam_Click(object sender, EventArgs e)
         {
-            if ((this.SetMenu(305) == -1))
+            if ((AccountsManagement.Form1.MenuAllowed(305) == -1))
             {
                 return;
             }
@@ -151,7 +98,7 @@ namespace Service_Management
 
         private void LogCalls_Click(object sender, EventArgs e)
         {
-            if ((this.SetMenu(307) == -1))
+            if ((AccountsManagement.Form1.MenuAllowed(307) == -1))
             {
                 return;
             }
@@ -160,7 +107,7 @@ namespace Service_Management
 
         private void mServHistory_Click(object sender, EventArgs e)
         {
-            if ((this.SetMenu(308) == -1))
+            if ((AccountsManagement.Form1.MenuAllowed(308) == -1))
             {
                 return;
             }
@@ -169,7 +116,7 @@ namespace Service_Management
 
         private void mServSearch_Click(object sender, EventArgs e)
         {
-            if ((this.SetMenu(309) == -1))
+            if ((AccountsManagement.Form1.MenuAllowed(309) == -1))
             {
                 return;
             }
@@ -178,7 +125,7 @@ namespace Service_Management
 
         private void mServPrefs_Click(object sender, EventArgs e)
         {
-            if ((this.SetMenu(306) == -1))
+            if ((AccountsManagement.Form1.MenuAllowed(306) == -1))
             {
                 return;
             }
@@ -187,7 +134,7 @@ namespace Service_Management
 
         private void mServOffered_Click(object sender, EventArgs e)
         {
-            if ((this.SetMenu(302) == -1))
+            if ((AccountsManagement.Form1.MenuAllowed(302) == -1))
             {
                 return;
             }
@@ -196,7 +143,7 @@ namespace Service_Management
 
         private void mServResAdmin_Click_1(object sender, EventArgs e)
         {
-            if ((this.SetMenu(312) == -1))
+            if ((AccountsManagement.Form1.MenuAllowed(312) == -1))
             {
                 return;
             }
@@ -205,7 +152,7 @@ namespace Service_Management
 
         private void mServResAdmin_Click(object sender, EventArgs e)
         {
-            if ((this.SetMenu(304) == -1))
+            if ((AccountsManagement.Form1.MenuAllowed(304) == -1))
             {
                 return;
             }
@@ -217,7 +164,7 @@ namespace Service_Management
         /// </summary>
         private void mServPeriod_Click(object sender, EventArgs e)
         {
-            if ((this.SetMenu(310) == -1))
+            if ((AccountsManagement.Form1.MenuAllowed(310) == -1))
             {
                 return;
             }
@@ -226,7 +173,7 @@ namespace Service_Management
 
         private void mServClEquipRep_Click(object sender, EventArgs e)
         {
-            if ((this.SetMenu(310) == -1))
+            if ((AccountsManagement.Form1.MenuAllowed(310) == -1))
             {
                 return;
             }
@@ -235,7 +182,7 @@ namespace Service_Management
 
         private void mContractList_Click(object sender, EventArgs e)
         {
-            if ((this.SetMenu(310) == -1))
+            if ((AccountsManagement.Form1.MenuAllowed(310) == -1))
             {
                 return;
             }
