@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using AccountsManagement;
 using AxCTGRIDLib;
-using Timer = System.Windows.Forms.Timer;
 using MySql.Data.MySqlClient;
 using Xunit;
 
@@ -66,18 +65,8 @@ namespace Tests.Grid
 		public void WithNoRowChosenNothingIsRecalled()
 		{
 			var (f, grid) = ShowHeld();
-			string box = null;
-			var t = new Timer { Interval = 100 };
-			t.Tick += (s, e) =>
-			{
-				Form b = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm");
-				if (b != null) { box = b.Text; b.Close(); t.Stop(); }
-			};
-			t.Start();
 			Assert.True(grid.Selected < 0);
-			((Button)f.Controls.Find("bOK", true)[0]).PerformClick();
-			t.Dispose();
-			Assert.Equal("Information", box);
+			Assert.Equal(new[] { "Information" }, MessageBoxes.Answer(() => ((Button)f.Controls.Find("bOK", true)[0]).PerformClick()));
 			Assert.Equal(4, Status());
 			f.Close();
 		}

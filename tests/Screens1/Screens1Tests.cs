@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -15,7 +14,6 @@ using AccountsManagement.Service;
 using InTheHand.Net.Sockets;
 using MySql.Data.MySqlClient;
 using Xunit;
-using Timer = System.Windows.Forms.Timer;
 
 namespace Tests.Screens1
 {
@@ -55,29 +53,6 @@ namespace Tests.Screens1
         }
 
         static C Ctl<C>(Form f, string name) where C : Control { return (C)f.Controls.Find(name, true)[0]; }
-
-        /// <summary>
-        /// Runs act, answering each message box it shows: Yes where the box asks (Mono's MessageBoxForm
-        /// builds its buttons before ShowDialog; its Yes button's click sets DialogResult.Yes and closes),
-        /// else closed. Returns the boxes' captions. Ticks only while a box's modal loop runs.
-        /// </summary>
-        static List<string> Answer(Action act)
-        {
-            var seen = new List<Form>();
-            var t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form b in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    Button yes = b.Controls.OfType<Button>().FirstOrDefault(x => x.Text == "Yes");
-                    if (seen.Contains(b)) b.Close();  // still up a tick later: closed, so no box can hang the test
-                    else { seen.Add(b); if (yes != null) yes.PerformClick(); else b.Close(); }
-                }
-            };
-            t.Start();
-            try { act(); } finally { t.Dispose(); }
-            return seen.Select(b => b.Text).ToList();
-        }
 
         [Fact]
         public void ClientAdminWritesANewDebtor()
@@ -141,17 +116,8 @@ namespace Tests.Screens1
             string file = Path.Combine(Path.GetTempPath(), "screens1test.sql");
             var f = Open(new BackupDlg());
             Ctl<TextBox>(f, "mFile").Text = file;
-            string box = null;
-            var t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                Form b = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm");
-                if (b != null) { box = b.Text; b.Close(); t.Stop(); }
-            };
-            t.Start();
-            Ctl<Button>(f, "bBackup").PerformClick();
-            t.Dispose();
-            Assert.Equal("Information", box);  // "Backup complete"; a failing tool shows an ERROR box
+            // "Backup complete"; a failing tool shows an ERROR box
+            Assert.Equal(new[] { "Information" }, MessageBoxes.Answer(() => Ctl<Button>(f, "bBackup").PerformClick()));
             Assert.Contains("CREATE TABLE `posterminal`", File.ReadAllText(file));
         }
 
@@ -248,7 +214,7 @@ namespace Tests.Screens1
             var grid = Ctl<AxCTGRIDLib.AxctGrid>(f, "mGrid1");
             Func<int> row = () => Enumerable.Range(0, grid.ItemCount()).Where(i => grid.get_CellText(i, 0) == "A400").DefaultIfEmpty(-1).First();
             grid.Selected = row();
-            Assert.Equal(new[] { "Question" }, Answer(() => Ctl<Button>(f, "bArchive").PerformClick()));
+            Assert.Equal(new[] { "Question" }, MessageBoxes.Answer(() => Ctl<Button>(f, "bArchive").PerformClick()));
             Assert.Equal(4, Convert.ToInt32(Query("SELECT Client_Status FROM client WHERE Client_UKey=" + cl.Key).Rows[0][0]));
             Assert.Equal(-1, row());
             f.Close();
@@ -262,13 +228,13 @@ namespace Tests.Screens1
             string file = Path.Combine(Path.GetTempPath(), "screens1restore.sql");
             var b = Open(new BackupDlg());
             Ctl<TextBox>(b, "mFile").Text = file;
-            Assert.Equal(new[] { "Information" }, Answer(() => Ctl<Button>(b, "bBackup").PerformClick()));
+            Assert.Equal(new[] { "Information" }, MessageBoxes.Answer(() => Ctl<Button>(b, "bBackup").PerformClick()));
             Query("UPDATE client SET Client_Name='Changed' WHERE Client_UKey=" + cl.Key);
 
             var f = Open(new RestoreDlg());
             Ctl<TextBox>(f, "mFile").Text = file;
             // the question answered Yes, then "Restore complete" (a failing tool shows an ERROR box)
-            Assert.Equal(new[] { "Question", "Information" }, Answer(() => Ctl<Button>(f, "bRestore").PerformClick()));
+            Assert.Equal(new[] { "Question", "Information" }, MessageBoxes.Answer(() => Ctl<Button>(f, "bRestore").PerformClick()));
             Assert.Equal("Service Client R500", Query("SELECT Client_Name FROM client WHERE Client_UKey=" + cl.Key).Rows[0][0]);
         }
 

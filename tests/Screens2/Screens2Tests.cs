@@ -46,16 +46,6 @@ namespace Tests.Screens2
         static void Click(object form, string handler) => form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
         static AxCTGRIDLib.AxctGrid Grid(object form) => Get<AxCTGRIDLib.AxctGrid>(form, "mGrid1");
 
-        /// <summary>Runs the step, closing any message box it shows.</summary>
-        static void Dismissing(Action step)
-        {
-            var t = new Timer { Interval = 200 };
-            t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToArray()) f.Close(); };
-            t.Start();
-            step();
-            t.Stop();
-        }
-
         [Fact]
         public void CreditNotePostsAndPutsTheStockBack()
         {
@@ -82,7 +72,7 @@ namespace Tests.Screens2
             var crn = new CrNote("0");
             crn.AddLine("RING", "Gold ring", 1, 100, 30, 31, 60);
             int key = -1;
-            Dismissing(() => key = crn.Save());
+            MessageBoxes.Answer(() => key = crn.Save());
 
             Assert.Equal(0, key);
         }
@@ -129,11 +119,11 @@ namespace Tests.Screens2
             T Field<T>(string name) => (T)typeof(AccountsManagement.Gold.GoldExt).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
             void Run(string handler) => typeof(AccountsManagement.Gold.GoldExt).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
             Field<TextBox>("mDocNo").Text = "P70";
-            Dismissing(() => Run("mDocNo_Leave"));
+            MessageBoxes.Answer(() => Run("mDocNo_Leave"));
             Field<TextBox>("mExtNo").Text = "E70";
             Field<TextBox>("mAmtPaid").Text = "150";
 
-            Dismissing(() => Run("bPrint_Click"));
+            MessageBoxes.Answer(() => Run("bPrint_Click"));
             f.Close();
 
             Assert.Equal(70, Convert.ToInt32(Scalar("SELECT PawnExtension_PawnKey FROM pawnextension WHERE PawnExtension_DocNo='E70'")));
@@ -210,7 +200,7 @@ namespace Tests.Screens2
             Common.LoadGLPrefs();
             var ye = new YearEndRollover();
 
-            Dismissing(() => Click(ye, "bRollover_Click"));
+            MessageBoxes.Answer(() => Click(ye, "bRollover_Click"));
 
             Assert.Equal("20270228", Scalar("SELECT GLDefaults_YearStart FROM gldefaults WHERE GLDefaults_CmpKey=1").ToString());
         }
@@ -292,7 +282,7 @@ namespace Tests.Screens2
             int row = g.ItemCount() - 1;
             g.set_CellText(row, 0, "NOSUCH"); g.set_CellValue(row, 5, 99);
 
-            Dismissing(() => Click(spc, "bUpdate_Click"));
+            MessageBoxes.Answer(() => Click(spc, "bUpdate_Click"));
 
             Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM stockspecials WHERE StockSpecials_SellPrc=99")));
         }
