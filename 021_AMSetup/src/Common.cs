@@ -24,6 +24,8 @@ namespace AM_Setup
             SourceDir, DNetVer, IpAdd, Port, DbUser, DbPwrd, Usr, Pwrd;
         public static string LastDay, FtpAdd, FtpUser, FtpPassword;
         public static DateTime Yearend;
+        // The Admin's Staff_Level: every right off but the first, at the 456 entries StaffAdmin writes and 015 reads.
+        public static readonly string AdminLevel = "1".PadRight(456, '0');
         /// <summary>
         /// Passing true stores this executable under the current user's RunOnce key, so Windows
         /// starts it once at the next logon and then removes the entry; false removes it and does

@@ -65,7 +65,7 @@ namespace AM_Setup
             {
                 // The company list is filled before GetInfo runs, so the chosen company is read
                 // from a populated list.
-                if (Common.InsSel == 1 || Common.InsSel == 4)
+                if (Common.InsSel == 0 || Common.InsSel == 4)      // Workstation, POS Only: the company is picked from the server's list
                     LoadDB();
 
                 // Set before GetInfo so Page3_VisibleChanged no longer turns Next off once the
@@ -212,7 +212,7 @@ namespace AM_Setup
             if (Common.InsSel == 0 || Common.InsSel == 3 || Common.InsSel == 4)  // Workstation || Fileserver Only || POS Only
             {
                 Common.ListCompany = mCompanyList.Text;
-                Common.CurCompany = "";
+                Common.CurCompany = mCompanyList.Text;      // the company the station works on
             }
             else if (Common.InsSel == 2)  // New Company
             {

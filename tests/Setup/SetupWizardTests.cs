@@ -50,7 +50,9 @@ namespace Tests.Setup
                 });
                 DataTable co = Rows(cmp, "SELECT GLCompany_Key, GLCompany_UKey, GLCompany_Name, GLCompany_Prefix FROM glcompany");
                 Assert.Equal(new object[] { 1, 11, cmp, "ams" }, co.Rows.Cast<DataRow>().Single().ItemArray.Select(Norm).ToArray());
-                Assert.Equal(111, Convert.ToInt32(Rows(cmp, "SELECT Staff_UKey FROM staff").Rows[0][0]));
+                DataRow admin = Rows(cmp, "SELECT Staff_UKey, Staff_Level FROM staff").Rows[0];
+                Assert.Equal(111, Convert.ToInt32(admin[0]));
+                Assert.Equal("1" + new string('0', 455), admin[1]);        // the 456 rights StaffAdmin writes and Form1.MenuAllowed reads
                 Assert.Equal(31, Convert.ToInt32(Rows(cmp, "SELECT GLDefaults_CloseDay FROM gldefaults").Rows[0][0]));
                 Assert.Equal(11, Convert.ToInt32(Rows(cmp, "SELECT Region_UKey FROM region").Rows[0][0]));   // MainDbIns.sql, $$ = 11
 
@@ -66,8 +68,8 @@ namespace Tests.Setup
                     Assert.StartsWith("RETAIL;Svr;Loc;", AM_Setup.StringCipher.Decrypt(l[4], "CIPHER_KEY"));
                     Assert.Equal(";0", l[7]);
                 }
-                // The desktop shortcuts (.lnk) do not ship: each copy shows its error and the install goes on.
-                Assert.All(Boxes, b => Assert.Contains(".lnk", b));
+                Assert.True(File.Exists(Path.Combine(dir, "C:", "Users", "Public", "Desktop", "AccountsManagement.lnk")));
+                Assert.Empty(Boxes);
             }
             finally
             {
@@ -99,6 +101,42 @@ namespace Tests.Setup
                 string[] l = File.ReadAllLines(Path.Combine(dir, "C:", "IXTADOR Software", "Accounts Management 5", "AccountsManagement.conf"));
                 Assert.Equal("SERVICE;sta;Loc;MAN", AM_Setup.StringCipher.Decrypt(l[4], "CIPHER_KEY"));
                 Assert.Equal("Information: Program Installed.", Boxes.Last());
+            }
+            finally
+            {
+                Sql("DROP DATABASE IF EXISTS " + cmp);
+            }
+        }
+
+        [Fact]
+        public void AWorkstationTakesTheCompanyFromTheServersListAndWritesItsConf()
+        {
+            string cmp = "amsetup_ws";
+            Sql("DROP DATABASE IF EXISTS " + cmp);
+            Sql("CREATE DATABASE " + cmp);                  // made by the file server's install
+            string dir = RunFolder();
+            try
+            {
+                Wizard(dir, f =>
+                {
+                    AcceptLicence(f);
+                    Page3 p = f.P3;
+                    Check(p, "radioButton2");          // Restaurant
+                    Check(p, "Wi1");                   // Workstation that is part of a network
+                    Ctl<TextBox>(p, "mPort").Text = "3306";
+                    Fill(p, "127.0.0.1", "am", "", false);
+                    Ctl<Button>(p, "bTest1").PerformClick();
+                    ComboBox list = Ctl<ComboBox>(p, "mCompanyList");
+                    list.SelectedItem = cmp;
+                    Assert.True(Next(f).Enabled);
+                    Next(f).PerformClick();
+                });
+                string[] l = File.ReadAllLines(Path.Combine(dir, "C:", "IXTADOR Software", "Accounts Management 5", "AccountsManagement.conf"));
+                Assert.Equal(cmp + ";am;am;127.0.0.1;C:\\mysql-5.5.54-winx64", AM_Setup.StringCipher.Decrypt(l[1], "CIPHER_KEY"));
+                Assert.Equal("RESTURANT;sta;Loc;MAN", AM_Setup.StringCipher.Decrypt(l[4], "CIPHER_KEY"));
+                Assert.True(File.Exists(Path.Combine(dir, "C:", "Users", "Public", "Desktop", "Pos Application Selector.lnk")));
+                Assert.Empty(Rows(cmp, "SHOW TABLES").Rows);         // the station makes no tables
+                Assert.Empty(Boxes);
             }
             finally
             {
@@ -175,6 +213,7 @@ namespace Tests.Setup
             // On Windows the program folder exists once the program is installed; Mono does not make
             // nested folders from a path written with backslashes.
             Directory.CreateDirectory(Path.Combine(dir, "C:", "IXTADOR Software", "Accounts Management 5"));
+            Directory.CreateDirectory(Path.Combine(dir, "C:", "Users", "Public", "Desktop"));
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CMD.exe"), Path.Combine(dir, "CMD.exe"));
             return dir;
         }
