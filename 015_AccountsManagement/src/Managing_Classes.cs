@@ -246,7 +246,7 @@ namespace AccountsManagement
             this.CurCompany = CmpName;
             this.DefCmp = defcmp;
             this.ApiTimeOut = apitimeout;
-            this.PrgType = prgtyp;
+            this.PrgType = prgtyp == "RESTURANT" ? "HOSPITALITY" : prgtyp;     // AM_Setup and WriteDemo write Restaurant as RESTURANT
             this.TermID = termid;
             this.PrgLevel=lev;
             this.isHO=ishq;
