@@ -62,7 +62,7 @@ namespace AccountsManagement
             var status = 0;
             var cashier = 0;
             var supervisor = 0;
-            var q = @"SELECT Staff_UKey,Staff_Password,Staff_Level,Staff_Name,Staff_Surname,Staff_WorkStation,Branch_Prefix,Branch_Name,Branch_UKey,Staff_SalesStaff,Staff_Status,Staff_PosCashier,Staff_PosSupervisor FROM staff,branch,workstation WHERE Workstation_UKey = Staff_WorkStation AND Staff_Status != 9  AND Branch_UKey=Workstation_Branch AND Staff_CmpKey=";
+            var q = @"SELECT Staff_UKey,Staff_Password,Staff_Level,Staff_Name,Staff_Surname,Staff_WorkStation,Branch_Prefix,Branch_Name,Branch_UKey,Staff_SalesStaff,Staff_Status,Staff_PosCashier,Staff_PosSupervisor,Staff_CmpKey FROM staff,branch,workstation WHERE Workstation_UKey = Staff_WorkStation AND Staff_Status != 9  AND Branch_UKey=Workstation_Branch AND Staff_CmpKey=";
             foreach (DataRow rows in DbApi.LoadDbResultsDt(q + Common.PRG.CurCmpKey).Rows)
             {
 
@@ -98,7 +98,8 @@ namespace AccountsManagement
                     Surname = stfSurname,
                     Status = status,
                     Cashier = cashier,
-                    Supervisor = supervisor
+                    Supervisor = supervisor,
+                    CmpKey = Convert.ToInt32(rows["Staff_CmpKey"].ToString())
                 });
             }
 
