@@ -15,6 +15,8 @@ namespace AccountsManagement.PDFUtils
 {
     public class PdfUtils
     {
+        // Before the fonts below are made: off Windows PDFsharp takes this machine's fonts for the names used here.
+        static readonly PdfSharp.Fonts.IFontResolver Fonts = PdfSharp.Fonts.GlobalFontSettings.FallbackFontResolver = new MachineFontResolver();
 
         /// <summary>
         /// Only status type 3 with document type 4 produces output, which is a pawn purchase
