@@ -1638,7 +1638,7 @@ CREATE TABLE prefbrn (
 
 CREATE TABLE privileges (
   Privileges_Name VARCHAR(255) NOT NULL DEFAULT '',
-  Privileges_Position VARCHAR(255) NOT NULL DEFAULT '',
+  Privileges_Position INT NOT NULL DEFAULT 0,
   Privileges_Type INT NOT NULL DEFAULT 0
 );
 
