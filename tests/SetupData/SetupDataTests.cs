@@ -1,0 +1,161 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AccountsManagement;
+using AccountsManagement.Administration;
+using AccountsManagement.Debtors;
+using AccountsManagement.Hospitality;
+using AccountsManagement.Payroll;
+using AccountsManagement.POS;
+using AccountsManagement.Service;
+using AccountsManagement.Stock;
+using MySql.Data.MySqlClient;
+using Xunit;
+
+namespace Tests.SetupData
+{
+    /// <summary>
+    /// A new company as AM_Setup makes it: CreateDbN.sql and MainDbIns.sql for company key 1 ($$ = "11"),
+    /// then Page4's glcompany, staff and gldefaults rows; logged in as its Admin, with the loads 015's
+    /// SplashForm runs after the login.
+    /// </summary>
+    public class SetupDataTests
+    {
+        const string Server = "SERVER=127.0.0.1;UID=am;PASSWORD=am;";
+
+        static SetupDataTests()
+        {
+            CompanyDb.Create("setupdatatest", "MainDbIns").Dispose();
+            Common.ConStr = "DATABASE=setupdatatest;" + Server + "AllowZeroDateTime=true;";
+            Exec("INSERT INTO glcompany (GLCompany_Key,GLCompany_UKey,GLCompany_Name,GLCompany_Prefix,Company,GLCompany_Level,GLCompany_RgnName,GLCompany_BrnName,GLCompany_RgnKey,GLCompany_BrnKey,GLCompany_Status,GLCompany_RgnPrefix,GLCompany_BrnPrefix) VALUES (1,11,'setupdatatest','set',1,0,'Region','Branch',11,11,1,'RGN','BRN')");
+            Exec("INSERT INTO staff (Staff_Key,Staff_UKey,Staff_Level,Staff_Name,Staff_SalesStaff,Staff_CmpKey,Staff_WorkStation,Staff_Status,Staff_PosCashier,Staff_PosSupervisor) VALUES (1,111,'1" + new string('0', 455) + "','Admin',0,11,111,0,1,1)");
+            Exec("INSERT INTO gldefaults (GLDefaults_Key,GLDefaults_UKey,GLDefaults_CloseDay,GLDefaults_YearStart,GLDefaults_Vat1,GLDefaults_VatName1,GLDefaults_CurrentAccMonth,GLDefaults_CurrentAccYear,GLDefaults_CmpKey) VALUES (1,111,31,'20261231',15,'Vat',3,2026,11)");
+            Exec("INSERT INTO client (Client_UKey,Client_Name,Client_AccountNo,Client_CmpKey,Client_Type) VALUES (117,'A Buyer','D117',11,0)");
+            Common.PRG = new PrgReg { CurCmpKey = 11, CurRgnKey = 11, CurBrnKey = 111, WorkStationKey = 111, CurUserKey = 111, PrgType = "RETAIL", GlobalDate = new DateTime(2026, 3, 10) };
+            Common.Level = ("1" + new string('0', 455)).ToCharArray();
+        }
+
+        static void Exec(string sql)
+        {
+            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); new MySqlCommand(sql, conn).ExecuteNonQuery(); }
+        }
+
+        static string Rows(string sql)
+        {
+            using (var conn = new MySqlConnection(Common.ConStr))
+            {
+                conn.Open();
+                var rd = new MySqlCommand(sql, conn).ExecuteReader();
+                var rows = new System.Collections.Generic.List<string>();
+                while (rd.Read()) rows.Add(string.Join(",", Enumerable.Range(0, rd.FieldCount).Select(i => Convert.ToString(rd.GetValue(i)))));
+                return string.Join(" | ", rows);
+            }
+        }
+
+        static T Get<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        static void Set(object form, string name, object v) => form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, v);
+        static void Call(object form, string method, params object[] args) => form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+
+        /// <summary>Shows the form as the ribbon does (modeless here) and lets its grids draw and its load timer run.</summary>
+        static T Open<T>(T f) where T : Form
+        {
+            f.Show();
+            for (int i = 0; i < 8; i++) { f.Refresh(); Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+            return f;
+        }
+
+        /// <summary>The start-up loads, as Form1 runs them right after the login.</summary>
+        static void Splash() => new SplashForm().ShowDialog();
+
+        [Fact]
+        public void ScreensSaveOnANewCompany()
+        {
+            Splash();
+
+            // Staff Administration: the rights grid lists what Form1.SetMenu checks, under their tabs
+            var staff = Open(new StaffAdmin());
+            var sg = Get<AxCTGRIDLib.AxctGrid>(staff, "mGrid1");
+            var rights = Enumerable.Range(0, sg.ItemCount()).Select(i => sg.get_CellText(i, 0) + "=" + sg.get_CellText(i, 2)).ToList();
+            Assert.Contains("Stock Administration=90", rights);
+            Assert.Contains("Cash Book Posting=126", rights);
+            Assert.True(rights.IndexOf("Stock=-1") < rights.IndexOf("Stock Administration=90"));
+            staff.Close();
+
+            // Preferences: the company details are saved to the first branch's row
+            var prefs = Open(new Prefernces());
+            Get<AxCTGRIDLib.AxctGrid>(prefs, "mvGrid1").set_CellText(1, 1, "New Co");
+            MessageBoxes.Answer(() => Call(prefs, "bUpdate_Click", null, EventArgs.Empty));
+            Assert.Equal("New Co,111", Rows("SELECT PrefBrn_CompName,PrefBrn_BrnKey FROM prefbrn"));
+            prefs.Close();
+
+            // Printer Preferences: the company default for invoices (type 4) updates its one row, one copy
+            var prn = Open(new PrinterPrefs());
+            Set(prn, "statyp", 4);
+            Set(prn, "SelName", "Invoice " + Guid.NewGuid().ToString("N"));   // a registry section with nothing saved yet
+            Call(prn, "LoadPrnInfo");
+            Get<AxCTGRIDLib.AxctGrid>(prn, "mGrid1").set_CellText(1, 1, "PDF");
+            Get<CheckBox>(prn, "mDefault").Checked = true;
+            Call(prn, "bUpdate_Click", null, EventArgs.Empty);
+            Assert.Equal("PDF,1", Rows("SELECT PrnControls_PrnName,PrnControls_NoCopies FROM prncontrols WHERE PrnControls_StaType=4"));
+            Assert.Equal("0", Rows("SELECT COUNT(*) FROM prncontrols WHERE PrnControls_NoCopies!=1 OR (PrnControls_PrnName!='' AND PrnControls_StaType!=4)"));
+            prn.Close();
+
+            // Stock Administration opens with the department and bin, and saves a stock item in them
+            var stock = Open(new StockAdmin());
+            Get<TextBox>(stock, "mStockCode").Text = "RING1";
+            Get<TextBox>(stock, "mDesc").Text = "Gold ring";
+            Call(stock, "bUpdate_Click", null, EventArgs.Empty);
+            Assert.Equal("RING1,111,111", Rows("SELECT Stock_Code,StockData_BinKey,StockData_DeptKey FROM stock JOIN stockdata ON StockData_StockKey=Stock_UKey"));
+            stock.Close();
+
+            // a cash sale invoice (posting type 112) posts to the ledger and the cash book
+            var inv = new mInvoice("0");
+            Set(inv, "ClientKey", 117); Set(inv, "SalesKey", 111); Set(inv, "PostType", 112);
+            var ig = Get<AxCTGRIDLib.AxctGrid>(inv, "mGrid1");
+            ig.ClearItems();
+            var keys = Rows("SELECT Stock_UKey,StockData_UKey FROM stock JOIN stockdata ON StockData_StockKey=Stock_UKey").Split(',');
+            // the line as picking RING1 fills it: code, name, qty 1, price 100, stock and stockdata keys, 5 in stock
+            int r = ig.AddItem("RING1"); ig.set_CellText(r, 1, "Gold ring"); ig.set_CellValue(r, 4, 1); ig.set_CellValue(r, 6, 100);
+            ig.set_CellValue(r, 8, int.Parse(keys[0])); ig.set_CellValue(r, 9, int.Parse(keys[1])); ig.set_CellValue(r, 11, 5);
+            Call(inv, "Calc");
+            // the save posts, then prints: the print is not this job
+            MessageBoxes.Answer(() => { try { Call(inv, "bPrint_Click", null, EventArgs.Empty); } catch (TargetInvocationException) { } });
+            // 112: debtors debited with the total, sales and vat credited; then the payment 118 moves it to cash
+            Assert.Equal("112,0,115 | 111,1,100 | 113,1,15 | 114,0,115 | 112,1,115",
+                Rows("SELECT GlTransactions_GlAccountKey,GlTransactions_DebCrd,ROUND(GlTransactions_Amount) FROM gltransactions ORDER BY GlTransactions_Key"));
+            Assert.Equal("114,0,115", Rows("SELECT CbTransactions_CbAccountKey,CbTransactions_DebCrd,ROUND(CbTransactions_Amount) FROM cbtransactions"));
+        }
+
+        [Fact]
+        public void StartUpLoadsWhatTheScreensList()
+        {
+            Exec("UPDATE hostpref SET HostPref_ResturantName1='Main Room',HostPref_NoTables1=4");
+            Exec("UPDATE prpref SET PRPref_IndCouncel='Council 7'");
+            Exec("INSERT INTO posmenunames (PosMenuNames_UKey,PosMenuNames_Name,PosMenuNames_CmpKey) VALUES (111,'Lunch',11)");
+            Exec("INSERT INTO posmenu (PosMenu_UKey,PosMenu_NameKey,PosMenu_Code,PosMenu_Name,PosMenu_CmpKey) VALUES (112,111,'SOUP','Soup',11)");
+            Exec("INSERT INTO servres (ServRes_UKey,ServRes_Code,ServRes_Desc,ServRes_CmpKey,ServRes_RgnKey,ServRes_BrnKey) VALUES (113,'LAB','Labour',11,11,111)");
+            Exec("INSERT INTO clientsequip (ClientsEquip_UKey,ClientsEquip_ClientKey,ClientsEquip_Code,ClientsEquip_CmpKey) VALUES (114,117,'PUMP',11)");
+            StockCommon.BIN.Clear(); StockCommon.DPT.Clear(); HostCommon.HDF = new HostPref(); PayrollCommon.PRL = new PayrollPrefs();
+
+            Splash();
+
+            Assert.Equal("Bin", StockCommon.BIN.Single().Name);
+            Assert.Equal("Department", StockCommon.DPT.Single().Name);
+            Assert.Equal(("Main Room", 4), (HostCommon.HDF.ResturantName1, HostCommon.HDF.NoTables1));
+            Assert.Equal("Council 7", PayrollCommon.PRL.IndCouncel);
+            Assert.Equal("Lunch", PosCommon.PMN.Single().Name);
+            Assert.Equal("SOUP", PosCommon.PMU.Single().Code);
+            Assert.Equal("LAB", ServiceCommon.SRS.Single().Code);
+            Assert.Equal("PUMP", ServiceCommon.CLQ.Single().Code);
+
+            // the screens that read them: Bin Administration lists the bin, Table Reservations opens
+            var bins = Open(new BinAdmin());
+            Assert.Equal("Bin", Get<AxCTGRIDLib.AxctGrid>(bins, "mGrid1").get_CellText(0, 0));
+            bins.Close();
+            var res = Open(new TableReservations());
+            Assert.Equal("Main Room", Get<ComboBox>(res, "mRest").Text);
+            res.Close();
+        }
+    }
+}
