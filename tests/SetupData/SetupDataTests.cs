@@ -92,7 +92,8 @@ namespace Tests.SetupData
             // Printer Preferences: the company default for invoices (type 4) updates its one row, one copy
             var prn = Open(new PrinterPrefs());
             Set(prn, "statyp", 4);
-            Set(prn, "SelName", "Invoice " + Guid.NewGuid().ToString("N"));   // a registry section with nothing saved yet
+            string section = "Invoice " + Guid.NewGuid().ToString("N");   // a registry section with nothing saved yet
+            Set(prn, "SelName", section);
             Call(prn, "LoadPrnInfo");
             Get<AxCTGRIDLib.AxctGrid>(prn, "mGrid1").set_CellText(1, 1, "PDF");
             Get<CheckBox>(prn, "mDefault").Checked = true;
@@ -100,6 +101,7 @@ namespace Tests.SetupData
             Assert.Equal("PDF,1", Rows("SELECT PrnControls_PrnName,PrnControls_NoCopies FROM prncontrols WHERE PrnControls_StaType=4"));
             Assert.Equal("0", Rows("SELECT COUNT(*) FROM prncontrols WHERE PrnControls_NoCopies!=1 OR (PrnControls_PrnName!='' AND PrnControls_StaType!=4)"));
             prn.Close();
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree("Software\\IXTADOR Software\\Accounts Management 5\\" + section, false);
 
             // Stock Administration opens with the department and bin, and saves a stock item in them
             var stock = Open(new StockAdmin());
