@@ -26,6 +26,11 @@ namespace Pos_Management
             this.bReCall = new System.Windows.Forms.Button();
             this.bRePrint = new System.Windows.Forms.Button();
             this.bInfo = new System.Windows.Forms.Button();
+            this.bPay = new System.Windows.Forms.Button();
+            this.bHold = new System.Windows.Forms.Button();
+            this.mTotal = new System.Windows.Forms.Label();
+            this.components = new System.ComponentModel.Container();
+            this.mMenus = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.SuspendLayout();
             // 
             // label1
@@ -60,6 +65,7 @@ namespace Pos_Management
             this.mCode.Name = "mCode";
             this.mCode.Size = new System.Drawing.Size(300, 20);
             this.mCode.TabIndex = 3;
+            this.mCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.mCode_KeyDown);
             // 
             // mItems
             // 
@@ -133,11 +139,50 @@ namespace Pos_Management
             this.bInfo.UseVisualStyleBackColor = true;
             this.bInfo.Click += new System.EventHandler(this.bInfo_Click);
             // 
+            // bPay
+            // 
+            this.bPay.Image = global::Pos_Management.Properties.Resources.coins;
+            this.bPay.Location = new System.Drawing.Point(526, 12);
+            this.bPay.Name = "bPay";
+            this.bPay.Size = new System.Drawing.Size(120, 56);
+            this.bPay.TabIndex = 11;
+            this.bPay.Text = "Pay";
+            this.bPay.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.bPay.UseVisualStyleBackColor = true;
+            this.bPay.Click += new System.EventHandler(this.bPay_Click);
+            // 
+            // bHold
+            // 
+            this.bHold.Location = new System.Drawing.Point(526, 74);
+            this.bHold.Name = "bHold";
+            this.bHold.Size = new System.Drawing.Size(120, 56);
+            this.bHold.TabIndex = 12;
+            this.bHold.Text = "Hold";
+            this.bHold.UseVisualStyleBackColor = true;
+            this.bHold.Click += new System.EventHandler(this.bHold_Click);
+            // 
+            // mTotal
+            // 
+            this.mTotal.AutoSize = true;
+            this.mTotal.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold);
+            this.mTotal.Location = new System.Drawing.Point(12, 388);
+            this.mTotal.Name = "mTotal";
+            this.mTotal.Size = new System.Drawing.Size(90, 20);
+            this.mTotal.TabIndex = 13;
+            this.mTotal.Text = "Total 0.00";
+            // 
+            // mMenus
+            // 
+            this.mMenus.Name = "mMenus";
+            // 
             // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(534, 392);
+            this.ClientSize = new System.Drawing.Size(660, 420);
+            this.Controls.Add(this.mTotal);
+            this.Controls.Add(this.bHold);
+            this.Controls.Add(this.bPay);
             this.Controls.Add(this.bInfo);
             this.Controls.Add(this.bRePrint);
             this.Controls.Add(this.bReCall);
@@ -168,5 +213,9 @@ namespace Pos_Management
         private System.Windows.Forms.Button bReCall;
         private System.Windows.Forms.Button bRePrint;
         private System.Windows.Forms.Button bInfo;
+        private System.Windows.Forms.Button bPay;
+        private System.Windows.Forms.Button bHold;
+        private System.Windows.Forms.Label mTotal;
+        private System.Windows.Forms.ContextMenuStrip mMenus;
     }
 }

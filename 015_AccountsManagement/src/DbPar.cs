@@ -8,7 +8,7 @@ namespace AccountsManagement
     /// The local MySQL path of DbApi.LoadDbResultsDt, WriteToDBUp and WriteToDBIns with the values
     /// bound as parameters: @p0, @p1, ... take the values in the order given.
     /// </summary>
-    static class DbPar
+    public static class DbPar
     {
         static MySqlCommand Cmd(MySqlConnection conn, string SQL, object[] v)
         {
