@@ -153,8 +153,15 @@ namespace Tests.Pos
             Assert.Equal(new[] { "Information" }, (string[])frm.Invoke((Func<string[]>)(() => MessageBoxes.Answer(() => ((Button)ctl(frm, "bHold")).PerformClick()).ToArray())));
             Assert.Equal(0, Q("SELECT * FROM postrans").Rows.Count);
 
-            // typed: the code and Enter
-            ui1(() => { Control c = ctl(frm, "mCode"); c.Text = "tea100"; typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyEventArgs(Keys.Enter) }); return null; });
+            // typed: the code and Enter; a code not in the stock list is refused
+            Func<string, string[]> type = code => (string[])frm.Invoke((Func<string[]>)(() => MessageBoxes.Answer(() =>
+            {
+                Control c = ctl(frm, "mCode");
+                c.Text = code;
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyEventArgs(Keys.Enter) });
+            }).ToArray()));
+            Assert.Equal(new[] { "Information" }, type("NOPE"));
+            Assert.Empty(type("tea100"));
             Assert.Equal("Total 35.00", total());
             // searched
             press(ctl(frm, "bSearch"));
