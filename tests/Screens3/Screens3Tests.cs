@@ -1,0 +1,212 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AccountsManagement;
+using AccountsManagement.Payroll;
+using AccountsManagement.Stock;
+using MySql.Data.MySqlClient;
+using Xunit;
+
+namespace Tests.Screens3
+{
+    /// <summary>
+    /// Stock take, breakup stock, print barcodes and the payroll's staff and capture screens doing
+    /// their job against a company database made from 021_AMSetup/Prg/CreateDbN.sql (company key 1),
+    /// driven as the user drives them.
+    /// </summary>
+    public class Screens3Tests
+    {
+        static Screens3Tests()
+        {
+            CompanyDb.Create("i25screens3").Dispose();
+            Common.ConStr = "DATABASE=i25screens3;SERVER=127.0.0.1;UID=am;PASSWORD=am;AllowZeroDateTime=true;";
+            Common.PRG = new PrgReg { CurCmpKey = 1, CurRgnKey = 0, CurBrnKey = 0, GlobalDate = new DateTime(2026, 3, 10) };
+            Exec("INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_CmpKey) VALUES (1,'CASE12','Case of 12',1),(2,'BOTTLE','Bottle',1),(3,'PACK6','Pack of 6',1),(4,'BC123','Label item',1),(5,'GLASS','Glass',1)");
+            Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_Qty,StockData_RetailPrice) VALUES (11,1,1,10,120),(12,2,1,3,12),(14,4,1,5,49.95),(15,5,1,3,20)");
+            // a payroll client with a pay point, a cost centre, an hourly wage rate of 50, a 40-hour week
+            // before overtime, PAYE 10% on code 3601, UIF 1% and a bonus and a medical aid code
+            Common.CLN.Add(new Clients { Key = 7, Name = "Payroll Client", Type = 0, CmpKey = 1 });
+            Exec("INSERT INTO prpaypoint (PRPayPoint_UKey,PRPayPoint_Name,PRPayPoint_Prefix,PRPayPoint_ClientKey) VALUES (21,'Head Office','HO',7)");
+            Exec("INSERT INTO prcostcentre (PRCostCentre_UKey,PRCostCentre_Name,PRCostCentre_Prefix,PRCostCentre_ClientKey) VALUES (22,'Workshop','WS',7)");
+            Exec("INSERT INTO prwagerates (PRWageRates_UKey,PRWageRates_Code,PRWageRates_Name,PRWageRates_Calc,PRWageRates_Rate,PRWageRates_SarsCode,PRWageRates_ClientKey) VALUES (23,'HR','Hourly',1,50,'3601',7)");
+            Exec("INSERT INTO prdaybreakdown (PRDayBreakdown_UKey,PRDayBreakdown_HourperDay,PRDayBreakdown_HoursBeforeOT,PRDayBreakdown_ClientKey) VALUES (24,8,40,7)");
+            Exec("INSERT INTO prsarscodes (PRSarsCodes_Key,PRSarsCodes_Code,PRSarsCodes_Name,PRSarsCodes_Paye,PRSarsCodes_PayePersent) VALUES (25,'3601','Income',1,10)");
+            Exec("INSERT INTO prwagestats (PRWageStats_UKey,PRWageStats_UifPer,PRWageStats_MonthCap,PRWageStats_ClientKey) VALUES (26,1,17712,7)");
+            Exec("INSERT INTO prearnings (PREarnings_UKey,PREarnings_Code,PREarnings_Name,PREarnings_SarsCode,PREarnings_ClientKey) VALUES (27,'BON','Bonus','3601',7)");
+            Exec("INSERT INTO prdeductions (PRDeductions_UKey,PRDeductions_Code,PRDeductions_Name,PRDeductions_Calc,PRDeductions_ClientKey) VALUES (28,'MED','Medical aid',0,7)");
+        }
+
+        static void Exec(string sql)
+        {
+            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); new MySqlCommand(sql, conn).ExecuteNonQuery(); }
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); return new MySqlCommand(sql, conn).ExecuteScalar(); }
+        }
+
+        static T Get<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        static AxCTGRIDLib.AxctGrid Grid(object form) => Get<AxCTGRIDLib.AxctGrid>(form, "mGrid1");
+        static System.Collections.Generic.List<string> Press(Form f, string button) => MessageBoxes.Answer(() => Get<Button>(f, button).PerformClick());
+
+        /// <summary>Shows the form as Form1 opens it and waits until its grid has drawn (FirstDraw has run).</summary>
+        static T Open<T>(T f) where T : Form
+        {
+            f.Show();
+            for (int i = 0; i < 100; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            return f;
+        }
+
+        static double Qty(int dataKey) => Convert.ToDouble(Scalar("SELECT StockData_Qty FROM stockdata WHERE StockData_UKey=" + dataKey));
+
+        [Fact]
+        public void StockTakeWritesTheCountAndRefusesOneThatIsNoNumber()
+        {
+            var f = Open(new StockTakeAdmin());
+            var g = Grid(f);
+            int row = Enumerable.Range(0, g.ItemCount()).First(r => g.get_CellText(r, 0) == "GLASS");
+            Assert.Equal(3, g.get_CellValue(row, 2));
+
+            g.set_CellText(row, 2, "7");
+            Press(f, "bUpdate");
+            Assert.Equal(7, Qty(15));
+
+            g.set_CellText(row, 2, "seven");
+            Assert.Equal(new[] { "Information" }, Press(f, "bUpdate"));
+            Assert.Equal(7, Qty(15));
+            f.Close();
+        }
+
+        [Fact]
+        public void BreakUpMovesTheQuantityAndRefusesMoreThanOnHandOrNoTarget()
+        {
+            var f = Open(new BreakUpStock());
+            var g = Grid(f);
+            Get<TextBox>(f, "mCode").Text = "CASE12";
+            Get<TextBox>(f, "mQty").Text = "2";
+            Assert.Single(Press(f, "bSave"));           // no target
+            Assert.Equal(10, Qty(11));
+
+            g.set_CellText(0, 0, "BOTTLE");
+            g.set_CellText(0, 2, "24");
+            g.Append();
+            g.set_CellText(1, 0, "PACK6");               // no stock data row at the branch yet
+            g.set_CellText(1, 2, "4");
+            Get<TextBox>(f, "mQty").Text = "11";
+            Assert.Single(Press(f, "bSave"));           // more than the 10 on hand
+            Assert.Equal(10, Qty(11));
+
+            Get<TextBox>(f, "mQty").Text = "2";
+            Press(f, "bSave");
+            Assert.Equal(8, Qty(11));
+            Assert.Equal(27, Qty(12), 6);
+            Assert.Equal(4.0, Convert.ToDouble(Scalar("SELECT StockData_Qty FROM stockdata WHERE StockData_StockKey=3 AND StockData_CmpKey=1")));
+            Assert.True(f.IsDisposed);
+        }
+
+        /// <summary>
+        /// The label printer is the machine's default printer (the cups-pdf queue .ci/run sets up); its
+        /// PDF, under Printers/, holds a Code 128 barcode that reads back as the stock code.
+        /// </summary>
+        [Fact]
+        public void BarcodeLabelsPrintOnTheLabelPrinter()
+        {
+            string printer = new PrinterSettings().PrinterName;
+            Common.PCT.Add(new PrnControl { StaType = 11, LbName = printer, Barcode = 2, IncSell = 1, NoLabels = 1 });
+            // cups-pdf writes the job where its configuration says (run/Printers/ as .ci/run sets it up)
+            string outDir = File.ReadLines("/etc/cups/cups-pdf.conf").Select(l => l.Trim()).Where(l => l.StartsWith("Out ")).Select(l => l.Substring(4).Trim()).LastOrDefault();
+            var before = Directory.GetFiles(outDir, "*.pdf");
+            var f = Open(new PrintBarcodes());
+            var g = Grid(f);
+            g.set_CellText(0, 0, "NOSUCH");
+            g.set_CellText(0, 2, "1");
+            Assert.Single(Press(f, "bPrint"));
+
+            g.set_CellText(0, 0, "BC123");
+            g.set_CellText(0, 2, "2");
+            Assert.Empty(Press(f, "bPrint"));
+            f.Close();
+
+            string read = null;
+            for (int i = 0; i < 60 && read != "BC123"; i++)
+            {
+                System.Threading.Thread.Sleep(500);
+                foreach (string pdf in Directory.GetFiles(outDir, "*.pdf").Except(before))
+                {
+                    string png = Path.Combine(Path.GetTempPath(), "i25label");
+                    Process.Start("pdftoppm", "-r 150 -f 1 -l 1 -png -singlefile \"" + pdf + "\" " + png).WaitForExit();
+                    if (!File.Exists(png + ".png")) continue;
+                    using (var bmp = new Bitmap(png + ".png"))
+                        read = new ZXing.BarcodeReader { Options = { PossibleFormats = new[] { ZXing.BarcodeFormat.CODE_128 }, TryHarder = true } }.Decode(bmp)?.Text ?? read;
+                    File.Delete(png + ".png");
+                }
+            }
+            Assert.Equal("BC123", read);
+        }
+
+        [Fact]
+        public void StaffAreSavedWithTheClientsEntriesAndAnUnknownWageRateIsRefused()
+        {
+            var f = Open(new PayrollStaffAdmin());
+            Get<ComboBox>(f, "mClient").SelectedValue = 7;
+            var g = Grid(f);
+            g.set_CellText(0, 0, "Ann Worker");
+            g.set_CellText(0, 1, "8001015009087");
+            g.set_CellText(0, 2, "HO");
+            g.set_CellText(0, 3, "WS");
+            g.set_CellText(0, 4, "XX");
+            Assert.Single(Press(f, "bUpdate"));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM premployee WHERE PREmployee_Name='Ann Worker'")));
+
+            g.set_CellText(0, 4, "HR");
+            Press(f, "bUpdate");
+            Assert.Equal("21,22,23,7", Scalar("SELECT CONCAT_WS(',',PREmployee_PayPointKey,PREmployee_CostCentreKey,PREmployee_WageRateKey,PREmployee_ClientKey) FROM premployee WHERE PREmployee_Name='Ann Worker'"));
+            Assert.True(f.IsDisposed);
+        }
+
+        /// <summary>
+        /// 45 hours at 50 an hour with 40 before overtime: 2000 + 5 x 75 = 2375, a bonus of 100 makes a
+        /// gross of 2475; PAYE 10% of both 247.50, UIF 1% 24.75, medical aid 50, net 2152.75.
+        /// </summary>
+        [Fact]
+        public void CaptureWorksOutThePayAndShowsItAgainForThePayDate()
+        {
+            Exec("INSERT INTO premployee (PREmployee_UKey,PREmployee_Name,PREmployee_WageRateKey,PREmployee_ClientKey) VALUES (31,'Bob Hours',23,7)");
+            PayrollCapture Show()
+            {
+                var c = Open(new PayrollCapture());
+                Get<ComboBox>(c, "mClient").SelectedValue = 7;
+                Get<DateTimePicker>(c, "mDate").Value = new DateTime(2026, 3, 27);
+                Get<Button>(c, "bList").PerformClick();
+                return c;
+            }
+            var f = Show();
+            var g = Grid(f);
+            int row = Enumerable.Range(0, g.ItemCount()).First(r => g.get_CellText(r, 0) == "Bob Hours");
+            g.set_CellText(row, 1, "45 hours");
+            Assert.Single(Press(f, "bSave"));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM prcapture")));
+
+            g.set_CellText(row, 1, "45");
+            g.set_CellText(row, 3, "BON");
+            g.set_CellText(row, 4, "100");
+            g.set_CellText(row, 5, "MED");
+            g.set_CellText(row, 6, "50");
+            Press(f, "bSave");
+            f.Close();
+            Assert.Equal("40,5,2475,247.5,24.75,2152.75", Scalar("SELECT CONCAT_WS(',',PRCapture_NormalHrs,PRCapture_OvertimeHrs,PRCapture_Gross,PRCapture_Paye,PRCapture_Uif,PRCapture_Net) FROM prcapture WHERE PRCapture_EmployeeKey=31"));
+
+            f = Show();
+            g = Grid(f);
+            Assert.Equal(2152.75, g.get_CellValue(row, 10), 6);
+            Assert.Equal("BON", g.get_CellText(row, 3));
+            f.Close();
+        }
+    }
+}
