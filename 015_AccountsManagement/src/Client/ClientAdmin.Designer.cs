@@ -38,6 +38,8 @@ namespace AccountsManagement.Client
             this.mCellNo = new System.Windows.Forms.TextBox();
             this.lEmail = new System.Windows.Forms.Label();
             this.mEmail = new System.Windows.Forms.TextBox();
+            this.lDefPost = new System.Windows.Forms.Label();
+            this.mDefPost = new System.Windows.Forms.ComboBox();
             this.bNew = new System.Windows.Forms.Button();
             this.bUpdate = new System.Windows.Forms.Button();
             this.bDelete = new System.Windows.Forms.Button();
@@ -214,9 +216,26 @@ namespace AccountsManagement.Client
             this.mEmail.Size = new System.Drawing.Size(220, 20);
             this.mEmail.TabIndex = 20;
             // 
+            // lDefPost
+            // 
+            this.lDefPost.AutoSize = true;
+            this.lDefPost.Location = new System.Drawing.Point(310, 285);
+            this.lDefPost.Name = "lDefPost";
+            this.lDefPost.Size = new System.Drawing.Size(110, 13);
+            this.lDefPost.TabIndex = 25;
+            this.lDefPost.Text = "Default Posting";
+            // 
+            // mDefPost
+            // 
+            this.mDefPost.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.mDefPost.Location = new System.Drawing.Point(420, 282);
+            this.mDefPost.Name = "mDefPost";
+            this.mDefPost.Size = new System.Drawing.Size(220, 21);
+            this.mDefPost.TabIndex = 26;
+            // 
             // bNew
             // 
-            this.bNew.Location = new System.Drawing.Point(300, 292);
+            this.bNew.Location = new System.Drawing.Point(300, 319);
             this.bNew.Name = "bNew";
             this.bNew.Size = new System.Drawing.Size(75, 23);
             this.bNew.TabIndex = 21;
@@ -226,7 +245,7 @@ namespace AccountsManagement.Client
             // 
             // bUpdate
             // 
-            this.bUpdate.Location = new System.Drawing.Point(385, 292);
+            this.bUpdate.Location = new System.Drawing.Point(385, 319);
             this.bUpdate.Name = "bUpdate";
             this.bUpdate.Size = new System.Drawing.Size(75, 23);
             this.bUpdate.TabIndex = 22;
@@ -236,7 +255,7 @@ namespace AccountsManagement.Client
             // 
             // bDelete
             // 
-            this.bDelete.Location = new System.Drawing.Point(470, 292);
+            this.bDelete.Location = new System.Drawing.Point(470, 319);
             this.bDelete.Name = "bDelete";
             this.bDelete.Size = new System.Drawing.Size(75, 23);
             this.bDelete.TabIndex = 23;
@@ -246,7 +265,7 @@ namespace AccountsManagement.Client
             // 
             // bClose
             // 
-            this.bClose.Location = new System.Drawing.Point(555, 292);
+            this.bClose.Location = new System.Drawing.Point(555, 319);
             this.bClose.Name = "bClose";
             this.bClose.Size = new System.Drawing.Size(75, 23);
             this.bClose.TabIndex = 24;
@@ -258,11 +277,13 @@ namespace AccountsManagement.Client
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.ClientSize = new System.Drawing.Size(650, 327);
+            this.ClientSize = new System.Drawing.Size(650, 354);
             this.Controls.Add(this.bClose);
             this.Controls.Add(this.bDelete);
             this.Controls.Add(this.bUpdate);
             this.Controls.Add(this.bNew);
+            this.Controls.Add(this.mDefPost);
+            this.Controls.Add(this.lDefPost);
             this.Controls.Add(this.mEmail);
             this.Controls.Add(this.lEmail);
             this.Controls.Add(this.mCellNo);
@@ -317,6 +338,8 @@ namespace AccountsManagement.Client
         private System.Windows.Forms.TextBox mCellNo;
         private System.Windows.Forms.Label lEmail;
         private System.Windows.Forms.TextBox mEmail;
+        private System.Windows.Forms.Label lDefPost;
+        private System.Windows.Forms.ComboBox mDefPost;
         private System.Windows.Forms.Button bNew;
         private System.Windows.Forms.Button bUpdate;
         private System.Windows.Forms.Button bDelete;

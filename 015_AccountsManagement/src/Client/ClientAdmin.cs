@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace AccountsManagement.Client
@@ -7,12 +8,17 @@ namespace AccountsManagement.Client
     /// Adds, edits and deletes the clients of one type: 0 debtors, 1 creditors, 2 operating
     /// accounts, 3 pawn clients (Client_Type). The list comes from Common.CLN (Common.LoadClients),
     /// one client from ClientCommon.LoadClientData; new clients are written by
-    /// ClientCommon.InsertClient, InsertNewClientBalances and InsertClientData.
+    /// ClientCommon.InsertClient, InsertNewClientBalances and InsertClientData. The default posting
+    /// (Client_DefaultPosting) is what GrvAdmin, LoadCrdPayments and the invoices take as the
+    /// client's posting type.
     /// </summary>
     public partial class ClientAdmin : Form
     {
         int ClType;
         int ClKey;
+        // mDefPost's posting type keys by index, and the index of the Status 1 default.
+        readonly List<int> PostKeys = new List<int>();
+        int DefIdx;
 
         public ClientAdmin(int type, int key)
         {
@@ -26,6 +32,24 @@ namespace AccountsManagement.Client
             if (Common.Level[0] == Convert.ToChar("0"))
                 bDelete.Visible = false;
             Common.LoadClients();
+            // The posting types a GRV or an invoice offers: TransType 0 or 1, PostType 1.
+            foreach (JourPostTypes ft in GeneralLedger.GlCommon.GTY)
+                if ((ft.TransType == 0 || ft.TransType == 1) && ft.PostType == 1)
+                {
+                    if (ft.Status == 1) DefIdx = PostKeys.Count;
+                    PostKeys.Add(ft.Key);
+                    mDefPost.Items.Add(ft.Description);
+                }
+            SetPostType(0);
+        }
+
+        /// <summary>
+        /// Selects the posting type with this key, or the default when none has it.
+        /// </summary>
+        void SetPostType(int key)
+        {
+            int i = PostKeys.IndexOf(key);
+            mDefPost.SelectedIndex = i >= 0 ? i : Math.Min(DefIdx, PostKeys.Count - 1);
         }
 
         private void mGrid1_FirstDraw(object sender, EventArgs e)
@@ -73,6 +97,7 @@ namespace AccountsManagement.Client
             mTelNo.Text = ClientCommon.CLD.Tele;
             mCellNo.Text = ClientCommon.CLD.Cell;
             mEmail.Text = ClientCommon.CLD.EMail;
+            SetPostType(ClientCommon.CLD.DefPostType);
         }
 
         /// <summary>
@@ -105,6 +130,9 @@ namespace AccountsManagement.Client
                 return;
             if (DbPar.Exec("UPDATE clientdata SET ClientData_Add1=@p0,ClientData_Add2=@p1,ClientData_Add3=@p2,ClientData_PCode=@p3,ClientData_Tele=@p4,ClientData_Cell=@p5,ClientData_EMail=@p6 WHERE ClientData_ClientKey=@p7",
                 mAdd1.Text, mAdd2.Text, mAdd3.Text, mPCode.Text, mTelNo.Text, mCellNo.Text, mEmail.Text, ClKey) == -1)
+                return;
+            if (DbPar.Exec("UPDATE client SET Client_DefaultPosting=@p0 WHERE Client_UKey=@p1",
+                mDefPost.SelectedIndex >= 0 ? PostKeys[mDefPost.SelectedIndex] : 0, ClKey) == -1)
                 return;
             Clear(0);
         }
@@ -146,6 +174,7 @@ namespace AccountsManagement.Client
             mTelNo.Text = "";
             mCellNo.Text = "";
             mEmail.Text = "";
+            SetPostType(0);
             if (how == 0)
             {
                 Common.LoadClients();

@@ -71,7 +71,7 @@ namespace AccountsManagement.Client
         public static void LoadClientData(int ClKey)
         {
             CLD = new ClientData();
-            foreach (DataRow dr in DbPar.Dt("SELECT Client_UKey,Client_AccountNo,Client_Name,Client_IDNumber,Client_Type,ClientData_Key,ClientData_Add1,ClientData_Add2,ClientData_Add3," +
+            foreach (DataRow dr in DbPar.Dt("SELECT Client_UKey,Client_AccountNo,Client_Name,Client_IDNumber,Client_Type,Client_DefaultPosting,ClientData_Key,ClientData_Add1,ClientData_Add2,ClientData_Add3," +
                 "ClientData_PCode,ClientData_Tele,ClientData_Cell,ClientData_EMail FROM client LEFT JOIN clientdata ON ClientData_ClientKey=Client_UKey WHERE Client_UKey=@p0", ClKey).Rows)
             {
                 CLD.Key = ClKey;
@@ -79,6 +79,7 @@ namespace AccountsManagement.Client
                 CLD.Name = dr["Client_Name"].ToString();
                 CLD.IDNumber = dr["Client_IDNumber"].ToString();
                 CLD.Type = Convert.ToInt32(dr["Client_Type"]);
+                CLD.DefPostType = Convert.ToInt32(dr["Client_DefaultPosting"]);
                 CLD.DataKey = (int)N(dr["ClientData_Key"]);
                 CLD.Add1 = dr["ClientData_Add1"].ToString();
                 CLD.Add2 = dr["ClientData_Add2"].ToString();

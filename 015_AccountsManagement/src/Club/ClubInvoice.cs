@@ -188,7 +188,7 @@ namespace AccountsManagement.Club
             }
             if (e.KeyCode == Keys.F3)
             { 
-                SelClubMemDet selMemb = new SelClubMemDet(this.CmpKey, this.BrnKey, this.RgnKey);
+                SelClubMemDet selMemb = new SelClubMemDet(this.CmpKey, this.RgnKey, this.BrnKey);
                 DispResolution.OpenFormCenter((Form)selMemb);
                 string text = selMemb.Code;
                 this.mGrid1.set_CellText(index, (short)0, text);
@@ -205,7 +205,7 @@ namespace AccountsManagement.Club
                 return;
             // F4 replaces both the function and the client with the picker's choice, then fills
             // the row from the schedule.
-            SelShedDet selShedDet = new SelShedDet(this.CmpKey, this.BrnKey, this.RgnKey);
+            SelShedDet selShedDet = new SelShedDet(this.CmpKey, this.RgnKey, this.BrnKey);
             DispResolution.OpenFormCenter((Form)selShedDet);
             this.FuncKey = selShedDet.FunctionKey;
             this.ClientKey = selShedDet.MemKey;

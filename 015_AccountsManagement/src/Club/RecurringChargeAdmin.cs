@@ -283,8 +283,8 @@ namespace AccountsManagement.Club
                     Desc = bGrid1.get_CellText(i, 1);
                     Cost = bGrid1.get_CellValue(i, 2);
                     xdate = bGrid1.get_CellText(i, 3);
-                    int xCatKey = (int)bGrid1.get_CellValue(i, 4);
-                    Status = (int)bGrid1.get_CellValue(i, 5);
+                    int xCatKey = (int)bGrid1.get_CellValue(i, 3);
+                    Status = (int)bGrid1.get_CellValue(i, 4);
                     sSql = "INSERT INTO memberrecchdet (MemberRecChDet_RechKey,MemberRecChDet_Code,MemberRecChDet_Name,MemberRecChDet_Cost," +
                     "MemberRecChDet_Status,MemberRecChDet_ClubKey) VALUES (" + CurRec.ToString() + ",'" + SqlText(Code) + "','" + SqlText(Desc) + "'," + Cost.ToString() + "," + Status.ToString() +
                     "," + xCatKey.ToString() + ")";
@@ -317,8 +317,8 @@ namespace AccountsManagement.Club
                     Desc = bGrid1.get_CellText(i, 1);
                     Cost = bGrid1.get_CellValue(i, 2);
                     xdate = bGrid1.get_CellText(i, 3);
-                    int xCatKey = (int)bGrid1.get_CellValue(i, 4);
-                    Status = (int)bGrid1.get_CellValue(i, 5);
+                    int xCatKey = (int)bGrid1.get_CellValue(i, 3);
+                    Status = (int)bGrid1.get_CellValue(i, 4);
                     sSql = "INSERT INTO memberrecchdet (MemberRecChDet_RechKey,MemberRecChDet_Code,MemberRecChDet_Name,MemberRecChDet_Cost," +
                         "MemberRecChDet_Status,MemberRecChDet_ClubKey) VALUES (" + CurRec.ToString() + ",'" + SqlText(Code) + "','" + SqlText(Desc) + "'," + Cost.ToString() + "," + Status.ToString() +
                         "," + xCatKey.ToString() + ")";
@@ -505,7 +505,7 @@ namespace AccountsManagement.Club
                 bGrid1.set_CellText(idx, 1, R["MemberRecChDet_Name"].ToString());
                 bGrid1.set_CellValue(idx, 2, Convert.ToDouble(R["MemberRecChDet_Cost"]));
                 bGrid1.set_CellValue(idx, 3, Convert.ToInt32(R["MemberRecChDet_ClubKey"]));
-                bGrid1.set_CellValue(idx, 3, Convert.ToInt32(R["MemberRecChDet_Status"]));
+                bGrid1.set_CellValue(idx, 4, Convert.ToInt32(R["MemberRecChDet_Status"]));
             }
             bGrid1.Append();
         }

@@ -360,10 +360,10 @@ namespace AccountsManagement.Hospitality
                 if (Common.POS.AutoMenuNo == 1)
                 {
                     // With automatic numbering the next code is taken from the counter. Without it
-                    // MenuCode stays 0.
+                    // the typed code is kept.
                     MenuCode = DbApi.GetNextNumberMysql("MenuCode", 1, 0, Common.PRG.CurCmpKey, Common.PRG.CurBrnKey);
+                    mCode.Text = MenuCode.ToString();
                 }
-                mCode.Text = MenuCode.ToString();
                 SQLCmd = "INSERT INTO posmenu (PosMenu_Code,PosMenu_Name,PosMenu_Desc,PosMenu_KitchenPrn,PosMenu_Cost,PosMenu_SellPrice,PosMenu_AltPrice,PosMenu_CmpKey,PosMenu_NameKey,PosMenu_Type) VALUES ('" +
                     SqlText(mCode.Text) + "','" + SqlText(mName.Text) + "','" + SqlText(mDesc.Text) + "','" + SqlText(mKPrn.Text) +"'," + SqlNumber(mCost.Text) + "," + SqlNumber(mSellPrice.Text) + "," + SqlNumber(mAltPrc.Text) + "," + CmpKey.ToString() + "," + MenuKey.ToString() + "," + MenuType.ToString() + ")";
                 // WriteToDBIns returns the new row key, which the ingredient rows below need as

@@ -138,8 +138,7 @@ namespace AccountsManagement.Hospitality
             stC2 = MyTime.GetStringFullTime(HostCommon.HDF.ResClose2);
             stO3 = MyTime.GetStringFullTime(HostCommon.HDF.ResOpen3);
             stC3 = MyTime.GetStringFullTime(HostCommon.HDF.ResClose3);
-            // The text values are escaped and the numbers are written out as digits. Logos and the
-            // room count are not part of this UPDATE.
+            // The text values are escaped and the numbers are written out as digits.
             if (DbApi.WriteToDBUp(" UPDATE hostpref SET HostPref_ResturantName1='"
                 + MySqlHelper.EscapeString(HostCommon.HDF.ResturantName1 ?? "") + "',HostPref_ResturantName2='"
                 + MySqlHelper.EscapeString(HostCommon.HDF.ResturantName2 ?? "") + "',HostPref_ResturantName3='"
@@ -152,6 +151,7 @@ namespace AccountsManagement.Hospitality
                 + stC3 + "',HostPref_NoTables1=" + HostCommon.HDF.NoTables1.ToString()
                 + ",HostPref_NoTables2=" + HostCommon.HDF.NoTables2.ToString()
                 + ",HostPref_NoTables3=" + HostCommon.HDF.NoTables3.ToString()
+                + ",HostPref_NoRooms=" + HostCommon.HDF.NoRooms.ToString()
                 + ",HostPref_ResLogoName1='" + MySqlHelper.EscapeString(HostCommon.HDF.ResLogoName1 ?? "")
                 + "',HostPref_ResLogoName2 ='" + MySqlHelper.EscapeString(HostCommon.HDF.ResLogoName2 ?? "")
                 + "',HostPref_ResLogoName3='" + MySqlHelper.EscapeString(HostCommon.HDF.ResLogoName3 ?? "")

@@ -652,10 +652,6 @@ namespace AccountsManagement.POS
             foreach (DataRow Row in Dt.Rows)
             {
                 CurRec = Convert.ToInt32(Row["DailyCashUp_UKey"]);
-                // SalesKey is reloaded from the saved row. In terminal mode that is the stored
-                // user key, not the terminal chosen, and a later Save writes it as the
-                // workstation.
-                SalesKey = Convert.ToInt32(Row["DailyCashUp_SalesKey"]);
                 WsKey = Convert.ToInt32(Row["DailyCashUp_WorkStationKey"]);
                 Status = Convert.ToInt32(Row["DailyCashUp_Status"]);
                 mGrid.set_CellValue(0, 1, Convert.ToInt32(Row["DailyCashUp_Iou"]));

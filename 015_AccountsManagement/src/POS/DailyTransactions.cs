@@ -419,6 +419,9 @@ namespace AccountsManagement.POS
             ListVoidItems();
         }
 
+        // In terminal mode (CashFloatUser 0) the selector gives a terminal number.
+        string ByKey => (GLD.CashFloatUser == 0 ? "PosTrans_TermKey=" : "PosTrans_SalesPersonKey=") + SalesKey;
+
         void ListCash()
         {
             DataTable dt = new DataTable();
@@ -427,7 +430,7 @@ namespace AccountsManagement.POS
             // only the calendar day of the opening time, so a sale opened before midnight and
             // closed after it is listed under the day it was opened. Every key in the filter must
             // match, so a key still at its default of zero only matches rows stored with zero.
-            dt = DbApi.LoadDbResultsDt("SELECT PosTrans_BatchID,PosTrans_DateOpen,PosTransData_StockCode,PosTransData_StockName,PosTransData_Qty,PosTransData_Price,(PosTransData_Qty*PosTransData_Price) AS TOTAL,PosTrans_DateClose FROM postrans,postransdata WHERE PosTrans_Status=2 AND PosTrans_Type=0 AND PosTransData_TransKey=PosTrans_UKey AND PosTrans_SalesPersonKey=" + SalesKey + " AND PosTrans_CmpKey=" + CmpKey + " AND PosTrans_RgnKey=" + RgnKey + " AND PosTrans_BrnKey=" + BrnKey + " AND DATE(PosTrans_DateOpen)='" + MyTime.GetStringShortDate(mDate.Value) + "'");
+            dt = DbApi.LoadDbResultsDt("SELECT PosTrans_BatchID,PosTrans_DateOpen,PosTransData_StockCode,PosTransData_StockName,PosTransData_Qty,PosTransData_Price,(PosTransData_Qty*PosTransData_Price) AS TOTAL,PosTrans_DateClose FROM postrans,postransdata WHERE PosTrans_Status=2 AND PosTrans_Type=0 AND PosTransData_TransKey=PosTrans_UKey AND " + ByKey + " AND PosTrans_CmpKey=" + CmpKey + " AND PosTrans_RgnKey=" + RgnKey + " AND PosTrans_BrnKey=" + BrnKey + " AND DATE(PosTrans_DateOpen)='" + MyTime.GetStringShortDate(mDate.Value) + "'");
 
             foreach (DataRow row in dt.Rows)
             {
@@ -457,7 +460,7 @@ namespace AccountsManagement.POS
 
             // Same query as the cash tab except type 1, so a transaction appears on only one of
             // the two sales tabs.
-            dt = DbApi.LoadDbResultsDt("SELECT PosTrans_BatchID,PosTrans_DateOpen,PosTransData_StockCode,PosTransData_StockName,PosTransData_Qty,PosTransData_Price,(PosTransData_Qty*PosTransData_Price) AS TOTAL,PosTrans_DateClose FROM postrans,postransdata WHERE PosTrans_Status=2 AND PosTrans_Type=1 AND PosTransData_TransKey=PosTrans_UKey AND PosTrans_SalesPersonKey=" + SalesKey + " AND PosTrans_CmpKey=" + CmpKey + " AND PosTrans_RgnKey=" + RgnKey + " AND PosTrans_BrnKey=" + BrnKey + " AND DATE(PosTrans_DateOpen)='" + MyTime.GetStringShortDate(mDate.Value) + "'");
+            dt = DbApi.LoadDbResultsDt("SELECT PosTrans_BatchID,PosTrans_DateOpen,PosTransData_StockCode,PosTransData_StockName,PosTransData_Qty,PosTransData_Price,(PosTransData_Qty*PosTransData_Price) AS TOTAL,PosTrans_DateClose FROM postrans,postransdata WHERE PosTrans_Status=2 AND PosTrans_Type=1 AND PosTransData_TransKey=PosTrans_UKey AND " + ByKey + " AND PosTrans_CmpKey=" + CmpKey + " AND PosTrans_RgnKey=" + RgnKey + " AND PosTrans_BrnKey=" + BrnKey + " AND DATE(PosTrans_DateOpen)='" + MyTime.GetStringShortDate(mDate.Value) + "'");
 
             foreach (DataRow row in dt.Rows)
             {
@@ -484,7 +487,7 @@ namespace AccountsManagement.POS
             // A voided transaction is picked by the header status 9 alone, with no type test, so
             // cash and card voids share this tab. Every line item of that transaction is listed,
             // with the void time taken from the header.
-            dt = DbApi.LoadDbResultsDt("SELECT PosTrans_BatchID,PosTrans_DateOpen,PosTransData_StockCode,PosTransData_StockName,PosTransData_Qty,PosTransData_Price,(PosTransData_Qty*PosTransData_Price) AS TOTAL,PosTrans_DateVoid FROM postrans,postransdata WHERE PosTrans_Status=9 AND PosTransData_TransKey=PosTrans_UKey AND PosTrans_SalesPersonKey=" + SalesKey + " AND PosTrans_CmpKey=" + CmpKey + " AND PosTrans_RgnKey=" + RgnKey + " AND PosTrans_BrnKey=" + BrnKey + " AND DATE(PosTrans_DateOpen)='" + MyTime.GetStringShortDate(mDate.Value) + "'");
+            dt = DbApi.LoadDbResultsDt("SELECT PosTrans_BatchID,PosTrans_DateOpen,PosTransData_StockCode,PosTransData_StockName,PosTransData_Qty,PosTransData_Price,(PosTransData_Qty*PosTransData_Price) AS TOTAL,PosTrans_DateVoid FROM postrans,postransdata WHERE PosTrans_Status=9 AND PosTransData_TransKey=PosTrans_UKey AND " + ByKey + " AND PosTrans_CmpKey=" + CmpKey + " AND PosTrans_RgnKey=" + RgnKey + " AND PosTrans_BrnKey=" + BrnKey + " AND DATE(PosTrans_DateOpen)='" + MyTime.GetStringShortDate(mDate.Value) + "'");
 
 
             foreach (DataRow row in dt.Rows)
@@ -512,7 +515,7 @@ namespace AccountsManagement.POS
             // Here the status test is on the line item, not the header, so single voided items
             // inside a transaction that otherwise went through are listed. The void time comes
             // from the item row.
-            dt = DbApi.LoadDbResultsDt("SELECT PosTrans_BatchID,PosTrans_DateOpen,PosTransData_StockCode,PosTransData_StockName,PosTransData_Qty,PosTransData_Price,(PosTransData_Qty*PosTransData_Price) AS TOTAL,PosTransData_DateVoid FROM postrans,postransdata WHERE PosTransData_Status=9 AND PosTransData_TransKey=PosTrans_UKey AND PosTrans_SalesPersonKey=" + SalesKey + " AND PosTrans_CmpKey=" + CmpKey + " AND PosTrans_RgnKey=" + RgnKey + " AND PosTrans_BrnKey=" + BrnKey + " AND DATE(PosTrans_DateOpen)='" + MyTime.GetStringShortDate(mDate.Value) + "'");
+            dt = DbApi.LoadDbResultsDt("SELECT PosTrans_BatchID,PosTrans_DateOpen,PosTransData_StockCode,PosTransData_StockName,PosTransData_Qty,PosTransData_Price,(PosTransData_Qty*PosTransData_Price) AS TOTAL,PosTransData_DateVoid FROM postrans,postransdata WHERE PosTransData_Status=9 AND PosTransData_TransKey=PosTrans_UKey AND " + ByKey + " AND PosTrans_CmpKey=" + CmpKey + " AND PosTrans_RgnKey=" + RgnKey + " AND PosTrans_BrnKey=" + BrnKey + " AND DATE(PosTrans_DateOpen)='" + MyTime.GetStringShortDate(mDate.Value) + "'");
 
 
             foreach (DataRow row in dt.Rows)

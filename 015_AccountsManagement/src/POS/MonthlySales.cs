@@ -237,8 +237,8 @@ namespace AccountsManagement.POS
 
                 // Row number equals day of month because row 0 is the blank row and rows
                 // 1..numdays are the days, so a PDay of 5 lands in row 5.
-                mGrid1.set_CellValue(dd, cc, qt);
-                mGrid1.set_CellValue(dd, wc, pr);
+                mGrid1.set_CellValue(dd, cc, mGrid1.get_CellValue(dd, cc) + qt);
+                mGrid1.set_CellValue(dd, wc, mGrid1.get_CellValue(dd, wc) + pr * qt);
 
             }
 
@@ -296,7 +296,7 @@ namespace AccountsManagement.POS
                 }
                 else
                 {
-                    mGrid1.set_CellValue(dd, (short)CardN , pr);
+                    mGrid1.set_CellValue(dd, (short)CardN , mGrid1.get_CellValue(dd, (short)CardN) + pr);
                 }
             }
         }

@@ -195,6 +195,7 @@ namespace AccountsManagement.POS
             foreach (DataRow dr in dtB.Rows)
             {
                 string tid = dr["PosTrans_TerminalID"].ToString();
+                index = mView1.AddNode(tid, 0, 1);
                 mView1.set_CellText(index, (short)2, dr["PosTrans_BatchID"].ToString());
                 dt = Convert.ToDateTime(dr["PosTrans_DateOpen"]);
                 string stDt = dt.ToString("dd/MM/yyyy HH:mm");
@@ -282,6 +283,7 @@ namespace AccountsManagement.POS
                     Item = String.Format("{0,-25}", "Items :" + Code) + String.Format("{0,-30}", name) + String.Format("{0,20}", qty.ToString("#0.00")) + String.Format("{0,20}", Price.ToString("#0.00")) + "\r\n";
                 }
                 blank = blank + Item;
+                mView1.AddNode(Item.TrimEnd(), 0, 2);
                 index = index + 1;
 
             }

@@ -397,14 +397,10 @@ namespace AccountsManagement.POS
                 mGrid1.set_CellValue(e.nIndex, 13, StockCommon.STC.BinKey);
                 mGrid1.set_CellValue(e.nIndex, 14, StockCommon.STC.DataKey);
             }
-            // Leaving the load-quantity column adds its converted amount to column 7 and
-            // recalculates the unit cost. Both use whatever item is currently held in
-            // StockCommon.STC.
+            // Leaving the load-quantity column recalculates the unit cost from whatever item is
+            // currently held in StockCommon.STC; Adjust adds the converted load to column 7.
             if (e.nColumn == 9)
             {
-                qty = mGrid1.get_CellValue(e.nIndex, 7);
-                cost = mGrid1.get_CellValue(e.nIndex, 9); // Quantity to load
-                mGrid1.set_CellValue(e.nIndex, 7, CalQty(cost) + qty);
                 mGrid1.set_CellValue(e.nIndex, 5, CalCost());
             }
         }

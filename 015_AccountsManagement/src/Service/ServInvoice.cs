@@ -1038,10 +1038,8 @@ namespace AccountsManagement.Service
                 mGrid1.set_CellValue(i, 7, Tot);
                 SubTot += Tot;
                 StQty = mGrid1.get_CellValue(i, 10);
-                // Column 10 starts as the unit cost from the stock item and is replaced with unit
-                // cost times quantity. That extended figure is what is saved as the line cost.
-                // Example: unit cost 4 times quantity 3 stores 12.
-                mGrid1.set_CellValue(i, 10, StQty * Qty);
+                // Column 10 holds the unit cost from the stock item; the cost adds unit cost
+                // times quantity. Example: unit cost 4 times quantity 3 adds 12.
                 Cost += StQty * Qty;
             }
             mBackOrd.Text = BackOrd.ToString("#0.00");

@@ -238,7 +238,7 @@ namespace AccountsManagement.Service
                 // with start and end on the clicked day.
                 bar = axctSchedule1.AddTimeBar(CurBar, 0, 1440, StartDate+(CurDay - 1), StartDate+(CurDay - 1));
                 axctSchedule1.set_BarText(CurBar, bar, axctSchedule1.get_CellText(lsel, 1));
-                string text = axctSchedule1.get_CellText(lsel, 2);
+                string text = axctSchedule1.get_CellText(lsel, 3);
                 if (text != "")
                 {
                     cargo = Convert.ToString(text);
@@ -598,7 +598,6 @@ namespace AccountsManagement.Service
             this.bUpdate.TabIndex = 102;
             this.bUpdate.Text = "Update";
             this.bUpdate.UseVisualStyleBackColor = true;
-            this.bUpdate.Visible = false;
             this.bUpdate.Click += new System.EventHandler(this.bUpdate_Click);
             // 
             // bDelete
@@ -609,7 +608,6 @@ namespace AccountsManagement.Service
             this.bDelete.TabIndex = 105;
             this.bDelete.Text = "Delete";
             this.bDelete.UseVisualStyleBackColor = true;
-            this.bDelete.Visible = false;
             this.bDelete.Click += new System.EventHandler(this.bDelete_Click);
             // 
             // ShedService

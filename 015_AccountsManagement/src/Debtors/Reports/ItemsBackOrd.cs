@@ -161,11 +161,11 @@ namespace AccountsManagement.Debtors.Reports
             // reads one set of column names for both kinds.
             if (ClType == 1)
             {
-                cmd = "SELECT Purchases_Number AS Sales_Number,Client_AccountNo,Client_Name,Client_IDNumber,Purchases_UKey AS Sales_UKey,Purchases_Date AS Sales_Date,PurchaseData_StockCode AS InvoiceData_StockCode,PurchaseData_StockName AS InvoiceData_StockName,PurchaseData_BackOrd AS InvoiceData_BackOrd,PurchaseData_Total AS InvoiceData_Price,Staff_Name,Staff_Surname " +
+                cmd = "SELECT Purchases_Number AS Sales_Number,Client_AccountNo,Client_Name,Client_IDNumber,Purchases_UKey AS Sales_UKey,Purchases_Date AS Sales_Date,PurchaseData_StockCode AS InvoiceData_StockCode,PurchaseData_StockName AS InvoiceData_StockName,PurchaseData_StockBackorder AS InvoiceData_BackOrd,PurchaseData_Total AS InvoiceData_Price,Staff_Name,Staff_Surname " +
                     "FROM client,clientdata,purchasedata,purchases " +
                         "LEFT OUTER JOIN Staff ON Staff_UKey=Purchases_SalesKey " +
                     "WHERE PurchaseData_PurKey=Purchases_UKey AND Client_UKey=Purchases_ClientKey AND ClientData_ClientKey=Client_UKey AND Purchases_Status=0 " +
-                    "AND PurchaseData_BackOrd>0 " +
+                    "AND PurchaseData_StockBackorder>0 " +
                     " AND Purchases_CmpKey = " + CmpKey.ToString() + " AND Purchases_RgnKey = " + RgnKey.ToString() +
                     " AND Purchases_BrnKey = " + BrnKey.ToString();
             }
