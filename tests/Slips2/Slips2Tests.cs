@@ -1,0 +1,338 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AccountsManagement;
+using AccountsManagement.Club;
+using AccountsManagement.Client;
+using AccountsManagement.Creditors;
+using AccountsManagement.Debtors.Reports;
+using AccountsManagement.GeneralLedger;
+using AccountsManagement.Hospitality;
+using AccountsManagement.POS;
+using AccountsManagement.Service;
+using AxCTGRIDLib;
+using MySql.Data.MySqlClient;
+using Xunit;
+
+namespace Tests.Slips2
+{
+    /// <summary>
+    /// Issue 27's club, hospitality, creditor, POS and service jobs, each through its own screen as
+    /// Form1 opens it, on a company database made from 021_AMSetup/Prg/CreateDbN.sql: company 1,
+    /// region 2, branch 3 (apart, so a key passed in the wrong place finds nothing).
+    /// </summary>
+    public class Slips2Tests
+    {
+        const string Server = "SERVER=127.0.0.1;UID=am;PASSWORD=am;";
+
+        static Slips2Tests()
+        {
+            CompanyDb.Create("slips2test").Dispose();
+            Common.ConStr = "DATABASE=slips2test;" + Server + "AllowZeroDateTime=true;";
+            Exec("INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_CmpKey) VALUES (30,'BOLT','Bolt',1)");
+            Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_RgnKey,StockData_BrnKey,StockData_Qty,StockData_QtyBackOrder,StockData_CostPrice,StockData_RetailPrice) VALUES (31,30,1,2,3,10,4,5,9)");
+            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (7,'D007','A Buyer',0,1)");
+            Exec("INSERT INTO clientdata (ClientData_ClientKey) VALUES (7); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (7)");
+            // the till's sales of 10 March: two cash sales of bolts at two prices, a card sale and a refund
+            Exec("INSERT INTO postrans (PosTrans_UKey,PosTrans_BatchID,PosTrans_DateOpen,PosTrans_DateClose,PosTrans_Status,PosTrans_SalesPersonKey,PosTrans_TermKey,PosTrans_Type,PosTrans_Total,PosTrans_CmpKey,PosTrans_RgnKey,PosTrans_BrnKey) VALUES "
+                + "(41,'B41','2026-03-10 10:00','2026-03-10 10:01',2,111,1,0,18,1,2,3),(42,'B42','2026-03-10 11:00','2026-03-10 11:01',2,111,1,0,8,1,2,3),"
+                + "(43,'B43','2026-03-10 12:00','2026-03-10 12:01',2,111,1,1,20,1,2,3),(44,'B44','2026-03-10 13:00','2026-03-10 13:01',2,111,1,3,-5,1,2,3)");
+            Exec("INSERT INTO postransdata (PosTransData_TransKey,PosTransData_StockCode,PosTransData_StockName,PosTransData_Qty,PosTransData_Price,PosTransData_SalesKey,PosTransData_Date) VALUES "
+                + "(41,'BOLT','Bolt',2,9,111,'2026-03-10 10:00'),(42,'BOLT','Bolt',1,8,111,'2026-03-10 11:00'),(43,'NUT','Nut',4,5,111,'2026-03-10 12:00')");
+            Exec("INSERT INTO staff (Staff_UKey,Staff_Name,Staff_CmpKey) VALUES (111,'',1)");
+        }
+
+        // Common is shared with the other 015 test classes, so each test sets it again.
+        public Slips2Tests()
+        {
+            Common.ConStr = "DATABASE=slips2test;" + Server + "AllowZeroDateTime=true;";
+            Common.PRG = new PrgReg { CurCmpKey = 1, CurCmpPre = "C1", CurRgnKey = 2, CurRgnPre = "R2", CurBrnKey = 3, CurBrnPre = "B3", GlobalDate = new DateTime(2026, 3, 10), m_Dsn = "slips2test" };
+            Common.CMP = new List<Companys> { new Companys { CurCmpKey = 1, CurCmpPre = "C1" } };
+            Common.RGN = new List<Regions> { new Regions(2, "Region", "R2") };
+            Common.BRN = new List<Branchs> { new Branchs(3, "Branch", "B3", "", 1) };
+            Common.STF = new List<Staff> { new Staff { Key = 111, Name = "Sam", SalesStaff = 1, Cashier = 1, BranchKey = 3 } };
+            Common.GLD.CashFloatUser = 0;
+            GlCommon.GLP.CurAccountMonth = 3; GlCommon.GLP.CurAccountYear = 2026;
+        }
+
+        static void Exec(string sql)
+        {
+            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); new MySqlCommand(sql, conn).ExecuteNonQuery(); }
+        }
+
+        static string Rows(string sql)
+        {
+            var dt = new DataTable();
+            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); dt.Load(new MySqlCommand(sql, conn).ExecuteReader()); }
+            return string.Join(" | ", dt.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
+        }
+
+        /// <summary>Shows the form and lets it draw, as OpenFormCenter would.</summary>
+        static T Open<T>(T f) where T : Form
+        {
+            f.Show();
+            for (int i = 0; i < 50; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            return f;
+        }
+
+        static object Get(object f, string name) => f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        static void Run(object f, string handler, params object[] args)
+        {
+            MethodInfo m = f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
+            m.Invoke(f, args.Length > 0 || m.GetParameters().Length == 0 ? args : new object[] { null, EventArgs.Empty });
+        }
+        static AxctGrid Grid(object f, string name = "mGrid1") => (AxctGrid)Get(f, name);
+        static void Exit(object f, int row, int col) => Run(f, "mGrid1_AfterCellExit", Get(f, "mGrid1"), new _DctGridEvents_AfterCellExitEvent(row, (short)col));
+        static C Ctl<C>(Form f, string name) where C : Control => (C)f.Controls.Find(name, true)[0];
+
+        /// <summary>Chooses the combo's first row holding text and raises its select handler, as a pick does.</summary>
+        static void Pick(Form f, string combo, string text, string handler)
+        {
+            var c = (AxCTCOMBOLib.AxctCombo)Get(f, combo);
+            c.ListIndex = (short)Enumerable.Range(0, c.ListCount()).First(i => c.get_ListText((short)i).Contains(text));
+            Run(f, handler);
+        }
+
+        /// <summary>Runs open, which shows a dialog modally; returns the row count of the dialog's grid and closes it.</summary>
+        static int DialogRows(string dialog, Action open)
+        {
+            int rows = -1;
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == dialog);
+                if (d == null || !d.Visible) return;
+                rows = Grid(d).ItemCount();
+                d.Close();
+            };
+            t.Start();
+            try { open(); } finally { t.Dispose(); }
+            return rows;
+        }
+
+        [Fact]
+        public void ClubInvoicePickersListTheCategoriesAndFunctions()
+        {
+            Exec("INSERT INTO clubcat (ClubCat_UKey,ClubCat_Code,ClubCat_Name,ClubCat_Cost,ClubCat_CmpKey,ClubCat_RgnKey,ClubCat_BrnKey) VALUES (60,'CAT1','Full member',100,1,2,3)");
+            Exec("INSERT INTO clubfunctions (ClubFunctions_UKey,ClubFunctions_Desc,ClubFunctions_Cost) VALUES (70,'Dinner',50)");
+            Exec("INSERT INTO clubshed (ClubShed_UKey,ClubShed_FuncKey,ClubShed_MemKey,ClubShed_MemName,ClubShed_Day,ClubShed_Month,ClubShed_Year,ClubShed_CmpKey,ClubShed_RgnKey,ClubShed_BrnKey) VALUES (71,70,0,'A Buyer',10,3,2026,1,2,3)");
+            var f = Open(new ClubInvoice(0, 0));
+
+            Assert.Equal(int.Parse(Rows("SELECT COUNT(*) FROM clubcat")), DialogRows("SelClubMemDet", () => Run(f, "mGrid1_PreviewKeyDown", Grid(f), new PreviewKeyDownEventArgs(Keys.F3))));
+            Assert.Equal(1, DialogRows("SelShedDet", () => Run(f, "mGrid1_PreviewKeyDown", Grid(f), new PreviewKeyDownEventArgs(Keys.F4))));
+            f.Close();
+        }
+
+        [Fact]
+        public void RecurringChargeKeepsItsCategory()
+        {
+            Exec("INSERT INTO member (Member_UKey,Member_AccountNo,Member_Name,Member_CmpKey,Member_RgnKey,Member_BrnKey,Member_DateJoin) VALUES (50,'M1','A Member',1,2,3,'2026-01-01')");
+            Exec("INSERT INTO clubcat (ClubCat_UKey,ClubCat_Code,ClubCat_Name,ClubCat_Cost,ClubCat_CmpKey,ClubCat_RgnKey,ClubCat_BrnKey) VALUES (61,'CAT2','Family',80,1,2,3)");
+            AlertNote.CanShow = 0;
+            var f = Open(new RecurringChargeAdmin());
+            Pick(f, "mCList", "A Member", "mCList_SelectEvent");
+            var g = Grid(f, "bGrid1");
+            g.Selected = 0;
+            Run(f, "bGrid1_ComboItemSelected", g, new _DctGridEvents_ComboItemSelectedEvent(1, (short)Enumerable.Range(0, g.ComboItemCount(1)).First(i => g.get_ComboItemText(1, (short)i).StartsWith("CAT2"))));
+            Run(f, "bUpdate_Click");
+            // reloaded and saved again, the line keeps it
+            Run(f, "SetInfo");
+            Run(f, "bUpdate_Click");
+            f.Close();
+
+            Assert.Equal("Family,80,61", Rows("SELECT MemberRecChDet_Name,MemberRecChDet_Cost,MemberRecChDet_ClubKey FROM memberrecchdet WHERE MemberRecChDet_Name!=''"));
+        }
+
+        [Fact]
+        public void HostClientAdministrationOpens()
+        {
+            var f = Open(new HostClientAdmin());
+            Assert.True(f.Visible);
+            f.Close();
+        }
+
+        [Fact]
+        public void CreateMenuKeepsATypedCode()
+        {
+            Exec("INSERT INTO posmenunames (PosMenuNames_UKey,PosMenuNames_Name,PosMenuNames_CmpKey) VALUES (80,'Mains',1)");
+            PosCommon.LoadPosMenuNames(1);
+            Common.POS.AutoMenuNo = 0;
+            var f = Open(new CreateMenu());
+            Pick(f, "mMenus", "Mains", "mMenus_SelectEvent");
+            Ctl<TextBox>(f, "mCode").Text = "M77";
+            Ctl<TextBox>(f, "mName").Text = "Steak";
+            Run(f, "bUpdate_Click");
+            f.Close();
+
+            Assert.Equal("M77,80", Rows("SELECT PosMenu_Code,PosMenu_NameKey FROM posmenu WHERE PosMenu_Name='Steak'"));
+        }
+
+        [Fact]
+        public void HospitalityPreferencesKeepTheNumberOfRooms()
+        {
+            Exec("INSERT INTO hostpref (HostPref_CmpKey,HostPref_BrnKey) VALUES (1,3)");
+            var f = Open(new HostPreferences());
+            Grid(f, "mvGrid1").set_CellText(19, 1, "12");
+            Run(f, "bUpdate_Click");
+
+            HostCommon.LoadHostPrefs(1, 3);
+            Assert.Equal(12, HostCommon.HDF.NoRooms);
+        }
+
+        [Fact]
+        public void SuppliersDefaultPostingIsSavedAndTakenByAGrvAndAPayment()
+        {
+            Exec("INSERT INTO glpostingtypes (GlPostingTypes_UKey,GlPostingTypes_Description,GlPostingTypes_TransType,GlPostingTypes_PostType,GlPostingTypes_PaymentPostType) VALUES "
+                + "(90,'Cash purchases',1,1,92),(91,'Purchases on account',1,1,92),(92,'Supplier payment',7,1,92)");
+            GlCommon.LoadGlPostsTypes();
+            var f = Open(new ClientAdmin(1, 0));
+            Ctl<TextBox>(f, "mAccNo").Text = "S001";
+            Ctl<TextBox>(f, "mName").Text = "Acme Supplies";
+            var post = Ctl<ComboBox>(f, "mDefPost");
+            post.SelectedIndex = post.FindStringExact("Purchases on account");
+            Ctl<Button>(f, "bUpdate").PerformClick();
+            f.Close();
+            Assert.Equal("91", Rows("SELECT Client_DefaultPosting FROM client WHERE Client_AccountNo='S001'"));
+
+            var grv = Open(new GrvAdmin("0"));
+            Pick(grv, "mSupplier", "Acme", "mSupplier_SelectEvent");
+            Assert.Equal(91, (int)Get(grv, "PostType"));
+            Assert.StartsWith("Purchases on account;", ((AxCTCOMBOLib.AxctCombo)Get(grv, "mGlPost")).Text + ";");
+            grv.Close();
+
+            var pay = Open(new LoadCrdPayments());
+            Pick(pay, "mCList", "Acme", "mCList_SelectEvent");
+            Assert.Equal(92, (int)Get(pay, "PostType"));
+            pay.Close();
+        }
+
+        [Fact]
+        public void BackOrderReportListsAGrvsBackOrder()
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (8,'S008','A Supplier',1,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (8)");
+            // as GrvAdmin writes a line: the item's back order at the time
+            Exec("INSERT INTO purchases (Purchases_UKey,Purchases_Number,Purchases_Date,Purchases_ClientKey,Purchases_CmpKey,Purchases_RgnKey,Purchases_BrnKey) VALUES (20,'G20','2026-03-10',8,1,2,3)");
+            Exec("INSERT INTO purchasedata (PurchaseData_PurKey,PurchaseData_StockCode,PurchaseData_StockName,PurchaseData_Qty,PurchaseData_StockBackorder) VALUES (20,'BOLT','Bolt',3,4)");
+            var f = Open(new ItemsBackOrd(1));
+            var g = Grid(f);
+
+            Assert.Equal(1, g.ItemCount());
+            Assert.Equal("G20", g.get_CellText(0, 0));
+            f.Close();
+        }
+
+        [Fact]
+        public void ServiceInvoiceStoresItsUnitCost()
+        {
+            Common.LoadClients();
+            var f = Open(new ServInvoice("0"));
+            Pick(f, "mCList", "A Buyer", "mCList_SelectEvent");
+            Pick(f, "mSalesPer", ";111", "mSalesPer_SelectEvent");
+            Grid(f).set_CellText(0, 0, "BOLT");
+            Exit(f, 0, 0);
+            Grid(f).set_CellValue(0, 4, 3);
+            Exit(f, 0, 4);
+            Exit(f, 0, 6);
+            MessageBoxes.Answer(() => Run(f, "bPrint_Click"));
+            f.Close();
+
+            Assert.Equal("3,5", Rows("SELECT InvoiceData_Qty,InvoiceData_Cost FROM invoicedata,sales WHERE InvoiceData_InvKey=Sales_UKey AND Sales_ClientKey=7 AND InvoiceData_StockCode='BOLT'"));
+            Assert.Equal("15", Rows("SELECT Sales_StockCost FROM sales WHERE Sales_ClientKey=7"));
+        }
+
+        [Fact]
+        public void WorkingStockSavesTheLoadOnce()
+        {
+            var f = Open(new WorkingStockAdmin());
+            Run(f, "BList_Click");
+            var g = Grid(f);
+            int row = g.ItemCount() - 1;
+            g.set_CellText(row, 0, "BOLT");
+            Exit(f, row, 0);
+            g.set_CellValue(row, 9, 6);
+            Exit(f, row, 9);
+            g.set_CellValue(row, 10, 1);
+            Run(f, "bAdjust_Click");
+            f.Close();
+
+            Assert.Equal("6,6", Rows("SELECT StockWorking_Qty,StockWorking_CalcQty FROM stockworking WHERE StockWorking_StockKey=30"));
+        }
+
+        [Fact]
+        public void MonthlySalesAddUpTheTillsSalesOfADay()
+        {
+            var f = Open(new MonthlySales());
+            Run(f, "bList_Click");
+            var g = Grid(f);
+            var heads = Enumerable.Range(0, g.ColumnCount()).Select(c => g.get_ColumnText((short)c)).ToList();
+            int bolt = heads.IndexOf("Bolt"), card = heads.IndexOf("Card");
+
+            Assert.Equal(3, g.get_CellValue(10, (short)bolt));          // 2 + 1 bolts
+            Assert.Equal(26, g.get_CellValue(10, (short)(bolt + 1)));   // 2 x 9 + 1 x 8
+            Assert.Equal(15, g.get_CellValue(10, (short)card));         // card 20, refund -5
+            f.Close();
+        }
+
+        [Fact]
+        public void DailyTransactionsListTheTerminalsSales()
+        {
+            var f = Open(new DailyTransactions(0));
+            Ctl<DateTimePicker>(f, "mDate").Value = new DateTime(2026, 3, 10);
+            Pick(f, "mSalesPer", "Terminal 1;", "mSalesPer_SelectEvent");
+            Run(f, "bList_Click");
+
+            Assert.Equal(2, ((Dbi.WinControl.List.dbiList)Get(f, "mCashList")).Items.Count);
+            Assert.Equal(1, ((Dbi.WinControl.List.dbiList)Get(f, "mCardList")).Items.Count);
+            f.Close();
+        }
+
+        [Fact]
+        public void SalesSearchFindsASoldItem()
+        {
+            var f = Open(new SalesSearch());
+            Ctl<TextBox>(f, "mStockCode").Text = "BOLT";
+            Run(f, "bList_Click");
+            var t = (AxTreeViewLib.AxctTree)Get(f, "mView1");
+
+            Assert.Equal(4, t.ListCount);           // B41 and B42, each with its bolt line
+            Assert.Equal("B41", t.get_CellText(0, 2));
+            f.Close();
+        }
+
+        [Fact]
+        public void ReSavedCashUpKeepsItsTerminal()
+        {
+            var f = Open(new CashTally(0));
+            Pick(f, "mSalesPer", "Terminal 2;", "mSalesPer_SelectEvent");
+            Run(f, "bList_Click");
+            var g = Grid(f, "mGrid");
+            g.set_CellValue(4, 1, 3);
+            Run(f, "bSave_Click");
+            Run(f, "bList_Click");
+            g.set_CellValue(4, 1, 4);
+            Run(f, "bSave_Click");
+            f.Close();
+
+            Assert.Equal("2,8,3 | 2,0,4", Rows("SELECT DailyCashUp_WorkStationKey,DailyCashUp_Status,DailyCashUp_50 FROM dailycashup ORDER BY DailyCashUp_UKey"));
+        }
+
+        [Fact]
+        public void ScheduleServiceSavesAServiceForTheContract()
+        {
+            Exec("INSERT INTO clientsservcont (ClientsServCont_UKey,ClientsServCont_ClientKey,ClientsServCont_CmpKey,ClientsServCont_RgnKey,ClientsServCont_BrnKey) VALUES (13,7,1,2,3)");
+            var f = Open(new ShedService());
+            object s = ((AxCTSCHEDULELib.AxctSchedule)Get(f, "axctSchedule1")).GetOcx();
+            void Click(int x, int y) => s.GetType().GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(s, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+            Click(10, 25);                   // the contract's row
+            Click(160 + 9 * 28 + 5, 25);     // 10 March
+            Assert.True(Ctl<Button>(f, "bUpdate").Visible && Ctl<Button>(f, "bDelete").Visible);
+            Run(f, "bUpdate_Click");
+            f.Close();
+
+            Assert.Equal("13,10,3,2026", Rows("SELECT ServShed_ClientServKey,ServShed_Day,ServShed_Month,ServShed_Year FROM servshed"));
+        }
+    }
+}
