@@ -33,16 +33,13 @@ namespace Tests.GoldService
             Common.STF.Clear();
             using (var conn = CompanyDb.Create(cmp, product == "GOLD" ? new[] { "MainDbIns", "PawnDb" } : new[] { "MainDbIns" }))
             {
-                // a pawn shop's preferences as its owner sets them (the pledge screen adds an initiation fee)
-                if (product == "GOLD") new MySqlCommand("UPDATE pawnpref SET PawnPref_PawnIniPer=5", conn).ExecuteNonQuery();
                 var cmd = new MySqlCommand("INSERT INTO glcompany (GLCompany_Key,GLCompany_UKey,GLCompany_Name,GLCompany_Prefix,Company,GLCompany_Level,GLCompany_RgnName,GLCompany_BrnName,GLCompany_RgnKey,GLCompany_BrnKey,GLCompany_Status,GLCompany_RgnPrefix,GLCompany_BrnPrefix) VALUES (1,11,@cmp,@pre,1,0,'Region','Branch',11,11,1,'RGN','BRN');"
                     + "INSERT INTO staff (Staff_Key,Staff_UKey,Staff_Password,Staff_Level,Staff_Name,Staff_SalesStaff,Staff_CmpKey,Staff_WorkStation,Staff_Status,Staff_PosCashier,Staff_PosSupervisor) VALUES (1,111,@pw,@lvl,@name,0,11,111,0,1,1)", conn);
                 cmd.Parameters.AddWithValue("@cmp", cmp);
                 cmd.Parameters.AddWithValue("@pre", cmp.Substring(0, 3));
                 cmd.Parameters.AddWithValue("@pw", StringCipher.Encrypt("secret", "CIPHER_KEY_PLACEHOLDER"));
-                // a staff level as StaffAdmin leaves it once edited (Gold reads entries up to 450;
-                // the 256 that AM_Setup writes first makes its screens index past the end)
-                cmd.Parameters.AddWithValue("@lvl", "1" + new string('0', 477));
+                // the Admin's staff level as AM_Setup writes it (Gold reads entries up to 450)
+                cmd.Parameters.AddWithValue("@lvl", "1".PadRight(456, '0'));
                 cmd.Parameters.AddWithValue("@name", StringCipher.Encrypt("Admin", "CIPHER_KEY_PLACEHOLDER"));
                 cmd.ExecuteNonQuery();
                 // the ledger defaults row Page4 writes for a full install (year end a year on)

@@ -356,10 +356,10 @@ private double Amt5;
             // last cleared. LoadDocNo may have changed it.
             PawnCommon.PWN.PawnDaysPerMonth = this.DaysPerMonth;
             this.mDate.Value = Common.PRG.GlobalDate;
+            this.mIniFee.Text = PawnCommon.PWN.PawnIniPer.ToString("#0.00");
             this.mDueDate.Value = PawnCalculations.GetDueDate(Common.PRG.GlobalDate);
             this.mIntPer.Text = PawnCommon.PWN.PawnMarkup.ToString("#0.00");
             this.mSetvCharge.Text = PawnCommon.PWN.PawnSeviceCharge.ToString("#0.00");
-            this.mIniFee.Text = PawnCommon.PWN.PawnIniPer.ToString("#0.00");
             this.mTotGiven.Text = "";
             this.mTotInt.Text = "";
             this.mIDNumber.Text = "";
