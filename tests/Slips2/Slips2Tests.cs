@@ -38,8 +38,9 @@ namespace Tests.Slips2
             Exec("INSERT INTO clientdata (ClientData_ClientKey) VALUES (7); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (7)");
             // the till's sales of 10 March: two cash sales of bolts at two prices, a card sale and a refund
             Exec("INSERT INTO postrans (PosTrans_UKey,PosTrans_BatchID,PosTrans_DateOpen,PosTrans_DateClose,PosTrans_Status,PosTrans_SalesPersonKey,PosTrans_TermKey,PosTrans_Type,PosTrans_Total,PosTrans_CmpKey,PosTrans_RgnKey,PosTrans_BrnKey) VALUES "
-                + "(41,'B41','2026-03-10 10:00','2026-03-10 10:01',2,111,1,0,18,1,2,3),(42,'B42','2026-03-10 11:00','2026-03-10 11:01',2,111,1,0,8,1,2,3),"
-                + "(43,'B43','2026-03-10 12:00','2026-03-10 12:01',2,111,1,1,20,1,2,3),(44,'B44','2026-03-10 13:00','2026-03-10 13:01',2,111,1,3,-5,1,2,3)");
+                + "(41,'B41','2026-03-10 10:00','2026-03-10 10:01',2,111,13,0,18,1,2,3),(42,'B42','2026-03-10 11:00','2026-03-10 11:01',2,111,13,0,8,1,2,3),"
+                + "(43,'B43','2026-03-10 12:00','2026-03-10 12:01',2,111,13,1,20,1,2,3),(44,'B44','2026-03-10 13:00','2026-03-10 13:01',2,111,13,3,-5,1,2,3)");
+            Exec("INSERT INTO posterminal (PosTerminal_UKey,PosTerminal_No,PosTerminal_CmpKey,PosTerminal_RgnKey,PosTerminal_BrnKey) VALUES (13,1,1,2,3)");   // the till's terminal 1
             Exec("INSERT INTO postransdata (PosTransData_TransKey,PosTransData_StockCode,PosTransData_StockName,PosTransData_Qty,PosTransData_Price,PosTransData_SalesKey,PosTransData_Date) VALUES "
                 + "(41,'BOLT','Bolt',2,9,111,'2026-03-10 10:00'),(42,'BOLT','Bolt',1,8,111,'2026-03-10 11:00'),(43,'NUT','Nut',4,5,111,'2026-03-10 12:00')");
             Exec("INSERT INTO staff (Staff_UKey,Staff_Name,Staff_CmpKey) VALUES (111,'',1)");

@@ -419,8 +419,8 @@ namespace AccountsManagement.POS
             ListVoidItems();
         }
 
-        // In terminal mode (CashFloatUser 0) the selector gives a terminal number.
-        string ByKey => (GLD.CashFloatUser == 0 ? "PosTrans_TermKey=" : "PosTrans_SalesPersonKey=") + SalesKey;
+        // In terminal mode (CashFloatUser 0) the selector gives a terminal number; a sale keeps its terminal's key.
+        string ByKey => (GLD.CashFloatUser == 0 ? "PosTrans_TermKey IN (SELECT PosTerminal_UKey FROM posterminal WHERE PosTerminal_No=" + SalesKey + ")" : "PosTrans_SalesPersonKey=" + SalesKey);
 
         void ListCash()
         {
