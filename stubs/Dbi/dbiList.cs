@@ -157,24 +157,25 @@ namespace Dbi.WinControl.List
             }
         }
 
+        /// <summary>A centred line. Text is drawn at a point: libgdiplus clips text drawn into a rectangle away on a printer page.</summary>
         private static float DrawLine(Graphics g, string text, Font font, Rectangle area, float y)
         {
-            g.DrawString(text, font, Brushes.Black, new RectangleF(area.Left, y, area.Width, font.GetHeight(g)), new StringFormat { Alignment = StringAlignment.Center });
+            g.DrawString(text, font, Brushes.Black, area.Left + Math.Max(0, (area.Width - g.MeasureString(text, font).Width) / 2), y);
             return font.GetHeight(g) * 1.5f;
         }
 
+        /// <summary>One line of cells, each cut to its column's width.</summary>
         private float DrawRow(Graphics g, Font font, float x, float y, Func<int, string> cell)
         {
-            float height = 0;
             for (int i = 0; i < Columns.Count; i++)
             {
                 if (Columns[i].Width <= 0) continue;
-                RectangleF box = new RectangleF(x, y, Columns[i].Width, font.GetHeight(g) * 2);
-                height = Math.Max(height, g.MeasureString(cell(i), font, (int)box.Width).Height);
-                g.DrawString(cell(i), font, Brushes.Black, box);
+                string s = cell(i) ?? "";
+                while (s.Length > 0 && g.MeasureString(s, font).Width > Columns[i].Width) s = s.Substring(0, s.Length - 1);
+                g.DrawString(s, font, Brushes.Black, x, y);
                 x += Columns[i].Width;
             }
-            return height;
+            return font.GetHeight(g) + 2;
         }
     }
 }

@@ -1,9 +1,15 @@
 // Stand-in for the ct grid ActiveX control (CTGRIDLib): a WinForms DataGridView that the stand-in
 // AxHost creates for AxctGrid's CLSID. It holds and shows the rows, columns, cell text, values,
 // dates and times, widths, colours and selection the screens set, and raises the grid events the
-// screens handle through the wrapper's sink. Columns that lived only in a form's OcxState are made
-// when the code first addresses them. Rows and columns count from 0; cell styles and column types
-// are kept as set (cell style 1 is read-only; column data type 1 is numeric, 3 a date).
+// screens handle through the wrapper's sink. Rows and columns count from 0; cell styles and column
+// types are kept as set (cell style 1 is read-only; column data type 1 is numeric, 3 a date, 7 a
+// list). Combo lists are kept by number (AddComboItem(n, text) adds to list n); a column of data
+// type 7 drops down the list bound to it, other columns are typed into. Down or Enter on the last
+// row, once it holds something, adds an empty row (Append).
+// What lived only in a form's lost OcxState comes from the form's .resx, read when the OcxState is
+// set: "<name>.Combos" binds lists to columns ("1=2,2=7": list 1 on column 2, list 2 on column 7;
+// a bound column starts as data type 7), "<name>.Columns" gives the columns ("Name,150|Key,0":
+// caption and width, 0 hiding it). Other columns are made when the code first addresses them.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -24,10 +30,21 @@ namespace ActiveXControls
 		{
 			public int DataType, DateType, Style, NumWidth, HeaderAlign;
 			public int Decimals = -1;
-			public readonly List<string> ComboItems = new List<string>();
 		}
 
-		readonly DataGridView grid = new DataGridView();
+		/// <summary>The grid's DataGridView: Down and Enter go to the owner first (new row on the last one).</summary>
+		class GridView : DataGridView
+		{
+			public Func<Keys, bool> NewRowKey;
+			protected override bool ProcessDialogKey(Keys keyData) { return NewRowKey(keyData) || base.ProcessDialogKey(keyData); }
+			protected override bool ProcessDataGridViewKey(KeyEventArgs e) { return NewRowKey(e.KeyData) || base.ProcessDataGridViewKey(e); }
+		}
+
+		readonly GridView grid = new GridView();
+		readonly Dictionary<int, List<string>> lists = new Dictionary<int, List<string>>();
+		/// <summary>The list number bound to each column (from the form's resources).</summary>
+		readonly Dictionary<int, int> listOfColumn = new Dictionary<int, int>();
+		bool stateRead;
 		readonly Label title = new Label { Dock = DockStyle.Top, Visible = false, TextAlign = ContentAlignment.MiddleCenter };
 		readonly ComboBox combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Visible = false };
 		bool firstDrawn;
@@ -35,6 +52,7 @@ namespace ActiveXControls
 
 		public GridStandIn()
 		{
+			grid.NewRowKey = NewRowKey;
 			grid.Dock = DockStyle.Fill;
 			grid.AllowUserToAddRows = false;
 			grid.AllowUserToDeleteRows = false;
@@ -97,7 +115,8 @@ namespace ActiveXControls
 			grid.CellBeginEdit += (s, e) =>
 			{
 				Raise<_DctGridEvents>(k => k.BeforeCellEdit(e.RowIndex, (short)e.ColumnIndex));
-				if (Info(e.ColumnIndex).ComboItems.Count > 0) { e.Cancel = true; ShowCombo(e.RowIndex, e.ColumnIndex); }
+				List<string> list = ColumnList(e.ColumnIndex);
+				if (list != null && list.Count > 0) { e.Cancel = true; ShowCombo(e.RowIndex, e.ColumnIndex); }
 			};
 			grid.CellEndEdit += (s, e) =>
 			{
@@ -113,9 +132,11 @@ namespace ActiveXControls
 			{
 				int item = combo.SelectedIndex;
 				combo.Visible = false;
-				if (item < 0) return;
-				Cell(comboRow, comboColumn).Value = Fields(Info(comboColumn).ComboItems[item])[0];
-				Raise<_DctGridEvents>(k => k.ComboItemSelected((short)comboColumn, (short)item));
+				List<string> list = ColumnList(comboColumn);
+				if (item < 0 || list == null || item >= list.Count) return;
+				Cell(comboRow, comboColumn).Value = Fields(list[item])[0];
+				short number = (short)listOfColumn[comboColumn];
+				Raise<_DctGridEvents>(k => k.ComboItemSelected(number, (short)item));
 				Raise<_DctGridEvents>(k => k.AfterCellExit(comboRow, (short)comboColumn));
 				grid.Focus();
 			};
@@ -131,12 +152,70 @@ namespace ActiveXControls
 			if (cancel) e.Handled = true;
 		}
 
+		/// <summary>
+		/// Down or Enter on the last row, once it holds something, ends the edit and adds an empty row
+		/// (Append selects it); true when it did.
+		/// </summary>
+		bool NewRowKey(Keys key)
+		{
+			DataGridViewCell cell = grid.CurrentCell;
+			if ((key != Keys.Down && key != Keys.Enter) || cell == null || cell.RowIndex != grid.Rows.Count - 1) return false;
+			grid.EndEdit();
+			bool empty = true;
+			foreach (DataGridViewCell c in grid.Rows[cell.RowIndex].Cells) empty &= Format(c.Value, c.ColumnIndex) == "";
+			if (empty) return false;
+			Append();
+			return true;
+		}
+
+		/// <summary>The list a column drops down: the one bound to it, while its data type is 7; else null.</summary>
+		List<string> ColumnList(int column)
+		{
+			return Info(column).DataType == 7 && listOfColumn.TryGetValue(column, out int number) ? List(number) : null;
+		}
+
+		/// <summary>Combo list number n, made empty on first use.</summary>
+		List<string> List(int number)
+		{
+			if (!lists.TryGetValue(number, out List<string> list)) lists[number] = list = new List<string>();
+			return list;
+		}
+
+		/// <summary>Reads the lost state once the grid sits on its form, whose resources hold it.</summary>
+		protected override void OcxStateSet()
+		{
+			ParentsChanged(this, EventArgs.Empty);
+		}
+
+		void ParentsChanged(object sender, EventArgs e)
+		{
+			if (stateRead) return;
+			Control c = this;
+			for (; !(c is Form) && c.Parent != null; c = c.Parent) { c.ParentChanged -= ParentsChanged; c.ParentChanged += ParentsChanged; }
+			if (!(c is Form)) { c.ParentChanged -= ParentsChanged; c.ParentChanged += ParentsChanged; return; }
+			stateRead = true;
+			string combos = HostResourceString("Combos"), columns = HostResourceString("Columns");
+			if (combos != null)
+				foreach (string pair in combos.Split(','))
+				{
+					string[] p = pair.Split('=');
+					listOfColumn[int.Parse(p[1])] = int.Parse(p[0]);
+				}
+			if (columns != null && grid.Columns.Count == 0)
+				foreach (string column in columns.Split('|'))
+				{
+					int comma = column.LastIndexOf(',');
+					short n = AddColumn(comma < 0 ? column : column.Substring(0, comma), comma < 0 ? 100 : int.Parse(column.Substring(comma + 1)));
+					if (listOfColumn.ContainsKey(n)) Info(n).DataType = 7;
+				}
+		}
+
 		/// <summary>A column's combo list drops down over the cell being edited.</summary>
 		void ShowCombo(int row, int column)
 		{
 			comboRow = row; comboColumn = column;
 			combo.Items.Clear();
-			foreach (string item in Info(column).ComboItems) combo.Items.Add(string.Join("  ", Fields(item)));
+			foreach (string item in ColumnList(column)) combo.Items.Add(string.Join("  ", Fields(item)));
 			combo.Bounds = grid.GetCellDisplayRectangle(column, row, false);
 			combo.Visible = true;
 			combo.Focus();
@@ -170,10 +249,14 @@ namespace ActiveXControls
 			return (ColumnInfo)grid.Columns[column].Tag;
 		}
 
-		/// <summary>Makes columns up to the one given, as the form's lost OcxState would have.</summary>
+		/// <summary>Makes columns up to the one given, as the form's lost OcxState would have (a bound one as a list).</summary>
 		DataGridViewColumn Column(int column)
 		{
-			while (grid.Columns.Count <= column) AddColumn("", 100);
+			while (grid.Columns.Count <= column)
+			{
+				short n = AddColumn("", 100);
+				if (listOfColumn.ContainsKey(n)) Info(n).DataType = 7;
+			}
 			return grid.Columns[column];
 		}
 
@@ -356,13 +439,19 @@ namespace ActiveXControls
 			}
 		}
 
+		/// <summary>
+		/// One line of cells, each cut to its column's width and drawn at a point: libgdiplus clips
+		/// text drawn into a rectangle (or under a clip) away on a printer page.
+		/// </summary>
 		void PrintRow(PrintPageEventArgs e, Font font, float y, Func<DataGridViewColumn, string> text)
 		{
 			float x = e.MarginBounds.Left;
 			foreach (DataGridViewColumn c in grid.Columns)
 			{
 				if (!c.Visible) continue;
-				e.Graphics.DrawString(text(c), font, Brushes.Black, new RectangleF(x, y, c.Width, font.GetHeight(e.Graphics) + 2));
+				string s = text(c);
+				while (s.Length > 0 && e.Graphics.MeasureString(s, font).Width > c.Width) s = s.Substring(0, s.Length - 1);
+				e.Graphics.DrawString(s, font, Brushes.Black, x, y);
 				x += c.Width;
 			}
 		}
@@ -379,30 +468,30 @@ namespace ActiveXControls
 			return sum;
 		}
 
+		/// <summary>Adds an item to combo list n (the interop names the list number nColumn).</summary>
 		public void AddComboItem(int nColumn, string strText)
 		{
-			Column(nColumn);
-			Info(nColumn).ComboItems.Add(strText);
+			List(nColumn).Add(strText);
 		}
 
 		public void ClearComboItems(int nColumn)
 		{
-			if (nColumn >= 0 && nColumn < grid.Columns.Count) Info(nColumn).ComboItems.Clear();
+			List(nColumn).Clear();
 		}
 
 		public void ClearCombos()
 		{
-			foreach (DataGridViewColumn c in grid.Columns) Info(c.Index).ComboItems.Clear();
+			lists.Clear();
 		}
 
 		public short ComboItemCount(int nColumn)
 		{
-			return (short)(nColumn >= 0 && nColumn < grid.Columns.Count ? Info(nColumn).ComboItems.Count : 0);
+			return (short)List(nColumn).Count;
 		}
 
 		public string get_ComboItemText(int nColumn, int nIndex)
 		{
-			return nIndex >= 0 && nIndex < ComboItemCount(nColumn) ? Info(nColumn).ComboItems[nIndex] : "";
+			return nIndex >= 0 && nIndex < ComboItemCount(nColumn) ? List(nColumn)[nIndex] : "";
 		}
 
 		public string get_CellText(int nIndex, int nColumn)

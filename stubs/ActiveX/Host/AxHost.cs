@@ -70,6 +70,9 @@ namespace ActiveXHost
 			return null;
 		}
 
+		/// <summary>Called when the host's OcxState is set (the lost state a stand-in may read from the form's resources).</summary>
+		protected internal virtual void OcxStateSet() { }
+
 		/// <summary>The OLE button number of a mouse event: 1 left, 2 right, 4 middle.</summary>
 		protected static short MouseButton(MouseEventArgs e)
 		{
@@ -137,9 +140,14 @@ namespace ActiveXHost
 		protected void SetAboutBoxDelegate(AboutBoxDelegate d) { aboutBox = d; }
 		public void ShowAboutBox() { aboutBox?.Invoke(); }
 
-		/// <summary>Kept as set; a stand-in has no persisted OCX state to read.</summary>
+		/// <summary>Kept as set; a stand-in has no persisted OCX state to read, and is told when it is set.</summary>
 		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public System.Windows.Forms.AxHost.State OcxState { get; set; }
+		public System.Windows.Forms.AxHost.State OcxState
+		{
+			get { return ocxState; }
+			set { ocxState = value; (ocx as StandInControl)?.OcxStateSet(); }
+		}
+		System.Windows.Forms.AxHost.State ocxState;
 
 		/// <summary>Virtual like System.Windows.Forms.AxHost.Enabled, which the wrappers override.</summary>
 		public virtual new bool Enabled { get { return base.Enabled; } set { base.Enabled = value; } }
