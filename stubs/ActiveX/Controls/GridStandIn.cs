@@ -411,32 +411,36 @@ namespace ActiveXControls
 		/// <summary>Prints the titles, the column headers and the rows of the visible columns.</summary>
 		public void PrintGrid()
 		{
-			using (var doc = new PrintDocument())
+			using (PrintDocument doc = Report()) doc.Print();
+		}
+
+		/// <summary>The print of PrintGrid: titles, column heads, then the rows over as many pages as needed.</summary>
+		PrintDocument Report()
+		{
+			var doc = new PrintDocument();
+			int next = 0;
+			doc.DocumentName = PrintTitle;
+			doc.PrintPage += (s, e) =>
 			{
-				int next = 0;
-				doc.DocumentName = PrintTitle;
-				doc.PrintPage += (s, e) =>
+				Font font = grid.Font;
+				float y = e.MarginBounds.Top, h = font.GetHeight(e.Graphics) + 2;
+				using (var bold = new Font(font, FontStyle.Bold))
 				{
-					Font font = grid.Font;
-					float y = e.MarginBounds.Top, h = font.GetHeight(e.Graphics) + 2;
-					using (var bold = new Font(font, FontStyle.Bold))
+					if (next == 0)
 					{
-						if (next == 0)
-						{
-							e.Graphics.DrawString(PrintTitle ?? "", bold, Brushes.Black, e.MarginBounds.Left, y); y += h;
-							e.Graphics.DrawString(PrintSubTitle ?? "", font, Brushes.Black, e.MarginBounds.Left, y); y += 2 * h;
-						}
-						PrintRow(e, bold, y, c => c.HeaderText); y += h;
+						e.Graphics.DrawString(PrintTitle ?? "", bold, Brushes.Black, e.MarginBounds.Left, y); y += h;
+						e.Graphics.DrawString(PrintSubTitle ?? "", font, Brushes.Black, e.MarginBounds.Left, y); y += 2 * h;
 					}
-					while (next < grid.Rows.Count && y + h <= e.MarginBounds.Bottom)
-					{
-						int row = next++;
-						PrintRow(e, font, y, c => Format(grid.Rows[row].Cells[c.Index].Value, c.Index)); y += h;
-					}
-					e.HasMorePages = next < grid.Rows.Count;
-				};
-				doc.Print();
-			}
+					PrintRow(e, bold, y, c => c.HeaderText); y += h;
+				}
+				while (next < grid.Rows.Count && y + h <= e.MarginBounds.Bottom)
+				{
+					int row = next++;
+					PrintRow(e, font, y, c => Format(grid.Rows[row].Cells[c.Index].Value, c.Index)); y += h;
+				}
+				e.HasMorePages = next < grid.Rows.Count;
+			};
+			return doc;
 		}
 
 		/// <summary>
