@@ -1,11 +1,16 @@
 // 001's held-sales recall screen (mReCallItems) on its ct grid: the screen fills the grid from the
 // database when it first draws, reads the chosen row's hidden key back through the wrapper and
-// recalls that sale; with no row chosen it refuses.
+// recalls that sale; with no row chosen it refuses. 015's Chart of Accounts and Club Preferences
+// typed into as the user does: the combo lists drop down on the columns their .resx binds them to,
+// only while the column's data type is 7 (list), and Enter on the last row adds the next one.
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AccountsManagement;
+using AccountsManagement.Club;
+using AccountsManagement.GeneralLedger;
 using AxCTGRIDLib;
 using MySql.Data.MySqlClient;
 using Xunit;
@@ -68,6 +73,118 @@ namespace Tests.Grid
 			Assert.True(grid.Selected < 0);
 			Assert.Equal(new[] { "Information" }, MessageBoxes.Answer(() => ((Button)f.Controls.Find("bOK", true)[0]).PerformClick()));
 			Assert.Equal(4, Status());
+			f.Close();
+		}
+
+		static void Exec(string sql)
+		{
+			using (var conn = new MySqlConnection(Db)) { conn.Open(); new MySqlCommand(sql, conn).ExecuteNonQuery(); }
+		}
+
+		/// <summary>The form shown as the program shows it, once its grid has drawn; and the grid's view.</summary>
+		static DataGridView Show(Form f, string grid)
+		{
+			var g = (AxctGrid)f.GetType().GetField(grid, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+			f.Show();
+			for (int i = 0; i < 200 && g.ItemCount() == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+			return ((Control)g).Controls[0].Controls.OfType<DataGridView>().First();
+		}
+
+		/// <summary>Starts editing a cell as a click on it does: the list that drops down, or null where the cell is typed into.</summary>
+		static ComboBox Edit(DataGridView v, int row, int column)
+		{
+			v.CurrentCell = v[column, row];
+			v.BeginEdit(true);
+			return v.Controls.OfType<ComboBox>().FirstOrDefault(c => c.Visible);
+		}
+
+		static void Type(DataGridView v, int row, int column, string text)
+		{
+			Assert.Null(Edit(v, row, column));
+			v.EditingControl.Text = text;
+			v.EndEdit();
+		}
+
+		static void Pick(ComboBox list, string item)
+		{
+			list.SelectedIndex = list.Items.IndexOf(item);
+			typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty });
+		}
+
+		static void Enter(DataGridView v)
+		{
+			typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(v, new object[] { Keys.Enter });
+		}
+
+		[Fact]
+		public void ChartOfAccountsTypeAndControlAccountComeFromTheListsBoundToTheirColumns()
+		{
+			Common.ConStr = Db;
+			Common.PRG = new PrgReg { CurCmpKey = 11, PrgType = "RETAIL" };
+			Exec("DELETE FROM chartofaccounts");
+			var f = new ChartOfAccounts();
+			DataGridView v = Show(f, "mGrid1");
+			int row = v.Rows.Count - 1;
+			Type(v, row, 0, "9100");
+			Type(v, row, 1, "Stationery");
+			ComboBox types = Edit(v, row, 2);
+			Assert.Equal("Expenses", types.Items[0]);
+			Pick(types, "Cash");
+			Pick(Edit(v, row, 7), "Bank");
+			((Button)f.Controls.Find("bUpdate", true)[0]).PerformClick();
+			using (var conn = new MySqlConnection(Db))
+			{
+				conn.Open();
+				var r = new MySqlCommand("SELECT ChartOfAccounts_Name,ChartOfAccounts_Type,ChartOfAccounts_ContAcc FROM chartofaccounts WHERE ChartOfAccounts_AccountNo='9100'", conn).ExecuteReader();
+				Assert.True(r.Read());
+				Assert.Equal(("Stationery", 3, 5), (r.GetString(0), r.GetInt32(1), r.GetInt32(2)));
+			}
+			f.Close();
+		}
+
+		[Fact]
+		public void ClubPreferencesCounterRowsAreTypedAndYesNoRowsPicked()
+		{
+			Common.ConStr = Db;
+			Common.PRG = new PrgReg { CurCmpKey = 11 };
+			Exec("DELETE FROM curnumbers; INSERT INTO curnumbers (CurNumbers_Name,CurNumbers_No,CurNumbers_CmpKey,CurNumbers_BrnKey) VALUES ('ClubAccNo',1,11,0),('ClubInvNo',1,11,0),('ClubCrNo',1,11,0)");
+			var f = new ClubPreferences();
+			DataGridView v = Show(f, "mGrid1");
+			Type(v, 2, 1, "500");
+			ComboBox yesNo = Edit(v, 6, 1);
+			Assert.Equal(new object[] { "Yes", "No" }, yesNo.Items.Cast<object>());
+			Pick(yesNo, "Yes");
+			Type(v, 4, 1, "700");
+			((Button)f.Controls.Find("bUpdate", true)[0]).PerformClick();
+			using (var conn = new MySqlConnection(Db))
+			{
+				conn.Open();
+				Assert.Equal("ClubAccNo=500 ClubCrNo=1 ClubInvNo=700", Convert.ToString(new MySqlCommand("SELECT GROUP_CONCAT(CONCAT(CurNumbers_Name,'=',CurNumbers_No) ORDER BY CurNumbers_Name SEPARATOR ' ') FROM curnumbers", conn).ExecuteScalar()));
+			}
+		}
+
+		[Fact]
+		public void EnterOnTheLastTypedRowAddsTheNextOneAndNotOnAnEmptyOne()
+		{
+			Common.ConStr = Db;
+			Common.PRG = new PrgReg { CurCmpKey = 11, PrgType = "RETAIL" };
+			Exec("DELETE FROM chartofaccounts");
+			var f = new ChartOfAccounts();
+			DataGridView v = Show(f, "mGrid1");
+			Assert.Equal(1, v.Rows.Count);
+			Type(v, 0, 0, "9200");
+			Enter(v);
+			Assert.Equal(2, v.Rows.Count);
+			Assert.Equal(1, v.CurrentCell.RowIndex);
+			Enter(v);
+			Assert.Equal(2, v.Rows.Count);
+			Type(v, 1, 0, "9300");
+			((Button)f.Controls.Find("bUpdate", true)[0]).PerformClick();
+			using (var conn = new MySqlConnection(Db))
+			{
+				conn.Open();
+				Assert.Equal("9200,9300", Convert.ToString(new MySqlCommand("SELECT GROUP_CONCAT(ChartOfAccounts_AccountNo ORDER BY ChartOfAccounts_AccountNo) FROM chartofaccounts", conn).ExecuteScalar()));
+			}
 			f.Close();
 		}
 	}
