@@ -142,13 +142,17 @@ namespace Dbi.WinControl.List
         private void PrintPage(object sender, PrintPageEventArgs e)
         {
             Graphics g = e.Graphics;
-            Rectangle area = e.MarginBounds;
+            // In points (0.72 a hundredth of an inch): libgdiplus places text on a printer page in
+            // points whatever the page unit, and lines in the page unit.
+            g.PageUnit = GraphicsUnit.Point;
+            RectangleF area = new RectangleF(e.MarginBounds.Left * Pt, e.MarginBounds.Top * Pt, e.MarginBounds.Width * Pt, e.MarginBounds.Height * Pt);
             float y = area.Top;
             if (PrintPageTitle && !string.IsNullOrEmpty(PrintPageTitleText)) y += DrawLine(g, PrintPageTitleText, PrintPageTitleFont, area, y);
             if (PrintPageSubTitle && !string.IsNullOrEmpty(PrintPageSubTitleText)) y += DrawLine(g, PrintPageSubTitleText, PrintPageSubTitleFont, area, y);
             using (Font bold = new Font(Font, FontStyle.Bold))
                 y += DrawRow(g, bold, area.Left, y, i => Columns[i].Text);
-            g.DrawLine(Pens.Black, area.Left, y, area.Right, y);
+            g.DrawLine(Pens.Black, area.Left, y + 2, area.Right, y + 2);
+            y += 4;
             for (; printRow < Items.Count; printRow++)
             {
                 if (y + Font.GetHeight(g) * 2 > area.Bottom) { e.HasMorePages = true; return; }
@@ -158,7 +162,9 @@ namespace Dbi.WinControl.List
         }
 
         /// <summary>A centred line. Text is drawn at a point: libgdiplus clips text drawn into a rectangle away on a printer page.</summary>
-        private static float DrawLine(Graphics g, string text, Font font, Rectangle area, float y)
+        private const float Pt = 0.72f;
+
+        private static float DrawLine(Graphics g, string text, Font font, RectangleF area, float y)
         {
             g.DrawString(text, font, Brushes.Black, area.Left + Math.Max(0, (area.Width - g.MeasureString(text, font).Width) / 2), y);
             return font.GetHeight(g) * 1.5f;
@@ -171,9 +177,9 @@ namespace Dbi.WinControl.List
             {
                 if (Columns[i].Width <= 0) continue;
                 string s = cell(i) ?? "";
-                while (s.Length > 0 && g.MeasureString(s, font).Width > Columns[i].Width) s = s.Substring(0, s.Length - 1);
+                while (s.Length > 0 && g.MeasureString(s, font).Width > Columns[i].Width * Pt) s = s.Substring(0, s.Length - 1);
                 g.DrawString(s, font, Brushes.Black, x, y);
-                x += Columns[i].Width;
+                x += Columns[i].Width * Pt;
             }
             return font.GetHeight(g) + 2;
         }

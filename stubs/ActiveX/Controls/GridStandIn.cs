@@ -422,18 +422,20 @@ namespace ActiveXControls
 			doc.DocumentName = PrintTitle;
 			doc.PrintPage += (s, e) =>
 			{
+				// In points: libgdiplus places text on a printer page in points whatever the page unit.
+				e.Graphics.PageUnit = GraphicsUnit.Point;
 				Font font = grid.Font;
-				float y = e.MarginBounds.Top, h = font.GetHeight(e.Graphics) + 2;
+				float y = e.MarginBounds.Top * Pt, h = font.GetHeight(e.Graphics) + 2;
 				using (var bold = new Font(font, FontStyle.Bold))
 				{
 					if (next == 0)
 					{
-						e.Graphics.DrawString(PrintTitle ?? "", bold, Brushes.Black, e.MarginBounds.Left, y); y += h;
-						e.Graphics.DrawString(PrintSubTitle ?? "", font, Brushes.Black, e.MarginBounds.Left, y); y += 2 * h;
+						e.Graphics.DrawString(PrintTitle ?? "", bold, Brushes.Black, e.MarginBounds.Left * Pt, y); y += h;
+						e.Graphics.DrawString(PrintSubTitle ?? "", font, Brushes.Black, e.MarginBounds.Left * Pt, y); y += 2 * h;
 					}
 					PrintRow(e, bold, y, c => c.HeaderText); y += h;
 				}
-				while (next < grid.Rows.Count && y + h <= e.MarginBounds.Bottom)
+				while (next < grid.Rows.Count && y + h <= e.MarginBounds.Bottom * Pt)
 				{
 					int row = next++;
 					PrintRow(e, font, y, c => Format(grid.Rows[row].Cells[c.Index].Value, c.Index)); y += h;
@@ -443,20 +445,23 @@ namespace ActiveXControls
 			return doc;
 		}
 
+		/// <summary>Points in a hundredth of an inch (the printer's margins; a column's width counts as hundredths).</summary>
+		const float Pt = 0.72f;
+
 		/// <summary>
 		/// One line of cells, each cut to its column's width and drawn at a point: libgdiplus clips
 		/// text drawn into a rectangle (or under a clip) away on a printer page.
 		/// </summary>
 		void PrintRow(PrintPageEventArgs e, Font font, float y, Func<DataGridViewColumn, string> text)
 		{
-			float x = e.MarginBounds.Left;
+			float x = e.MarginBounds.Left * Pt;
 			foreach (DataGridViewColumn c in grid.Columns)
 			{
 				if (!c.Visible) continue;
 				string s = text(c);
-				while (s.Length > 0 && e.Graphics.MeasureString(s, font).Width > c.Width) s = s.Substring(0, s.Length - 1);
+				while (s.Length > 0 && e.Graphics.MeasureString(s, font).Width > c.Width * Pt) s = s.Substring(0, s.Length - 1);
 				e.Graphics.DrawString(s, font, Brushes.Black, x, y);
-				x += c.Width;
+				x += c.Width * Pt;
 			}
 		}
 
