@@ -477,10 +477,10 @@ namespace ActiveXControls
 			return sum;
 		}
 
-		/// <summary>Adds an item to combo list n (the interop names the list number nColumn).</summary>
+		/// <summary>Adds an item to combo list n (the interop names the list number nColumn); null reads as empty, as a null BSTR does.</summary>
 		public void AddComboItem(int nColumn, string strText)
 		{
-			List(nColumn).Add(strText);
+			List(nColumn).Add(strText ?? "");
 		}
 
 		public void ClearComboItems(int nColumn)
