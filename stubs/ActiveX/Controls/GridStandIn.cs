@@ -128,18 +128,7 @@ namespace ActiveXControls
 				e.Control.KeyUp -= EditKeyUp;
 				e.Control.KeyUp += EditKeyUp;
 			};
-			combo.SelectionChangeCommitted += (s, e) =>
-			{
-				int item = combo.SelectedIndex;
-				combo.Visible = false;
-				List<string> list = ColumnList(comboColumn);
-				if (item < 0 || list == null || item >= list.Count) return;
-				Cell(comboRow, comboColumn).Value = Fields(list[item])[0];
-				short number = (short)listOfColumn[comboColumn];
-				Raise<_DctGridEvents>(k => k.ComboItemSelected(number, (short)item));
-				Raise<_DctGridEvents>(k => k.AfterCellExit(comboRow, (short)comboColumn));
-				grid.Focus();
-			};
+			combo.SelectionChangeCommitted += (s, e) => ComboPicked();
 			combo.Leave += (s, e) => combo.Visible = false;
 		}
 
@@ -152,6 +141,21 @@ namespace ActiveXControls
 			if (cancel) e.Handled = true;
 		}
 
+		/// <summary>The item chosen in the dropped-down list goes into the cell, and ComboItemSelected tells its list and index.</summary>
+		void ComboPicked()
+		{
+			int item = combo.SelectedIndex;
+			if (!combo.Visible) return;
+			combo.Visible = false;
+			List<string> list = ColumnList(comboColumn);
+			if (item < 0 || list == null || item >= list.Count) return;
+			Cell(comboRow, comboColumn).Value = Fields(list[item])[0];
+			short number = (short)listOfColumn[comboColumn];
+			Raise<_DctGridEvents>(k => k.ComboItemSelected(number, (short)item));
+			Raise<_DctGridEvents>(k => k.AfterCellExit(comboRow, (short)comboColumn));
+			grid.Focus();
+		}
+
 		/// <summary>
 		/// Down or Enter on the last row, once it holds something, ends the edit and adds an empty row
 		/// (Append selects it); true when it did.
@@ -159,6 +163,8 @@ namespace ActiveXControls
 		bool NewRowKey(Keys key)
 		{
 			DataGridViewCell cell = grid.CurrentCell;
+			// Enter in the list picks the item reached with the arrow keys (Mono commits only clicks).
+			if (combo.Visible) { if (key == Keys.Enter) ComboPicked(); return key == Keys.Enter; }
 			if ((key != Keys.Down && key != Keys.Enter) || cell == null || cell.RowIndex != grid.Rows.Count - 1) return false;
 			grid.EndEdit();
 			bool empty = true;
