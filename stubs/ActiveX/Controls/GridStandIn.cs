@@ -451,7 +451,7 @@ namespace ActiveXControls
 			return doc;
 		}
 
-		/// <summary>Points in a hundredth of an inch (the printer's margins; a column's width counts as hundredths).</summary>
+		/// <summary>Points per hundredth of an inch: the margins are in hundredths, and a column's width counts as hundredths.</summary>
 		const float Pt = 0.72f;
 
 		/// <summary>
