@@ -124,8 +124,8 @@ namespace Tests.SetupData
             // the save posts, then prints: the print is not this job
             MessageBoxes.Answer(() => { try { Call(inv, "bPrint_Click", null, EventArgs.Empty); } catch (TargetInvocationException) { } });
             // 112: debtors debited with the total, sales and vat credited; then the payment 118 moves it to cash
-            Assert.Equal("112,0,115 | 111,1,100 | 113,1,15 | 114,0,115 | 112,1,115",
-                Rows("SELECT GlTransactions_GlAccountKey,GlTransactions_DebCrd,ROUND(GlTransactions_Amount) FROM gltransactions ORDER BY GlTransactions_Key"));
+            Assert.Equal("111,1,100 | 112,0,115 | 112,1,115 | 113,1,15 | 114,0,115",
+                Rows("SELECT GlTransactions_GlAccountKey,GlTransactions_DebCrd,ROUND(GlTransactions_Amount) FROM gltransactions ORDER BY 1,2"));
             Assert.Equal("114,0,115", Rows("SELECT CbTransactions_CbAccountKey,CbTransactions_DebCrd,ROUND(CbTransactions_Amount) FROM cbtransactions"));
         }
 
