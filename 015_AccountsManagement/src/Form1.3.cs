@@ -1065,8 +1065,7 @@ namespace AccountsManagement
             {
                 return;
             }
-            // The daily cash rebuild utility opens the UpgradeVer4 form under access number 1.
-            DispResolution.OpenFormCenter(new AccountsManagement.MyUtils.UpgradeVer4());
+            DispResolution.OpenFormCenter(new AccountsManagement.MyUtils.RebuildDailyCash());
         }
 
         private void ribbonComboBox5_DropDownItemClicked(object sender, RibbonItemEventArgs e)

@@ -497,7 +497,7 @@ namespace AccountsManagement
         {
             string desc;
             ESC_POS_USB_NET.Printer.Printer prn = new ESC_POS_USB_NET.Printer.Printer(PosPrinter.PrnControls_PrnName, "IBM860");
-            DebtorsCommon.LoadSales(DocNo, 0);         
+            if (StaType == 6 || StaType == 13) DebtorsCommon.LoadCrNote(DocNo, Cmp, Rgn, Brn, StaType == 13 ? 1 : 0); else DebtorsCommon.LoadSales(DocNo, 0);
             // Branch preferences, including logo and company details, are loaded using the pawn
             // goods branch key.
             Common.LoadPrgBrnPrefs(PawnCommon.PPN.PawnGoods_BrnKey, GLB);

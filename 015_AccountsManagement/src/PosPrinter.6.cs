@@ -27,7 +27,7 @@ namespace AccountsManagement
 
             // This loads the branch preferences into GLB. The logo and company header read GLB
             // straight after, so it must come first.
-            Common.LoadPrgBrnPrefs(Pawn.PawnCommon.PPN.PawnGoods_BrnKey, GLB);
+            Common.LoadPrgBrnPrefs(Common.PRG.CurBrnKey, GLB);
 
             // The logo is printed only when a logo size is set. With a size of zero the slip
             // starts at the company name.

@@ -514,7 +514,7 @@ namespace AccountsManagement.Creditors
             // LoadFlg is held during the load so that leaving the number box does not trigger
             // another load.
             LoadFlg = 1;
-            mDate.Text = CreditorCommon.PRC.Date;
+            mDate.Value = Convert.ToDateTime(CreditorCommon.PRC.Date);
             ClientKey = CreditorCommon.PRC.ClientKey;            
             SetClient();
             mSubTot.Text = CreditorCommon.PRC.SubTotal.ToString("#0.00");

@@ -147,7 +147,7 @@ namespace AccountsManagement.Creditors
             LoadFlg = 1;
             // LoadFlg stays set if the voucher is not found, so the region and company change
             // handlers stop clearing the form until a later successful load.
-            mDate.Text = CreditorCommon.PRC.Date;
+            mDate.Value = Convert.ToDateTime(CreditorCommon.PRC.Date);
             mOrdNo.Text = CreditorCommon.PRC.OrderNo;
             mInvNo.Text = CreditorCommon.PRC.ClInvNo;
             ClientKey = CreditorCommon.PRC.ClientKey;

@@ -732,7 +732,7 @@ namespace AccountsManagement.Creditors
             // call Clear while the fields are filled.
             LoadFlg = 1;
 
-            mDate.Text = CreditorCommon.PRC.Date;
+            mDate.Value = Convert.ToDateTime(CreditorCommon.PRC.Date);
             mOrdNo.Text = CreditorCommon.PRC.OrderNo;
             ClientKey = CreditorCommon.PRC.ClientKey;
             SetClient();

@@ -327,7 +327,7 @@ namespace AccountsManagement.Creditors
                 Common.mMessageBox("Purchase not found.", "", 0);
                 return;
             }
-            mDate.Text = CreditorCommon.PRC.Date;
+            mDate.Value = Convert.ToDateTime(CreditorCommon.PRC.Date);
             ClientKey = CreditorCommon.PRC.ClientKey;
             // Only supplier records (Type 1) of this company with status 0 or 1 fill the supplier
             // fields. Otherwise the fields keep their previous text.

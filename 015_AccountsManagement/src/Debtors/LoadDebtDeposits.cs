@@ -337,7 +337,7 @@ namespace AccountsManagement.Debtors
                     // Setting CurKey makes the next Update overwrite this deposit instead of
                     // inserting a new one.
                     CurKey = d.Key;
-                    mDate.Text = d.Date;
+                    mDate.Value = Convert.ToDateTime(d.Date);
                     CmpKey = d.CmpKey;
                     RgnKey = d.RgnKey;
                     BrnKey = d.BrnKey;

@@ -253,7 +253,7 @@ namespace AccountsManagement.Debtors
                 return;
             }
             LoadFlg = 1;
-            mDate.Text = DebtorsCommon.INV.Date;
+            mDate.Value = Convert.ToDateTime(DebtorsCommon.INV.Date);
             ClientKey = DebtorsCommon.INV.ClientKey;
             SetClient();
             mSubTot.Text = DebtorsCommon.INV.SubTotal.ToString("#0.00");
@@ -941,7 +941,6 @@ namespace AccountsManagement.Debtors
                 mGrid1.set_CellValue(i, 7, tot);
                 sub = sub + tot;
                 cst = mGrid1.get_CellValue(i, 10);
-                mGrid1.set_CellValue(i, 10, cst * qty);
                 Cost = Cost + (cst * qty);
             }
             mBackOrd.Text = bck.ToString("#0.00");

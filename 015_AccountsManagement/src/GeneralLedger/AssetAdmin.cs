@@ -225,8 +225,8 @@ namespace AccountsManagement.GeneralLedger
                 if (f.UKey == this.CurRec)
                 {
                     this.mDesc.Text = f.Des;
-                    this.mPurDate.Text = f.Date;
-                    this.mWriteoffDate.Text = f.WriteOffDate;
+                    this.mPurDate.Value = Convert.ToDateTime(f.Date);
+                    this.mWriteoffDate.Value = Convert.ToDateTime(f.WriteOffDate);
                     this.mPurPrice.Text = f.PurchasePrice.ToString("#0.00");
                     this.mRef.Text = f.Ref;
                     this.mEstTradein.Text = f.TradeIn.ToString("#0.00");
@@ -332,8 +332,8 @@ namespace AccountsManagement.GeneralLedger
 
         /// <summary>
         /// Lists only the journal post types with TransType 12 and PostType 1. Key 1137 is the
-        /// default. If 1137 is not in the list, index 0 is shown while PostType is still set to
-        /// 1137.
+        /// default. If 1137 is not in the list, index 0 is shown and PostType is set only when a
+        /// row is chosen.
         /// </summary>
         private void mAccAcount_FirstDraw(object sender, EventArgs e)
         {
@@ -354,7 +354,6 @@ namespace AccountsManagement.GeneralLedger
                 }
             }
             this.mAccAcount.ListIndex = j; // Default
-            this.PostType = 1137;
         }
 
         /// <summary>

@@ -474,7 +474,7 @@ namespace AccountsManagement.GeneralLedger
             {
                 if (ASR.UKey == CurRec)
                 {
-                    mPurDate.Text = ASR.Date;
+                    mPurDate.Value = Convert.ToDateTime(ASR.Date);
                     WriteoffDate = ASR.WriteOffDate;
                     mPurPrice.Text = ASR.PurchasePrice.ToString("#0.00");
                     TradeInVal = ASR.TradeIn;

@@ -264,9 +264,9 @@ namespace AccountsManagement.GeneralLedger
                     alast = akey;
                 }
                 // Month m is written to column m + 1; for example, month 3 goes to column 4, which
-                // bUpdate reads back as month 3.
+                // bUpdate reads back as month 3. An account with no balance rows (month 0) writes none.
                 m++;
-                mGrid1.set_CellValue(row, m, opbal);
+                if (m > 1) mGrid1.set_CellValue(row, m, opbal);
                 // Every row of the account overwrites this, so column 14 ends up with the last
                 // balance key read.
                 mGrid1.set_CellValue(row, 14, key);

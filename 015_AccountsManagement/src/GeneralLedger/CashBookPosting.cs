@@ -311,7 +311,7 @@ namespace AccountsManagement.GeneralLedger
                                                    RefText + "','" +
                                                    DescText + "'," +
                                                    AccKey.ToString() + "," +
-                                                   "0," + // Debit
+                                                   mDebCrd.SelectedIndex.ToString() + "," +
                                                    GlCommon.GLP.CurAccountMonth.ToString() + "," +
                                                    GlCommon.GLP.CurAccountYear.ToString() + "," +
                                                    CmpKey.ToString() + "," +
@@ -328,7 +328,7 @@ namespace AccountsManagement.GeneralLedger
             GlCommon.CreditCbAccount(AccKey,
                                      Convert.ToDouble(mAmount.Text),
                                      GlCommon.GLP.CurAccountMonth,
-                                     GlCommon.GLP.CurAccountYear, CmpKey, RgnKey, BrnKey, 0);
+                                     GlCommon.GLP.CurAccountYear, CmpKey, RgnKey, BrnKey, mDebCrd.SelectedIndex);
 
             // Clear empties the entry number shown above, ready for the next entry.
             Clear();

@@ -141,7 +141,7 @@ namespace AccountsManagement.GeneralLedger
 			mBrn.DataSource = Common.BRN;
 			// Defaults to the first branch, so BrnKey is set even when isBranch is 0.
 			mBrn.SelectedIndex=0;
-			if(Common.PRG.isBranch == 1)
+			if(Common.PRG.isBranch == 1 || GlCommon.GLP.PrgUsage <= 1)
 			{
 				if(Common.PRG.CurBrnPre != null)
 				{

@@ -130,9 +130,9 @@ namespace AccountsManagement.GeneralLedger
             DispResolution.SetComboDisp(this.mBrn);
             mBrn.DataSource = Common.BRN;
             mBrn.SelectedIndex = 0;
-            // At a branch site the current branch is preselected. If its prefix is not found, the
-            // first entry is used.
-            if (Common.PRG.isBranch == 1 && Common.PRG.CurBrnPre != null)
+            // At a branch site, or where the branch combo is hidden, the current branch is
+            // preselected. If its prefix is not found, the first entry is used.
+            if ((Common.PRG.isBranch == 1 || GlCommon.GLP.PrgUsage <= 1) && Common.PRG.CurBrnPre != null)
             {
                 mBrn.SelectedIndex = mBrn.FindString(Common.PRG.CurBrnPre);
                 if (mBrn.SelectedIndex == -1)

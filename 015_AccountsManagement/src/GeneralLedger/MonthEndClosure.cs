@@ -279,9 +279,8 @@ namespace AccountsManagement.GeneralLedger
                 GlCommon.GLP.CurAccountMonth = 1;
                 GlCommon.GLP.CurAccountYear++;
             }
-            // There is no WHERE clause, so every gldefaults row is set.
             if (DbApi.WriteToDBUp("UPDATE gldefaults SET GlDefaults_CurrentAccMonth=" + GlCommon.GLP.CurAccountMonth.ToString() + 
-                ",GlDefaults_CurrentAccYear=" + GlCommon.GLP.CurAccountYear.ToString()) == -1) return 1;
+                ",GlDefaults_CurrentAccYear=" + GlCommon.GLP.CurAccountYear.ToString() + " WHERE GLDefaults_CmpKey=" + Common.PRG.CurCmpKey.ToString()) == -1) return 1;
 
             return 0;
         }

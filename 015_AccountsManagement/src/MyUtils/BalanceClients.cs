@@ -300,7 +300,7 @@ namespace AccountsManagement.MyUtils
                 "Purchases_RgnKey," +
                 "Purchases_BrnKey " +
                 "FROM purchases,purchasepayment WHERE " +
-                "PurchasePayment_PurKey=Purchases.UKey" +
+                "PurchasePayment_PurKey=Purchases_UKey" +
                 " AND PurchasePayment_Month =" + mn.ToString() +
                 " AND PurchasePayment_Year=" + yr.ToString());
 

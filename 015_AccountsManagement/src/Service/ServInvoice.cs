@@ -290,7 +290,7 @@ namespace AccountsManagement.Service
             }
             // LoadFlg blocks Calc and the combo handlers, so the stored totals survive the load.
             LoadFlg = 1;
-            mDate.Text = Debtors.DebtorsCommon.INV.Date;
+            mDate.Value = Convert.ToDateTime(Debtors.DebtorsCommon.INV.Date);
             ClientKey = Debtors.DebtorsCommon.INV.ClientKey;
             SetClient();
             mSubTot.Text = Debtors.DebtorsCommon.INV.SubTotal.ToString("#0.00");

@@ -869,7 +869,7 @@ namespace AccountsManagement.Stock
 			this.mRgnTxt.Text = "Region";
 			((System.Windows.Forms.Control)(object)this.mGrid1).Location = new System.Drawing.Point(15, 104);
 			((System.Windows.Forms.Control)(object)this.mGrid1).Name = "mGrid1";
-			((System.Windows.Forms.AxHost)(object)this.mGrid1).OcxState = (AxHost.State)resources.GetObject("mGrid1.OcxState");
+			this.mGrid1.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("mGrid1.OcxState")));
 			((System.Windows.Forms.Control)(object)this.mGrid1).Size = new System.Drawing.Size(520, 384);
 			((System.Windows.Forms.Control)(object)this.mGrid1).TabIndex = 104;
 			this.mGrid1.FirstDraw += new System.EventHandler(axctGrid1_FirstDraw);
@@ -905,7 +905,7 @@ namespace AccountsManagement.Stock
 			this.bList.Click += new System.EventHandler(bList_Click);
 			((System.Windows.Forms.Control)(object)this.mProgress).Location = new System.Drawing.Point(15, 497);
 			((System.Windows.Forms.Control)(object)this.mProgress).Name = "mProgress";
-			((System.Windows.Forms.AxHost)(object)this.mProgress).OcxState = (AxHost.State)resources.GetObject("mProgress.OcxState");
+			this.mProgress.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("mProgress.OcxState")));
 			((System.Windows.Forms.Control)(object)this.mProgress).Size = new System.Drawing.Size(521, 23);
 			((System.Windows.Forms.Control)(object)this.mProgress).TabIndex = 110;
 			this.bSave.Location = new System.Drawing.Point(279, 529);

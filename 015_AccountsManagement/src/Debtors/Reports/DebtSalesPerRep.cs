@@ -1030,7 +1030,7 @@ namespace AccountsManagement.Debtors.Reports
 			searchString="SELECT Client_Name,Client_AccountNo,ChartOfAccounts_AccountNo,GLCompany_Prefix,Region_Prefix,Branch_Prefix,";
 			searchString+="ChartOfAccounts_UsePre1,ChartOfAccounts_UsePre2,ChartOfAccounts_UsePre3,ChartOfAccounts_Name,";
 			searchString+="GlTransactions_Date,GlTransactions_Amount,GlTransactions_DebCrd ";
-			searchString+="FROM chartofaccounts,gltransactions,glcompany,region,branch, sales WHERE ";
+			searchString+="FROM chartofaccounts,gltransactions,glcompany,region,branch, sales, client WHERE ";
 			searchString+="GlTransactions_GLAccountKey=ChartOfAccounts_UKey AND GlTransactions_CmpKey = GLCompany_UKey ";
 			searchString+="AND Region_UKey=GlTransactions_RgnKey AND Branch_UKey=GlTransactions_BrnKey AND GlTransactions_Record=Sales_UKey ";
 			searchString+="AND DATE(Sales_Date) >='"+MyTime.GetStringShortDate(mDateFrom.Value)+"' AND DATE(Sales_Date) <='"+MyTime.GetStringShortDate(mDateTo.Value)+"' ";

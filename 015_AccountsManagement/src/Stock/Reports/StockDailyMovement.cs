@@ -278,11 +278,11 @@ namespace AccountsManagement.Stock.Reports
 				rs = r["InvoiceData_Qty"].ToString();
 				rs1 = r["InvoiceData_Total"].ToString();
 				DateTime dt = Convert.ToDateTime(r["Sales_Date"]);
-				mGrid1.set_CellStyle(dt.Day, Convert.ToInt16(n), 2);
-				mGrid1.set_CellStyle(dt.Day, Convert.ToInt16(n + 1), 2);
+				mGrid1.set_CellStyle(dt.Day + 1, Convert.ToInt16(n), 2);
+				mGrid1.set_CellStyle(dt.Day + 1, Convert.ToInt16(n + 1), 2);
 				double gg = Convert.ToDouble(rs1);
-				mGrid1.set_CellText(dt.Day, Convert.ToInt16(n), gg.ToString("#0.00"));
-				mGrid1.set_CellText(dt.Day, Convert.ToInt16(n + 1), rs);
+				mGrid1.set_CellText(dt.Day + 1, Convert.ToInt16(n), gg.ToString("#0.00"));
+				mGrid1.set_CellText(dt.Day + 1, Convert.ToInt16(n + 1), rs);
 			}
 		}
 		/// <summary>
@@ -300,11 +300,11 @@ namespace AccountsManagement.Stock.Reports
 				rs = r["PurchaseData_Qty"].ToString();
 				rs1 = r["PurchaseData_Total"].ToString();
 				DateTime dt = Convert.ToDateTime(r["Purchases_Date"]);
-				mGrid1.set_CellStyle(dt.Day, Convert.ToInt16(n + 2), 2);
-				mGrid1.set_CellStyle(dt.Day, Convert.ToInt16(n + 3), 2);
+				mGrid1.set_CellStyle(dt.Day + 1, Convert.ToInt16(n + 2), 2);
+				mGrid1.set_CellStyle(dt.Day + 1, Convert.ToInt16(n + 3), 2);
 				double gg = Convert.ToDouble(rs1);
-				mGrid1.set_CellText(dt.Day, Convert.ToInt16(n + 2), gg.ToString("#0.00"));
-				mGrid1.set_CellText(dt.Day, Convert.ToInt16(n + 3), rs);
+				mGrid1.set_CellText(dt.Day + 1, Convert.ToInt16(n + 2), gg.ToString("#0.00"));
+				mGrid1.set_CellText(dt.Day + 1, Convert.ToInt16(n + 3), rs);
 			}
 		}
 		private void mMonth_SelectedIndexChanged(object sender, EventArgs e)
