@@ -332,8 +332,7 @@ namespace AccountsManagement.GeneralLedger
 
         /// <summary>
         /// Lists only the journal post types with TransType 12 and PostType 1. Key 1137 is the
-        /// default. If 1137 is not in the list, index 0 is shown and PostType is set only when a
-        /// row is chosen.
+        /// default. If 1137 is not in the list, index 0 is shown and PostType is its key.
         /// </summary>
         private void mAccAcount_FirstDraw(object sender, EventArgs e)
         {
@@ -345,7 +344,7 @@ namespace AccountsManagement.GeneralLedger
                 {
                     inStr = f.Description + ";" + f.Key.ToString();
                     this.mAccAcount.AddItem(inStr);
-                    if (f.Key == 1137)
+                    if (f.Key == 1137 || i == 0)
                     {
                         j = i;
                         this.PostType = f.Key;
