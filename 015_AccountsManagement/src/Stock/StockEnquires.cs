@@ -225,7 +225,7 @@ namespace AccountsManagement.Stock
 			}
 
 			mCurStock.Text = StockCommon.STC.Qty.ToString("#0.00");
-			mDateSales.Value = Convert.ToDateTime(StockCommon.STC.LastModified);
+			mDateSales.Value = Convert.ToDateTime(StockCommon.STC.LastModified, System.Globalization.CultureInfo.InvariantCulture);
 			mLatestCost.Text = StockCommon.STC.CostPrice.ToString("#0.00");
 			mOnSales.Text = StockCommon.STC.QtyBackorder.ToString("#0.00");
 			mRetailPrice.Text = StockCommon.STC.RetailPrice.ToString("#0.00");
