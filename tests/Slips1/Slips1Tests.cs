@@ -1,0 +1,235 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AccountsManagement;
+using AccountsManagement.Debtors;
+using AccountsManagement.Debtors.Reports;
+using AccountsManagement.GeneralLedger;
+using AccountsManagement.Stock;
+using AccountsManagement.Stock.Reports;
+using MySql.Data.MySqlClient;
+using Xunit;
+
+namespace Tests.Slips1
+{
+    /// <summary>
+    /// The debtor, stock and ledger jobs of issue 27 on a company database made from
+    /// 021_AMSetup/Prg/CreateDbN.sql: company key 11 (company number 1), region 11, branch 111, as
+    /// AM_Setup makes them.
+    /// </summary>
+    public class Slips1Tests
+    {
+        const string Server = "SERVER=127.0.0.1;UID=am;PASSWORD=am;";
+
+        static Slips1Tests()
+        {
+            CompanyDb.Create("slips1test").Dispose();
+            Common.ConStr = "DATABASE=slips1test;" + Server + "AllowZeroDateTime=true;";
+            Common.PRG = new PrgReg { CurCmpKey = 11, DefCmp = 1, CurRgnKey = 11, CurBrnKey = 111, CurBrnPre = "BRN", CurUser = "Admin", GlobalDate = new DateTime(2026, 3, 10) };
+            Common.PRG.CurCmpPre = "C1"; Common.PRG.CurRgnPre = "RGN";
+            // the company and region lists Login fills
+            Common.CMP.Add(new Companys { Key = 1, CurCmpKey = 11, CurCmpPre = "C1" });
+            Common.RGN.Add(new Regions { Key = 11, Prefix = "RGN" });
+            GlCommon.GLP.CurAccountMonth = 3; GlCommon.GLP.CurAccountYear = 2026; GlCommon.GLP.VatRate1 = 15;
+            Exec("INSERT INTO branch (Branch_UKey,Branch_CmpKey,Branch_Name,Branch_Prefix,Branch_Status) VALUES (111,11,'Branch','BRN',0)");
+            Exec("INSERT INTO glcompany (GLCompany_UKey,Company,GLCompany_Name,GLCompany_Prefix,GLCompany_Status) VALUES (11,1,'Shop','C1',0)");
+            Common.LoadBranches(0);
+            Exec("INSERT INTO prefbrn (PrefBrn_CmpKey,PrefBrn_BrnKey,PrefBrn_CompName,PrefBrn_CompAdd1,PrefBrn_CompAdd2,PrefBrn_CompAdd3,PrefBrn_CompPCode,PrefBrn_CompTel) VALUES (11,111,'Shop','1 Main Road','Town','','2001','011')");
+        }
+
+        static void Exec(string sql)
+        {
+            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); new MySqlCommand(sql, conn).ExecuteNonQuery(); }
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); return new MySqlCommand(sql, conn).ExecuteScalar(); }
+        }
+
+        static T Get<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        static void Set(object form, string name, object v) => form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).SetValue(form, v);
+        static void Run(object form, string method, params object[] args) => form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        static void Click(object form, string handler) => Run(form, handler, null, EventArgs.Empty);
+        static AxCTGRIDLib.AxctGrid Grid(object form) => Get<AxCTGRIDLib.AxctGrid>(form, "mGrid1");
+
+        static string Printed(string printer, Action print)
+        {
+            string file = Path.Combine("Printers", printer + ".prn");
+            if (File.Exists(file)) File.Delete(file);
+            print();
+            return new string(System.Text.Encoding.GetEncoding(860).GetString(File.ReadAllBytes(file)).Where(c => c >= ' ' || c == '\n').ToArray());
+        }
+
+        [Fact]
+        public void NewStockItemIsOfferedByTheStockPicker()
+        {
+            StockCommon.STC.ClearSTC();
+            StockCommon.STC.Code = "RING27"; StockCommon.STC.Name = "Gold ring";
+            StockCommon.InsertStock();
+            StockCommon.InsertStockData(11, 11, 111, 0, 0, 0);
+            var sel = new mSelStock(11, 111, 11, 1);
+
+            Run(sel, "LoadStock");
+
+            Assert.Equal("RING27", Grid(sel).get_CellText(0, 0));
+        }
+
+        [Fact]
+        public void ReloadedInvoiceShowsItsDateAndKeepsTheUnitCost()
+        {
+            Exec("INSERT INTO sales (Sales_UKey,Sales_Number,Sales_Date,Sales_CmpKey,Sales_RgnKey,Sales_BrnKey,Sales_Transaction,Sales_SubTotal,Sales_Total,Sales_PayMeth) VALUES (115,'IN5','2026-11-05 10:30:00',11,11,111,0,800,920,4)");
+            Exec("INSERT INTO invoicedata (InvoiceData_InvKey,InvoiceData_StockCode,InvoiceData_Qty,InvoiceData_Price,InvoiceData_Total,InvoiceData_Cost,InvoiceData_StockQty) VALUES (115,'RING5',2,400,800,160,5)");
+            var inv = new mInvoice("0");
+            Get<TextBox>(inv, "mInvNo").Text = "IN5";
+
+            Run(inv, "LoadInv");
+            Run(inv, "Calc"); Run(inv, "Calc");
+
+            Assert.Equal(new DateTime(2026, 11, 5, 10, 30, 0), Get<DateTimePicker>(inv, "mDate").Value);
+            Assert.Equal(160, Grid(inv).get_CellValue(0, 10));
+            Assert.Equal(320.0, Get<double>(inv, "Cost"));
+        }
+
+        [Fact]
+        public void StockTransferMovesTheQuantityToTheOtherBranch()
+        {
+            Exec("INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_CmpKey,Stock_Status) VALUES (40,'CHAIN','Chain',1,0)");
+            Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_RgnKey,StockData_BrnKey,StockData_Qty,StockData_Status) VALUES (41,40,11,11,111,5,0),(42,40,11,11,112,0,0)");
+            var st = new StockTransfer();
+            Set(st, "SCmpKey", 11); Set(st, "SRgnKey", 11); Set(st, "SBrnKey", 111);
+            Set(st, "DCmpKey", 11); Set(st, "DRgnKey", 11); Set(st, "DBrnKey", 112);
+            Click(st, "bList_Click");
+            Grid(st).set_CellValue(0, 3, 2);
+
+            MessageBoxes.Answer(() => Click(st, "bTransfer_Click"));
+
+            Assert.Equal(3.0, Convert.ToDouble(Scalar("SELECT StockData_Qty FROM stockdata WHERE StockData_UKey=41")));
+            Assert.Equal(2.0, Convert.ToDouble(Scalar("SELECT StockData_Qty FROM stockdata WHERE StockData_UKey=42")));
+        }
+
+        [Fact]
+        public void CreditNoteSlipPrintsTheCreditNotesLines()
+        {
+            Exec("INSERT INTO sales (Sales_UKey,Sales_Number,Sales_CmpKey,Sales_Transaction,Sales_Total) VALUES (120,'7',11,0,230)");
+            Exec("INSERT INTO invoicedata (InvoiceData_InvKey,InvoiceData_StockCode,InvoiceData_Qty,InvoiceData_Price,InvoiceData_Total) VALUES (120,'SOLDITEM',1,200,200)");
+            Exec("INSERT INTO salescredit (SalesCredit_UKey,SalesCredit_Number,SalesCredit_Date,SalesCredit_CmpKey,SalesCredit_RgnKey,SalesCredit_BrnKey,SalesCredit_Transaction,SalesCredit_Total) VALUES (121,'7','2026-03-10',11,11,111,0,115)");
+            Exec("INSERT INTO crnotedata (CrnoteData_InvKey,CrnoteData_StockCode,CrnoteData_Qty,CrnoteData_Price,CrnoteData_Total) VALUES (121,'CREDITED',1,100,100)");
+            PosPrinter.StaType = 6; PosPrinter.PrnControls_PrnName = "slips1";
+
+            string slip = Printed("slips1", () => PosPrinter.Receipt1("7", 11, 11, 111));
+
+            Assert.Contains("CREDIT NOTE", slip);
+            Assert.Contains("CREDITED", slip);
+            Assert.DoesNotContain("SOLDITEM", slip);
+        }
+
+        [Fact]
+        public void LaybyCreditSlipHeadsWithThePrintingBranch()
+        {
+            Exec("INSERT INTO laybuy (LayBuy_UKey,LayBuy_Number,Laybuy_Code,Laybuy_Sell,Laybuy_Total,LayBuy_CmpKey) VALUES (130,'L130','RING',900,600,11)");
+            AccountsManagement.Pawn.PawnCommon.PPN.PawnGoods_BrnKey = 999;  // the last pawn loaded was another branch's
+            PosPrinter.PrnControls_PrnName = "slips1lb";
+
+            string slip = Printed("slips1lb", () => PosPrinter.PrintPosLayBuyCR("L130"));
+
+            Assert.Contains("1 Main Road Town 2001", slip);
+        }
+
+        [Fact]
+        public void CreditCashBookPostingLowersTheBalance()
+        {
+            var cb = new CashBookPosting();
+            Set(cb, "AccKey", 1150); Set(cb, "CmpKey", 11); Set(cb, "RgnKey", 11); Set(cb, "BrnKey", 111);
+            Get<TextBox>(cb, "mAmount").Text = "40";
+            Get<ComboBox>(cb, "mDebCrd").SelectedIndex = 1;
+
+            Click(cb, "bUpdate_Click");
+
+            Assert.Equal(-40.0, Convert.ToDouble(Scalar("SELECT CbAccountBalance_Balance FROM cbaccountbalance WHERE CbAccountBalance_AccountKey=1150")));
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT CbTransactions_DebCrd FROM cbtransactions WHERE CbTransactions_CbAccountKey=1150")));
+        }
+
+        [Fact]
+        public void MonthEndAdvancesOnlyThisCompanysMonth()
+        {
+            Exec("INSERT INTO gldefaults (GLDefaults_UKey,GLDefaults_CmpKey,GLDefaults_CurrentAccMonth,GLDefaults_CurrentAccYear) VALUES (1101,11,3,2026),(1201,12,3,2026)");
+
+            MonthEndClosure.UpdateGlMonth();
+            Common.PRG.CurCmpPre = "C1"; Common.PRG.CurRgnPre = "RGN";
+            // the company and region lists Login fills
+            Common.CMP.Add(new Companys { Key = 1, CurCmpKey = 11, CurCmpPre = "C1" });
+            Common.RGN.Add(new Regions { Key = 11, Prefix = "RGN" });
+            GlCommon.GLP.CurAccountMonth = 3;
+
+            Assert.Equal(4, Convert.ToInt32(Scalar("SELECT GLDefaults_CurrentAccMonth FROM gldefaults WHERE GLDefaults_CmpKey=11")));
+            Assert.Equal(3, Convert.ToInt32(Scalar("SELECT GLDefaults_CurrentAccMonth FROM gldefaults WHERE GLDefaults_CmpKey=12")));
+        }
+
+        [Fact]
+        public void CashUpAndCashFloatTakeTheBranchWhereItsComboIsHidden()
+        {
+            GlCommon.GLP.PrgUsage = 0;
+
+            Assert.Equal(111, Get<int>(new DailyCashControl(), "BrnKey"));
+            Assert.Equal(111, Get<int>(new CashFloatAdmin(), "BrnKey"));
+        }
+
+        [Fact]
+        public void JournalListingAndClientBalancingRunWithoutSqlError()
+        {
+            var rep = new DebtSalesPerRep(0);
+            Set(rep, "ClientKey", 7); Set(rep, "CurRep", 4);
+            Assert.Empty(MessageBoxes.Answer(() => Click(rep, "bList_Click")));
+
+            Exec("INSERT INTO purchasepayment (PurchasePayment_PurKey,PurchasePayment_ClientKey,PurchasePayment_Month,PurchasePayment_Year,PurchasePayment_Total,PurchasePayment_CmpKey,PurchasePayment_Date) VALUES (1,7,3,2026,10,11,'2026-03-02')");
+            Assert.Empty(MessageBoxes.Answer(() => Click(new AccountsManagement.MyUtils.BalanceClients(), "bBalance_Click")));
+        }
+
+        [Fact]
+        public void DailyMovementShowsASaleOnItsOwnDay()
+        {
+            Exec("INSERT INTO sales (Sales_UKey,Sales_Number,Sales_Date,Sales_CmpKey,Sales_RgnKey,Sales_BrnKey,Sales_Month,Sales_Year) VALUES (140,'IN140','2026-03-05 09:00:00',11,11,111,3,2026)");
+            Exec("INSERT INTO invoicedata (InvoiceData_InvKey,InvoiceData_StockKey,InvoiceData_StockCode,InvoiceData_StockName,InvoiceData_Qty,InvoiceData_Total) VALUES (140,141,'WATCH','Watch',2,800)");
+            var mv = new StockDailyMovement();
+            Set(mv, "CmpKey", 11); Set(mv, "RgnKey", 11); Set(mv, "BrnKey", 111);
+            Run(mv, "LoadGrid");
+
+            Click(mv, "bList_Click");
+
+            var g = Grid(mv);
+            Assert.Equal("5", g.get_CellText(6, 0));
+            Assert.Equal("800.00", g.get_CellText(6, 1));
+            Assert.Equal("", g.get_CellText(5, 1).Trim());
+        }
+
+        [Fact]
+        public void AssetIsSavedWithThePostingTypeShown()
+        {
+            GlCommon.GTY.Add(new JourPostTypes { Key = 1201, Description = "Vehicles", TransType = 12, PostType = 1 });
+            var aa = new AssetAdmin();
+            Click(aa, "mAccAcount_FirstDraw");
+            Get<TextBox>(aa, "mDesc").Text = "Van";
+            foreach (string t in new[] { "mPurPrice", "mDepRate", "mIniDep", "mEstTradein" }) Get<TextBox>(aa, t).Text = "0";
+
+            Click(aa, "bUpdate_Click");
+
+            Assert.Equal(1201, Convert.ToInt32(Scalar("SELECT AssetRegister_PostType FROM assetregister WHERE AssetRegister_Desc='Van'")));
+        }
+
+        [Fact]
+        public void BudgetRowOfAnAccountWithoutBalancesKeepsItsName()
+        {
+            Exec("INSERT INTO chartofaccounts (ChartOfAccounts_UKey,ChartOfAccounts_AccountNo,ChartOfAccounts_Name,ChartOfAccounts_Type,ChartOfAccounts_Status) VALUES (1160,'2000','Sales',1,0)");
+            var bud = new BudgetAdmin();
+
+            Run(bud, "LoadList");
+
+            var g = Grid(bud);
+            int row = Enumerable.Range(0, g.ItemCount()).Single(r => g.get_CellText(r, 0) == "2000");
+            Assert.Equal("Sales", g.get_CellText(row, 1));
+        }
+    }
+}
