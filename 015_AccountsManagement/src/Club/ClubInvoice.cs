@@ -298,7 +298,7 @@ namespace AccountsManagement.Club
             else
             {
                 this.LoadFlg = 1;
-                this.mDate.Text = DebtorsCommon.INV.Date;
+                this.mDate.Value = Convert.ToDateTime(DebtorsCommon.INV.Date);
                 this.ClientKey = DebtorsCommon.INV.ClientKey;
                 this.SetClient();
                 this.mSubTot.Text = DebtorsCommon.INV.SubTotal.ToString("#0.00");
