@@ -536,9 +536,10 @@ namespace AccountsManagement.Pawn
                 }
                 else
                 {
-                    // Other modes take the next counter for this company and branch. With PadInvNo
-                    // outside 1 to 3, mCrNo is left as it was and the counter value is not used.
+                    // Other modes take the next counter for this company and branch; PadInvNo 1 to 3
+                    // puts the company, region or branch in front of it.
                     Tmp = DbApi.GetNextNumberMysql("PawnCrnNo", 1, 0, Common.PRG.CurCmpKey, BrnKey);
+                    mCrNo.Text = Tmp.ToString();
 
                     if (Common.GLD.PadInvNo == 1)
                     {

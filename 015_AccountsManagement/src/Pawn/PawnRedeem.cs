@@ -619,7 +619,7 @@ namespace AccountsManagement.Pawn {
 					3);
 				// Save PawnRedeemData
 				if(mRed1.Checked) {
-					mys = "INSERT INTO pawnrredeemdata "
+					mys = "INSERT INTO pawnredeemdata "
 						+"(PawnRedeemData_PawnKey,"
 						+"PawnRedeemData_BinKey,"
 						+"PawnRedeemData_ItemCode,"

@@ -50,12 +50,6 @@ namespace AccountsManagement.Pawn
     private string PawnDoc;
     private System.Windows.Forms.Label label24;
 
-        /// <summary>
-        /// Amount given recorded on a renewal docket; only set when What is 2 and used to rebuild
-        /// the renewal total and its cash part on reversal.
-        /// </summary>
-        private double amtgiven;
-
         private System.ComponentModel.IContainer components = null;
 
         public PawnReverse(int what)
@@ -142,7 +136,6 @@ namespace AccountsManagement.Pawn
                 Text = "Renewal Reverse";
             if (What == 3)
                 Text = "Pledge Reverse";
-            amtgiven = 0;
         }
         private static string SqlText(string value)
         {
@@ -383,38 +376,22 @@ namespace AccountsManagement.Pawn
             // left behind.
             if (revKey == 0)
                 return;
-            if (What == 1 || What == 2)
+            if (What == 1)
             {
-                // Status 4 marks the redeem or renewal record as reversed.
+                // Status 4 marks the redeem record as reversed.
                 if (DbApi.WriteToDBUp("UPDATE pawnredeem SET PawnRedeem_Status=4 " +
                                        " WHERE PawnRedeem_UKey = " + PawnCommon.PPR.PawnRedeem_Key.ToString()) == -1)
                     return;
                 double TaxAmt, NetAmt;
                 double SerCharge = Convert.ToDouble(Convert.ToDouble(mSur.Text));
-                if (What == 1)
-                {
-                    // The service charge is treated as VAT-inclusive. Example: charge 115.00 at
-                    // VatRate1 15 gives net 100.00 and tax 15.00.
-                    NetAmt = SerCharge / (1 + (GlCommon.GLP.VatRate1 / 100));
-                    TaxAmt = SerCharge - NetAmt;
-                }
-                else
-                    TaxAmt = 0;
+                // The service charge is treated as VAT-inclusive. Example: charge 115.00 at
+                // VatRate1 15 gives net 100.00 and tax 15.00.
+                NetAmt = SerCharge / (1 + (GlCommon.GLP.VatRate1 / 100));
+                TaxAmt = SerCharge - NetAmt;
 
-                double CashAmt = 0;
-                if (What == 2)
-                {
-                    // A renewal's paid amount is rebuilt from its parts. Example: charge 10, fee
-                    // 5, interest 20, given 500 gives 535.00, with 500 as the cash part.
-                    mAmt1.Text = (SerCharge + Convert.ToDouble(mIni.Text) + Convert.ToDouble(mInt.Text) + amtgiven).ToString("#0.00");
-                    CashAmt = amtgiven;
-                }
-                else
-                {
-                    // For a redemption the cash part is what remains of the amount paid after
-                    // charge, fee and interest. Example: paid 600 with 10, 5 and 20 gives 565.
-                    CashAmt = Convert.ToDouble(mAmt1.Text) - (SerCharge + Convert.ToDouble(mIni.Text) + Convert.ToDouble(mInt.Text));
-                }
+                // For a redemption the cash part is what remains of the amount paid after
+                // charge, fee and interest. Example: paid 600 with 10, 5 and 20 gives 565.
+                double CashAmt = Convert.ToDouble(mAmt1.Text) - (SerCharge + Convert.ToDouble(mIni.Text) + Convert.ToDouble(mInt.Text));
                 // The ledger and cashbook calls take the same amounts in the same order so both
                 // books reverse the same figures; the cashbook call has one argument fewer after
                 // ClientKey.
@@ -449,21 +426,18 @@ namespace AccountsManagement.Pawn
                                              4,
                                              6, Convert.ToDouble(mInt.Text),
                                              3);
-                // Status 0 reopens the original pledge that the redemption or renewal had closed.
+                // Status 0 reopens the original pledge that the redemption had closed, and its
+                // items this redemption took (its redeem lines, by item code) are open again.
                 if (DbApi.WriteToDBUp("UPDATE pawngoods SET PawnGoods_Status=0 " +
                                       " WHERE PawnGoods_UKey = " + PawnCommon.PPR.PawnRedeem_PawnKey) == -1)
                     return;
-                // A renewal also created a pledge under the renewal docket number, so that one is
-                // set to status 4 as well.
-                if (What == 2)
-                {
-                    if (DbApi.WriteToDBUp("UPDATE pawngoods SET PawnGoods_Status=4 " +
-                                          " WHERE PawnGoods_Number = '" + SqlText(PawnCommon.PPR.PawnRedeem_PawnDocNo) + "'") == -1)
-                        return;
-                }
+                if (DbPar.Exec("UPDATE pawngoodsdata,pawnredeemdata SET PawnGoodsData_Status=0 WHERE PawnGoodsData_PawnKey=@p0 AND PawnGoodsData_Status=2 " +
+                               "AND PawnRedeemData_PawnKey=@p1 AND PawnRedeemData_ItemCode=PawnGoodsData_ItemCode", PawnCommon.PPR.PawnRedeem_PawnKey, PawnCommon.PPR.PawnRedeem_Key) == -1)
+                    return;
             }
-            else if (What == 0)
+            else if (What == 0 || What == 2)
             {
+                // A renewal is an extension of the pledge (the same transaction type 21).
                 // The extension record is matched on the key loaded by SelectItem, not on the
                 // number shown in mNo.
                 if (DbApi.WriteToDBUp("UPDATE pawnextension SET PawnExtension_Status=4 " +
@@ -505,8 +479,8 @@ namespace AccountsManagement.Pawn
                                              2);
 
                 // For an extension the pledge is matched by pawn number, taken from the extension
-                // picker.
-                if (DbApi.WriteToDBUp("UPDATE pawngoods SET PawnGoods_Status=4 " +
+                // picker, and set back to open as a redeem reversal does.
+                if (DbApi.WriteToDBUp("UPDATE pawngoods SET PawnGoods_Status=0 " +
                                        " WHERE PawnGoods_Number = '" + SqlText(PawnDoc) + "'") == -1)
                     return;
             }
@@ -567,8 +541,8 @@ namespace AccountsManagement.Pawn
             if (What == 1)
             {
 
-                // Redemptions and renewals share one picker and loader, which fill PawnCommon.PPR;
-                // bReverse later reads the record keys from there.
+                // The redeem picker and loader fill PawnCommon.PPR; bReverse later reads the
+                // record keys from there.
                 SelRedeem pfe = new SelRedeem(ClientKey, System.DateTime.Now);
                 DispResolution.OpenFormCenter(pfe);
                 if (PawnCommon.LoadPawnRedeem(pfe.DocketNo, CmpKey) == 1)
@@ -582,25 +556,9 @@ namespace AccountsManagement.Pawn
                     PawnDoc = PawnCommon.PPR.PawnRedeem_PawnDocNo;
                 }
             }
-            else if (What == 2)
+            else if (What == 0 || What == 2)
             {
-
-                SelRedeem pfe = new SelRedeem(ClientKey, System.DateTime.Now);
-                DispResolution.OpenFormCenter(pfe);
-                if (PawnCommon.LoadPawnRedeem(pfe.DocketNo, CmpKey) == 1)
-                {
-                    mNo.Text = PawnCommon.PPR.PawnRedeem_DocNo;
-                    mItemDate.Value = PawnCommon.PPR.PawnRedeem_Date;
-                    amtgiven = PawnCommon.PPR.PawnRedeem_AmtGiven;
-                    mAmt1.Text = PawnCommon.PPR.PawnRedeem_AmtPaid.ToString("#0.00");
-                    mIni.Text = PawnCommon.PPR.PawnRedeem_IniFee.ToString("#0.00");
-                    mInt.Text = PawnCommon.PPR.PawnRedeem_Interest.ToString("#0.00");
-                    mSur.Text = PawnCommon.PPR.PawnRedeem_SeviceCharge.ToString("#0.00");
-                    PawnDoc = PawnCommon.PPR.PawnRedeem_PawnDocNo;
-                }
-            }
-            else if (What == 0)
-            {
+                // Renewals are extensions: both are picked from the client's extensions.
 
                 SelExtentions pfe = new SelExtentions(ClientKey);
                 DispResolution.OpenFormCenter(pfe);

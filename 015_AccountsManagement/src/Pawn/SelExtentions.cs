@@ -5,7 +5,7 @@ namespace AccountsManagement.Pawn
 {
     /// <summary>
     /// Picks one of a client's extensions: Key is its row key (0 when none is picked) and PawnNo
-    /// its docket number.
+    /// the number of the pledge it extended.
     /// </summary>
     public class SelExtentions : SelRow
     {
@@ -16,7 +16,7 @@ namespace AccountsManagement.Pawn
         {
             Text = "Select an Extension";
             Cols = new[] { "Docket No.", "Ext. No.", "Date", "Amount Paid" };
-            Sql = "SELECT PawnExtension_DocNo,PawnExtension_No,PawnExtension_Date,PawnExtension_AmtPaid,PawnExtension_UKey FROM pawnextension " +
+            Sql = "SELECT PawnExtension_PawnDocNo,PawnExtension_No,PawnExtension_Date,PawnExtension_AmtPaid,PawnExtension_UKey FROM pawnextension " +
                 "WHERE PawnExtension_Status != 9 AND PawnExtension_ClientKey=@p0 ORDER BY PawnExtension_Date DESC";
             Args = new object[] { clientkey };
         }
@@ -24,7 +24,7 @@ namespace AccountsManagement.Pawn
         protected override void Pick(DataRow dr)
         {
             Key = Convert.ToInt32(dr["PawnExtension_UKey"]);
-            PawnNo = dr["PawnExtension_DocNo"].ToString();
+            PawnNo = dr["PawnExtension_PawnDocNo"].ToString();
         }
     }
 }

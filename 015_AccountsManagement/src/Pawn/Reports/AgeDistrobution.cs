@@ -164,7 +164,7 @@ namespace AccountsManagement.Pawn.Reports
 				i = 1;
 				while(i < 27)
 				{
-					amt = mGrid1.get_CellValue(idx + 2,(short)i);
+					amt = mGrid1.get_CellValue(idx,(short)i);
 					switch(i)
 					{
 					case 1:
