@@ -1,0 +1,233 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AccountsManagement;
+using AccountsManagement.GeneralLedger;
+using AccountsManagement.Pawn;
+using AccountsManagement.Pawn.Reports;
+using MySql.Data.MySqlClient;
+using Xunit;
+
+namespace Tests.Pawn
+{
+    /// <summary>
+    /// The pawn jobs of issue 23 on their own forms, against a company database made from
+    /// 021_AMSetup/Prg/CreateDbN.sql (company key 1), with a pawn client 7 and its pledges.
+    /// </summary>
+    public class PawnTests
+    {
+        const string Server = "SERVER=127.0.0.1;UID=am;PASSWORD=am;";
+
+        static PawnTests()
+        {
+            CompanyDb.Create("pawntest").Dispose();
+            Common.ConStr = "DATABASE=pawntest;" + Server + "AllowZeroDateTime=true;";
+            Common.PRG = new PrgReg { CurCmpKey = 1, CurRgnKey = 0, CurBrnKey = 0, GlobalDate = DateTime.Today };
+            Common.CMP.Add(new Companys { Key = 1, CurCmpKey = 1, CurCmpPre = "C1" });
+            Common.PRG.CurCmpPre = "C1";
+            Common.BRN.Add(new Branchs { Key = 0, Name = "Main" });
+            GlCommon.GLP.CurAccountMonth = DateTime.Today.Month; GlCommon.GLP.CurAccountYear = DateTime.Today.Year; GlCommon.GLP.VatRate1 = 15;
+            Exec("INSERT INTO client (Client_UKey,Client_Name,Client_AccountNo,Client_CmpKey,Client_Type) VALUES (7,'A Pawner','P007',1,3)");
+        }
+
+        static void Exec(string sql)
+        {
+            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); new MySqlCommand(sql, conn).ExecuteNonQuery(); }
+        }
+
+        static string Rows(string sql)
+        {
+            var dt = new System.Data.DataTable();
+            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); dt.Load(new MySqlCommand(sql, conn).ExecuteReader()); }
+            return string.Join("|", dt.Rows.Cast<System.Data.DataRow>().Select(r => string.Join(",", r.ItemArray)));
+        }
+
+        /// <summary>A month's pledge of client 7 from date (today when null) with items given as code=status.</summary>
+        static void Pledge(int key, string no, string date, params string[] items)
+        {
+            DateTime d = date == null ? DateTime.Today : DateTime.Parse(date);
+            Exec("INSERT INTO pawngoods (PawnGoods_UKey,PawnGoods_Number,PawnGoods_ClientKey,PawnGoods_CmpKey,PawnGoods_Date,PawnGoods_DueDate,PawnGoods_GivenAmount,PawnGoods_IntPer,PawnGoods_DaysPerMonth,PawnGoods_Status) VALUES (" +
+                key + ",'" + no + "',7,1,'" + d.ToString("yyyy-MM-dd") + "','" + d.AddMonths(1).ToString("yyyy-MM-dd") + "'," + 200 * items.Length + ",10,30,0)");
+            foreach (string it in items)
+                Exec("INSERT INTO pawngoodsdata (PawnGoodsData_PawnKey,PawnGoodsData_ItemCode,PawnGoodsData_Desc,PawnGoodsData_GivenAmt,PawnGoodsData_Qty,PawnGoodsData_Status) VALUES (" +
+                    key + ",'" + it.Split('=')[0] + "','Ring',200,1," + it.Split('=')[1] + ")");
+        }
+
+        static T Open<T>(T f) where T : Form
+        {
+            f.Show();
+            for (int i = 0; i < 30; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            return f;
+        }
+
+        /// <summary>The form's own member name, declared on its type or a base type.</summary>
+        static T Member<T>(object f, Func<Type, T> find) where T : MemberInfo
+        {
+            for (Type t = f.GetType(); ; t = t.BaseType)
+                if (find(t) is T m) return m;
+        }
+        const BindingFlags Own = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly;
+        static object Get(object f, string name) => Member(f, t => t.GetField(name, Own)).GetValue(f);
+        static void Set(object f, string name, object v) => Member(f, t => t.GetField(name, Own)).SetValue(f, v);
+        static void Run(object f, string method, params object[] args) => Member(f, t => t.GetMethod(method, Own)).Invoke(f, args.Length == 0 ? null : args);
+        static void Click(object f, string handler) => Run(f, handler, null, EventArgs.Empty);
+        static AxCTGRIDLib.AxctGrid Grid(object f) => (AxCTGRIDLib.AxctGrid)Get(f, "mGrid1");
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c)) yield return d;
+            }
+        }
+
+        /// <summary>Runs act; the row picker it opens (a SelRow) takes its row whose column col reads text.</summary>
+        static string PickIn(Action act, int col, string text)
+        {
+            string picker = "";
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                SelRow p = Application.OpenForms.OfType<SelRow>().FirstOrDefault();
+                if (p == null) return;
+                t.Stop();
+                picker = p.GetType().Name;
+                AxCTGRIDLib.AxctGrid g = Grid(p);
+                for (int i = 0; i < g.ItemCount(); i++)
+                    if (g.get_CellText(i, col) == text) g.Selected = i;
+                Click(p, "bOK_Click");
+            };
+            t.Start();
+            MessageBoxes.Answer(act);
+            t.Dispose();
+            return picker;
+        }
+
+        [Fact]
+        public void RedeemRecordsItsItemsAndClosesTheDocket()
+        {
+            Pledge(101, "R1", null, "R1 - 1=0", "R1 - 2=0");
+            var f = Open(new PawnRedeem("0"));
+            ((TextBox)Get(f, "mDocNo")).Text = "R1";
+            MessageBoxes.Answer(() => Click(f, "mDocNo_Leave"));
+            ((TextBox)Get(f, "mRedNo")).Text = "RD1";
+            ((TextBox)Get(f, "mAmtPaid")).Text = "450";
+
+            MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
+            f.Close();
+
+            Assert.Equal("R1 - 1|R1 - 2", Rows("SELECT PawnRedeemData_ItemCode FROM pawnredeemdata,pawnredeem WHERE PawnRedeemData_PawnKey=PawnRedeem_UKey AND PawnRedeem_DocNo='RD1' ORDER BY 1"));
+            Assert.Equal("2", Rows("SELECT PawnGoods_Status FROM pawngoods WHERE PawnGoods_UKey=101"));
+        }
+
+        [Fact]
+        public void CreditNoteTakesTheNextNumber()
+        {
+            Pledge(102, "C1", null, "C1 - 1=0");
+            Exec("INSERT INTO curnumbers (CurNumbers_Name,CurNumbers_No,CurNumbers_CmpKey,CurNumbers_BrnKey) VALUES ('PawnCrnNo',41,1,0)");
+            Exec("INSERT INTO pawncnreasons (PawnCnReasons_UKey,PawnCnReasons_Name,PawnCnReasons_CmpKey,PawnCnReasons_Status) VALUES (5,'Lost',1,0)");
+            var f = Open(new PawnCrNote(0));
+            Set(f, "ClientKey", 7);
+            MessageBoxes.Answer(() => Run(f, "LoadPawnDoc", "C1"));
+            Grid(f).set_CellValue(0, 5, 1);
+            Run(f, "Calc");
+            ComboBox reasons = All((Control)Get(f, "mCombo1")).OfType<ComboBox>().First();
+            reasons.SelectedIndex = 0;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(reasons, new object[] { EventArgs.Empty });
+
+            MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
+            f.Close();
+
+            Assert.Equal("41,200", Rows("SELECT PawnCredit_CrNo,PawnCredit_Amount FROM pawncredit WHERE PawnCredit_PawnKey=102"));
+        }
+
+        [Fact]
+        public void ExpiredItemsBecomeStockItems()
+        {
+            Pledge(103, "X1", "2025-01-05", "X1 - 1=0");
+            PawnCommon.PWN.PawnDefDept = "";
+            var f = Open(new ExpiredItemsToStock());
+            ((TextBox)Get(f, "mItemNo")).Text = "X1";
+            MessageBoxes.Answer(() => Click(f, "bList_Click"));
+            AxCTGRIDLib.AxctGrid g = Grid(f);
+            Assert.Equal(1, g.ItemCount());
+            g.set_CellValue(0, 7, 450);
+            g.set_CellValue(0, 8, 1);
+
+            MessageBoxes.Answer(() => Click(f, "bAllocate_Click"));
+            f.Close();
+
+            Assert.Equal("X1 - 1,Ring,", Rows("SELECT Stock_Code,Stock_Name,Stock_UserDesc3 FROM stock WHERE Stock_Code='X1 - 1'"));
+            Assert.Equal("1,450", Rows("SELECT StockData_Qty,StockData_RetailPrice FROM stockdata,stock WHERE StockData_StockKey=Stock_UKey AND Stock_Code='X1 - 1'"));
+            Assert.Equal("X1 - 1", Rows("SELECT PawnAllocStock_ItemCode FROM pawnallocstock"));
+            Assert.Equal("6", Rows("SELECT PawnGoods_Status FROM pawngoods WHERE PawnGoods_UKey=103"));
+        }
+
+        /// <summary>
+        /// An extension (0) and a renewal (2) reverse pick the client's extension and reopen the pledge
+        /// it extended; the pledge numbered as the extension itself and a redeem of the day stay.
+        /// </summary>
+        [Theory]
+        [InlineData(0)]
+        [InlineData(2)]
+        public void ExtensionAndRenewalReverseReopenThePledgeExtended(int what)
+        {
+            int k = 110 + what;
+            Pledge(k, "E" + what, null, "E" + what + " - 1=0");
+            Pledge(k + 100, "X" + what, null, "X" + what + " - 1=0");
+            Exec("UPDATE pawngoods SET PawnGoods_Status=1 WHERE PawnGoods_UKey=" + k);
+            Exec("INSERT INTO pawnextension (PawnExtension_UKey,PawnExtension_PawnKey,PawnExtension_DocNo,PawnExtension_PawnDocNo,PawnExtension_ClientKey,PawnExtension_CmpKey,PawnExtension_Date,PawnExtension_AmtPaid,PawnExtension_No) VALUES (" +
+                k + "," + k + ",'X" + what + "','E" + what + "',7,1,NOW(),150,1)");
+            Exec("INSERT INTO pawnredeem (PawnRedeem_UKey,PawnRedeem_PawnKey,PawnRedeem_DocNo,PawnRedeem_PawnDocNo,PawnRedeem_ClientKey,PawnRedeem_CmpKey,PawnRedeem_Date,PawnRedeem_AmtPaid) VALUES (" +
+                k + "," + (k + 100) + ",'RX" + what + "','X" + what + "',7,1,NOW(),300)");
+            var f = Open(new PawnReverse(what));
+            Set(f, "ClientKey", 7);
+
+            Assert.Equal("SelExtentions", PickIn(() => Run(f, "SelectItem"), 0, "E" + what));
+            MessageBoxes.Answer(() => Click(f, "bReverse_Click"));
+
+            Assert.Equal("0", Rows("SELECT PawnGoods_Status FROM pawngoods WHERE PawnGoods_UKey=" + k));
+            Assert.Equal("4", Rows("SELECT PawnExtension_Status FROM pawnextension WHERE PawnExtension_UKey=" + k));
+            Assert.Equal("0", Rows("SELECT PawnGoods_Status FROM pawngoods WHERE PawnGoods_UKey=" + (k + 100)));
+            Assert.Equal("0", Rows("SELECT PawnRedeem_Status FROM pawnredeem WHERE PawnRedeem_UKey=" + k));
+        }
+
+        [Fact]
+        public void RedeemReverseReopensTheItemsItRedeemed()
+        {
+            // V1 - 1 went with an earlier redeem (RV0), V1 - 2 and V1 - 3 with RV1, which is reversed
+            Pledge(120, "V1", null, "V1 - 1=2", "V1 - 2=2", "V1 - 3=2");
+            Exec("UPDATE pawngoods SET PawnGoods_Status=2 WHERE PawnGoods_UKey=120");
+            Exec("INSERT INTO pawnredeem (PawnRedeem_UKey,PawnRedeem_PawnKey,PawnRedeem_DocNo,PawnRedeem_PawnDocNo,PawnRedeem_ClientKey,PawnRedeem_CmpKey,PawnRedeem_Date,PawnRedeem_AmtPaid) VALUES " +
+                "(120,120,'RV0','V1',7,1,NOW() - INTERVAL 1 DAY,250),(121,120,'RV1','V1',7,1,NOW(),500)");
+            Exec("INSERT INTO pawnredeemdata (PawnRedeemData_PawnKey,PawnRedeemData_ItemCode) VALUES (120,'V1 - 1'),(121,'V1 - 2'),(121,'V1 - 3')");
+            var f = Open(new PawnReverse(1));
+            Set(f, "ClientKey", 7);
+
+            Assert.Equal("SelRedeem", PickIn(() => Run(f, "SelectItem"), 0, "RV1"));
+            MessageBoxes.Answer(() => Click(f, "bReverse_Click"));
+
+            Assert.Equal("0", Rows("SELECT PawnGoods_Status FROM pawngoods WHERE PawnGoods_UKey=120"));
+            Assert.Equal("V1 - 1,2|V1 - 2,0|V1 - 3,0", Rows("SELECT PawnGoodsData_ItemCode,PawnGoodsData_Status FROM pawngoodsdata WHERE PawnGoodsData_PawnKey=120 ORDER BY 1"));
+        }
+
+        [Fact]
+        public void AgeDistributionShowsTheBranchsShareOfItsPledges()
+        {
+            Exec("UPDATE pawngoods SET PawnGoods_Status=9 WHERE PawnGoods_Status=0");
+            Pledge(130, "A1", null, "A1 - 1=0");
+            Pledge(131, "A2", DateTime.Today.AddMonths(-5).ToString("yyyy-MM-dd"), "A2 - 1=0", "A2 - 2=0", "A2 - 3=0");
+            Exec("UPDATE pawngoods SET PawnGoods_BrnKey=111 WHERE PawnGoods_Status=0");  // a branch as AM_Setup keys it
+            var f = Open(new AgeDistrobution());
+            AxCTGRIDLib.AxctGrid g = Grid(f);
+
+            // rows: Main, GROUP TOTAL, GROUP %, Main%; column 1 counts up to 2 months, 2 their amounts
+            Assert.Equal("Main%", g.get_CellText(3, 0));
+            Assert.Equal(50, g.get_CellValue(3, 1));
+            Assert.Equal(25, g.get_CellValue(3, 2));
+            f.Close();
+        }
+    }
+}
