@@ -2,9 +2,12 @@
 // package serves it. Written from 028's calls only: the editor is a RichTextBox; Selection formats
 // the selected text; tables (Tables.cs) are the stand-in's own model, shown as one line per row with
 // the cells separated by tabs. Print sends the page to the print stand-in, an RTF copy at
-// Printers/<FormattingPrinter>/<document name>.rtf under the working folder. Ruler and status bar
-// are plain controls; page size, page unit and user names are stored only.
+// Printers/<FormattingPrinter>/<document name>.rtf under the working folder. Save and Load keep the
+// document in the RichTextBox's own RTF; the internal format adds the tables in an RTF group that
+// RTF readers skip. Ruler and status bar are plain controls; page size, page unit and user names are
+// stored only.
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -15,6 +18,7 @@ namespace TXTextControl
     public enum ListType { Bulleted, Numbered, StructuredList }
     public enum MeasuringUnit { Pixel }
     public enum TableAddPosition { Before, After }
+    public enum StreamType { InternalFormat, RichTextFormat }
 
     /// <summary>The values 028 compares with to see whether the style is already set.</summary>
     public enum FontUnderlineStyle { None = 0, Single = 16912, Double = 4672 }
@@ -92,6 +96,52 @@ namespace TXTextControl
             string folder = Path.Combine("Printers", Safe(FormattingPrinter));
             Directory.CreateDirectory(folder);
             SaveFile(Path.Combine(folder, Safe(docName) + ".rtf"), RichTextBoxStreamType.RichText);
+        }
+
+        const string TablesGroup = "{\\*\\txtables ";
+
+        /// <summary>
+        /// Writes the document to path as RTF; InternalFormat adds each table as "ID line rows
+        /// columns widths...;" in a {\*\txtables ...} group before the document's closing brace.
+        /// </summary>
+        public void Save(string path, StreamType type)
+        {
+            string rtf = Rtf;
+            if (type == StreamType.InternalFormat)
+                rtf = rtf.Insert(rtf.LastIndexOf('}'), TablesGroup + string.Concat(tables.Select(t => t.ID + " " + t.line + " " + t.rows + " " + t.cols + " " + string.Join(" ", t.widths) + ";")) + "}");
+            File.WriteAllText(path, rtf);
+        }
+
+        /// <summary>Reads a document Save wrote, with its tables, in place of this one.</summary>
+        public void Load(string path, StreamType type)
+        {
+            string rtf = File.ReadAllText(path), spec = "";
+            int at = rtf.IndexOf(TablesGroup);
+            if (at >= 0)
+            {
+                int end = rtf.IndexOf('}', at);
+                spec = rtf.Substring(at + TablesGroup.Length, end - at - TablesGroup.Length);
+                rtf = rtf.Remove(at, end - at + 1);
+            }
+            tables.Clear();
+            editing = true;
+            Rtf = rtf;
+            // Mono's RTF reader gives the closing \par of the last line a line of its own (.NET's does not).
+            if (Text.EndsWith("\n"))
+            {
+                Select(Text.Length - 1, 1);
+                SelectedText = "";
+            }
+            editing = false;
+            lines = LineOf(Text.Length) + 1;
+            foreach (string t in spec.Split(new[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries))
+            {
+                int[] n = t.Split(' ').Select(int.Parse).ToArray();
+                var table = new Table(this, n[0], n[1], n[2], n[3]);
+                table.widths.Clear();
+                table.widths.AddRange(n.Skip(4));
+                tables.Add(table);
+            }
         }
 
         private static string Safe(string name)

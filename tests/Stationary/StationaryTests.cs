@@ -65,21 +65,17 @@ namespace Tests.Stationary
 
         T Field<T>(string name) { return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); }
 
-        [Fact]
-        public void CompanyFieldFromDbFieldsGoesIntoThePage()
+        /// <summary>The Company menu as the user opens it (its items came from db_fields): Company Name.</summary>
+        void InsertCompanyField()
         {
-            // the Company menu as the user opens it: its items came from db_fields
             ComboBox menu = All(f).OfType<ComboBox>().Single(c => c.Items.Cast<object>().Any(i => i.ToString() == "Company Name"));
             menu.SelectedIndex = menu.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf("Company Name");
             typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { EventArgs.Empty });
-
-            Assert.Equal("<CmpName>", Field<TXTextControl.TextControl>("TxtCnt").Text);
         }
 
-        [Fact]
-        public void TableGoesIntoThePage()
+        /// <summary>Insert Table, the dialog answered as the user would: 3 rows, 2 columns, Insert.</summary>
+        void InsertTable()
         {
-            // the dialog is answered as the user would: 3 rows, 2 columns, Insert
             var tm = new Timer { Interval = 100 };
             tm.Tick += (s, e) =>
             {
@@ -92,6 +88,20 @@ namespace Tests.Stationary
             };
             tm.Start();
             Field<RibbonButton>("bTblInsTable").PerformClick();
+        }
+
+        [Fact]
+        public void CompanyFieldFromDbFieldsGoesIntoThePage()
+        {
+            InsertCompanyField();
+
+            Assert.Equal("<CmpName>", Field<TXTextControl.TextControl>("TxtCnt").Text);
+        }
+
+        [Fact]
+        public void TableGoesIntoThePage()
+        {
+            InsertTable();
 
             TXTextControl.TextControl tx = Field<TXTextControl.TextControl>("TxtCnt");
             Assert.Equal("\t\n\t\n\t\n", tx.Text);
@@ -99,15 +109,51 @@ namespace Tests.Stationary
             Assert.Equal(2, tx.Tables.GetItem(10).Columns.Count);
         }
 
+        /// <summary>
+        /// A page with the company field and a 3x2 table saved, the designer closed and started
+        /// again, opened (the file dialog answered with the saved name) and test-printed.
+        /// </summary>
         [Fact]
-        public void TestPrintWritesThePageToThePrinter()
+        public void SavedLayoutOpensAgainAndTestPrints()
         {
-            Form1.FileName = Path.Combine(Dir, "Invoice.ams");
-            Field<RibbonOrbMenuItem>("ribbonOrbMenuItem5").PerformClick();
+            string ams = Path.Combine(Dir, "Invoice.ams");
+            InsertCompanyField();
+            Field<TXTextControl.TextControl>("TxtCnt").Select(9, 0);
+            InsertTable();
+            Form1.FileName = ams;
+            Field<RibbonOrbMenuItem>("saveOrbMenuItem").PerformClick();
+            f.Close();
+            var g = new Form1();
+            g.Show();
+            // the file dialog answered with the saved name (cancelled when no such file is there to choose)
+            bool answered = false;
+            var tm = new Timer { Interval = 100 };
+            tm.Tick += (s, e) =>
+            {
+                foreach (Form x in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
+                    x.Close();
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm");
+                if (d == null) return;
+                object dlg = d.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg)).Text = ams;
+                ((Button)typeof(FileDialog).GetField(answered || !File.Exists(ams) ? "cancelButton" : "openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg)).PerformClick();
+                answered = true;
+            };
+            tm.Start();
+            ((RibbonOrbMenuItem)typeof(Form1).GetField("openOrbMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(g)).PerformClick();
+
+            var tx = (TXTextControl.TextControl)typeof(Form1).GetField("TxtCnt", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(g);
+            Assert.Equal("<CmpName>\n\t\n\t\n\t\n", tx.Text);
+            Assert.Equal(3, tx.Tables.GetItem(10).Rows.Count);
+            Assert.Equal(2, tx.Tables.GetItem(10).Columns.Count);
+
+            ((RibbonOrbMenuItem)typeof(Form1).GetField("ribbonOrbMenuItem5", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(g)).PerformClick();
             TestPrint p = Application.OpenForms.OfType<TestPrint>().Single();
             ((Button)p.Controls["PrintB"]).PerformClick();
-
-            Assert.True(File.Exists(Path.Combine(Dir, "Printers", "Standard", "Invoice.rtf")));
+            var printed = new RichTextBox();
+            printed.LoadFile(Path.Combine(Dir, "Printers", "Standard", "Invoice.rtf"));
+            Assert.StartsWith("<CmpName>\n\t\n\t\n\t\n", printed.Text);
+            tm.Dispose();
         }
 
         static IEnumerable<Control> All(Control parent)

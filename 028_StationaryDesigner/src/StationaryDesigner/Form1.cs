@@ -110,6 +110,7 @@ namespace StationaryDesigner
                     // path. For example, "inv.ams" gives "inv.amsb" and "inv.amst".
                     string strFileName = dlg.FileName + "b";
                     string ViewDataFile = dlg.FileName + "t";
+                    TxtCnt.Load(strFileName, TXTextControl.StreamType.InternalFormat);
                 }
             }
         }
@@ -131,12 +132,20 @@ namespace StationaryDesigner
                     string strFileName = dlg.FileName + "b";
                     string ViewDataFile = dlg.FileName + "t";
                     FileName = dlg.FileName;
+                    // The chosen name is what the Open dialog lists (*.ams); the "b" file is the
+                    // document Open reads back, the "t" file its RTF view.
+                    TxtCnt.Save(FileName, TXTextControl.StreamType.InternalFormat);
+                    TxtCnt.Save(strFileName, TXTextControl.StreamType.InternalFormat);
+                    TxtCnt.Save(ViewDataFile, TXTextControl.StreamType.RichTextFormat);
                 }
             }
             else
             {
                 string strFileName = FileName + "b";
                 string ViewDataFile = FileName + "t";
+                TxtCnt.Save(FileName, TXTextControl.StreamType.InternalFormat);
+                TxtCnt.Save(strFileName, TXTextControl.StreamType.InternalFormat);
+                TxtCnt.Save(ViewDataFile, TXTextControl.StreamType.RichTextFormat);
             }
         }
 
