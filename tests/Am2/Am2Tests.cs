@@ -5,11 +5,12 @@ using AccountsManagement;
 using AccountsManagement.Client;
 using AccountsManagement.Pawn;
 using AccountsManagement.Stock;
-using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace Tests.Am2
 {
+    using static Tests.Forms;
+
     /// <summary>
     /// StockCommon, ClientCommon and PawnCalculations (015) against a company database made from
     /// 021_AMSetup/Prg/CreateDbN.sql, as AM_Setup makes it (company key for $$, one statement per ';').
@@ -23,11 +24,6 @@ namespace Tests.Am2
             CompanyDb.Create("am2test").Dispose();
             Common.ConStr = "DATABASE=am2test;" + Server + "AllowZeroDateTime=true;";
             Common.PRG = new PrgReg { CurCmpKey = 1, CurRgnKey = 0, CurBrnKey = 0, GlobalDate = new DateTime(2026, 3, 10) };
-        }
-
-        static void Exec(string sql)
-        {
-            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); new MySqlCommand(sql, conn).ExecuteNonQuery(); }
         }
 
         [Fact]

@@ -11,6 +11,8 @@ using Xunit;
 
 namespace Tests.GoldService
 {
+    using static Tests.Forms;
+
     [CollectionDefinition("GoldService", DisableParallelization = true)]
     public class GoldServiceCollection { }
 
@@ -125,18 +127,15 @@ namespace Tests.GoldService
             return seen;
         }
 
-        static T Field<T>(Form f, string name) =>
-            (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-
         [Fact]
         public void GoldManagementLogsInAndHostsItsScreens()
         {
             string dir = Install("goldsvc_gold", "GOLD");
             int hosted = 0;
             bool pledgeShown = false;
-            Start(dir, () => new Gold_Management.Form1(), f => Field<GroupBox>(f, "groupBox1").Controls.Count > 0, f =>
+            Start(dir, () => new Gold_Management.Form1(), f => Get<GroupBox>(f, "groupBox1").Controls.Count > 0, f =>
             {
-                GroupBox screens = Field<GroupBox>(f, "groupBox1");
+                GroupBox screens = Get<GroupBox>(f, "groupBox1");
                 hosted = screens.Controls.Count;
                 pledgeShown = screens.Controls.OfType<AccountsManagement.Gold.GoldPledge>().Single().Visible;
             });
@@ -150,7 +149,7 @@ namespace Tests.GoldService
         {
             string dir = Install("goldsvc_service", "SERVICE");
             var seen = Start(dir, () => new Service_Management.Form1(), f => Common.PRG.CurUserKey == 111 && Common.PRG.GlobalDate != default(DateTime),
-                f => Field<Button>(f, "ShedService").PerformClick());
+                f => Get<Button>(f, "ShedService").PerformClick());
             Assert.Contains(Boxes, b => b.StartsWith("Information: You have ") && b.EndsWith(" left of  your trail run."));
             Assert.Equal(new[] { "ShedService" }, seen);
         }

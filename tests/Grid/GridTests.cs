@@ -17,6 +17,8 @@ using Xunit;
 
 namespace Tests.Grid
 {
+	using static Tests.Forms;
+
 	public class GridTests
 	{
 		const string Db = "DATABASE=gridtest;SERVER=127.0.0.1;UID=am;PASSWORD=am;AllowZeroDateTime=true;";
@@ -31,26 +33,15 @@ namespace Tests.Grid
 		{
 			Common.ConStr = Db;
 			Common.PRG = new PrgReg { CurUserKey = 111 };
-			using (var conn = new MySqlConnection(Db))
-			{
-				conn.Open();
-				new MySqlCommand("DELETE FROM postrans; INSERT INTO postrans (PosTrans_BatchID,PosTrans_DateOpen,PosTrans_UKey,PosTrans_Status,PosTrans_SalesPersonKey) VALUES ('B0007','2026-03-14 14:05:30',42,4,111)", conn).ExecuteNonQuery();
-			}
+			Exec("DELETE FROM postrans; INSERT INTO postrans (PosTrans_BatchID,PosTrans_DateOpen,PosTrans_UKey,PosTrans_Status,PosTrans_SalesPersonKey) VALUES ('B0007','2026-03-14 14:05:30',42,4,111)", Db);
 			var f = new Pos_Management.mReCallItems();
-			AxctGrid grid = (AxctGrid)typeof(Pos_Management.mReCallItems).GetField("mGrid1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f);
+			AxctGrid grid = Grid(f);
 			f.Show();
 			for (int i = 0; i < 200 && grid.ItemCount() == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
 			return (f, grid);
 		}
 
-		static int Status()
-		{
-			using (var conn = new MySqlConnection(Db))
-			{
-				conn.Open();
-				return Convert.ToInt32(new MySqlCommand("SELECT PosTrans_Status FROM postrans WHERE PosTrans_UKey=42", conn).ExecuteScalar());
-			}
-		}
+		static int Status() => Convert.ToInt32(Scalar("SELECT PosTrans_Status FROM postrans WHERE PosTrans_UKey=42", Db));
 
 		[Fact]
 		public void HeldSaleIsListedAndTheChosenRowIsRecalled()
@@ -76,15 +67,10 @@ namespace Tests.Grid
 			f.Close();
 		}
 
-		static void Exec(string sql)
-		{
-			using (var conn = new MySqlConnection(Db)) { conn.Open(); new MySqlCommand(sql, conn).ExecuteNonQuery(); }
-		}
-
 		/// <summary>The form shown as the program shows it, once its grid has drawn; and the grid's view.</summary>
 		static DataGridView Show(Form f, string grid)
 		{
-			var g = (AxctGrid)f.GetType().GetField(grid, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+			AxctGrid g = Grid(f, grid);
 			f.Show();
 			for (int i = 0; i < 200 && g.ItemCount() == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
 			return ((Control)g).Controls[0].Controls.OfType<DataGridView>().First();
@@ -121,7 +107,7 @@ namespace Tests.Grid
 		{
 			Common.ConStr = Db;
 			Common.PRG = new PrgReg { CurCmpKey = 11, PrgType = "RETAIL" };
-			Exec("DELETE FROM chartofaccounts");
+			Exec("DELETE FROM chartofaccounts", Db);
 			var f = new ChartOfAccounts();
 			DataGridView v = Show(f, "mGrid1");
 			int row = v.Rows.Count - 1;
@@ -147,7 +133,7 @@ namespace Tests.Grid
 		{
 			Common.ConStr = Db;
 			Common.PRG = new PrgReg { CurCmpKey = 11 };
-			Exec("DELETE FROM curnumbers; INSERT INTO curnumbers (CurNumbers_Name,CurNumbers_No,CurNumbers_CmpKey,CurNumbers_BrnKey) VALUES ('ClubAccNo',1,11,0),('ClubInvNo',1,11,0),('ClubCrNo',1,11,0)");
+			Exec("DELETE FROM curnumbers; INSERT INTO curnumbers (CurNumbers_Name,CurNumbers_No,CurNumbers_CmpKey,CurNumbers_BrnKey) VALUES ('ClubAccNo',1,11,0),('ClubInvNo',1,11,0),('ClubCrNo',1,11,0)", Db);
 			var f = new ClubPreferences();
 			DataGridView v = Show(f, "mGrid1");
 			Type(v, 2, 1, "500");
@@ -156,11 +142,7 @@ namespace Tests.Grid
 			Pick(yesNo, "Yes");
 			Type(v, 4, 1, "700");
 			((Button)f.Controls.Find("bUpdate", true)[0]).PerformClick();
-			using (var conn = new MySqlConnection(Db))
-			{
-				conn.Open();
-				Assert.Equal("ClubAccNo=500 ClubCrNo=1 ClubInvNo=700", Convert.ToString(new MySqlCommand("SELECT GROUP_CONCAT(CONCAT(CurNumbers_Name,'=',CurNumbers_No) ORDER BY CurNumbers_Name SEPARATOR ' ') FROM curnumbers", conn).ExecuteScalar()));
-			}
+			Assert.Equal("ClubAccNo=500 ClubCrNo=1 ClubInvNo=700", Convert.ToString(Scalar("SELECT GROUP_CONCAT(CONCAT(CurNumbers_Name,'=',CurNumbers_No) ORDER BY CurNumbers_Name SEPARATOR ' ') FROM curnumbers", Db)));
 		}
 
 		[Fact]
@@ -168,7 +150,7 @@ namespace Tests.Grid
 		{
 			Common.ConStr = Db;
 			Common.PRG = new PrgReg { CurCmpKey = 11, PrgType = "RETAIL" };
-			Exec("DELETE FROM chartofaccounts");
+			Exec("DELETE FROM chartofaccounts", Db);
 			var f = new ChartOfAccounts();
 			DataGridView v = Show(f, "mGrid1");
 			Assert.Equal(1, v.Rows.Count);
@@ -180,11 +162,7 @@ namespace Tests.Grid
 			Assert.Equal(2, v.Rows.Count);
 			Type(v, 1, 0, "9300");
 			((Button)f.Controls.Find("bUpdate", true)[0]).PerformClick();
-			using (var conn = new MySqlConnection(Db))
-			{
-				conn.Open();
-				Assert.Equal("9200,9300", Convert.ToString(new MySqlCommand("SELECT GROUP_CONCAT(ChartOfAccounts_AccountNo ORDER BY ChartOfAccounts_AccountNo) FROM chartofaccounts", conn).ExecuteScalar()));
-			}
+			Assert.Equal("9200,9300", Convert.ToString(Scalar("SELECT GROUP_CONCAT(ChartOfAccounts_AccountNo ORDER BY ChartOfAccounts_AccountNo) FROM chartofaccounts", Db)));
 			f.Close();
 		}
 	}

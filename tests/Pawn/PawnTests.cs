@@ -6,11 +6,12 @@ using AccountsManagement;
 using AccountsManagement.GeneralLedger;
 using AccountsManagement.Pawn;
 using AccountsManagement.Pawn.Reports;
-using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace Tests.Pawn
 {
+    using static Tests.Forms;
+
     /// <summary>
     /// The pawn jobs of issue 23 on their own forms, against a company database made from
     /// 021_AMSetup/Prg/CreateDbN.sql (company key 1), with a pawn client 7 and its pledges.
@@ -31,17 +32,7 @@ namespace Tests.Pawn
             Exec("INSERT INTO client (Client_UKey,Client_Name,Client_AccountNo,Client_CmpKey,Client_Type) VALUES (7,'A Pawner','P007',1,3)");
         }
 
-        static void Exec(string sql)
-        {
-            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); new MySqlCommand(sql, conn).ExecuteNonQuery(); }
-        }
-
-        static string Rows(string sql)
-        {
-            var dt = new System.Data.DataTable();
-            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); dt.Load(new MySqlCommand(sql, conn).ExecuteReader()); }
-            return string.Join("|", dt.Rows.Cast<System.Data.DataRow>().Select(r => string.Join(",", r.ItemArray)));
-        }
+        static string Rows(string sql) => Forms.Rows(sql, "|");
 
         /// <summary>A month's pledge of client 7 from date (today when null) with items given as code=status.</summary>
         static void Pledge(int key, string no, string date, params string[] items)
@@ -52,35 +43,6 @@ namespace Tests.Pawn
             foreach (string it in items)
                 Exec("INSERT INTO pawngoodsdata (PawnGoodsData_PawnKey,PawnGoodsData_ItemCode,PawnGoodsData_Desc,PawnGoodsData_GivenAmt,PawnGoodsData_Qty,PawnGoodsData_Status) VALUES (" +
                     key + ",'" + it.Split('=')[0] + "','Ring',200,1," + it.Split('=')[1] + ")");
-        }
-
-        static T Open<T>(T f) where T : Form
-        {
-            f.Show();
-            for (int i = 0; i < 30; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-            return f;
-        }
-
-        /// <summary>The form's own member name, declared on its type or a base type.</summary>
-        static T Member<T>(object f, Func<Type, T> find) where T : MemberInfo
-        {
-            for (Type t = f.GetType(); ; t = t.BaseType)
-                if (find(t) is T m) return m;
-        }
-        const BindingFlags Own = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly;
-        static object Get(object f, string name) => Member(f, t => t.GetField(name, Own)).GetValue(f);
-        static void Set(object f, string name, object v) => Member(f, t => t.GetField(name, Own)).SetValue(f, v);
-        static void Run(object f, string method, params object[] args) => Member(f, t => t.GetMethod(method, Own)).Invoke(f, args.Length == 0 ? null : args);
-        static void Click(object f, string handler) => Run(f, handler, null, EventArgs.Empty);
-        static AxCTGRIDLib.AxctGrid Grid(object f) => (AxCTGRIDLib.AxctGrid)Get(f, "mGrid1");
-
-        static System.Collections.Generic.IEnumerable<Control> All(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (Control d in All(c)) yield return d;
-            }
         }
 
         /// <summary>Runs act; the row picker it opens (a SelRow) takes its row whose column col reads text.</summary>
@@ -109,7 +71,7 @@ namespace Tests.Pawn
         public void RedeemRecordsItsItemsAndClosesTheDocket()
         {
             Pledge(101, "R1", null, "R1 - 1=0", "R1 - 2=0");
-            var f = Open(new PawnRedeem("0"));
+            var f = Open(new PawnRedeem("0"), 300);
             ((TextBox)Get(f, "mDocNo")).Text = "R1";
             MessageBoxes.Answer(() => Click(f, "mDocNo_Leave"));
             ((TextBox)Get(f, "mRedNo")).Text = "RD1";
@@ -128,7 +90,7 @@ namespace Tests.Pawn
             Pledge(102, "C1", null, "C1 - 1=0");
             Exec("INSERT INTO curnumbers (CurNumbers_Name,CurNumbers_No,CurNumbers_CmpKey,CurNumbers_BrnKey) VALUES ('PawnCrnNo',41,1,0)");
             Exec("INSERT INTO pawncnreasons (PawnCnReasons_UKey,PawnCnReasons_Name,PawnCnReasons_CmpKey,PawnCnReasons_Status) VALUES (5,'Lost',1,0)");
-            var f = Open(new PawnCrNote(0));
+            var f = Open(new PawnCrNote(0), 300);
             Set(f, "ClientKey", 7);
             MessageBoxes.Answer(() => Run(f, "LoadPawnDoc", "C1"));
             Grid(f).set_CellValue(0, 5, 1);
@@ -148,7 +110,7 @@ namespace Tests.Pawn
         {
             Pledge(103, "X1", "2025-01-05", "X1 - 1=0");
             PawnCommon.PWN.PawnDefDept = "";
-            var f = Open(new ExpiredItemsToStock());
+            var f = Open(new ExpiredItemsToStock(), 300);
             ((TextBox)Get(f, "mItemNo")).Text = "X1";
             MessageBoxes.Answer(() => Click(f, "bList_Click"));
             AxCTGRIDLib.AxctGrid g = Grid(f);
@@ -182,7 +144,7 @@ namespace Tests.Pawn
                 k + "," + k + ",'X" + what + "','E" + what + "',7,1,NOW(),150,1)");
             Exec("INSERT INTO pawnredeem (PawnRedeem_UKey,PawnRedeem_PawnKey,PawnRedeem_DocNo,PawnRedeem_PawnDocNo,PawnRedeem_ClientKey,PawnRedeem_CmpKey,PawnRedeem_Date,PawnRedeem_AmtPaid) VALUES (" +
                 k + "," + (k + 100) + ",'RX" + what + "','X" + what + "',7,1,NOW(),300)");
-            var f = Open(new PawnReverse(what));
+            var f = Open(new PawnReverse(what), 300);
             Set(f, "ClientKey", 7);
 
             Assert.Equal("SelExtentions", PickIn(() => Run(f, "SelectItem"), 0, "E" + what));
@@ -203,7 +165,7 @@ namespace Tests.Pawn
             Exec("INSERT INTO pawnredeem (PawnRedeem_UKey,PawnRedeem_PawnKey,PawnRedeem_DocNo,PawnRedeem_PawnDocNo,PawnRedeem_ClientKey,PawnRedeem_CmpKey,PawnRedeem_Date,PawnRedeem_AmtPaid) VALUES " +
                 "(120,120,'RV0','V1',7,1,NOW() - INTERVAL 1 DAY,250),(121,120,'RV1','V1',7,1,NOW(),500)");
             Exec("INSERT INTO pawnredeemdata (PawnRedeemData_PawnKey,PawnRedeemData_ItemCode) VALUES (120,'V1 - 1'),(121,'V1 - 2'),(121,'V1 - 3')");
-            var f = Open(new PawnReverse(1));
+            var f = Open(new PawnReverse(1), 300);
             Set(f, "ClientKey", 7);
 
             Assert.Equal("SelRedeem", PickIn(() => Run(f, "SelectItem"), 0, "RV1"));
@@ -220,7 +182,7 @@ namespace Tests.Pawn
             Pledge(130, "A1", null, "A1 - 1=0");
             Pledge(131, "A2", DateTime.Today.AddMonths(-5).ToString("yyyy-MM-dd"), "A2 - 1=0", "A2 - 2=0", "A2 - 3=0");
             Exec("UPDATE pawngoods SET PawnGoods_BrnKey=111 WHERE PawnGoods_Status=0");  // a branch as AM_Setup keys it
-            var f = Open(new AgeDistrobution());
+            var f = Open(new AgeDistrobution(), 300);
             AxCTGRIDLib.AxctGrid g = Grid(f);
 
             // rows: Main, GROUP TOTAL, GROUP %, Main%; column 1 counts up to 2 months, 2 their amounts

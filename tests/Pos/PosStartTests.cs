@@ -13,6 +13,8 @@ using Xunit;
 
 namespace Tests.Pos
 {
+    using static Tests.Forms;
+
     /// <summary>
     /// 001's main window against a company database made as AM_Setup makes it (CreateDbN.sql and
     /// MainDbIns.sql for company key 1, $$ = "11", with its glcompany and staff rows) and the
@@ -108,12 +110,7 @@ namespace Tests.Pos
         }
     
 
-        static DataTable Q(string sql)
-        {
-            var dt = new DataTable();
-            using (var conn = new MySqlConnection(Server + "DATABASE=posstarttest;")) { conn.Open(); dt.Load(new MySqlCommand(sql, conn).ExecuteReader()); }
-            return dt;
-        }
+        static DataTable Q(string sql) => Table(sql, Server + "DATABASE=posstarttest;");
 
         /// <summary>
         /// A sale through the till's own buttons: an empty till refuses Pay and Hold; TEA100 is typed
@@ -141,7 +138,7 @@ namespace Tests.Pos
                 throw new Exception("timed out");
             };
             Func<Form, string, Control> ctl = (f, name) => f.Controls.Find(name, true).FirstOrDefault()
-                ?? (Control)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                ?? Get<Control>(f, name);
             Action<Func<object>> ui1 = a => frm.Invoke(a);
             Action<Control> press = c => frm.BeginInvoke((Action)(() => ((Button)c).PerformClick()));
             Func<string> total = () => (string)frm.Invoke((Func<string>)(() => ctl(frm, "mTotal").Text));
@@ -179,8 +176,8 @@ namespace Tests.Pos
             {
                 var combo = (AxCTCOMBOLib.AxctCombo)ctl(sm, "mMenus");
                 combo.ListIndex = 0;
-                sm.GetType().GetMethod("mMenus_SelectEvent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sm, new object[] { combo, EventArgs.Empty });
-                sm.GetType().GetMethod("mGrid1_CellDblClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sm, new object[] { null, new AxCTGRIDLib._DctGridEvents_CellDblClickEvent(0, 0) });
+                Run(sm, "mMenus_SelectEvent", combo, EventArgs.Empty);
+                Run(sm, "mGrid1_CellDblClick", null, new AxCTGRIDLib._DctGridEvents_CellDblClickEvent(0, 0));
                 ((Button)ctl(sm, "bPlace")).PerformClick();
                 return null;
             });

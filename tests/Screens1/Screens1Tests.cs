@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -12,11 +11,12 @@ using AccountsManagement.Hospitality;
 using AccountsManagement.POS;
 using AccountsManagement.Service;
 using InTheHand.Net.Sockets;
-using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace Tests.Screens1
 {
+    using static Tests.Forms;
+
     /// <summary>
     /// The screens Form1 opens (issue 13), driven through their own controls against a company
     /// database made from 021_AMSetup/Prg/CreateDbN.sql (company key 1 for $$).
@@ -37,23 +37,6 @@ namespace Tests.Screens1
             Common.PRG = new PrgReg { CurCmpKey = 1, CurRgnKey = 0, CurBrnKey = 0, GlobalDate = new DateTime(2026, 3, 10), m_Dsn = "screens1test" };
         }
 
-        static DataTable Query(string sql)
-        {
-            var dt = new DataTable();
-            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); dt.Load(new MySqlCommand(sql, conn).ExecuteReader()); }
-            return dt;
-        }
-
-        /// <summary>Shows the form and lets it draw, as OpenFormCenter would.</summary>
-        static T Open<T>(T f) where T : Form
-        {
-            f.Show();
-            for (int i = 0; i < 50; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-            return f;
-        }
-
-        static C Ctl<C>(Form f, string name) where C : Control { return (C)f.Controls.Find(name, true)[0]; }
-
         [Fact]
         public void ClientAdminWritesANewDebtor()
         {
@@ -70,7 +53,7 @@ namespace Tests.Screens1
             Assert.Equal(0, cl.Type);
             Assert.Equal("2 Main Rd", cl.Add1);
             Assert.Equal("0820000000", cl.Cell);
-            Assert.True(Query("SELECT * FROM clientbalance WHERE ClientBalance_ClientKey=" + cl.Key).Rows.Count > 0);
+            Assert.True(Table("SELECT * FROM clientbalance WHERE ClientBalance_ClientKey=" + cl.Key).Rows.Count > 0);
         }
 
         [Fact]
@@ -215,7 +198,7 @@ namespace Tests.Screens1
             Func<int> row = () => Enumerable.Range(0, grid.ItemCount()).Where(i => grid.get_CellText(i, 0) == "A400").DefaultIfEmpty(-1).First();
             grid.Selected = row();
             Assert.Equal(new[] { "Question" }, MessageBoxes.Answer(() => Ctl<Button>(f, "bArchive").PerformClick()));
-            Assert.Equal(4, Convert.ToInt32(Query("SELECT Client_Status FROM client WHERE Client_UKey=" + cl.Key).Rows[0][0]));
+            Assert.Equal(4, Convert.ToInt32(Table("SELECT Client_Status FROM client WHERE Client_UKey=" + cl.Key).Rows[0][0]));
             Assert.Equal(-1, row());
             f.Close();
         }
@@ -229,13 +212,13 @@ namespace Tests.Screens1
             var b = Open(new BackupDlg());
             Ctl<TextBox>(b, "mFile").Text = file;
             Assert.Equal(new[] { "Information" }, MessageBoxes.Answer(() => Ctl<Button>(b, "bBackup").PerformClick()));
-            Query("UPDATE client SET Client_Name='Changed' WHERE Client_UKey=" + cl.Key);
+            Table("UPDATE client SET Client_Name='Changed' WHERE Client_UKey=" + cl.Key);
 
             var f = Open(new RestoreDlg());
             Ctl<TextBox>(f, "mFile").Text = file;
             // the question answered Yes, then "Restore complete" (a failing tool shows an ERROR box)
             Assert.Equal(new[] { "Question", "Information" }, MessageBoxes.Answer(() => Ctl<Button>(f, "bRestore").PerformClick()));
-            Assert.Equal("Service Client R500", Query("SELECT Client_Name FROM client WHERE Client_UKey=" + cl.Key).Rows[0][0]);
+            Assert.Equal("Service Client R500", Table("SELECT Client_Name FROM client WHERE Client_UKey=" + cl.Key).Rows[0][0]);
         }
 
         [Fact]

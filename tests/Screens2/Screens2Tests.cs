@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AccountsManagement;
 using AccountsManagement.Debtors;
@@ -9,11 +8,12 @@ using AccountsManagement.GeneralLedger;
 using AccountsManagement.GeneralLedger.Reports;
 using AccountsManagement.Pawn.Reports;
 using AccountsManagement.Stock;
-using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace Tests.Screens2
 {
+    using static Tests.Forms;
+
     /// <summary>
     /// The part-2 screens of 015 doing their job against a company database made from
     /// 021_AMSetup/Prg/CreateDbN.sql (company key 1), driven as the user drives them.
@@ -30,21 +30,6 @@ namespace Tests.Screens2
             GlCommon.GLP.CurAccountMonth = 3; GlCommon.GLP.CurAccountYear = 2026; GlCommon.GLP.VatRate1 = 15;
             Exec("INSERT INTO client (Client_UKey,Client_Name,Client_AccountNo,Client_CmpKey,Client_Type) VALUES (7,'A Buyer','D007',1,0)");
         }
-
-        static void Exec(string sql)
-        {
-            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); new MySqlCommand(sql, conn).ExecuteNonQuery(); }
-        }
-
-        static object Scalar(string sql)
-        {
-            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); return new MySqlCommand(sql, conn).ExecuteScalar(); }
-        }
-
-        static T Get<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        static void Set(object form, string name, object v) => form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, v);
-        static void Click(object form, string handler) => form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-        static AxCTGRIDLib.AxctGrid Grid(object form) => Get<AxCTGRIDLib.AxctGrid>(form, "mGrid1");
 
         [Fact]
         public void CreditNotePostsAndPutsTheStockBack()
@@ -116,14 +101,12 @@ namespace Tests.Screens2
             Common.PRG.CurCmpPre = "C1";
             var f = new AccountsManagement.Pawn.PawnExtension("0");
             f.Show();
-            T Field<T>(string name) => (T)typeof(AccountsManagement.Gold.GoldExt).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-            void Run(string handler) => typeof(AccountsManagement.Gold.GoldExt).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
-            Field<TextBox>("mDocNo").Text = "P70";
-            MessageBoxes.Answer(() => Run("mDocNo_Leave"));
-            Field<TextBox>("mExtNo").Text = "E70";
-            Field<TextBox>("mAmtPaid").Text = "150";
+            Get<TextBox>(f, "mDocNo").Text = "P70";
+            MessageBoxes.Answer(() => Click(f, "mDocNo_Leave"));
+            Get<TextBox>(f, "mExtNo").Text = "E70";
+            Get<TextBox>(f, "mAmtPaid").Text = "150";
 
-            MessageBoxes.Answer(() => Run("bPrint_Click"));
+            MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
             f.Close();
 
             Assert.Equal(70, Convert.ToInt32(Scalar("SELECT PawnExtension_PawnKey FROM pawnextension WHERE PawnExtension_DocNo='E70'")));
@@ -269,7 +252,7 @@ namespace Tests.Screens2
             {
                 int r = ig.AddItem(code); ig.set_CellValue(r, 4, 1); ig.set_CellValue(r, 6, price); ig.set_CellValue(r, 8, key);
             }
-            inv.GetType().GetMethod("CheckSpecials0", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(inv, null);
+            Run(inv, "CheckSpecials0");
             Assert.Equal("Combo Deal", ig.get_CellText(2, 1));
             Assert.Equal(-5, ig.get_CellValue(2, 6), 6);
         }

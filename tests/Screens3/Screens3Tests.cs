@@ -4,16 +4,16 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AccountsManagement;
 using AccountsManagement.Payroll;
 using AccountsManagement.Stock;
-using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace Tests.Screens3
 {
+    using static Tests.Forms;
+
     /// <summary>
     /// Stock take, breakup stock, print barcodes and the payroll's staff and capture screens doing
     /// their job against a company database made from 021_AMSetup/Prg/CreateDbN.sql (company key 1),
@@ -41,34 +41,14 @@ namespace Tests.Screens3
             Exec("INSERT INTO prdeductions (PRDeductions_UKey,PRDeductions_Code,PRDeductions_Name,PRDeductions_Calc,PRDeductions_ClientKey) VALUES (28,'MED','Medical aid',0,7)");
         }
 
-        static void Exec(string sql)
-        {
-            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); new MySqlCommand(sql, conn).ExecuteNonQuery(); }
-        }
-
-        static object Scalar(string sql)
-        {
-            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); return new MySqlCommand(sql, conn).ExecuteScalar(); }
-        }
-
-        static T Get<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        static AxCTGRIDLib.AxctGrid Grid(object form) => Get<AxCTGRIDLib.AxctGrid>(form, "mGrid1");
         static System.Collections.Generic.List<string> Press(Form f, string button) => MessageBoxes.Answer(() => Get<Button>(f, button).PerformClick());
-
-        /// <summary>Shows the form as Form1 opens it and waits until its grid has drawn (FirstDraw has run).</summary>
-        static T Open<T>(T f) where T : Form
-        {
-            f.Show();
-            for (int i = 0; i < 100; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-            return f;
-        }
 
         static double Qty(int dataKey) => Convert.ToDouble(Scalar("SELECT StockData_Qty FROM stockdata WHERE StockData_UKey=" + dataKey));
 
         [Fact]
         public void StockTakeWritesTheCountAndRefusesOneThatIsNoNumber()
         {
-            var f = Open(new StockTakeAdmin());
+            var f = Open(new StockTakeAdmin(), 1000);
             var g = Grid(f);
             int row = Enumerable.Range(0, g.ItemCount()).First(r => g.get_CellText(r, 0) == "GLASS");
             Assert.Equal(3, g.get_CellValue(row, 2));
@@ -86,7 +66,7 @@ namespace Tests.Screens3
         [Fact]
         public void BreakUpMovesTheQuantityAndRefusesMoreThanOnHandOrNoTarget()
         {
-            var f = Open(new BreakUpStock());
+            var f = Open(new BreakUpStock(), 1000);
             var g = Grid(f);
             Get<TextBox>(f, "mCode").Text = "CASE12";
             Get<TextBox>(f, "mQty").Text = "2";
@@ -122,7 +102,7 @@ namespace Tests.Screens3
             // cups-pdf writes the job where its configuration says (run/Printers/ as .ci/run sets it up)
             string outDir = File.ReadLines("/etc/cups/cups-pdf.conf").Select(l => l.Trim()).Where(l => l.StartsWith("Out ")).Select(l => l.Substring(4).Trim()).LastOrDefault();
             var before = Directory.GetFiles(outDir, "*.pdf");
-            var f = Open(new PrintBarcodes());
+            var f = Open(new PrintBarcodes(), 1000);
             var g = Grid(f);
             g.set_CellText(0, 0, "NOSUCH");
             g.set_CellText(0, 2, "1");
@@ -153,7 +133,7 @@ namespace Tests.Screens3
         [Fact]
         public void StaffAreSavedWithTheClientsEntriesAndAnUnknownWageRateIsRefused()
         {
-            var f = Open(new PayrollStaffAdmin());
+            var f = Open(new PayrollStaffAdmin(), 1000);
             Get<ComboBox>(f, "mClient").SelectedValue = 7;
             var g = Grid(f);
             g.set_CellText(0, 0, "Ann Worker");
@@ -180,7 +160,7 @@ namespace Tests.Screens3
             Exec("INSERT INTO premployee (PREmployee_UKey,PREmployee_Name,PREmployee_WageRateKey,PREmployee_ClientKey) VALUES (31,'Bob Hours',23,7)");
             PayrollCapture Show()
             {
-                var c = Open(new PayrollCapture());
+                var c = Open(new PayrollCapture(), 1000);
                 Get<ComboBox>(c, "mClient").SelectedValue = 7;
                 Get<DateTimePicker>(c, "mDate").Value = new DateTime(2026, 3, 27);
                 Get<Button>(c, "bList").PerformClick();

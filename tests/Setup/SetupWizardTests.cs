@@ -7,12 +7,13 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using MySql.Data.MySqlClient;
 using Xunit;
 using AM_Setup;
 
 namespace Tests.Setup
 {
+    using static Tests.Forms;
+
     [CollectionDefinition("AM_Setup", DisableParallelization = true)]
     public class SetupCollection { }
 
@@ -34,7 +35,7 @@ namespace Tests.Setup
         public void FullInstallCreatesTheCompanyDatabaseAndTheConf()
         {
             string cmp = "amsetup_full";
-            Sql("DROP DATABASE IF EXISTS " + cmp);
+            Exec("DROP DATABASE IF EXISTS " + cmp, Server);
             string dir = RunFolder();
             try
             {
@@ -73,7 +74,7 @@ namespace Tests.Setup
             }
             finally
             {
-                Sql("DROP DATABASE IF EXISTS " + cmp);
+                Exec("DROP DATABASE IF EXISTS " + cmp, Server);
             }
         }
 
@@ -81,7 +82,7 @@ namespace Tests.Setup
         public void NewCompanyOverAnEarlierInstallClearsTheProgramFolderAndAddsTheCompany()
         {
             string cmp = "amsetup_newcmp";
-            Sql("DROP DATABASE IF EXISTS " + cmp);
+            Exec("DROP DATABASE IF EXISTS " + cmp, Server);
             string dir = RunFolder();
             Directory.CreateDirectory(Path.Combine(dir, "C:\\Contoso Apps"));   // left by an earlier install: Del.bat runs
             try
@@ -92,7 +93,7 @@ namespace Tests.Setup
                     Page3 p = f.P3;
                     Check(p, "radioButton4");          // Service
                     Check(p, "Wi3");                   // New Company and Workstation
-                    Ctl<TextBox>(p, "mPort").Text = "3306";
+                    Get<TextBox>(p, "mPort").Text = "3306";
                     Fill(p, "127.0.0.1", "am", cmp);
                     Next(f).PerformClick();
                 });
@@ -104,7 +105,7 @@ namespace Tests.Setup
             }
             finally
             {
-                Sql("DROP DATABASE IF EXISTS " + cmp);
+                Exec("DROP DATABASE IF EXISTS " + cmp, Server);
             }
         }
 
@@ -112,8 +113,8 @@ namespace Tests.Setup
         public void AWorkstationTakesTheCompanyFromTheServersListAndWritesItsConf()
         {
             string cmp = "amsetup_ws";
-            Sql("DROP DATABASE IF EXISTS " + cmp);
-            Sql("CREATE DATABASE " + cmp);                  // made by the file server's install
+            Exec("DROP DATABASE IF EXISTS " + cmp, Server);
+            Exec("CREATE DATABASE " + cmp, Server);         // made by the file server's install
             string dir = RunFolder();
             try
             {
@@ -123,10 +124,10 @@ namespace Tests.Setup
                     Page3 p = f.P3;
                     Check(p, "radioButton2");          // Restaurant
                     Check(p, "Wi1");                   // Workstation that is part of a network
-                    Ctl<TextBox>(p, "mPort").Text = "3306";
+                    Get<TextBox>(p, "mPort").Text = "3306";
                     Fill(p, "127.0.0.1", "am", "", false);
-                    Ctl<Button>(p, "bTest1").PerformClick();
-                    ComboBox list = Ctl<ComboBox>(p, "mCompanyList");
+                    Get<Button>(p, "bTest1").PerformClick();
+                    ComboBox list = Get<ComboBox>(p, "mCompanyList");
                     list.SelectedItem = cmp;
                     Assert.True(Next(f).Enabled);
                     Next(f).PerformClick();
@@ -140,7 +141,7 @@ namespace Tests.Setup
             }
             finally
             {
-                Sql("DROP DATABASE IF EXISTS " + cmp);
+                Exec("DROP DATABASE IF EXISTS " + cmp, Server);
             }
         }
 
@@ -155,8 +156,8 @@ namespace Tests.Setup
                 Check(p, "Wi2");
                 Fill(p, "127.0.0.1", "am", "");
                 Assert.False(Next(f).Enabled);
-                Ctl<TextBox>(p, "mCompany").Text = "amsetup_none";
-                Leave(Ctl<TextBox>(p, "mCompany"));
+                Get<TextBox>(p, "mCompany").Text = "amsetup_none";
+                Leave(Get<TextBox>(p, "mCompany"));
                 Assert.True(Next(f).Enabled);
                 f.Close();
             });
@@ -172,12 +173,12 @@ namespace Tests.Setup
                 Page3 p = f.P3;
                 Check(p, "radioButton1");
                 Check(p, "Wi3");                   // New Company: the server is tested
-                Ctl<TextBox>(p, "mPort").Text = "3306";
+                Get<TextBox>(p, "mPort").Text = "3306";
                 Fill(p, "127.0.0.1", "wrong", "amsetup_new", false);   // typed, then Test clicked
-                Ctl<Button>(p, "bTest1").PerformClick();
+                Get<Button>(p, "bTest1").PerformClick();
                 Assert.False(Next(f).Enabled);
-                Ctl<TextBox>(p, "mPassword").Text = "am";
-                Ctl<Button>(p, "bTest1").PerformClick();
+                Get<TextBox>(p, "mPassword").Text = "am";
+                Get<Button>(p, "bTest1").PerformClick();
                 Assert.True(Next(f).Enabled);
                 f.Close();
             });
@@ -187,7 +188,7 @@ namespace Tests.Setup
         static void AcceptLicence(Form1 f)
         {
             Assert.False(Next(f).Enabled);
-            Ctl<CheckBox>(Ctl<Form>(f, "P2"), "checkBox1").Checked = true;
+            Get<CheckBox>(Get<Form>(f, "P2"), "checkBox1").Checked = true;
             Assert.True(Next(f).Enabled);
             Next(f).PerformClick();
         }
@@ -195,13 +196,13 @@ namespace Tests.Setup
         /// <summary>Types the server and company answers, leaving each box as a user would.</summary>
         static void Fill(Page3 p, string ip, string pwd, string company, bool leave = true)
         {
-            Ctl<TextBox>(p, "mIpAdd").Text = ip;
-            Ctl<TextBox>(p, "mUserName").Text = "am";
-            Ctl<TextBox>(p, "mPassword").Text = pwd;
+            Get<TextBox>(p, "mIpAdd").Text = ip;
+            Get<TextBox>(p, "mUserName").Text = "am";
+            Get<TextBox>(p, "mPassword").Text = pwd;
             foreach (var a in new[] { ("mCompany", company), ("mName", "admin"), ("mPass", "secret"), ("mLastDay", "31") })
             {
-                Ctl<TextBox>(p, a.Item1).Text = a.Item2;
-                if (leave) Leave(Ctl<TextBox>(p, a.Item1));
+                Get<TextBox>(p, a.Item1).Text = a.Item2;
+                if (leave) Leave(Get<TextBox>(p, a.Item1));
             }
         }
 
@@ -266,12 +267,9 @@ namespace Tests.Setup
             if (err != null) throw new Exception("wizard: " + err.Message + " (boxes: " + string.Join(" | ", Boxes) + ")", err);
         }
 
-        static Button Next(Form1 f) => Ctl<Button>(f, "bNext");
+        static Button Next(Form1 f) => Get<Button>(f, "bNext");
 
-        static T Ctl<T>(object o, string name) where T : class =>
-            (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-
-        static void Check(Form page, string name) => Ctl<RadioButton>(page, name).Checked = true;
+        static void Check(Form page, string name) => Get<RadioButton>(page, name).Checked = true;
 
         /// <summary>Raises Leave on c as the focus leaving it does.</summary>
         static void Leave(Control c) =>
@@ -279,24 +277,6 @@ namespace Tests.Setup
 
         static object Norm(object v) => v is string ? v : (object)Convert.ToInt32(v);
 
-        static void Sql(string sql)
-        {
-            using (MySqlConnection c = new MySqlConnection(Server))
-            {
-                c.Open();
-                new MySqlCommand(sql, c).ExecuteNonQuery();
-            }
-        }
-
-        static DataTable Rows(string db, string sql)
-        {
-            DataTable dt = new DataTable();
-            using (MySqlConnection c = new MySqlConnection(Server + "database=" + db))
-            {
-                c.Open();
-                dt.Load(new MySqlCommand(sql, c).ExecuteReader());
-            }
-            return dt;
-        }
+        static DataTable Rows(string db, string sql) => Table(sql, Server + "database=" + db);
     }
 }

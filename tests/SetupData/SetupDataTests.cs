@@ -10,11 +10,12 @@ using AccountsManagement.Payroll;
 using AccountsManagement.POS;
 using AccountsManagement.Service;
 using AccountsManagement.Stock;
-using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace Tests.SetupData
 {
+    using static Tests.Forms;
+
     /// <summary>
     /// A new company as AM_Setup makes it: CreateDbN.sql and MainDbIns.sql for company key 1 ($$ = "11"),
     /// then Page4's glcompany, staff and gldefaults rows; logged in as its Admin, with the loads 015's
@@ -35,27 +36,6 @@ namespace Tests.SetupData
             Common.PRG = new PrgReg { CurCmpKey = 11, CurRgnKey = 11, CurBrnKey = 111, WorkStationKey = 111, CurUserKey = 111, PrgType = "RETAIL", GlobalDate = new DateTime(2026, 3, 10) };
             Common.Level = ("1" + new string('0', 455)).ToCharArray();
         }
-
-        static void Exec(string sql)
-        {
-            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); new MySqlCommand(sql, conn).ExecuteNonQuery(); }
-        }
-
-        static string Rows(string sql)
-        {
-            using (var conn = new MySqlConnection(Common.ConStr))
-            {
-                conn.Open();
-                var rd = new MySqlCommand(sql, conn).ExecuteReader();
-                var rows = new System.Collections.Generic.List<string>();
-                while (rd.Read()) rows.Add(string.Join(",", Enumerable.Range(0, rd.FieldCount).Select(i => Convert.ToString(rd.GetValue(i)))));
-                return string.Join(" | ", rows);
-            }
-        }
-
-        static T Get<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        static void Set(object form, string name, object v) => form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, v);
-        static void Call(object form, string method, params object[] args) => form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
 
         /// <summary>Shows the form as the ribbon does (modeless here) and lets its grids draw and its load timer run.</summary>
         static T Open<T>(T f) where T : Form
@@ -85,7 +65,7 @@ namespace Tests.SetupData
             // Preferences: the company details are saved to the first branch's row
             var prefs = Open(new Prefernces());
             Get<AxCTGRIDLib.AxctGrid>(prefs, "mvGrid1").set_CellText(1, 1, "New Co");
-            MessageBoxes.Answer(() => Call(prefs, "bUpdate_Click", null, EventArgs.Empty));
+            MessageBoxes.Answer(() => Run(prefs, "bUpdate_Click", null, EventArgs.Empty));
             Assert.Equal("New Co,111", Rows("SELECT PrefBrn_CompName,PrefBrn_BrnKey FROM prefbrn"));
             prefs.Close();
 
@@ -94,10 +74,10 @@ namespace Tests.SetupData
             Set(prn, "statyp", 4);
             string section = "Invoice " + Guid.NewGuid().ToString("N");   // a registry section with nothing saved yet
             Set(prn, "SelName", section);
-            Call(prn, "LoadPrnInfo");
+            Run(prn, "LoadPrnInfo");
             Get<AxCTGRIDLib.AxctGrid>(prn, "mGrid1").set_CellText(1, 1, "PDF");
             Get<CheckBox>(prn, "mDefault").Checked = true;
-            Call(prn, "bUpdate_Click", null, EventArgs.Empty);
+            Run(prn, "bUpdate_Click", null, EventArgs.Empty);
             Assert.Equal("PDF,1", Rows("SELECT PrnControls_PrnName,PrnControls_NoCopies FROM prncontrols WHERE PrnControls_StaType=4"));
             Assert.Equal("0", Rows("SELECT COUNT(*) FROM prncontrols WHERE PrnControls_NoCopies!=1 OR (PrnControls_PrnName!='' AND PrnControls_StaType!=4)"));
             prn.Close();
@@ -107,7 +87,7 @@ namespace Tests.SetupData
             var stock = Open(new StockAdmin());
             Get<TextBox>(stock, "mStockCode").Text = "RING1";
             Get<TextBox>(stock, "mDesc").Text = "Gold ring";
-            Call(stock, "bUpdate_Click", null, EventArgs.Empty);
+            Run(stock, "bUpdate_Click", null, EventArgs.Empty);
             Assert.Equal("RING1,111,111", Rows("SELECT Stock_Code,StockData_BinKey,StockData_DeptKey FROM stock JOIN stockdata ON StockData_StockKey=Stock_UKey"));
             stock.Close();
 
@@ -120,9 +100,9 @@ namespace Tests.SetupData
             // the line as picking RING1 fills it: code, name, qty 1, price 100, stock and stockdata keys, 5 in stock
             int r = ig.AddItem("RING1"); ig.set_CellText(r, 1, "Gold ring"); ig.set_CellValue(r, 4, 1); ig.set_CellValue(r, 6, 100);
             ig.set_CellValue(r, 8, int.Parse(keys[0])); ig.set_CellValue(r, 9, int.Parse(keys[1])); ig.set_CellValue(r, 11, 5);
-            Call(inv, "Calc");
+            Run(inv, "Calc");
             // the save posts, then prints: the print is not this job
-            MessageBoxes.Answer(() => { try { Call(inv, "bPrint_Click", null, EventArgs.Empty); } catch (TargetInvocationException) { } });
+            MessageBoxes.Answer(() => { try { Run(inv, "bPrint_Click", null, EventArgs.Empty); } catch (TargetInvocationException) { } });
             // 112: debtors debited with the total, sales and vat credited; then the payment 118 moves it to cash
             Assert.Equal("111,1,100 | 112,0,115 | 112,1,115 | 113,1,15 | 114,0,115",
                 Rows("SELECT GlTransactions_GlAccountKey,GlTransactions_DebCrd,ROUND(GlTransactions_Amount) FROM gltransactions ORDER BY 1,2"));

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AccountsManagement;
 using AccountsManagement.Debtors;
@@ -9,11 +8,12 @@ using AccountsManagement.Debtors.Reports;
 using AccountsManagement.GeneralLedger;
 using AccountsManagement.Stock;
 using AccountsManagement.Stock.Reports;
-using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace Tests.Slips1
 {
+    using static Tests.Forms;
+
     /// <summary>
     /// The debtor, stock and ledger jobs of issue 27 on a company database made from
     /// 021_AMSetup/Prg/CreateDbN.sql: company key 11 (company number 1), region 11, branch 111, as
@@ -38,22 +38,6 @@ namespace Tests.Slips1
             Common.LoadBranches(0);
             Exec("INSERT INTO prefbrn (PrefBrn_CmpKey,PrefBrn_BrnKey,PrefBrn_CompName,PrefBrn_CompAdd1,PrefBrn_CompAdd2,PrefBrn_CompAdd3,PrefBrn_CompPCode,PrefBrn_CompTel) VALUES (11,111,'Shop','1 Main Road','Town','','2001','011')");
         }
-
-        static void Exec(string sql)
-        {
-            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); new MySqlCommand(sql, conn).ExecuteNonQuery(); }
-        }
-
-        static object Scalar(string sql)
-        {
-            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); return new MySqlCommand(sql, conn).ExecuteScalar(); }
-        }
-
-        static T Get<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        static void Set(object form, string name, object v) => form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).SetValue(form, v);
-        static void Run(object form, string method, params object[] args) => form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
-        static void Click(object form, string handler) => Run(form, handler, null, EventArgs.Empty);
-        static AxCTGRIDLib.AxctGrid Grid(object form) => Get<AxCTGRIDLib.AxctGrid>(form, "mGrid1");
 
         static string Printed(string printer, Action print)
         {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -14,11 +13,12 @@ using AccountsManagement.Hospitality;
 using AccountsManagement.POS;
 using AccountsManagement.Service;
 using AxCTGRIDLib;
-using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace Tests.Slips2
 {
+    using static Tests.Forms;
+
     /// <summary>
     /// Issue 27's club, hospitality, creditor, POS and service jobs, each through its own screen as
     /// Form1 opens it, on a company database made from 021_AMSetup/Prg/CreateDbN.sql: company 1,
@@ -59,35 +59,7 @@ namespace Tests.Slips2
             GlCommon.GLP.CurAccountMonth = 3; GlCommon.GLP.CurAccountYear = 2026;
         }
 
-        static void Exec(string sql)
-        {
-            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); new MySqlCommand(sql, conn).ExecuteNonQuery(); }
-        }
-
-        static string Rows(string sql)
-        {
-            var dt = new DataTable();
-            using (var conn = new MySqlConnection(Common.ConStr)) { conn.Open(); dt.Load(new MySqlCommand(sql, conn).ExecuteReader()); }
-            return string.Join(" | ", dt.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
-        }
-
-        /// <summary>Shows the form and lets it draw, as OpenFormCenter would.</summary>
-        static T Open<T>(T f) where T : Form
-        {
-            f.Show();
-            for (int i = 0; i < 50; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-            return f;
-        }
-
-        static object Get(object f, string name) => f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        static void Run(object f, string handler, params object[] args)
-        {
-            MethodInfo m = f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
-            m.Invoke(f, args.Length > 0 || m.GetParameters().Length == 0 ? args : new object[] { null, EventArgs.Empty });
-        }
-        static AxctGrid Grid(object f, string name = "mGrid1") => (AxctGrid)Get(f, name);
         static void Exit(object f, int row, int col) => Run(f, "mGrid1_AfterCellExit", Get(f, "mGrid1"), new _DctGridEvents_AfterCellExitEvent(row, (short)col));
-        static C Ctl<C>(Form f, string name) where C : Control => (C)f.Controls.Find(name, true)[0];
 
         /// <summary>Chooses the combo's first row holding text and raises its select handler, as a pick does.</summary>
         static void Pick(Form f, string combo, string text, string handler)

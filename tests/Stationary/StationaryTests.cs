@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -11,6 +10,8 @@ using StringCipher = AccountsManagement.StringCipher;
 
 namespace Tests.Stationary
 {
+    using static Tests.Forms;
+
     [CollectionDefinition("Stationary", DisableParallelization = true)]
     public class StationaryCollection { }
 
@@ -63,8 +64,6 @@ namespace Tests.Stationary
             Environment.CurrentDirectory = cwd;
         }
 
-        T Field<T>(string name) { return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); }
-
         /// <summary>The Company menu as the user opens it (its items came from db_fields): Company Name.</summary>
         void InsertCompanyField()
         {
@@ -87,7 +86,7 @@ namespace Tests.Stationary
                 ((Button)d.Controls["InsertB"]).PerformClick();
             };
             tm.Start();
-            Field<RibbonButton>("bTblInsTable").PerformClick();
+            Get<RibbonButton>(f, "bTblInsTable").PerformClick();
         }
 
         [Fact]
@@ -95,7 +94,7 @@ namespace Tests.Stationary
         {
             InsertCompanyField();
 
-            Assert.Equal("<CmpName>", Field<TXTextControl.TextControl>("TxtCnt").Text);
+            Assert.Equal("<CmpName>", Get<TXTextControl.TextControl>(f, "TxtCnt").Text);
         }
 
         [Fact]
@@ -103,7 +102,7 @@ namespace Tests.Stationary
         {
             InsertTable();
 
-            TXTextControl.TextControl tx = Field<TXTextControl.TextControl>("TxtCnt");
+            TXTextControl.TextControl tx = Get<TXTextControl.TextControl>(f, "TxtCnt");
             Assert.Equal("\t\n\t\n\t\n", tx.Text);
             Assert.Equal(3, tx.Tables.GetItem(10).Rows.Count);
             Assert.Equal(2, tx.Tables.GetItem(10).Columns.Count);
@@ -118,10 +117,10 @@ namespace Tests.Stationary
         {
             string ams = Path.Combine(Dir, "Invoice.ams");
             InsertCompanyField();
-            Field<TXTextControl.TextControl>("TxtCnt").Select(9, 0);
+            Get<TXTextControl.TextControl>(f, "TxtCnt").Select(9, 0);
             InsertTable();
             Form1.FileName = ams;
-            Field<RibbonOrbMenuItem>("saveOrbMenuItem").PerformClick();
+            Get<RibbonOrbMenuItem>(f, "saveOrbMenuItem").PerformClick();
             f.Close();
             var g = new Form1();
             g.Show();
@@ -140,29 +139,20 @@ namespace Tests.Stationary
                 answered = true;
             };
             tm.Start();
-            ((RibbonOrbMenuItem)typeof(Form1).GetField("openOrbMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(g)).PerformClick();
+            Get<RibbonOrbMenuItem>(g, "openOrbMenuItem").PerformClick();
 
-            var tx = (TXTextControl.TextControl)typeof(Form1).GetField("TxtCnt", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(g);
+            var tx = Get<TXTextControl.TextControl>(g, "TxtCnt");
             Assert.Equal("<CmpName>\n\t\n\t\n\t\n", tx.Text);
             Assert.Equal(3, tx.Tables.GetItem(10).Rows.Count);
             Assert.Equal(2, tx.Tables.GetItem(10).Columns.Count);
 
-            ((RibbonOrbMenuItem)typeof(Form1).GetField("ribbonOrbMenuItem5", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(g)).PerformClick();
+            Get<RibbonOrbMenuItem>(g, "ribbonOrbMenuItem5").PerformClick();
             TestPrint p = Application.OpenForms.OfType<TestPrint>().Single();
             ((Button)p.Controls["PrintB"]).PerformClick();
             var printed = new RichTextBox();
             printed.LoadFile(Path.Combine(Dir, "Printers", "Standard", "Invoice.rtf"));
             Assert.StartsWith("<CmpName>\n\t\n\t\n\t\n", printed.Text);
             tm.Dispose();
-        }
-
-        static IEnumerable<Control> All(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (Control d in All(c)) yield return d;
-            }
         }
     }
 }
