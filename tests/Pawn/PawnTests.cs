@@ -191,5 +191,22 @@ namespace Tests.Pawn
             Assert.Equal(25, g.get_CellValue(3, 2));
             f.Close();
         }
+
+        [Fact]
+        public void ANewPledgeIsCapturedWithNoInitiationFeeSet()
+        {
+            PawnCommon.PWN.PawnAutoDocNo = 0; PawnCommon.PWN.PawnIniPer = 0;  // as a new company's pawn preferences
+            var f = Open(new PawnGoods("0"), 300);
+            Set(f, "ClientKey", 7);
+            ((TextBox)Get(f, "mDocNo")).Text = "N9";
+            ((TextBox)Get(f, "mDesc1")).Text = "Chain";
+            ((TextBox)Get(f, "mAmt1")).Text = "500";
+            Click(f, "mAmt1_Leave");
+
+            MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
+
+            Assert.Equal("500", Rows("SELECT PawnGoods_GivenAmount FROM pawngoods WHERE PawnGoods_Number='N9'"));
+            f.Close();
+        }
     }
 }

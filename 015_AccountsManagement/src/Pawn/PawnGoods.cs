@@ -254,10 +254,10 @@ namespace AccountsManagement.Pawn
         {
             PawnCommon.PWN.PawnDaysPerMonth = DaysPerMonth;
             mDate.Value = Common.PRG.GlobalDate;
+            mIniFee.Text = PawnCommon.PWN.PawnIniPer.ToString("#0.00");
             mDueDate.Value = PawnCalculations.GetDueDate(Common.PRG.GlobalDate);
             mIntPer.Text = PawnCommon.PWN.PawnMarkup.ToString("#0.00");
             mSetvCharge.Text = PawnCommon.PWN.PawnSeviceCharge.ToString("#0.00");
-            mIniFee.Text = PawnCommon.PWN.PawnIniPer.ToString("#0.00");
             mTotGiven.Text = "";
             mTotInt.Text = "";
             mIDNumber.Text = "";
