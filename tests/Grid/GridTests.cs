@@ -2,7 +2,8 @@
 // database when it first draws, reads the chosen row's hidden key back through the wrapper and
 // recalls that sale; with no row chosen it refuses. 015's Chart of Accounts and Club Preferences
 // typed into as the user does: the combo lists drop down on the columns their .resx binds them to,
-// only while the column's data type is 7 (list), and Enter on the last row adds the next one.
+// only while the column's data type is 7 (list), and Enter on the last row adds the next one. Text
+// typed over a number stays in the cell, so that Stock Take's own check refuses it.
 using System;
 using System.IO;
 using System.Linq;
@@ -11,6 +12,7 @@ using System.Windows.Forms;
 using AccountsManagement;
 using AccountsManagement.Club;
 using AccountsManagement.GeneralLedger;
+using AccountsManagement.Stock;
 using AxCTGRIDLib;
 using MySql.Data.MySqlClient;
 using Xunit;
@@ -163,6 +165,22 @@ namespace Tests.Grid
 			Type(v, 1, 0, "9300");
 			((Button)f.Controls.Find("bUpdate", true)[0]).PerformClick();
 			Assert.Equal("9200,9300", Convert.ToString(Scalar("SELECT GROUP_CONCAT(ChartOfAccounts_AccountNo ORDER BY ChartOfAccounts_AccountNo) FROM chartofaccounts", Db)));
+			f.Close();
+		}
+
+		[Fact]
+		public void TextTypedOverANumberStaysForTheScreensOwnCheck()
+		{
+			Common.ConStr = Db;
+			Common.PRG = new PrgReg { CurCmpKey = 11, CurRgnKey = 11, CurBrnKey = 111 };
+			Exec("DELETE FROM stock; DELETE FROM stockdata; INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_CmpKey) VALUES (1,'GLASS','Glass',11);" +
+				"INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_RgnKey,StockData_BrnKey,StockData_Qty) VALUES (15,1,11,11,111,3)", Db);
+			var f = new StockTakeAdmin();
+			DataGridView v = Show(f, "mGrid1");
+			Type(v, 0, 2, "seven");
+			Assert.Equal("seven", Grid(f).get_CellText(0, 2));
+			Assert.Equal(new[] { "Information" }, MessageBoxes.Answer(() => ((Button)f.Controls.Find("bUpdate", true)[0]).PerformClick()));
+			Assert.Equal(3.0, Convert.ToDouble(Scalar("SELECT StockData_Qty FROM stockdata WHERE StockData_UKey=15", Db)));
 			f.Close();
 		}
 	}

@@ -75,6 +75,15 @@ namespace ActiveXControls
 			{
 				if (e.RowIndex >= 0 && !(e.Value is string)) { e.Value = Format(e.Value, e.ColumnIndex); e.FormattingApplied = true; }
 			};
+			// Text typed over a number (or date) that it cannot be read as stays in the cell as typed, as in
+			// an empty cell, so that the screen's own check sees it (the grid would keep the old value).
+			grid.DataError += (s, e) =>
+			{
+				DataGridViewCell c = grid[e.ColumnIndex, e.RowIndex];
+				if (!grid.IsCurrentCellInEditMode || c != grid.CurrentCell || c.Value == null || c.Value is string) return;
+				c.Value = Convert.ToString(c.EditedFormattedValue);
+				BeginInvoke(new Action(() => grid.EndEdit()));
+			};
 			grid.CellClick += (s, e) =>
 			{
 				if (e.RowIndex >= 0 && e.ColumnIndex >= 0) Raise<_DctGridEvents>(k => k.CellClick(e.RowIndex, (short)e.ColumnIndex));
