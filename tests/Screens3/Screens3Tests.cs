@@ -33,12 +33,13 @@ namespace Tests.Screens3
             Common.CLN.Add(new Clients { Key = 7, Name = "Payroll Client", Type = 0, CmpKey = 1 });
             Exec("INSERT INTO prpaypoint (PRPayPoint_UKey,PRPayPoint_Name,PRPayPoint_Prefix,PRPayPoint_ClientKey) VALUES (21,'Head Office','HO',7)");
             Exec("INSERT INTO prcostcentre (PRCostCentre_UKey,PRCostCentre_Name,PRCostCentre_Prefix,PRCostCentre_ClientKey) VALUES (22,'Workshop','WS',7)");
-            Exec("INSERT INTO prwagerates (PRWageRates_UKey,PRWageRates_Code,PRWageRates_Name,PRWageRates_Calc,PRWageRates_Rate,PRWageRates_SarsCode,PRWageRates_ClientKey) VALUES (23,'HR','Hourly',1,50,'3601',7)");
-            Exec("INSERT INTO prdaybreakdown (PRDayBreakdown_UKey,PRDayBreakdown_HourperDay,PRDayBreakdown_HoursBeforeOT,PRDayBreakdown_ClientKey) VALUES (24,8,40,7)");
+            // the rates, hours, UIF, earnings and deductions as the ribbon's Company Profile saves them (client 0)
+            Exec("INSERT INTO prwagerates (PRWageRates_UKey,PRWageRates_Code,PRWageRates_Name,PRWageRates_Calc,PRWageRates_Rate,PRWageRates_SarsCode,PRWageRates_ClientKey) VALUES (23,'HR','Hourly',1,50,'3601',0)");
+            Exec("INSERT INTO prdaybreakdown (PRDayBreakdown_UKey,PRDayBreakdown_HourperDay,PRDayBreakdown_HoursBeforeOT,PRDayBreakdown_ClientKey) VALUES (24,8,40,0)");
             Exec("INSERT INTO prsarscodes (PRSarsCodes_Key,PRSarsCodes_Code,PRSarsCodes_Name,PRSarsCodes_Paye,PRSarsCodes_PayePersent) VALUES (25,'3601','Income',1,10)");
-            Exec("INSERT INTO prwagestats (PRWageStats_UKey,PRWageStats_UifPer,PRWageStats_MonthCap,PRWageStats_ClientKey) VALUES (26,1,17712,7)");
-            Exec("INSERT INTO prearnings (PREarnings_UKey,PREarnings_Code,PREarnings_Name,PREarnings_SarsCode,PREarnings_ClientKey) VALUES (27,'BON','Bonus','3601',7)");
-            Exec("INSERT INTO prdeductions (PRDeductions_UKey,PRDeductions_Code,PRDeductions_Name,PRDeductions_Calc,PRDeductions_ClientKey) VALUES (28,'MED','Medical aid',0,7)");
+            Exec("INSERT INTO prwagestats (PRWageStats_UKey,PRWageStats_UifPer,PRWageStats_MonthCap,PRWageStats_ClientKey) VALUES (26,1,17712,0)");
+            Exec("INSERT INTO prearnings (PREarnings_UKey,PREarnings_Code,PREarnings_Name,PREarnings_SarsCode,PREarnings_ClientKey) VALUES (27,'BON','Bonus','3601',0)");
+            Exec("INSERT INTO prdeductions (PRDeductions_UKey,PRDeductions_Code,PRDeductions_Name,PRDeductions_Calc,PRDeductions_ClientKey) VALUES (28,'MED','Medical aid',0,0)");
         }
 
         static System.Collections.Generic.List<string> Press(Form f, string button) => MessageBoxes.Answer(() => Get<Button>(f, button).PerformClick());

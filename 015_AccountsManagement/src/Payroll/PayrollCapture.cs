@@ -56,9 +56,10 @@ namespace AccountsManagement.Payroll
             mGrid1.ClearItems();
             mGrid1.ClearComboItems(3);
             mGrid1.ClearComboItems(5);
-            foreach (Earnings er in PayrollCommon.ERN.Where(x => x.ClientKey == ClientKey))
+            int ep = EarnProf, dp = DedProf;
+            foreach (Earnings er in PayrollCommon.ERN.Where(x => x.ClientKey == ep))
                 mGrid1.AddComboItem(3, er.Code);
-            foreach (Deductions de in PayrollCommon.DED.Where(x => x.ClientKey == ClientKey))
+            foreach (Deductions de in PayrollCommon.DED.Where(x => x.ClientKey == dp))
                 mGrid1.AddComboItem(5, de.Code);
             mGrid1.set_ColumnDataType(3, 7);
             mGrid1.set_ColumnDataType(5, 7);
@@ -97,12 +98,17 @@ namespace AccountsManagement.Payroll
         /// the deduction follows its Calc. Returns false, after a message, for hours or amounts that
         /// are not numbers or a code that is not the client's.
         /// </summary>
+        // The client's earnings and deductions, or the Company Profile's where it has none.
+        int EarnProf => PayrollStaffAdmin.Prof(PayrollCommon.ERN.Select(y => y.ClientKey), ClientKey);
+        int DedProf => PayrollStaffAdmin.Prof(PayrollCommon.DED.Select(y => y.ClientKey), ClientKey);
+
         bool Calculate(int row)
         {
             string name = mGrid1.get_CellText(row, 0);
             string ecode = mGrid1.get_CellText(row, 3), dcode = mGrid1.get_CellText(row, 5);
-            Earnings ern = PayrollCommon.ERN.FirstOrDefault(x => x.ClientKey == ClientKey && x.Code == ecode);
-            Deductions ded = PayrollCommon.DED.FirstOrDefault(x => x.ClientKey == ClientKey && x.Code == dcode);
+            int ep = EarnProf, dp = DedProf;
+            Earnings ern = PayrollCommon.ERN.FirstOrDefault(x => x.ClientKey == ep && x.Code == ecode);
+            Deductions ded = PayrollCommon.DED.FirstOrDefault(x => x.ClientKey == dp && x.Code == dcode);
             if (!Num(mGrid1.get_CellText(row, 1), out double normal) || !Num(mGrid1.get_CellText(row, 2), out double ot)
                 || !Num(mGrid1.get_CellText(row, 4), out double eamt) || !Num(mGrid1.get_CellText(row, 6), out double damt)
                 || (ecode != "" && ern == null) || (dcode != "" && ded == null))
@@ -112,8 +118,9 @@ namespace AccountsManagement.Payroll
             }
             int wkey = (int)mGrid1.get_CellValue(row, 13);
             WageRates wr = PayrollCommon.WRT.FirstOrDefault(x => x.Key == wkey) ?? new WageRates();
-            DayBreakdown dbr = PayrollCommon.DBR.FirstOrDefault(x => x.ClientKey == ClientKey) ?? new DayBreakdown();
-            WageStats ws = PayrollCommon.WGS.FirstOrDefault(x => x.ClientKey == ClientKey) ?? new WageStats();
+            int bp = PayrollStaffAdmin.Prof(PayrollCommon.DBR.Select(y => y.ClientKey), ClientKey), sp = PayrollStaffAdmin.Prof(PayrollCommon.WGS.Select(y => y.ClientKey), ClientKey);
+            DayBreakdown dbr = PayrollCommon.DBR.FirstOrDefault(x => x.ClientKey == bp) ?? new DayBreakdown();
+            WageStats ws = PayrollCommon.WGS.FirstOrDefault(x => x.ClientKey == sp) ?? new WageStats();
             if (dbr.HoursBeforeOT > 0 && normal > dbr.HoursBeforeOT)
             {
                 ot += normal - dbr.HoursBeforeOT;

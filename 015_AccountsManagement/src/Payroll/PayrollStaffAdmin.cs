@@ -72,14 +72,24 @@ namespace AccountsManagement.Payroll
             LoadGrid();
         }
 
+        /// <summary>
+        /// The profile a client's payroll list comes from: the client's own where it has entries,
+        /// else the Company Profile (client 0), the one the ribbon's Company Profile edits.
+        /// </summary>
+        internal static int Prof(IEnumerable<int> clientKeys, int clientKey)
+        {
+            return clientKeys.Contains(clientKey) ? clientKey : 0;
+        }
+
         void LoadGrid()
         {
             Lists[2] = DbPar.Dt("SELECT PRPayPoint_Prefix,PRPayPoint_UKey FROM PRPayPoint WHERE PRPayPoint_Status!=9 AND PRPayPoint_ClientKey=@p0", ClientKey).Rows
                 .Cast<DataRow>().GroupBy(r => r[0].ToString()).ToDictionary(g => g.Key, g => Convert.ToInt32(g.First()[1]));
             Lists[3] = DbPar.Dt("SELECT PRCostCentre_Prefix,PRCostCentre_UKey FROM PRCostCentre WHERE PRCostCentre_Status!=9 AND PRCostCentre_ClientKey=@p0", ClientKey).Rows
                 .Cast<DataRow>().GroupBy(r => r[0].ToString()).ToDictionary(g => g.Key, g => Convert.ToInt32(g.First()[1]));
-            Lists[4] = PayrollCommon.WRT.Where(w => w.ClientKey == ClientKey).GroupBy(w => w.Code).ToDictionary(g => g.Key, g => g.First().Key);
-            Lists[5] = PayrollCommon.SHF.Where(s => s.ClientKey == ClientKey).GroupBy(s => s.Name).ToDictionary(g => g.Key, g => g.First().Key);
+            int wp = Prof(PayrollCommon.WRT.Select(w => w.ClientKey), ClientKey), sp = Prof(PayrollCommon.SHF.Select(s => s.ClientKey), ClientKey);
+            Lists[4] = PayrollCommon.WRT.Where(w => w.ClientKey == wp).GroupBy(w => w.Code).ToDictionary(g => g.Key, g => g.First().Key);
+            Lists[5] = PayrollCommon.SHF.Where(s => s.ClientKey == sp).GroupBy(s => s.Name).ToDictionary(g => g.Key, g => g.First().Key);
             mGrid1.ClearItems();
             for (int col = 2; col < 6; col++)
             {
