@@ -85,6 +85,21 @@ namespace Tests.Pawn
         }
 
         [Fact]
+        public void PledgeCapturedOnThePawnScreenIsSaved()
+        {
+            var f = Open(new PawnGoods("0"), 300);
+            ((TextBox)Get(f, "mDocNo")).Text = "P1";
+            ((TextBox)Get(f, "mDesc1")).Text = "Ring";
+            ((TextBox)Get(f, "mAmt1")).Text = "250";
+            Click(f, "mAmt1_Leave");
+
+            MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
+            f.Close();
+
+            Assert.Equal("250,P1 - 1", Rows("SELECT PawnGoods_GivenAmount,PawnGoodsData_ItemCode FROM pawngoods,pawngoodsdata WHERE PawnGoodsData_PawnKey=PawnGoods_UKey AND PawnGoods_Number='P1'"));
+        }
+
+        [Fact]
         public void CreditNoteTakesTheNextNumber()
         {
             Pledge(102, "C1", null, "C1 - 1=0");

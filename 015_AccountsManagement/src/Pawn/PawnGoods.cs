@@ -253,11 +253,11 @@ namespace AccountsManagement.Pawn
         public void Clear()
         {
             PawnCommon.PWN.PawnDaysPerMonth = DaysPerMonth;
-            mDate.Value = Common.PRG.GlobalDate;
-            mDueDate.Value = PawnCalculations.GetDueDate(Common.PRG.GlobalDate);
             mIntPer.Text = PawnCommon.PWN.PawnMarkup.ToString("#0.00");
             mSetvCharge.Text = PawnCommon.PWN.PawnSeviceCharge.ToString("#0.00");
             mIniFee.Text = PawnCommon.PWN.PawnIniPer.ToString("#0.00");
+            mDate.Value = Common.PRG.GlobalDate;
+            mDueDate.Value = PawnCalculations.GetDueDate(Common.PRG.GlobalDate);
             mTotGiven.Text = "";
             mTotInt.Text = "";
             mIDNumber.Text = "";
