@@ -78,7 +78,6 @@ namespace Tests.Screens1
             grid.set_CellText(grid.ItemCount() - 1, 0, "Breakfast");
             Ctl<Button>(f, "bUpdate").PerformClick();
 
-            PosCommon.LoadPosMenuNames(1);
             Assert.Contains(PosCommon.PMN, m => m.Name == "Breakfast");
         }
 

@@ -63,6 +63,7 @@ namespace AccountsManagement.Hospitality
                         return;
                 }
             }
+            PosCommon.LoadPosMenuNames(Common.PRG.CurCmpKey);
             Close();
         }
 
