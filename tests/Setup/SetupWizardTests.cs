@@ -91,16 +91,18 @@ namespace Tests.Setup
                 {
                     AcceptLicence(f);
                     Page3 p = f.P3;
-                    Check(p, "radioButton4");          // Service
+                    Check(p, "radioButton5");          // Pawn
                     Check(p, "Wi3");                   // New Company and Workstation
                     Get<TextBox>(p, "mPort").Text = "3306";
                     Fill(p, "127.0.0.1", "am", cmp);
                     Next(f).PerformClick();
                 });
                 Assert.Equal(cmp, Rows(cmp, "SELECT GLCompany_Name FROM glcompany").Rows[0][0]);
-                Assert.Empty(Rows(cmp, "SELECT * FROM gldefaults").Rows);                       // a new company writes no defaults
+                // its defaults hold the current period 015 posts in, and PawnDb.sql's rows are there
+                Assert.Equal(DateTime.Now.Month + "," + DateTime.Now.Year, Rows(cmp, "SELECT CONCAT(GLDefaults_CurrentAccMonth,',',GLDefaults_CurrentAccYear) FROM gldefaults").Rows[0][0]);
+                Assert.Single(Rows(cmp, "SELECT * FROM pawnpref").Rows);
                 string[] l = File.ReadAllLines(Path.Combine(dir, "C:", "IXTADOR Software", "Accounts Management 5", "AccountsManagement.conf"));
-                Assert.Equal("SERVICE;sta;Loc;MAN", AM_Setup.StringCipher.Decrypt(l[4], "CIPHER_KEY"));
+                Assert.Equal("PAWN;sta;Loc;MAN", AM_Setup.StringCipher.Decrypt(l[4], "CIPHER_KEY"));
                 Assert.Equal("Information: Program Installed.", Boxes.Last());
             }
             finally
@@ -109,8 +111,10 @@ namespace Tests.Setup
             }
         }
 
-        [Fact]
-        public void AWorkstationTakesTheCompanyFromTheServersListAndWritesItsConf()
+        [Theory]
+        [InlineData("Wi1", "Loc")]             // Workstation that is part of a network
+        [InlineData("Wi5", "HD")]              // Point of Sale Terminal Only: it ticks "Main Database"
+        public void AStationTakesTheCompanyFromTheServersListAndWritesItsConfs(string option, string loc)
         {
             string cmp = "amsetup_ws";
             Exec("DROP DATABASE IF EXISTS " + cmp, Server);
@@ -123,7 +127,7 @@ namespace Tests.Setup
                     AcceptLicence(f);
                     Page3 p = f.P3;
                     Check(p, "radioButton2");          // Restaurant
-                    Check(p, "Wi1");                   // Workstation that is part of a network
+                    Check(p, option);
                     Get<TextBox>(p, "mPort").Text = "3306";
                     Fill(p, "127.0.0.1", "am", "", false);
                     Get<Button>(p, "bTest1").PerformClick();
@@ -132,9 +136,12 @@ namespace Tests.Setup
                     Assert.True(Next(f).Enabled);
                     Next(f).PerformClick();
                 });
-                string[] l = File.ReadAllLines(Path.Combine(dir, "C:", "IXTADOR Software", "Accounts Management 5", "AccountsManagement.conf"));
-                Assert.Equal(cmp + ";am;am;127.0.0.1;C:\\mysql-5.5.54-winx64", AM_Setup.StringCipher.Decrypt(l[1], "CIPHER_KEY"));
-                Assert.Equal("RESTURANT;sta;Loc;MAN", AM_Setup.StringCipher.Decrypt(l[4], "CIPHER_KEY"));
+                foreach (var (name, tag) in new[] { ("AccountsManagement.conf", "MAN"), ("ExtraManagement.conf", "BRN") })
+                {
+                    string[] l = File.ReadAllLines(Path.Combine(dir, "C:", "IXTADOR Software", "Accounts Management 5", name));
+                    Assert.Equal(cmp + ";am;am;127.0.0.1;C:\\mysql-5.5.54-winx64", AM_Setup.StringCipher.Decrypt(l[1], "CIPHER_KEY"));
+                    Assert.Equal("RESTURANT;sta;" + loc + ";" + tag, AM_Setup.StringCipher.Decrypt(l[4], "CIPHER_KEY"));
+                }
                 Assert.True(File.Exists(Path.Combine(dir, "C:", "Users", "Public", "Desktop", "Pos Application Selector.lnk")));
                 Assert.Empty(Rows(cmp, "SHOW TABLES").Rows);         // the station makes no tables
                 Assert.Empty(Boxes);
