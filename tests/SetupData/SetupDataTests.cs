@@ -33,7 +33,7 @@ namespace Tests.SetupData
             Exec("INSERT INTO staff (Staff_Key,Staff_UKey,Staff_Level,Staff_Name,Staff_SalesStaff,Staff_CmpKey,Staff_WorkStation,Staff_Status,Staff_PosCashier,Staff_PosSupervisor) VALUES (1,111,'1" + new string('0', 455) + "','Admin',0,11,111,0,1,1)");
             Exec("INSERT INTO gldefaults (GLDefaults_Key,GLDefaults_UKey,GLDefaults_CloseDay,GLDefaults_YearStart,GLDefaults_Vat1,GLDefaults_VatName1,GLDefaults_CurrentAccMonth,GLDefaults_CurrentAccYear,GLDefaults_CmpKey) VALUES (1,111,31,'20261231',15,'Vat',3,2026,11)");
             Exec("INSERT INTO client (Client_UKey,Client_Name,Client_AccountNo,Client_CmpKey,Client_Type) VALUES (117,'A Buyer','D117',11,0)");
-            Common.PRG = new PrgReg { CurCmpKey = 11, CurRgnKey = 11, CurBrnKey = 111, WorkStationKey = 111, CurUserKey = 111, PrgType = "RETAIL", GlobalDate = new DateTime(2026, 3, 10) };
+            Common.PRG = new PrgReg { CurCmpKey = 11, DefCmp = 1, CurRgnKey = 11, CurBrnKey = 111, WorkStationKey = 111, CurUserKey = 111, PrgType = "RETAIL", GlobalDate = new DateTime(2026, 3, 10) };
             Common.Level = ("1" + new string('0', 455)).ToCharArray();
         }
 
@@ -107,6 +107,29 @@ namespace Tests.SetupData
             Assert.Equal("111,1,100 | 112,0,115 | 112,1,115 | 113,1,15 | 114,0,115",
                 Rows("SELECT GlTransactions_GlAccountKey,GlTransactions_DebCrd,ROUND(GlTransactions_Amount) FROM gltransactions ORDER BY 1,2"));
             Assert.Equal("114,0,115", Rows("SELECT CbTransactions_CbAccountKey,CbTransactions_DebCrd,ROUND(CbTransactions_Amount) FROM cbtransactions"));
+
+            // Invoice Contracts (Service) posts under 111, an account sale: debtors debited with the total, sales and vat credited
+            Exec("INSERT INTO clientdata (ClientData_ClientKey) VALUES (117)");
+            Exec("INSERT INTO clientsservcont (ClientsServCont_UKey,ClientsServCont_ClientKey,ClientsServCont_Amount,ClientsServCont_CmpKey,ClientsServCont_RgnKey,ClientsServCont_BrnKey) VALUES (118,117,100,11,11,111)");
+            var cont = new InvServCont();
+            Set(cont, "CmpKey", 11); Set(cont, "RgnKey", 11); Set(cont, "BrnKey", 111);
+            Click(cont, "bList_Click");
+            Grid(cont).set_CellValue(0, 4, 1);
+            MessageBoxes.Answer(() => { try { Click(cont, "bInvoice_Click"); } catch (TargetInvocationException) { } });
+            Assert.Equal("111,1 | 112,0 | 113,1", Rows("SELECT GlTransactions_GlAccountKey,GlTransactions_DebCrd FROM gltransactions WHERE GlTransactions_Source=3 ORDER BY 1"));
+            Assert.Equal("100", Rows("SELECT ROUND(GlTransactions_Amount) FROM gltransactions WHERE GlTransactions_Source=3 AND GlTransactions_DebCrd=0"));
+
+            // Stock Transfer to a second branch: 1112 posts the source's side, 1113 the destination's, through account 1114
+            Exec("INSERT INTO branch (Branch_UKey,Branch_Name,Branch_Prefix,Branch_CmpKey,Branch_Status) VALUES (112,'Branch 2','BR2',11,0)");
+            Exec("UPDATE stockdata SET StockData_CostPrice=57.5,StockData_CmpKey=11");   // RING1 at 57.50 under the company (no company list here)
+            Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_RgnKey,StockData_BrnKey) VALUES (1120," + keys[0] + ",11,11,112)");
+            var st = new StockTransfer();
+            foreach (var (k, v) in new[] { ("SCmpKey", 11), ("SRgnKey", 11), ("SBrnKey", 111), ("DCmpKey", 11), ("DRgnKey", 11), ("DBrnKey", 112) }) Set(st, k, v);
+            Click(st, "bList_Click");
+            Grid(st).set_CellValue(0, 3, 2);
+            MessageBoxes.Answer(() => Click(st, "bTransfer_Click"));
+            Assert.Equal("111,113,1,15 | 111,117,1,100 | 111,1114,0,115 | 112,113,0,15 | 112,117,0,100 | 112,1114,1,115",
+                Rows("SELECT GlTransactions_BrnKey,GlTransactions_GlAccountKey,GlTransactions_DebCrd,ROUND(GlTransactions_Amount) FROM gltransactions WHERE GlTransactions_Source=2 ORDER BY 1,2"));
         }
 
         [Fact]
@@ -138,6 +161,10 @@ namespace Tests.SetupData
             var res = Open(new TableReservations());
             Assert.Equal("Main Room", Get<ComboBox>(res, "mRest").Text);
             res.Close();
+            // Workstation Administration shows the seeded station as Terminal 1
+            var ws = Open(new WSAdmin());
+            Assert.Equal("TERM 1,Terminal 1", Grid(ws).get_CellText(0, 0) + "," + Grid(ws).get_CellText(0, 2));
+            ws.Close();
         }
     }
 }
