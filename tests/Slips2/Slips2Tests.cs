@@ -12,6 +12,8 @@ using AccountsManagement.GeneralLedger;
 using AccountsManagement.Hospitality;
 using AccountsManagement.POS;
 using AccountsManagement.Service;
+using AccountsManagement.Stock;
+using AccountsManagement.Stock.Reports;
 using AxCTGRIDLib;
 using Xunit;
 
@@ -69,17 +71,20 @@ namespace Tests.Slips2
             Run(f, handler);
         }
 
-        /// <summary>Runs open, which shows a dialog modally; returns the row count of the dialog's grid and closes it.</summary>
-        static int DialogRows(string dialog, Action open)
+        /// <summary>
+        /// Runs open, which shows a dialog modally; returns the row count of the dialog's grid and closes it,
+        /// or, given pick, runs it on the dialog once its grid is filled.
+        /// </summary>
+        static int DialogRows(string dialog, Action open, Action<Form> pick = null)
         {
             int rows = -1;
             var t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
                 Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == dialog);
-                if (d == null || !d.Visible) return;
+                if (d == null || !d.Visible || (pick != null && Grid(d).ItemCount() == 0)) return;
                 rows = Grid(d).ItemCount();
-                d.Close();
+                if (pick != null) { t.Stop(); pick(d); } else d.Close();
             };
             t.Start();
             try { open(); } finally { t.Dispose(); }
@@ -97,6 +102,64 @@ namespace Tests.Slips2
             Assert.Equal(int.Parse(Rows("SELECT COUNT(*) FROM clubcat")), DialogRows("SelClubMemDet", () => Run(f, "mGrid1_PreviewKeyDown", Grid(f), new PreviewKeyDownEventArgs(Keys.F3))));
             Assert.Equal(1, DialogRows("SelShedDet", () => Run(f, "mGrid1_PreviewKeyDown", Grid(f), new PreviewKeyDownEventArgs(Keys.F4))));
             f.Close();
+        }
+
+        [Fact]
+        public void ClubInvoiceTakesTheItemOffStockAndPostsItsProfitAndLedgerLines()
+        {
+            Exec("INSERT INTO member (Member_UKey,Member_AccountNo,Member_Name,Member_CmpKey,Member_RgnKey,Member_BrnKey) VALUES (52,'M2','Club Buyer',1,2,3)");
+            Exec("INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_CmpKey) VALUES (32,'HAM500','Ham',1)");
+            Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_RgnKey,StockData_BrnKey,StockData_Qty,StockData_CostPrice,StockData_RetailPrice) VALUES (33,32,1,2,3,13,4,10)");
+            // the company's posting type 1 (111) as the setup ships it: debtors control debit, sales credit
+            Exec("INSERT INTO chartofaccounts (ChartOfAccounts_UKey,ChartOfAccounts_AccountNo,ChartOfAccounts_Name) VALUES (111,'1000','Sales'),(112,'2000','Debtors Control')");
+            Exec("INSERT INTO glpostingtypes (GlPostingTypes_UKey,GlPostingTypes_Description) VALUES (111,'Invoice'); INSERT INTO glpostinggl (GlPostingGl_GlTypeKey,GlPostingGl_DebitCredit,GlPostingGl_GlKey,GlPostingGl_AmtType) VALUES (111,0,112,1),(111,1,111,0)");
+            GlCommon.LoadGlPostsTypes(); GlCommon.LoadGlPosts();
+            Common.PRG.DefCmp = 1;
+            var f = Open(new ClubInvoice(0, 0));
+            Pick(f, "mCList", "Club Buyer", "mCList_SelectEvent");
+            DialogRows("mSelStock", () => Run(f, "mGrid1_PreviewKeyDown", Grid(f), new PreviewKeyDownEventArgs(Keys.F2)), d =>
+            {
+                Grid(d).Selected = Enumerable.Range(0, Grid(d).ItemCount()).First(i => Grid(d).get_CellText(i, 0) == "HAM500");
+                Run(d, "bOK_Click");
+            });
+            Grid(f).set_CellValue(0, 2, 2);
+            Exit(f, 0, 2);
+            MessageBoxes.Answer(() => Run(f, "bPrint_Click"));
+            f.Close();
+
+            Assert.Equal("11", Rows("SELECT StockData_Qty FROM stockdata WHERE StockData_UKey=33"));
+            Assert.Equal("2,20,12", Rows("SELECT StockMonth_QSold,StockMonth_SoldM,StockMonth_ProfitM FROM stockmonth WHERE StockMonth_StockKey=33"));
+            Assert.Equal("111,1,20 | 112,0,20", Rows("SELECT GlTransactions_GLAccountKey,GlTransactions_DebCrd,GlTransactions_Amount FROM gltransactions,sales WHERE GlTransactions_Record=Sales_UKey AND Sales_ClientKey=52 ORDER BY 1"));
+        }
+
+        [Fact]
+        public void ASoldItemsMonthShowsInTheEnquiryAndTheMonthsAnalysis()
+        {
+            Exec("INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_CmpKey) VALUES (34,'SALT','Salt',1)");
+            Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_RgnKey,StockData_BrnKey) VALUES (35,34,1,2,3)");
+            Exec("INSERT INTO stockmonth (StockMonth_StockKey,StockMonth_Month,StockMonth_Year,StockMonth_QSold,StockMonth_SoldM) VALUES (35,3,2026,2,18)");   // as the sales write it, by the stockdata key
+            var f = Open(new StockEnquires());
+            Ctl<TextBox>(f, "mCode").Text = "SALT";
+            Run(f, "mCode_Leave");
+            Assert.Equal("18.00", Ctl<TextBox>(f, "mSales").Text);
+            f.Close();
+
+            var a = Open(new StDailyAnal());
+            Run(a, "bList_Click");
+            Assert.Contains("SALT,Salt,2,18", Enumerable.Range(0, Grid(a).ItemCount()).Select(r => string.Join(",", Enumerable.Range(0, 4).Select(c => Grid(a).get_CellText(r, (short)c)))));
+            a.Close();
+        }
+
+        [Fact]
+        public void ManufacturedItemKeepsItsSizeAndWeight()
+        {
+            var f = Open(new CreateMStock());
+            foreach (var (box, text) in new[] { ("mStockCode", "MAN1"), ("mHead", "Platter"), ("mDesc", "Party platter"), ("mSellPrice", "50"), ("mSize", "3"), ("mWeight", "1.2") })
+                Ctl<TextBox>(f, box).Text = text;
+            MessageBoxes.Answer(() => Run(f, "bUpdate_Click"));
+            f.Close();
+
+            Assert.Equal("3,1.2", Rows("SELECT StockData_Size,StockData_Weight FROM stockdata,stock WHERE StockData_StockKey=Stock_UKey AND Stock_Code='MAN1'"));
         }
 
         [Fact]

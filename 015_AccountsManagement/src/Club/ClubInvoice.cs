@@ -163,9 +163,9 @@ namespace AccountsManagement.Club
         }
 
         /// <summary>
-        /// F2, F3 and F4 fill the selected grid row from a picker dialog. Hidden columns 5 to 7
-        /// carry the item key, the stock on hand and the cost price. Member and function rows set
-        /// stock and cost to 0, so saving does not adjust stock for them.
+        /// F2, F3 and F4 fill the selected grid row from a picker dialog. Hidden columns 5 to 8
+        /// carry the item key, the stock on hand, the cost price and the stock data key. Member
+        /// and function rows set stock and cost to 0, so saving does not adjust stock for them.
         /// </summary>
         private void mGrid1_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
@@ -184,6 +184,7 @@ namespace AccountsManagement.Club
                 this.mGrid1.set_CellValue(index, (short)5, (double)StockCommon.STC.Key);
                 this.mGrid1.set_CellValue(index, (short)6, StockCommon.STC.Qty);
                 this.mGrid1.set_CellValue(index, (short)7, StockCommon.STC.CostPrice);
+                this.mGrid1.set_CellValue(index, (short)8, (double)StockCommon.STC.DataKey);
                 this.Calc();
             }
             if (e.KeyCode == Keys.F3)
@@ -443,9 +444,9 @@ namespace AccountsManagement.Club
                 }
             }
             this.mGlPost.ListIndex = num2;
-            // PostType is finally set from the default company number followed by "1". This
+            // PostType is finally set from the default company number followed by "11". This
             // replaces the key taken from the list above.
-            string str1 = Common.PRG.DefCmp.ToString() + "1";
+            string str1 = Common.PRG.DefCmp.ToString() + "11";
             this.PostType = Convert.ToInt32(str1);
         }
 
@@ -510,6 +511,7 @@ namespace AccountsManagement.Club
                             int num6 = (int)this.mGrid1.get_CellValue(index, (short)5);
                             double cellValue4 = this.mGrid1.get_CellValue(index, (short)6);
                             double cellValue5 = this.mGrid1.get_CellValue(index, (short)7);
+                            int num7 = (int)this.mGrid1.get_CellValue(index, (short)8);
                             // Lines with a zero or negative line total are neither saved nor taken
                             // off stock.
                             if (cellValue3 > 0.0)
@@ -522,12 +524,12 @@ namespace AccountsManagement.Club
                                 // stock lines reduce stock.
                                 if (cellValue4 > 0.0)
                                 {
-                                    StockCommon.UpdateStockMonths(num6, Common.PRG.GlobalDate, 0.0, 0.0, cellValue1, cellValue3, cellValue3 - cellValue5);
+                                    StockCommon.UpdateStockMonths(num7, Common.PRG.GlobalDate, 0.0, 0.0, cellValue1, cellValue3, cellValue3 - cellValue1 * cellValue5);
                                     // The new quantity is the on-hand figure captured at pick time
                                     // minus the quantity sold. For example, 10 on hand and 3 sold
                                     // gives 7, whatever the stock level is now.
                                     double num9 = cellValue4 - cellValue1;
-                                    string SQLCmdStr4 = "UPDATE stockdata SET StockData_Qty=" + num9.ToString() + "  WHERE StockData_UKey=" + num6.ToString();
+                                    string SQLCmdStr4 = "UPDATE stockdata SET StockData_Qty=" + num9.ToString() + "  WHERE StockData_UKey=" + num7.ToString();
                                     if (DbApi.WriteToDBUp(SQLCmdStr4) == -1)
                                         return;
                                     if (cellValue1 > 0.0)
@@ -555,13 +557,14 @@ namespace AccountsManagement.Club
         }
 
         /// <summary>
-        /// Columns 5 to 7 are hidden by zero width but still hold the data read when saving.
+        /// Columns 5 to 8 are hidden by zero width but still hold the data read when saving.
         /// </summary>
         private void mGrid1_FirstDraw_1(object sender, EventArgs e)
         {
             this.mGrid1.set_ColumnWidth((short)5, (short)0);
             this.mGrid1.set_ColumnWidth((short)6, (short)0);
             this.mGrid1.set_ColumnWidth((short)7, (short)0);
+            this.mGrid1.set_ColumnWidth((short)8, (short)0);
         }
 
         private void bClose_Click(object sender, EventArgs e)

@@ -281,7 +281,7 @@ namespace AccountsManagement.Stock
                 // reads StockCommon.STC.Key, which AddStock leaves set, so these two steps must
                 // stay in this order.
                 AddStock(mStockCode.Text, mHead.Text, mDesc.Text, mSerNo.Text, Convert.ToDouble(mSellPrice.Text), Convert.ToDouble(mAltPrice.Text), Convert.ToDouble(mWholePrice.Text), Convert.ToDouble(mCost.Text),
-            Convert.ToDouble(mQty.Text), Convert.ToDouble(mAltPrice.Text), Convert.ToDouble(mAltPrice.Text), (int)mMassAmt.SelectedIndex, mItemNo.Text, 0);
+            Convert.ToDouble(mQty.Text), Convert.ToDouble(mSize.Text), Convert.ToDouble(mWeight.Text), (int)mMassAmt.SelectedIndex, mItemNo.Text, 0);
                 prompt = "INSERT INTO manufact (Manufact_Number,Manufact_Date,Manufact_Heading,Manufact_Desc,Manufact_UserDesc1,Manufact_SellPrice,Manufact_Wholesale, Manufact_AltPrice,Manufact_Qty,Manufact_DeptKey,Manufact_StockCode,Manufact_CmpKey,Manufact_RgnKey,Manufact_BrnKey,Manufact_CostPrice,Manufact_Size,Manufact_Weight,Manufact_MassType,Manufact_StockKey) VALUES ('" + MySqlHelper.EscapeString(mItemNo.Text) + "','" + dte + "','" + MySqlHelper.EscapeString(mHead.Text) + "','" + MySqlHelper.EscapeString(mDesc.Text) + "','" + MySqlHelper.EscapeString(mSerNo.Text) + "'," + SqlNumber(mSellPrice.Text) + "," + SqlNumber(mWholePrice.Text) + "," +
                 SqlNumber(mAltPrice.Text) + "," + SqlNumber(mQty.Text) + "," + deptkey.ToString() + ",'" + MySqlHelper.EscapeString(mStockCode.Text) + "'," + CmpKey.ToString() + "," + RgnKey.ToString() + "," + BrnKey.ToString() + "," + SqlNumber(mCost.Text) + "," + SqlNumber(mSize.Text) + "," + SqlNumber(mWeight.Text) + "," + mMassAmt.SelectedIndex.ToString() + "," + StockCommon.STC.Key.ToString() + ");";
                 // CurRec takes the new manufact key, which WriteManu and WriteRes use as the
@@ -307,7 +307,7 @@ namespace AccountsManagement.Stock
                 // On update the stock record is written after the manufact rows, passing CurStKey,
                 // so the existing stock item is updated rather than a new one inserted.
                 AddStock(mStockCode.Text, mHead.Text, mDesc.Text, mSerNo.Text, Convert.ToDouble(mSellPrice.Text), Convert.ToDouble(mAltPrice.Text), Convert.ToDouble(mWholePrice.Text), Convert.ToDouble(mCost.Text),
-            Convert.ToDouble(mQty.Text), Convert.ToDouble(mAltPrice.Text), Convert.ToDouble(mAltPrice.Text), (int)mMassAmt.SelectedIndex, mItemNo.Text, CurStKey);
+            Convert.ToDouble(mQty.Text), Convert.ToDouble(mSize.Text), Convert.ToDouble(mWeight.Text), (int)mMassAmt.SelectedIndex, mItemNo.Text, CurStKey);
             }
 
         }

@@ -90,7 +90,7 @@ namespace AccountsManagement.Stock
             // blank.
             foreach (StockMonths stm in StockCommon.STM)
             {
-                if(stm.StockKey==StockCommon.STC.Key)
+                if(stm.StockKey==StockCommon.STC.DataKey)
                 {
                     if(stm.Year==Common.PRG.GlobalDate.Year)
                     {

@@ -233,7 +233,7 @@ namespace AccountsManagement.Stock
 			m = Common.PRG.GlobalDate.Month;
 			foreach (var r in StockCommon.STM)
 			{
-				if (r.StockKey == StockCommon.STC.Key)
+				if (r.StockKey == StockCommon.STC.DataKey)
 				{
 					if (r.Year == Common.PRG.GlobalDate.Year && r.Month == m)
 					{
@@ -258,7 +258,7 @@ namespace AccountsManagement.Stock
 					j = 12;
 					k = Common.PRG.GlobalDate.Year - 1;
 				}
-				if (r.StockKey == StockCommon.STC.Key)
+				if (r.StockKey == StockCommon.STC.DataKey)
 				{
 					if (r.Year == k && r.Month == j)
 					{

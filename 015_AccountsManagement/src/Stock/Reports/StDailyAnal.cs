@@ -155,7 +155,7 @@ namespace AccountsManagement.Stock.Reports
             dt = DbApi.LoadDbResultsDt("SELECT Stock_Code,Stock_Name,StockMonth_SoldM,StockMonth_PurM,"
                                      + "StockMonth_QSold,StockMonth_QPur,StockMonth_ProfitM "
                                      + "FROM stock,stockdata,stockmonth"
-                                     + " WHERE Stock_UKey=StockData_StockKey AND Stock_UKey=StockMonth_StockKey"
+                                     + " WHERE Stock_UKey=StockData_StockKey AND StockData_UKey=StockMonth_StockKey"
                                      + " AND StockMonth_Year = " + CurYear.ToString() 
                                      + " AND StockMonth_Month = " + CurMonth.ToString()
                                      + " AND StockData_CmpKey =" + CmpKey.ToString()
