@@ -3,7 +3,9 @@
 // recalls that sale; with no row chosen it refuses. 015's Chart of Accounts and Club Preferences
 // typed into as the user does: the combo lists drop down on the columns their .resx binds them to,
 // only while the column's data type is 7 (list), and Enter on the last row adds the next one. Text
-// typed over a number stays in the cell, so that Stock Take's own check refuses it.
+// typed over a number stays in the cell, so that Stock Take's own check refuses it. A code picked
+// with F2 under the new row's open editor stays; a bound column the form adds itself drops down;
+// a break character from the .resx puts a picked entry's code alone into the cell.
 using System;
 using System.IO;
 using System.Linq;
@@ -12,6 +14,7 @@ using System.Windows.Forms;
 using AccountsManagement;
 using AccountsManagement.Club;
 using AccountsManagement.GeneralLedger;
+using AccountsManagement.Payroll;
 using AccountsManagement.Stock;
 using AxCTGRIDLib;
 using MySql.Data.MySqlClient;
@@ -181,6 +184,67 @@ namespace Tests.Grid
 			Assert.Equal("seven", Grid(f).get_CellText(0, 2));
 			Assert.Equal(new[] { "Information" }, MessageBoxes.Answer(() => ((Button)f.Controls.Find("bUpdate", true)[0]).PerformClick()));
 			Assert.Equal(3.0, Convert.ToDouble(Scalar("SELECT StockData_Qty FROM stockdata WHERE StockData_UKey=15", Db)));
+			f.Close();
+		}
+
+		/// <summary>F2 as the key runs it: the form's PreviewKeyDown (code is chosen in the stock picker it opens), then the grid's own F2.</summary>
+		static void F2(DataGridView v, string code)
+		{
+			var t = new Timer { Interval = 100 };
+			t.Tick += (s, e) =>
+			{
+				Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x is mSelStock && x.Visible);
+				if (d == null || Grid(d).ItemCount() == 0) return;
+				t.Stop();
+				for (int i = 0; i < Grid(d).ItemCount(); i++) if (Grid(d).get_CellText(i, 0) == code) Grid(d).Selected = i;
+				Click(d, "bOK_Click");
+			};
+			t.Start();
+			typeof(Control).GetMethod("OnPreviewKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(v, new object[] { new PreviewKeyDownEventArgs(Keys.F2) });
+			typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(v, new object[] { new KeyEventArgs(Keys.F2) });
+			t.Dispose();
+		}
+
+		[Fact]
+		public void TwoItemsPickedWithF2OnTwoRowsOfPrintBarcodesAreBothKept()
+		{
+			Common.ConStr = Db;
+			Common.PRG = new PrgReg { CurCmpKey = 11, CurRgnKey = 11, CurBrnKey = 111, DefCmp = 1 };
+			Exec("DELETE FROM stock; INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_CmpKey) VALUES (1,'HAM500','Ham',1),(2,'BC200','Bread',1)", Db);
+			var f = new PrintBarcodes();
+			DataGridView v = Show(f, "mGrid1");
+			F2(v, "HAM500");
+			F2(v, "BC200");
+			Grid(f).CommitEdit();
+			Assert.Equal(("HAM500", "BC200"), (Grid(f).get_CellText(0, 0), Grid(f).get_CellText(1, 0)));
+			f.Close();
+		}
+
+		[Fact]
+		public void StockSpecialsCalcColumnAddedByTheFormDropsDown()
+		{
+			Common.ConStr = Db;
+			Common.PRG = new PrgReg { CurCmpKey = 11 };
+			var f = new StockSpecialsAdmin();
+			DataGridView v = Show(f, "mGrid1");
+			Pick(Edit(v, v.Rows.Count - 1, 7), "2  Quantity Deal");
+			Assert.Equal("2", Grid(f).get_CellText(v.Rows.Count - 1, 7));
+			f.Close();
+		}
+
+		[Fact]
+		public void ProfileWageRateKeepsThePickedSarsCodeOnly()
+		{
+			Common.ConStr = Db;
+			Common.PRG = new PrgReg { CurCmpKey = 11 };
+			Exec("DELETE FROM prsarscodes; DELETE FROM prwagerates; INSERT INTO prsarscodes (PRSarsCodes_Code,PRSarsCodes_Name) VALUES ('3601','Income taxable')", Db);
+			PayrollCommon.LoadSarsCodes();
+			var f = new CompProf2();
+			DataGridView v = Show(f, "mRate");
+			Type(v, 0, 0, "HR");
+			Pick(Edit(v, 0, 4), "3601  Income taxable");
+			f.DoUpdate();
+			Assert.Equal("3601", Scalar("SELECT PRWageRates_SarsCode FROM prwagerates WHERE PRWageRates_Code='HR'", Db));
 			f.Close();
 		}
 	}

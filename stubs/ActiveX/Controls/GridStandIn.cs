@@ -9,7 +9,9 @@
 // What lived only in a form's lost OcxState comes from the form's .resx, read when the OcxState is
 // set: "<name>.Combos" binds lists to columns ("1=2,2=7": list 1 on column 2, list 2 on column 7;
 // a bound column starts as data type 7), "<name>.Columns" gives the columns ("Name,150|Key,0":
-// caption and width, 0 hiding it). Other columns are made when the code first addresses them.
+// caption and width, 0 hiding it), "<name>.BreakChar" the break character of its combo entries
+// (";": a picked entry's first field goes into the cell). Other columns are made when the code
+// first addresses them.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -210,6 +212,7 @@ namespace ActiveXControls
 			if (!(c is Form)) { c.ParentChanged -= ParentsChanged; c.ParentChanged += ParentsChanged; return; }
 			stateRead = true;
 			string combos = HostResourceString("Combos"), columns = HostResourceString("Columns");
+			BreakChar = HostResourceString("BreakChar") ?? BreakChar;
 			if (combos != null)
 				foreach (string pair in combos.Split(','))
 				{
@@ -220,8 +223,7 @@ namespace ActiveXControls
 				foreach (string column in columns.Split('|'))
 				{
 					int comma = column.LastIndexOf(',');
-					short n = AddColumn(comma < 0 ? column : column.Substring(0, comma), comma < 0 ? 100 : int.Parse(column.Substring(comma + 1)));
-					if (listOfColumn.ContainsKey(n)) Info(n).DataType = 7;
+					AddColumn(comma < 0 ? column : column.Substring(0, comma), comma < 0 ? 100 : int.Parse(column.Substring(comma + 1)));
 				}
 		}
 
@@ -264,14 +266,10 @@ namespace ActiveXControls
 			return (ColumnInfo)grid.Columns[column].Tag;
 		}
 
-		/// <summary>Makes columns up to the one given, as the form's lost OcxState would have (a bound one as a list).</summary>
+		/// <summary>Makes columns up to the one given, as the form's lost OcxState would have.</summary>
 		DataGridViewColumn Column(int column)
 		{
-			while (grid.Columns.Count <= column)
-			{
-				short n = AddColumn("", 100);
-				if (listOfColumn.ContainsKey(n)) Info(n).DataType = 7;
-			}
+			while (grid.Columns.Count <= column) AddColumn("", 100);
 			return grid.Columns[column];
 		}
 
@@ -374,9 +372,10 @@ namespace ActiveXControls
 			return row;
 		}
 
+		/// <summary>A column bound to a list starts as one (data type 7), whether the form or the stand-in makes it.</summary>
 		public short AddColumn(string strText, int nWidth)
 		{
-			var c = new DataGridViewTextBoxColumn { HeaderText = strText, SortMode = DataGridViewColumnSortMode.NotSortable, ValueType = typeof(object), Tag = new ColumnInfo() };
+			var c = new DataGridViewTextBoxColumn { HeaderText = strText, SortMode = DataGridViewColumnSortMode.NotSortable, ValueType = typeof(object), Tag = new ColumnInfo { DataType = listOfColumn.ContainsKey(grid.Columns.Count) ? 7 : 0 } };
 			grid.Columns.Add(c);
 			set_ColumnWidth(c.Index, nWidth);
 			return (short)c.Index;
@@ -528,6 +527,8 @@ namespace ActiveXControls
 		{
 			DataGridViewCell cell = Cell(nIndex, nColumn);
 			if (cell != null) cell.Value = strText;
+			// Text set under an open editor (a pick on the new row) shows in it, so that its end keeps it.
+			if (cell != null && cell == grid.CurrentCell && grid.IsCurrentCellInEditMode) grid.RefreshEdit();
 		}
 
 		/// <summary>A cell's number: the value set, a time in seconds, or its text read as a number (0 when it is none).</summary>
