@@ -7,6 +7,7 @@ using AccountsManagement.Administration;
 using AccountsManagement.Backup;
 using AccountsManagement.Client;
 using AccountsManagement.Club;
+using AccountsManagement.GeneralLedger;
 using AccountsManagement.Hospitality;
 using AccountsManagement.POS;
 using AccountsManagement.Service;
@@ -54,6 +55,32 @@ namespace Tests.Screens1
             Assert.Equal("2 Main Rd", cl.Add1);
             Assert.Equal("0820000000", cl.Cell);
             Assert.True(Table("SELECT * FROM clientbalance WHERE ClientBalance_ClientKey=" + cl.Key).Rows.Count > 0);
+        }
+
+        /// <summary>
+        /// Post Depreciation posts the two years it lists of an asset through its posting type
+        /// (6100 debited, 1310 credited) and marks them posted, so a second Post writes nothing.
+        /// </summary>
+        [Fact]
+        public void PostDepreciationPostsTheListedLinesOnce()
+        {
+            Common.CMP = new System.Collections.Generic.List<Companys> { new Companys { CurCmpKey = 1, CurCmpPre = "C1" } };
+            Common.PRG.CurCmpPre = "C1";
+            GlCommon.GLP.CurAccountMonth = 3; GlCommon.GLP.CurAccountYear = 2026;
+            Exec("INSERT INTO chartofaccounts (ChartOfAccounts_UKey,ChartOfAccounts_AccountNo,ChartOfAccounts_Name) VALUES (112,'1310','Accumulated Depreciation'),(113,'6100','Depreciation')");
+            Exec("INSERT INTO glpostinggl (GlPostingGl_GlTypeKey,GlPostingGl_DebitCredit,GlPostingGl_GlKey,GlPostingGl_AmtType) VALUES (1137,0,113,1),(1137,1,112,1)");
+            Exec("INSERT INTO assetregister (AssetRegister_UKey,AssetRegister_Code,AssetRegister_Desc,AssetRegister_PostType,AssetRegister_CmpKey,AssetRegister_Date) VALUES (71,'A71','Laptop',1137,1,'2025-03-01')");
+            Exec("INSERT INTO assetpost (AssetPost_AssetKey,AssetPost_Year,AssetPost_Date,AssetPost_PostType,AssetPost_Depreciation) VALUES (71,1,'2025-03-01',1137,5000),(71,2,'2025-03-01',1137,5000),(71,3,'2025-03-01',1137,5000)");
+            GlCommon.LoadGlPosts();
+            for (int i = 0; i < 2; i++)
+            {
+                var f = Open(new AssetPost());
+                Click(f, "bPost_Click");
+                f.Close();
+            }
+
+            Assert.Equal("6100,0,10000|1310,1,10000", Rows("SELECT ChartOfAccounts_AccountNo,GlTransactions_DebCrd,SUM(GlTransactions_Amount) FROM gltransactions,chartofaccounts WHERE ChartOfAccounts_UKey=GlTransactions_GlAccountKey AND GlTransactions_Reference='A71' GROUP BY 1,2 ORDER BY 2", "|"));
+            Assert.Equal("1,1,0", Rows("SELECT AssetPost_Status FROM assetpost WHERE AssetPost_AssetKey=71 ORDER BY AssetPost_Year", ","));
         }
 
         [Fact]

@@ -162,10 +162,11 @@ namespace AccountsManagement.GeneralLedger
                                 {
                                     mGrid1.set_CellText(row, 5, "Sum of the Years digits Method");
                                 }
-                                // Columns 7 and 8 hold keys for code use only; FirstDraw sets
-                                // their width to 0.
+                                // Columns 7 and 8 hold keys for code use only (the line and
+                                // its posting type, which Post reads); FirstDraw sets their
+                                // width to 0.
                                 mGrid1.set_CellValue(row, 7, post.Key);
-                                mGrid1.set_CellValue(row, 8, ar.DepType);
+                                mGrid1.set_CellValue(row, 8, post.PostType);
                             }
                         }
                     }
@@ -229,9 +230,27 @@ namespace AccountsManagement.GeneralLedger
             }
         }
 
+        /// <summary>
+        /// Posts each listed line's depreciation through its posting type to the ledger (and the
+        /// cash book where the type has cash book postings) in the current account month, then
+        /// marks the line posted (status 1), so the list no longer offers it.
+        /// </summary>
         private void bPost_Click(object sender, EventArgs e)
         {
-         }
+            for (int i = 0; i < mGrid1.ItemCount(); i++)
+            {
+                int key = (int)mGrid1.get_CellValue(i, 7);
+                int posttype = (int)mGrid1.get_CellValue(i, 8);
+                double dep = mGrid1.get_CellValue(i, 4);
+                if (DbPar.Exec("UPDATE assetpost SET AssetPost_Status=1 WHERE AssetPost_Key=@p0", key) == -1) return;
+                GlCommon.CreditGlTransaction(posttype, key, Common.PRG.GlobalDate, mGrid1.get_CellText(i, 0), dep, dep, 0, 0, 0, 0,
+                    GlCommon.GLP.CurAccountMonth, GlCommon.GLP.CurAccountYear, CmpKey, RgnKey, BrnKey, -1, 0, 0, 8, 5, 0, 0);
+                GlCommon.CreditCbTransaction(posttype, key, Common.PRG.GlobalDate, mGrid1.get_CellText(i, 0), dep, dep, 0, 0, 0, 0,
+                    GlCommon.GLP.CurAccountMonth, GlCommon.GLP.CurAccountYear, CmpKey, RgnKey, BrnKey, -1, 0, 8, 5, 0, 0);
+            }
+            mGrid1.ClearItems();
+            LoadAsset();
+        }
 
         private void bClose_Click(object sender, EventArgs e)
         {
