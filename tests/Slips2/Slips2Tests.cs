@@ -120,10 +120,16 @@ namespace Tests.Slips2
         }
 
         [Fact]
-        public void HostClientAdministrationOpens()
+        public void HostClientAdministrationListsAClientItSaves()
         {
             var f = Open(new HostClientAdmin());
-            Assert.True(f.Visible);
+            Ctl<TextBox>(f, "mAccNo").Text = "H01";
+            Ctl<TextBox>(f, "mName").Text = "Grace";
+            Ctl<TextBox>(f, "mPAdd1").Text = "3 Hill Road";
+            Run(f, "bUpdate_Click");
+
+            Assert.Equal("Grace,H01", Grid(f).get_CellText(0, 0) + "," + Grid(f).get_CellText(0, 1));
+            Assert.Equal("4,3 Hill Road", Rows("SELECT Client_Type,ClientData_Add1 FROM client,clientdata WHERE ClientData_ClientKey=Client_UKey AND Client_AccountNo='H01'"));
             f.Close();
         }
 

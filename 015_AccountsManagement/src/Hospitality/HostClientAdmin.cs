@@ -168,7 +168,32 @@ namespace AccountsManagement.Hospitality {
 
         }
 
+        /// <summary>
+        /// Saves the client shown (a new one, type 4, when none is selected) with the fields
+        /// SetClient fills, as Client Administration saves a client, and lists it.
+        /// </summary>
         private void bUpdate_Click(object sender, System.EventArgs e) {
+            if(mName.Text == "") {
+                Common.mMessageBox("Please enter a name", "Alert", 0);
+                return;
+            }
+            if(ClKey == 0) {
+                int key = global::AccountsManagement.Client.ClientCommon.InsertClient(mAccNo.Text, mName.Text, mIdNo.Text, 4, CmpKey, BrnKey, RgnKey, 0);
+                if(key == -1 || global::AccountsManagement.Client.ClientCommon.InsertNewClientBalances(key, Common.PRG.GlobalDate.Year) == -1)
+                    return;
+                if(global::AccountsManagement.Client.ClientCommon.InsertClientData(key, mPAdd1.Text, mPAdd2.Text, mPAdd3.Text, mPPcode.Text, mTelNo.Text) == -1)
+                    return;
+                ClKey = key;
+            }
+            else if(DbPar.Exec("UPDATE client SET Client_AccountNo=@p0,Client_Name=@p1,Client_IDNumber=@p2 WHERE Client_UKey=@p3",
+                mAccNo.Text, mName.Text, mIdNo.Text, ClKey) == -1)
+                return;
+            if(DbPar.Exec("UPDATE clientdata SET ClientData_SName=@p0,ClientData_Add1=@p1,ClientData_Add2=@p2,ClientData_Add3=@p3,ClientData_PCode=@p4,ClientData_DAdd1=@p5,ClientData_DAdd2=@p6," +
+                "ClientData_DAdd3=@p7,ClientData_DPCode=@p8,ClientData_Tele=@p9,ClientData_Cell=@p10,ClientData_EMail=@p11 WHERE ClientData_ClientKey=@p12",
+                mSurName.Text, mPAdd1.Text, mPAdd2.Text, mPAdd3.Text, mPPcode.Text, mDAdd1.Text, mDAdd2.Text, mDAdd3.Text, mPcode.Text, mTelNo.Text, mCellNo.Text, mEmail.Text, ClKey) == -1)
+                return;
+            Clear();
+            LoadList();
         }
 
         private void bClose_Click(object sender, System.EventArgs e) {
