@@ -131,6 +131,27 @@ namespace Tests.Screens3
             Assert.Equal("BC123", read);
         }
 
+        /// <summary>
+        /// The Company Profile's pages (each shown as a dialog, closed here as the user closes
+        /// them) show the shift saved before, and Update keeps it as the one shift of its place.
+        /// </summary>
+        [Fact]
+        public void CompanyProfileShowsItsSavedShiftAndUpdatesIt()
+        {
+            Exec("INSERT INTO prshifts (PRShifts_UKey,PRShifts_Name,PRShifts_TimeIn,PRShifts_TimeOut,PRShifts_BreakIn,PRShifts_BreakOut,PRShifts_Pos,PRShifts_ClientKey) VALUES (29,'Day','2026-01-01 08:00','2026-01-01 17:00','2026-01-01 12:00','2026-01-01 13:00',0,0)");
+            Exec("UPDATE prdaybreakdown SET PRDayBreakdown_DaysWorked='0111110' WHERE PRDayBreakdown_UKey=24");
+            var pages = new System.Collections.Generic.List<Form>();
+            var t = new Timer { Interval = 300 };
+            t.Tick += (s, e) => { foreach (Form p in Application.OpenForms.Cast<Form>().Where(x => x is CompProf1 || x is CompProf2 || x is CompProf3).ToList()) { pages.Add(p); p.Close(); } };
+            t.Start();
+            var f = Open(new Profile(0), 1000);
+            t.Dispose();
+            Assert.Equal("Day", Get<TextBox>(pages[0], "mName1").Text);
+
+            Press(f, "bUpdate");
+            Assert.Equal("Day", Scalar("SELECT GROUP_CONCAT(PRShifts_Name) FROM prshifts WHERE PRShifts_Pos=0"));
+        }
+
         [Fact]
         public void StaffAreSavedWithTheClientsEntriesAndAnUnknownWageRateIsRefused()
         {

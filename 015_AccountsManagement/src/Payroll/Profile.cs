@@ -14,12 +14,12 @@ namespace AccountsManagement.Payroll
     public partial class Profile : Form
     {
         /// <summary>
-        /// The three profile pages are created once with the form. Tab changes only switch their
-        /// visibility.
+        /// The three profile pages are created once with the form, after the payroll lists they
+        /// show are loaded. Tab changes only switch their visibility.
         /// </summary>
-        readonly CompProf1 p1 = new CompProf1();
-        readonly CompProf2 p2 = new CompProf2();
-        readonly CompProf3 p3 = new CompProf3();
+        readonly CompProf1 p1;
+        readonly CompProf2 p2;
+        readonly CompProf3 p3;
         /// <summary>
         /// These are static, so every Profile instance shares them and the last constructed form
         /// sets their values.
@@ -37,6 +37,11 @@ namespace AccountsManagement.Payroll
             // The client key is stored in shared payroll state before the pages load.
             PayrollCommon.Wage_ClientKey = clkey;
             GlCommon.LoadChartOfAccounts();
+            LoadLists();
+            PayrollCommon.LoadSarsCodes();
+            p1 = new CompProf1();
+            p2 = new CompProf2();
+            p3 = new CompProf3();
 
             // Set to 1 while the constructor binds the combos; the change handlers store keys but
             // return early.
@@ -169,6 +174,13 @@ namespace AccountsManagement.Payroll
 
             // Shared payroll data is reloaded only after all three pages have saved, so other
             // screens see the new profile.
+            LoadLists();
+
+            this.Close();
+        }
+
+        static void LoadLists()
+        {
             PayrollCommon.LoadShifts();
             PayrollCommon.DayBreakdown();
             PayrollCommon.LoadEarnings();
@@ -176,8 +188,6 @@ namespace AccountsManagement.Payroll
             PayrollCommon.LoadLeaveTypes();
             PayrollCommon.LoadWageRates();
             PayrollCommon.LoadWageStats();
-
-            this.Close();
         }
 
         private void bClose_Click(object sender, EventArgs e)
