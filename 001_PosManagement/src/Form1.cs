@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using AccountsManagement;
+using AccountsManagement.GeneralLedger;
 using AccountsManagement.POS;
 using AccountsManagement.Stock;
 
@@ -67,6 +68,8 @@ namespace Pos_Management
             // The terminal's row (printer, supervisor override) for the company, region and branch
             // the cashier logged in to.
             Common.LoadPosPrefs(Common.PRG.DefTerm, Common.PRG.CurCmpKey, Common.PRG.CurRgnKey, Common.PRG.CurBrnKey);
+            // The company's ledger preferences: WriteSale takes the VAT rate from them.
+            Common.LoadGLPrefs();
             PosCommon.LoadPosMenuNames(Common.PRG.CurCmpKey);
             PosCommon.LoadPosMenu();
             PosCommon.LoadPosMenuSwop(Common.PRG.CurCmpKey);
@@ -169,12 +172,14 @@ namespace Pos_Management
         /// Writes the sale with this status: the header the first time (its batch number is the
         /// terminal's prefix and next document number), then the lines not yet written, one of each
         /// at its price, the menu lines also to posmeal under their line's key, then the totals. A
-        /// paid sale also gets the cash given, the change and its closing date.
+        /// paid sale also gets the cash given, the change and its closing date. The prices include
+        /// VAT: at the company's rate of 15 a total of 115 is a subtotal of 100 and VAT of 15.
         /// </summary>
         bool WriteSale(int status, double cash)
         {
             DateTime now = DateTime.Now;
             double total = Lines.Sum(M => M.SalesPrice);
+            double vat = total * GlCommon.GLP.VatRate1 / (100 + GlCommon.GLP.VatRate1);
             if (TransKey == 0)
             {
                 Common.POS.DocNo++;
@@ -198,8 +203,8 @@ namespace Pos_Management
                 if (L.Type >= 0 && DbPar.Exec("INSERT INTO posmeal (PosMeal_Code,PosMeal_Name,PosMeal_Status,PosMeal_TransKey,PosMeal_Type,PosMeal_UKey) VALUES (@p0,@p1,0,@p2,@p3,@p4)", L.Code, L.Name, TransKey, L.Type, key) == -1)
                     return false;
             }
-            return DbPar.Exec("UPDATE postrans SET PosTrans_Status=@p0,PosTrans_SubTotal=@p1,PosTrans_Total=@p1,PosTrans_CashGiven=@p2,PosTrans_Change=@p3" + (status == 2 ? ",PosTrans_DateClose=@p5" : "") + " WHERE PosTrans_UKey=@p4",
-                status, total, cash, status == 2 ? cash - total : 0, TransKey, now) != -1;
+            return DbPar.Exec("UPDATE postrans SET PosTrans_Status=@p0,PosTrans_SubTotal=@p6,PosTrans_Vat=@p7,PosTrans_Total=@p1,PosTrans_CashGiven=@p2,PosTrans_Change=@p3" + (status == 2 ? ",PosTrans_DateClose=@p5" : "") + " WHERE PosTrans_UKey=@p4",
+                status, total, cash, status == 2 ? cash - total : 0, TransKey, now, total - vat, vat) != -1;
         }
 
         private void bHold_Click(object sender, EventArgs e)

@@ -40,6 +40,7 @@ namespace Tests.Pos
                     + "INSERT INTO posmenunames (PosMenuNames_UKey,PosMenuNames_Name,PosMenuNames_Type,PosMenuNames_CmpKey,PosMenuNames_Status) VALUES (112,'Lunch',0,11,0);"
                     + "INSERT INTO posmenu (PosMenu_UKey,PosMenu_NameKey,PosMenu_Code,PosMenu_Name,PosMenu_SellPrice,PosMenu_CmpKey,PosMenu_Type,PosMenu_Status) VALUES (113,112,'M1','Burger',45,11,0,0);"
                     + "INSERT INTO prefbrn (PrefBrn_CmpKey,PrefBrn_BrnKey,PrefBrn_CompName,PrefBrn_CompAdd1,PrefBrn_CompPCode,PrefBrn_CompLogoSize) VALUES (11,111,'Corner Cafe','1 Main Road','8001',0);"
+                    + "INSERT INTO GLDefaults (GLDefaults_Key,GLDefaults_UKey,GLDefaults_Vat1,GLDefaults_CurrentAccMonth,GLDefaults_CurrentAccYear,GLDefaults_CmpKey) VALUES (1,111,15,12,2026,11);"  // as AM_Setup's Page4 writes it
                     + "UPDATE posterminal SET PosTerminal_ID='T1',PosTerminal_Prefix='T',PosTerminal_PosPrn='Till 1',PosTerminal_KitPrn='Kitchen 1' WHERE PosTerminal_UKey=111", conn);
                 cmd.Parameters.AddWithValue("@pw", StringCipher.Encrypt("till", "CIPHER_KEY_PLACEHOLDER"));
                 cmd.Parameters.AddWithValue("@name", StringCipher.Encrypt("Anna", "CIPHER_KEY_PLACEHOLDER"));
@@ -208,13 +209,15 @@ namespace Tests.Pos
             ui1(() => { ((Pos_Management.mKeyBoard)kb).InputStr = "100"; kb.Close(); return null; });
             wait(f => f == frm && ((ListBox)ctl(frm, "mItems")).Items.Count == 0);
             Assert.Equal("Change 7.50", total());
-            DataRow sale = Q("SELECT PosTrans_Status,PosTrans_Total,PosTrans_CashGiven,PosTrans_Change,PosTrans_DateClose,PosTrans_UKey FROM postrans").Rows[0];
+            DataRow sale = Q("SELECT PosTrans_Status,PosTrans_Total,PosTrans_CashGiven,PosTrans_Change,PosTrans_DateClose,PosTrans_UKey,ROUND(PosTrans_Vat,2),ROUND(PosTrans_SubTotal,2) FROM postrans").Rows[0];
             Assert.Equal("2,92.5,100,7.5", string.Join(",", sale.ItemArray.Take(4)));
+            Assert.Equal("12.07,80.43", sale[6] + "," + sale[7]);  // the total includes VAT at the company's 15 %
             Assert.Equal(DateTime.Today, Convert.ToDateTime(sale[4]).Date);
             Assert.Equal("TEA100,35|TOAST1,12.5|M1,45", string.Join("|", Q("SELECT PosTransData_StockCode,PosTransData_Price FROM postransdata WHERE PosTransData_TransKey=" + sale[5] + " ORDER BY PosTransData_Pos").Rows.Cast<DataRow>().Select(r => r[0] + "," + r[1])));
             string receipt = Encoding.GetEncoding("IBM860").GetString(File.ReadAllBytes("Printers/Till 1.prn"));
             Assert.Contains("Invoice No. T1", receipt);
             Assert.Contains("Cheese toast", receipt);
+            Assert.Matches(@"Vat +12\.07", receipt);
 
             press(ctl(frm, "bRePrint"));
             Form rp = wait(f => f is Pos_Management.RePrintReceipt && ((AxCTGRIDLib.AxctGrid)ctl(f, "mGrid1")).ItemCount() == 1);
