@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using AccountsManagement;
 using AccountsManagement.GeneralLedger;
+using AccountsManagement.Gold;
 using AccountsManagement.Pawn;
 using AccountsManagement.Pawn.Reports;
 using Xunit;
@@ -67,13 +68,22 @@ namespace Tests.Pawn
             return picker;
         }
 
+        /// <summary>The first column of the rows picker p offers.</summary>
+        static string Offered(SelRow p)
+        {
+            AxCTGRIDLib.AxctGrid g = Grid(Open(p, 300));
+            string rows = string.Join("|", Enumerable.Range(0, g.ItemCount()).Select(r => g.get_CellText(r, 0)));
+            p.Close();
+            return rows;
+        }
+
         [Fact]
         public void RedeemRecordsItsItemsAndClosesTheDocket()
         {
             Pledge(101, "R1", null, "R1 - 1=0", "R1 - 2=0");
             var f = Open(new PawnRedeem("0"), 300);
             ((TextBox)Get(f, "mDocNo")).Text = "R1";
-            MessageBoxes.Answer(() => Click(f, "mDocNo_Leave"));
+            MessageBoxes.Answer(() => { Click(f, "mDocNo_Leave"); Click(f, "mDocNo_Leave"); });  // the box left twice
             ((TextBox)Get(f, "mRedNo")).Text = "RD1";
             ((TextBox)Get(f, "mAmtPaid")).Text = "450";
 
@@ -103,6 +113,11 @@ namespace Tests.Pawn
             f.Close();
 
             Assert.Equal("41,200", Rows("SELECT PawnCredit_CrNo,PawnCredit_Amount FROM pawncredit WHERE PawnCredit_PawnKey=102"));
+            var h = Open(new PawnHistory(0), 300);
+            ((TextBox)Get(h, "mDocNo")).Text = "C1";
+            Click(h, "bList_Click");
+            Assert.Equal("41,Credited", Grid(h).get_CellText(1, 0) + "," + Grid(h).get_CellText(1, 3));
+            h.Close();
         }
 
         [Fact]
@@ -154,6 +169,7 @@ namespace Tests.Pawn
             Assert.Equal("4", Rows("SELECT PawnExtension_Status FROM pawnextension WHERE PawnExtension_UKey=" + k));
             Assert.Equal("0", Rows("SELECT PawnGoods_Status FROM pawngoods WHERE PawnGoods_UKey=" + (k + 100)));
             Assert.Equal("0", Rows("SELECT PawnRedeem_Status FROM pawnredeem WHERE PawnRedeem_UKey=" + k));
+            Assert.DoesNotContain("E" + what, Offered(new SelExtentions(7)));
         }
 
         [Fact]
@@ -173,6 +189,7 @@ namespace Tests.Pawn
 
             Assert.Equal("0", Rows("SELECT PawnGoods_Status FROM pawngoods WHERE PawnGoods_UKey=120"));
             Assert.Equal("V1 - 1,2|V1 - 2,0|V1 - 3,0", Rows("SELECT PawnGoodsData_ItemCode,PawnGoodsData_Status FROM pawngoodsdata WHERE PawnGoodsData_PawnKey=120 ORDER BY 1"));
+            Assert.DoesNotContain("RV1", Offered(new SelRedeem(7, DateTime.Now)));
         }
 
         [Fact]
@@ -185,19 +202,22 @@ namespace Tests.Pawn
             var f = Open(new AgeDistrobution(), 300);
             AxCTGRIDLib.AxctGrid g = Grid(f);
 
-            // rows: Main, GROUP TOTAL, GROUP %, Main%; column 1 counts up to 2 months, 2 their amounts
+            // rows: Main, GROUP TOTAL, GROUP %, Main%, blank, TOTAL Main; column 1 counts up to 2 months, 2 their amounts
             Assert.Equal("Main%", g.get_CellText(3, 0));
             Assert.Equal(50, g.get_CellValue(3, 1));
             Assert.Equal(25, g.get_CellValue(3, 2));
+            Assert.Equal("TOTAL Main,2,800", g.get_CellText(5, 0) + "," + g.get_CellValue(5, 1) + "," + g.get_CellValue(5, 2));
             f.Close();
         }
 
+        /// <summary>A new client's pledge; the docket print reads the client from the pledge as LoadPawnGoods loads it.</summary>
         [Fact]
         public void ANewPledgeIsCapturedWithNoInitiationFeeSet()
         {
             PawnCommon.PWN.PawnAutoDocNo = 0; PawnCommon.PWN.PawnIniPer = 0;  // as a new company's pawn preferences
             var f = Open(new PawnGoods("0"), 300);
-            Set(f, "ClientKey", 7);
+            foreach (var (box, text) in new[] { ("mIDNumber", "8801015009080"), ("mName", "Nina New"), ("mAccNo", "P009") })
+                ((TextBox)Get(f, box)).Text = text;
             ((TextBox)Get(f, "mDocNo")).Text = "N9";
             ((TextBox)Get(f, "mDesc1")).Text = "Chain";
             ((TextBox)Get(f, "mAmt1")).Text = "500";
@@ -207,6 +227,55 @@ namespace Tests.Pawn
 
             Assert.Equal("500", Rows("SELECT PawnGoods_GivenAmount FROM pawngoods WHERE PawnGoods_Number='N9'"));
             f.Close();
+            PawnCommon.LoadPawnGoods("N9", 1, 0, 0);
+            Assert.Equal("Nina New", PawnCommon.PPN.PawnGoods_Name);
+        }
+
+        [Fact]
+        public void EditedPledgeTotalsFollowItsItems()
+        {
+            Pledge(180, "E9", null, "E9 - 1=0", "E9 - 2=0");
+            Exec("UPDATE pawngoodsdata SET PawnGoodsData_Pos=RIGHT(PawnGoodsData_ItemCode,1) WHERE PawnGoodsData_PawnKey=180");
+            var f = Open(new PledgeDataEdit(), 300);
+            ((TextBox)Get(f, "mDocNo")).Text = "E9";
+            MessageBoxes.Answer(() => Click(f, "mDocNo_Leave"));
+            ((TextBox)Get(f, "mAmt1")).Text = "100";
+            Click(f, "mAmt1_Leave");
+            Click(f, "bPrint_Click");
+            f.Close();
+
+            Assert.Equal("300,30,330", Rows("SELECT PawnGoods_GivenAmount,PawnGoods_Interest,PawnGoods_DueAmount FROM pawngoods WHERE PawnGoods_UKey=180"));
+        }
+
+        [Fact]
+        public void SecondHandRegisterShowsEachPurchasedItemsCost()
+        {
+            Exec("INSERT INTO clientdata (ClientData_ClientKey) VALUES (7)");
+            Exec("INSERT INTO pawnpurchases (PawnPurchases_UKey,PawnPurchases_Number,PawnPurchases_ClientKey,PawnPurchases_CmpKey,PawnPurchases_Date,PawnPurchases_Total) VALUES (170,'S1',7,1,NOW(),1000)");
+            Exec("INSERT INTO pawnpurchasedata (PawnPurchaseData_PurKey,PawnPurchaseData_Code,PawnPurchaseData_Desc,PawnPurchaseData_Cost) VALUES (170,'S1 - 1','Ring',250),(170,'S1 - 2','Chain',750)");
+            var f = Open(new SecondHandReg(1), 300);
+            Get<ComboBox>(f, "mReport").SelectedIndex = 0;
+            Click(f, "bList_Click");
+
+            AxCTGRIDLib.AxctGrid g = Grid(f);
+            Assert.Equal(new[] { 250.0, 750.0 }, Enumerable.Range(0, g.ItemCount()).Where(r => g.get_CellText(r, 0).StartsWith("S1 - ")).Select(r => g.get_CellValue(r, 4)));
+            f.Close();
+        }
+
+        [Fact]
+        public void DailyMovementCountsEveryPledgeOfADay()
+        {
+            Pledge(190, "D1", "2025-02-10", "D1 - 1=0");
+            Pledge(191, "D2", "2025-02-10", "D2 - 1=0");
+            Exec("UPDATE pawngoods SET PawnGoods_Date=PawnGoods_Date + INTERVAL PawnGoods_UKey-180 HOUR,PawnGoods_Month=2,PawnGoods_Year=2025 WHERE PawnGoods_UKey IN (190,191)");
+            var f = Open(new DailyStockMov(), 300);
+            Get<ComboBox>(f, "mYear").SelectedItem = "2025";
+            Get<ComboBox>(f, "mMonth").SelectedIndex = 1;
+            Click(f, "bList_Click");
+
+            Assert.Equal("2", Grid(f).get_CellText(10, 1));
+            f.Close();
+            Common.BRN.Add(new Branchs { Key = 0, Name = "Main" });  // closing reloads the branches, which this database has none of
         }
     }
 }

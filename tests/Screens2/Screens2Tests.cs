@@ -84,8 +84,8 @@ namespace Tests.Screens2
 
             Click(rep, "bList_Click");
             var g = Grid(rep);
-            Assert.Equal("G60", g.get_CellText(0, 0));
-            Assert.Equal(500, g.get_CellValue(g.ItemCount() - 1, 4));
+            Assert.Equal("G60,G61", g.get_CellText(0, 0) + "," + g.get_CellText(1, 0));  // open and extended: both still in pawn
+            Assert.Equal(1200, g.get_CellValue(g.ItemCount() - 1, 4));
 
             rep.Clear();
             Assert.Equal(0, g.ItemCount());

@@ -868,11 +868,49 @@ namespace AccountsManagement.Gold
             Calc(0);
         }
 
+        /// <summary>
+        /// Works out the totals as GoldPledge.Calc does: each item's interest, the service charge
+        /// and initiation fee on the amount given (one of each per docket when the amount is over
+        /// the maximum pledge) and the total due. With PawnZeroCalc 1 the figures are rounded to
+        /// whole units.
+        /// </summary>
         private void Calc(int howini)
 		{
-		
-	
-
+            string Z(double v, string f) => PWN.PawnZeroCalc == 1 ? string.Format("{0:N2}", Convert.ToDouble(v.ToString("#0"))) : v.ToString(f);
+            double amtgiven = 0, totint = 0, amt, dia;
+            TextBox[] amts = { mAmt1, mAmt2, mAmt3, mAmt4, mAmt5 };
+            TextBox[] ints = { mIntDue1, mIntDue2, mIntDue3, mIntDue4, mIntDue5 };
+            for (int i = 0; i < 5; i++)
+            {
+                if (amts[i].Text == "") continue;
+                if (!double.TryParse(amts[i].Text, out amt)) amt = 0;
+                amtgiven += amt;
+                if (PWN.PawnIntDaily == 1)
+                    dia = PawnCalculations.GetDialyInterestDue(mDate.Value, mDueDate.Value, amt, Convert.ToDouble(mIntPer.Text));
+                else
+                    dia = PawnCalculations.GetInterestDue(mDate.Value, mDueDate.Value, amt, Convert.ToDouble(mIntPer.Text));
+                ints[i].Text = Z(dia, "#0.00");
+                totint += dia;
+            }
+            // The dockets the amount needs over the maximum pledge, rounded up: 20000 over 8000
+            // is 3.
+            double num = 1;
+            if (amtgiven > PWN.PawnMaxPledge && PWN.PawnMaxPledge > 0)
+                num = Math.Ceiling(amtgiven / PWN.PawnMaxPledge);
+            double serv = PawnCalculations.GetSurcharge(mDate.Value, mDueDate.Value, amtgiven) * num;
+            if (PWN.PawnIniPer > 0)
+            {
+                // Each docket after the first takes the fee on an 8000 block, the last the fee on
+                // the rest.
+                double ini = PawnCalculations.GetIniFee(amtgiven - 8000 * (num - 1));
+                for (int i = (int)num; i > 1; i--)
+                    ini += PawnCalculations.GetIniFee(8000);
+                mIniFee.Text = string.Format("{0:N2}", Convert.ToDouble(ini.ToString("#0")));
+            }
+            mTotGiven.Text = amtgiven.ToString("#0.00");
+            mTotInt.Text = Z(totint, "#0.00");
+            mSetvCharge.Text = Z(serv, "#0");
+            mTotDue1.Text = Z(Convert.ToDouble(mTotGiven.Text) + Convert.ToDouble(mIniFee.Text) + Convert.ToDouble(mSetvCharge.Text) + Convert.ToDouble(mTotInt.Text), "#0.00");
 	}
 
 

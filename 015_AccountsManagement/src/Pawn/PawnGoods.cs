@@ -1570,13 +1570,16 @@ namespace AccountsManagement.Pawn
                 }
             }
 
+            int dataKey = 0;
             ClientKey = ClientCommon.InsertClient(mAccNo.Text, mName.Text, mIDNumber.Text, 3, CmpKey, BrnKey, RgnKey, 0);
             if (ClientKey > 0)
             {
-                ClientCommon.InsertClientData(ClientKey, mAdd1.Text, mAdd2.Text, mAdd3.Text, mPcode.Text, mTeleNo.Text);
+                dataKey = ClientCommon.InsertClientData(ClientKey, mAdd1.Text, mAdd2.Text, mAdd3.Text, mPcode.Text, mTeleNo.Text);
             }
 
             photosz = 0;
+            // The new client joins the cached list, where SetClient and the docket print find it.
+            Common.CLN.Add(new Clients { Key = ClientKey, AccountNo = mAccNo.Text, Name = mName.Text, AccType = 3, AccPer = "", Add1 = mAdd1.Text, Add2 = mAdd2.Text, Add3 = mAdd3.Text, BankAccNo = "", BankBranch = "", BankNameKey = 0, BrnKey = BrnKey, Cell = mTeleNo.Text, Contact = "", CreditLmt = 0, DAdd1 = "", DAdd2 = "", DAdd3 = "", Discount = 0, DPCode = "", EMail = "", FName = mName.Text, IDNumber = mIDNumber.Text, Ini = "", InterstRate = 0, OnHold = 0, PCode = mPcode.Text, RgnKey = RgnKey, RegNo = "", SalesPersonKey = 0, SellPrice = 0, SName = "", Status = 0, Tele = "", Terms = 0, Title = "", Type = 3, VatReg = "", DataKey = dataKey, CmpKey = CmpKey, ClPhotoSize = 0, ClIDSize = 0, DefPostType = 0 });
             return ClientKey;
         }
 

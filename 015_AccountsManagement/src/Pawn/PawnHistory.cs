@@ -412,9 +412,8 @@ public class PawnHistory : Form
         DataTable sdt;
         sdt = new DataTable();
 		string sql;
-		// Credits are joined on the pledge key passed in, matching the credit header by that same
-		// key.
-		sql = "SELECT PawnCredit_CrNo,PawnCreditData_Date,PawnCreditData_GivenAmt FROM pawncreditdata,pawncredit WHERE PawnCreditData_PawnDataKey=PawnCredit_UKey AND PawnCreditData_PawnDataKey=" + key.ToString();
+		// The credit lines of the pledge key passed in, each joined to its credit note header.
+		sql = "SELECT PawnCredit_CrNo,PawnCreditData_Date,PawnCreditData_GivenAmt FROM pawncreditdata,pawncredit WHERE PawnCreditData_CrKey=PawnCredit_UKey AND PawnCreditData_PawnDataKey=" + key.ToString();
 		DataTable dt= DbApi.LoadDbResultsDt(sql);
 		foreach (DataRow row in dt.Rows) {
 			int rn = this.mGrid1.AddItem(row["PawnCredit_CrNo"].ToString());

@@ -775,6 +775,7 @@ namespace AccountsManagement.Pawn {
 		private void LoadPawnDocNo() {
 			int cnt = 0;
 			if(mDocNo.Text == "") return;
+			rempos = 0;
 			if(PawnCommon.LoadPawnGoods(mDocNo.Text, CmpKey, RgnKey, BrnKey) == 1) {
 				if(PawnCommon.PPN.PawnGoods_Status == 1) {
 					Common.mMessageBox("This Docket has been Extended Please extend " + PawnCommon.PPN.PawnGoods_ExtensionNumber, "", 0);

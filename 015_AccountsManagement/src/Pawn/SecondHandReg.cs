@@ -378,11 +378,10 @@ namespace AccountsManagement.Pawn
 
             DataTable Dt = new DataTable();
 
-            // Purchases show the header total PawnPurchases_Total on each of their lines, not a
-            // per-line amount.
+            // Each purchased item shows its own cost.
             Dt = DbApi.LoadDbResultsDt("SELECT PawnPurchases_UKey,Client_Name,ClientData_Add1,ClientData_Add2,ClientData_Add3,ClientData_PCode,Client_IDNumber,PawnPurchases_Date," +
                         "PawnPurchaseData_Code,PawnPurchaseData_Desc,PawnPurchaseData_Desc1,PawnPurchaseData_Desc2,PawnPurchaseData_Desc3,PawnPurchaseData_Desc4,PawnPurchaseData_Desc5," +
-                        "PawnPurchases_Total,PawnPurchaseData_Key,PawnPurchases_Number" +
+                        "PawnPurchaseData_Cost,PawnPurchaseData_Key,PawnPurchases_Number" +
                     " FROM pawnpurchases,pawnpurchasedata,client,clientdata" +
                     " WHERE PawnPurchaseData_PurKey=PawnPurchases_UKey AND Client_UKey=PawnPurchases_ClientKey AND ClientData_ClientKey=Client_UKey AND PawnPurchaseData_Status !=9" +
                     " AND DATE(PawnPurchases_Date) >= '" + MyTime.GetStringShortDate(mDateFrom.Value) + "' AND DATE(PawnPurchases_Date) <= '" + MyTime.GetStringShortDate(mDateTo.Value) +
@@ -424,7 +423,7 @@ namespace AccountsManagement.Pawn
                 mGrid1.set_CellText(r, 2, s1);
 
                 mGrid1.set_CellText(r, 3, Dr["Client_IDNumber"].ToString());
-                mGrid1.set_CellValue(r, 4, Convert.ToDouble(Dr["PawnPurchases_Total"]));
+                mGrid1.set_CellValue(r, 4, Convert.ToDouble(Dr["PawnPurchaseData_Cost"]));
                 
                 mGrid1.set_CellText(r, 5, Dr["PawnPurchaseData_Desc"].ToString());
                 if (What == 1)

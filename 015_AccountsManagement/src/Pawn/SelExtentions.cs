@@ -17,7 +17,7 @@ namespace AccountsManagement.Pawn
             Text = "Select an Extension";
             Cols = new[] { "Docket No.", "Ext. No.", "Date", "Amount Paid" };
             Sql = "SELECT PawnExtension_PawnDocNo,PawnExtension_No,PawnExtension_Date,PawnExtension_AmtPaid,PawnExtension_UKey FROM pawnextension " +
-                "WHERE PawnExtension_Status != 9 AND PawnExtension_ClientKey=@p0 ORDER BY PawnExtension_Date DESC";
+                "WHERE PawnExtension_Status NOT IN (4,9) AND PawnExtension_ClientKey=@p0 ORDER BY PawnExtension_Date DESC";
             Args = new object[] { clientkey };
         }
 

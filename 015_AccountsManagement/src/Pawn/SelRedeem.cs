@@ -16,7 +16,7 @@ namespace AccountsManagement.Pawn
             Text = "Select a Redemption";
             Cols = new[] { "Docket No.", "Date", "Pawn No.", "Amount Paid" };
             Sql = "SELECT PawnRedeem_DocNo,PawnRedeem_Date,PawnRedeem_PawnDocNo,PawnRedeem_AmtPaid FROM pawnredeem " +
-                "WHERE PawnRedeem_Status != 9 AND PawnRedeem_ClientKey=@p0 AND DATE(PawnRedeem_Date)=DATE(@p1) ORDER BY PawnRedeem_Date";
+                "WHERE PawnRedeem_Status NOT IN (4,9) AND PawnRedeem_ClientKey=@p0 AND DATE(PawnRedeem_Date)=DATE(@p1) ORDER BY PawnRedeem_Date";
             Args = new object[] { clientkey, date };
         }
 

@@ -191,8 +191,8 @@ namespace AccountsManagement.Pawn.Reports
 				}
 				idx++;
 				brn++;
-				mGrid1.set_CellValue(brn + 3,1,tcnt);
-				mGrid1.set_CellValue(brn + 3,2,tamt);
+				mGrid1.set_CellValue(brn + Common.BRN.Count,1,tcnt);
+				mGrid1.set_CellValue(brn + Common.BRN.Count,2,tamt);
 			}
 		}
 

@@ -277,15 +277,15 @@ namespace AccountsManagement.Pawn.Reports {
 
             // With a positive BrnKey, results are limited to that branch. Otherwise every branch
             // in the region is counted.
-            if (BrnKey > 0) sql = "SELECT COUNT(PawnGoods_Key) AS 'CNT',SUM(PawnGoods_GivenAmount) AS 'AMT',PawnGoods_Date FROM pawngoods WHERE PawnGoods_Status = 0 " + "AND PawnGoods_Number NOT LIKE '%%-%%' " + "AND PawnGoods_Month = " + CurMonth.ToString() + " AND PawnGoods_Year = " + CurYear.ToString() + " AND PawnGoods_CmpKey=" + CmpKey.ToString() + " AND PawnGoods_RgnKey = " + RgnKey.ToString() + " AND PawnGoods_BrnKey = " + BrnKey.ToString() + " GROUP BY PawnGoods_Date";
-            else sql = "SELECT COUNT(PawnGoods_Key) AS 'CNT',SUM(PawnGoods_GivenAmount) AS 'AMT',PawnGoods_Date FROM pawngoods WHERE PawnGoods_Status = 0 " + "AND PawnGoods_Number NOT LIKE '%%-%%' " + "AND PawnGoods_Month = " + CurMonth.ToString() + " AND PawnGoods_Year = " + CurYear.ToString() + " AND PawnGoods_CmpKey=" + CmpKey.ToString() + " AND PawnGoods_RgnKey = " + RgnKey.ToString() + " GROUP BY PawnGoods_Date";
+            if (BrnKey > 0) sql = "SELECT COUNT(PawnGoods_Key) AS 'CNT',SUM(PawnGoods_GivenAmount) AS 'AMT',PawnGoods_Date FROM pawngoods WHERE PawnGoods_Status = 0 " + "AND PawnGoods_Number NOT LIKE '%%-%%' " + "AND PawnGoods_Month = " + CurMonth.ToString() + " AND PawnGoods_Year = " + CurYear.ToString() + " AND PawnGoods_CmpKey=" + CmpKey.ToString() + " AND PawnGoods_RgnKey = " + RgnKey.ToString() + " AND PawnGoods_BrnKey = " + BrnKey.ToString() + " GROUP BY DATE(PawnGoods_Date)";
+            else sql = "SELECT COUNT(PawnGoods_Key) AS 'CNT',SUM(PawnGoods_GivenAmount) AS 'AMT',PawnGoods_Date FROM pawngoods WHERE PawnGoods_Status = 0 " + "AND PawnGoods_Number NOT LIKE '%%-%%' " + "AND PawnGoods_Month = " + CurMonth.ToString() + " AND PawnGoods_Year = " + CurYear.ToString() + " AND PawnGoods_CmpKey=" + CmpKey.ToString() + " AND PawnGoods_RgnKey = " + RgnKey.ToString() + " GROUP BY DATE(PawnGoods_Date)";
 
             adt = DbApi.LoadDbResultsDt(sql);
             foreach (DataRow dtr in adt.Rows) {
                 sdte = Convert.ToDateTime(dtr["PawnGoods_Date"]);
                 val = Convert.ToInt32(dtr["CNT"].ToString());
                 amt = Convert.ToInt32(dtr["AMT"].ToString());
-                // The day of the month is the grid row. One row per date comes back from GROUP BY,
+                // The day of the month is the grid row. One row per day comes back from GROUP BY,
                 // so each day's cells are written once.
                 itm = sdte.Day;
                 mGrid1.set_CellText((short)itm, (short)1, val.ToString("#0"));
@@ -307,8 +307,8 @@ namespace AccountsManagement.Pawn.Reports {
 
             var adt = new DataTable();
 
-            if (BrnKey > 0) sql = "SELECT COUNT(PawnGoods_Key) AS 'CNT',SUM(PawnGoods_GivenAmount) AS 'AMT',PawnGoods_Date FROM pawngoods WHERE PawnGoods_Status = 0 " + "AND PawnGoods_Number LIKE '%%-%%' " + "AND PawnGoods_Month = " + CurMonth.ToString() + " AND PawnGoods_Year = " + CurYear.ToString() + " AND PawnGoods_CmpKey=" + CmpKey.ToString() + " AND PawnGoods_RgnKey = " + RgnKey.ToString() + " AND PawnGoods_BrnKey = " + BrnKey.ToString() + " GROUP BY PawnGoods_Date";
-            else sql = "SELECT COUNT(PawnGoods_Key) AS 'CNT',SUM(PawnGoods_GivenAmount) AS 'AMT',PawnGoods_Date FROM pawngoods WHERE PawnGoods_Status = 0 " + "AND PawnGoods_Number LIKE '%%-%%' " + "AND PawnGoods_Month = " + CurMonth.ToString() + " AND PawnGoods_Year = " + CurYear.ToString() + " AND PawnGoods_CmpKey=" + CmpKey.ToString() + " AND PawnGoods_RgnKey = " + RgnKey.ToString() + " GROUP BY PawnGoods_Date";
+            if (BrnKey > 0) sql = "SELECT COUNT(PawnGoods_Key) AS 'CNT',SUM(PawnGoods_GivenAmount) AS 'AMT',PawnGoods_Date FROM pawngoods WHERE PawnGoods_Status = 0 " + "AND PawnGoods_Number LIKE '%%-%%' " + "AND PawnGoods_Month = " + CurMonth.ToString() + " AND PawnGoods_Year = " + CurYear.ToString() + " AND PawnGoods_CmpKey=" + CmpKey.ToString() + " AND PawnGoods_RgnKey = " + RgnKey.ToString() + " AND PawnGoods_BrnKey = " + BrnKey.ToString() + " GROUP BY DATE(PawnGoods_Date)";
+            else sql = "SELECT COUNT(PawnGoods_Key) AS 'CNT',SUM(PawnGoods_GivenAmount) AS 'AMT',PawnGoods_Date FROM pawngoods WHERE PawnGoods_Status = 0 " + "AND PawnGoods_Number LIKE '%%-%%' " + "AND PawnGoods_Month = " + CurMonth.ToString() + " AND PawnGoods_Year = " + CurYear.ToString() + " AND PawnGoods_CmpKey=" + CmpKey.ToString() + " AND PawnGoods_RgnKey = " + RgnKey.ToString() + " GROUP BY DATE(PawnGoods_Date)";
 
            adt = DbApi.LoadDbResultsDt(sql);
            foreach (DataRow dtr in adt.Rows) {
@@ -335,8 +335,8 @@ namespace AccountsManagement.Pawn.Reports {
 
             var adt = new DataTable();
 
-            if (BrnKey > 0) sql = "SELECT COUNT(PawnRedeem_Key) AS 'CNT',SUM(PawnRedeem_AmtGiven) AS 'AMT',PawnRedeem_Date FROM pawnredeem,pawngoods WHERE PawnGoods_UKey=PawnRedeem_PawnKey AND PawnRedeem_Status != 9 " + "AND PawnRedeem_Month = " + CurMonth.ToString() + " AND PawnRedeem_Year = " + CurYear.ToString() + " AND PawnRedeem_CmpKey=" + CmpKey.ToString() + " AND PawnGoods_RgnKey = " + RgnKey.ToString() + " AND PawnGoods_BrnKey = " + BrnKey.ToString() + " GROUP BY PawnRedeem_Date";
-            else sql = "SELECT COUNT(PawnRedeem_Key) AS 'CNT',SUM(PawnRedeem_AmtGiven) AS 'AMT',PawnRedeem_Date FROM pawnredeem,pawngoods WHERE PawnGoods_UKey=PawnRedeem_PawnKey AND PawnRedeem_Status != 9 " + "AND PawnRedeem_Month = " + CurMonth.ToString() + " AND PawnRedeem_Year = " + CurYear.ToString() + " AND PawnRedeem_CmpKey=" + CmpKey.ToString() + " AND PawnGoods_RgnKey = " + RgnKey.ToString() + " GROUP BY PawnRedeem_Date";
+            if (BrnKey > 0) sql = "SELECT COUNT(PawnRedeem_Key) AS 'CNT',SUM(PawnRedeem_AmtGiven) AS 'AMT',PawnRedeem_Date FROM pawnredeem,pawngoods WHERE PawnGoods_UKey=PawnRedeem_PawnKey AND PawnRedeem_Status != 9 " + "AND PawnRedeem_Month = " + CurMonth.ToString() + " AND PawnRedeem_Year = " + CurYear.ToString() + " AND PawnRedeem_CmpKey=" + CmpKey.ToString() + " AND PawnGoods_RgnKey = " + RgnKey.ToString() + " AND PawnGoods_BrnKey = " + BrnKey.ToString() + " GROUP BY DATE(PawnRedeem_Date)";
+            else sql = "SELECT COUNT(PawnRedeem_Key) AS 'CNT',SUM(PawnRedeem_AmtGiven) AS 'AMT',PawnRedeem_Date FROM pawnredeem,pawngoods WHERE PawnGoods_UKey=PawnRedeem_PawnKey AND PawnRedeem_Status != 9 " + "AND PawnRedeem_Month = " + CurMonth.ToString() + " AND PawnRedeem_Year = " + CurYear.ToString() + " AND PawnRedeem_CmpKey=" + CmpKey.ToString() + " AND PawnGoods_RgnKey = " + RgnKey.ToString() + " GROUP BY DATE(PawnRedeem_Date)";
 
             adt = DbApi.LoadDbResultsDt(sql);
             foreach (DataRow dtr in adt.Rows) {
@@ -368,13 +368,11 @@ namespace AccountsManagement.Pawn.Reports {
             tdate = teom.AddMonths(1);
             var adt = new DataTable();
 
-            if (BrnKey > 0) sql = "SELECT COUNT(PawnGoods_Key) AS 'CNT',SUM(PawnGoods_GivenAmount) AS 'AMT',PawnGoods_DueDate FROM pawngoods WHERE PawnGoods_Status = 0 " + "AND PawnGoods_Number NOT LIKE '%%-%%' AND DATE(PawnGoods_DueDate) >= '" + MyTime.GetStringShortDate(teom) + "' AND DATE(PawnGoods_DueDate) < '" + MyTime.GetStringShortDate(tdate) + "' AND PawnGoods_CmpKey=" + CmpKey.ToString() + " AND PawnGoods_RgnKey = " + RgnKey.ToString() + " AND PawnGoods_BrnKey = " + BrnKey.ToString() + " GROUP BY PawnGoods_DueDate";
-            else sql = "SELECT COUNT(PawnGoods_Key) AS 'CNT',SUM(PawnGoods_GivenAmount) AS 'AMT',PawnGoods_DueDate FROM pawngoods WHERE PawnGoods_Status = 0 " + "AND PawnGoods_Number NOT LIKE '%%-%%' AND DATE(PawnGoods_DueDate) >= '" + MyTime.GetStringShortDate(teom) + "' AND DATE(PawnGoods_DueDate) < '" + MyTime.GetStringShortDate(tdate) + "' AND PawnGoods_CmpKey=" + CmpKey.ToString() + " AND PawnGoods_RgnKey = " + RgnKey.ToString() + " GROUP BY PawnGoods_DueDate";
+            if (BrnKey > 0) sql = "SELECT COUNT(PawnGoods_Key) AS 'CNT',SUM(PawnGoods_GivenAmount) AS 'AMT',PawnGoods_DueDate FROM pawngoods WHERE PawnGoods_Status = 0 " + "AND PawnGoods_Number NOT LIKE '%%-%%' AND DATE(PawnGoods_DueDate) >= '" + MyTime.GetStringShortDate(teom) + "' AND DATE(PawnGoods_DueDate) < '" + MyTime.GetStringShortDate(tdate) + "' AND PawnGoods_CmpKey=" + CmpKey.ToString() + " AND PawnGoods_RgnKey = " + RgnKey.ToString() + " AND PawnGoods_BrnKey = " + BrnKey.ToString() + " GROUP BY DATE(PawnGoods_DueDate)";
+            else sql = "SELECT COUNT(PawnGoods_Key) AS 'CNT',SUM(PawnGoods_GivenAmount) AS 'AMT',PawnGoods_DueDate FROM pawngoods WHERE PawnGoods_Status = 0 " + "AND PawnGoods_Number NOT LIKE '%%-%%' AND DATE(PawnGoods_DueDate) >= '" + MyTime.GetStringShortDate(teom) + "' AND DATE(PawnGoods_DueDate) < '" + MyTime.GetStringShortDate(tdate) + "' AND PawnGoods_CmpKey=" + CmpKey.ToString() + " AND PawnGoods_RgnKey = " + RgnKey.ToString() + " GROUP BY DATE(PawnGoods_DueDate)";
 
             adt = DbApi.LoadDbResultsDt(sql);
            foreach (DataRow dtr in adt.Rows) {
-                // The grouping is by the full due value. If that value carries a time, several
-                // groups can land on the same day, and the last one written stands.
                 sdte = Convert.ToDateTime(dtr["PawnGoods_DueDate"]);
                 val = Convert.ToInt32(dtr["CNT"].ToString());
                 amt = Convert.ToInt32(dtr["AMT"].ToString());
@@ -405,13 +403,11 @@ namespace AccountsManagement.Pawn.Reports {
             var adt = new DataTable();
 
             if (BrnKey > 0)
-                sql = "SELECT COUNT(PawnAllocStock_Key) AS 'CNT',SUM(PawnAllocStock_Cost) AS 'AMT',PawnAllocStock_Date FROM pawnallocstock WHERE PawnAllocStock_Status = 0 " + "AND DATE(PawnAllocStock_Date) >= '" + MyTime.GetStringShortDate(teom) + "' AND DATE(PawnAllocStock_Date) < '" + MyTime.GetStringShortDate(tdate) + "' AND PawnAllocStock_CmpKey=" + CmpKey.ToString() + " AND PawnAllocStock_RgnKey = " + RgnKey.ToString() + " AND PawnAllocStock_BrnKey = " + BrnKey.ToString() + " GROUP BY PawnAllocStock_Date";
-            else sql = "SELECT COUNT(PawnAllocStock_Key) AS 'CNT',SUM(PawnAllocStock_Cost) AS 'AMT',PawnAllocStock_Date FROM pawnallocstock WHERE PawnAllocStock_Status = 0 " + "AND DATE(PawnAllocStock_Date) >= '" + MyTime.GetStringShortDate(teom) + "' AND DATE(PawnAllocStock_Date) < '" + MyTime.GetStringShortDate(tdate) + "' AND PawnAllocStock_CmpKey=" + CmpKey.ToString() + " AND PawnAllocStock_RgnKey = " + RgnKey.ToString() + " GROUP BY PawnAllocStock_Date";
+                sql = "SELECT COUNT(PawnAllocStock_Key) AS 'CNT',SUM(PawnAllocStock_Cost) AS 'AMT',PawnAllocStock_Date FROM pawnallocstock WHERE PawnAllocStock_Status = 0 " + "AND DATE(PawnAllocStock_Date) >= '" + MyTime.GetStringShortDate(teom) + "' AND DATE(PawnAllocStock_Date) < '" + MyTime.GetStringShortDate(tdate) + "' AND PawnAllocStock_CmpKey=" + CmpKey.ToString() + " AND PawnAllocStock_RgnKey = " + RgnKey.ToString() + " AND PawnAllocStock_BrnKey = " + BrnKey.ToString() + " GROUP BY DATE(PawnAllocStock_Date)";
+            else sql = "SELECT COUNT(PawnAllocStock_Key) AS 'CNT',SUM(PawnAllocStock_Cost) AS 'AMT',PawnAllocStock_Date FROM pawnallocstock WHERE PawnAllocStock_Status = 0 " + "AND DATE(PawnAllocStock_Date) >= '" + MyTime.GetStringShortDate(teom) + "' AND DATE(PawnAllocStock_Date) < '" + MyTime.GetStringShortDate(tdate) + "' AND PawnAllocStock_CmpKey=" + CmpKey.ToString() + " AND PawnAllocStock_RgnKey = " + RgnKey.ToString() + " GROUP BY DATE(PawnAllocStock_Date)";
 
             adt = DbApi.LoadDbResultsDt(sql);
             foreach (DataRow dtr in adt.Rows) {
-                // The grouping is by the full date value. Groups that share a day overwrite each
-                // other's cells, and the last one written stands.
                 sdte = Convert.ToDateTime(dtr["PawnAllocStock_Date"]);
                 val = Convert.ToInt32(dtr["CNT"].ToString());
                 amt = Convert.ToInt32(dtr["AMT"].ToString());

@@ -5,8 +5,9 @@ using System.Windows.Forms;
 namespace AccountsManagement.Pawn.Reports
 {
     /// <summary>
-    /// Outstanding pledged items: pawngoods still open (status 0, as AgeDistrobution reads them)
-    /// taken on or before the chosen date, with their age in months and a TOTAL row.
+    /// Outstanding pledged items: pawngoods still in pawn (status 0 open or 1 extended, as
+    /// AllItemsInPawn reads them) taken on or before the chosen date, with their age in months
+    /// and a TOTAL row.
     /// The gold program keeps one of these in its own window and calls Clear when it switches.
     /// </summary>
     public partial class PawnOutstandRep : Form
@@ -41,7 +42,7 @@ namespace AccountsManagement.Pawn.Reports
             int row;
             mGrid1.ClearItems();
             DataTable dt = DbPar.Dt("SELECT PawnGoods_Number,Client_Name,PawnGoods_Date,PawnGoods_DueDate,PawnGoods_GivenAmount,PawnGoods_DueAmount " +
-                "FROM pawngoods,client WHERE Client_UKey=PawnGoods_ClientKey AND PawnGoods_Status=0 AND DATE(PawnGoods_Date) <= @p0 " +
+                "FROM pawngoods,client WHERE Client_UKey=PawnGoods_ClientKey AND PawnGoods_Status IN (0,1) AND DATE(PawnGoods_Date) <= @p0 " +
                 "AND PawnGoods_CmpKey=@p1 ORDER BY PawnGoods_Date", mDateTo.Value.Date, Common.PRG.CurCmpKey);
             mProgress.MaxValue = dt.Rows.Count;
             foreach (DataRow dr in dt.Rows)
