@@ -18,6 +18,9 @@ INSERT INTO prncontrols (PrnControls_StaType,PrnControls_NoCopies) VALUES (1,1),
 INSERT INTO stockdepartments (StockDepartments_UKey,StockDepartments_Name,StockDepartments_Code,StockDepartments_CmpKey,StockDepartments_Status) VALUES ($$1,'Department','DPT',$$,0);
 INSERT INTO stockbins (StockBins_UKey,StockBins_Name,StockBins_CmpKey,StockBins_Status) VALUES ($$1,'Bin',$$,0);
 INSERT INTO db_fields (Db_Fields_Type,Db_Fields_Name,Db_Fields_Code,Db_Fields_FieldSize) VALUES (0,'Company Name','[CompName]',40),(0,'Company Address 1','[CompAdd1]',40),(0,'Company Address 2','[CompAdd2]',40),(0,'Company Address 3','[CompAdd3]',40),(0,'Company Postal Code','[CompPCode]',10),(0,'Company Telephone','[CompTel]',20),(1,'Client Name','[ClientName]',40),(1,'Client Address 1','[ClientAdd1]',40),(1,'Client Address 2','[ClientAdd2]',40),(1,'Client Address 3','[ClientAdd3]',40),(2,'Document Number','[DocNo]',20),(2,'Document Date','[DocDate]',10),(2,'Document Total','[DocTotal]',12);
+/* The SARS source codes that the payroll company profile offers and Payroll Capture takes PAYE by
+   (no screen writes them): Paye 1 with its percent on taxable income, Type 0 income, 1 deduction. */
+INSERT INTO prsarscodes (PRSarsCodes_Code,PRSarsCodes_Name,PRSarsCodes_Type,PRSarsCodes_Paye,PRSarsCodes_PayePersent) VALUES ('3601','Income taxable',0,1,18),('3605','Annual payment',0,1,18),('3606','Commission',0,1,18),('4001','Pension fund contribution',1,0,0),('4005','Medical aid contribution',1,0,0),('4102','PAYE',1,0,0),('4141','UIF contribution',1,0,0);
 /* The ledger accounts and posting types whose keys the code names, keyed Key n, UKey $$n as the
    program keys its own rows: for the first company $$1 is the account sale 111 (InvServCont, the
    club invoice), $$2 the cash sale 112 (mInvoice), $$12 and $$13 the stock transfer out and in
