@@ -36,7 +36,7 @@ namespace Tests.Screens2
         {
             Exec("INSERT INTO curnumbers (CurNumbers_Name,CurNumbers_No,CurNumbers_CmpKey,CurNumbers_BrnKey) VALUES ('CrnNo',5,1,0)");
             Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_Qty,StockData_Status) VALUES (31,30,1,2,0)");
-            Exec("INSERT INTO sales (Sales_UKey,Sales_Number,Sales_ClientKey,Sales_CmpKey,Sales_SubTotal,Sales_Total) VALUES (40,'IN40',7,1,200,230)");
+            Exec("INSERT INTO sales (Sales_UKey,Sales_Number,Sales_ClientKey,Sales_CmpKey,Sales_SubTotal,Sales_Total,Sales_SalesKey) VALUES (40,'IN40',7,1,200,230,111)");
             Exec("INSERT INTO invoicedata (InvoiceData_InvKey,InvoiceData_StockKey,InvoiceData_StockDataKey,InvoiceData_StockCode,InvoiceData_Qty,InvoiceData_Price,InvoiceData_Total,InvoiceData_Cost) VALUES (40,30,31,'RING',2,100,200,120)");
             var crn = new CrNote("0");
             Set(crn, "ClientKey", 7); Set(crn, "InvKey", 40); Set(crn, "CrTotal", 200.0);
@@ -49,6 +49,22 @@ namespace Tests.Screens2
             Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM crnotedata WHERE CrnoteData_InvKey=" + key)));
             Assert.Equal(4.0, Convert.ToDouble(Scalar("SELECT StockData_Qty FROM stockdata WHERE StockData_UKey=31")));
             Assert.Equal(2, Convert.ToInt32(Scalar("SELECT Sales_Status FROM sales WHERE Sales_UKey=40")));
+            Assert.Equal(111, Convert.ToInt32(Scalar("SELECT SalesCredit_RepKey FROM salescredit WHERE SalesCredit_UKey=" + key)));
+        }
+
+        [Fact]
+        public void StatementShowsAPartialCreditNote()
+        {
+            Exec("INSERT INTO sales (Sales_UKey,Sales_Number,Sales_ClientKey,Sales_CmpKey,Sales_Date,Sales_Total,Sales_Month,Sales_Year) VALUES (210,'IN210',210,1,'2026-03-02',230,3,2026)");
+            Exec("INSERT INTO salescredit (SalesCredit_Number,SalesCredit_SalesKey,SalesCredit_Date,SalesCredit_Total) VALUES ('CN210',210,'2026-03-03',115)");
+            var st = new mStatements(0);
+            Set(st, "ClientKey", 210);
+
+            Run(st, "LoadOP", 0, 0.0);
+
+            var g = Grid(st);
+            Assert.Equal("CREDIT NOTE", g.get_CellText(g.ItemCount() - 1, 3));
+            Assert.Equal(115.0, g.get_CellValue(g.ItemCount() - 1, 6));
         }
 
         [Fact]

@@ -8,6 +8,7 @@ using AccountsManagement.Debtors.Reports;
 using AccountsManagement.GeneralLedger;
 using AccountsManagement.Stock;
 using AccountsManagement.Stock.Reports;
+using AxCTGRIDLib;
 using Xunit;
 
 namespace Tests.Slips1
@@ -214,6 +215,75 @@ namespace Tests.Slips1
             var g = Grid(bud);
             int row = Enumerable.Range(0, g.ItemCount()).Single(r => g.get_CellText(r, 0) == "2000");
             Assert.Equal("Sales", g.get_CellText(row, 1));
+        }
+
+        /// <summary>Chooses the ct combo's row holding text and raises its select handler, as a pick does.</summary>
+        static void Pick(Form f, string combo, string text, string handler)
+        {
+            var c = Get<AxCTCOMBOLib.AxctCombo>(f, combo);
+            c.ListIndex = (short)Enumerable.Range(0, c.ListCount()).First(i => c.get_ListText((short)i).Contains(text));
+            Run(f, handler);
+        }
+
+        static void SalesTypes()
+        {
+            Exec("DELETE FROM glpostingtypes");
+            Exec("INSERT INTO glpostingtypes (GlPostingTypes_UKey,GlPostingTypes_Description,GlPostingTypes_ShortCode,GlPostingTypes_PostType,GlPostingTypes_TransType,GlPostingTypes_PaymentPostType,GlPostingTypes_CmpKey) VALUES "
+                + "(112,'Cash Sale','CS',0,0,118,11),(1164,'Invoice','IN',0,0,118,11),(1122,'Cash Purchase','CP',1,0,1119,11),(1119,'Creditor Payment','PM',1,7,0,11),(1163,'Purchase','PU',1,10,0,11)");
+            GlCommon.LoadGlPostsTypes();
+        }
+
+        [Fact]
+        public void DebtorIsOfferedTheSalesPostingTypes()
+        {
+            SalesTypes();
+
+            var ca = new AccountsManagement.Client.ClientAdmin(0, 0);
+
+            Assert.Equal(new object[] { "Cash Sale", "Invoice" }, Get<ComboBox>(ca, "mDefPost").Items.Cast<object>());
+        }
+
+        [Fact]
+        public void InvoiceKeepsTheClientsSalesTypeAndSavesTheLineCost()
+        {
+            SalesTypes();
+            Exec("INSERT INTO client (Client_UKey,Client_Name,Client_AccountNo,Client_CmpKey,Client_Type,Client_DefaultPosting) VALUES (160,'Dee Btor','D160',11,0,1164)");
+            Exec("INSERT INTO clientdata (ClientData_ClientKey) VALUES (160); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (160)");
+            Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_Qty) VALUES (162,161,11,5)");
+            Common.LoadClients();
+            Common.STF.Add(new Staff { Key = 163, Name = "Rep", SalesStaff = 1, BranchKey = 111 });
+            var inv = Open(new mInvoice("0"));
+            Pick(inv, "mCList", "Dee Btor", "mCList_SelectEvent");
+            Pick(inv, "mSalesPer", ";163", "mSalesPer_SelectEvent");
+            var g = Grid(inv);
+            int r = g.ItemCount() - 1;
+            g.set_CellText(r, 0, "RING160"); g.set_CellValue(r, 4, 2); g.set_CellValue(r, 6, 100); g.set_CellValue(r, 8, 161); g.set_CellValue(r, 9, 162); g.set_CellValue(r, 10, 50); g.set_CellValue(r, 11, 5);
+            Run(inv, "Calc");
+
+            MessageBoxes.Answer(() => Click(inv, "bPrint_Click"));
+            inv.Close();
+
+            Assert.Equal("1164", Rows("SELECT Sales_PostType FROM sales WHERE Sales_ClientKey=160"));
+            Assert.Equal("2,100", Rows("SELECT InvoiceData_Qty,InvoiceData_Cost FROM invoicedata WHERE InvoiceData_StockCode='RING160'"));
+            Assert.Equal("100", Rows("SELECT StockMonth_ProfitM FROM stockmonth WHERE StockMonth_StockKey=162"));
+        }
+
+        [Fact]
+        public void PrintOnAnEmptyInvoiceShowsTheZeroBalanceMessage()
+        {
+            var inv = new mInvoice("0");
+
+            Assert.Equal(new[] { "Information" }, MessageBoxes.Answer(() => Click(inv, "bPrint_Click")));
+        }
+
+        [Fact]
+        public void LoadPaymentsReceiptLowersTheClientsBalance()
+        {
+            Exec("INSERT INTO clientbalance (ClientBalance_ClientKey,ClientBalance_Month,ClientBalance_Year,ClientBalance_Current) VALUES (220,3,2026,230)");
+
+            Run(new LoadPayments(), "InsertPayment", 100.0, 230.0, "2026-03-10 10:00:00", "IN220", 0, 220, 221, 3, 2026, 0, "", 0);
+
+            Assert.Equal(130.0, Convert.ToDouble(Scalar("SELECT ClientBalance_Current FROM clientbalance WHERE ClientBalance_ClientKey=220")));
         }
     }
 }

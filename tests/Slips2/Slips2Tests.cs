@@ -198,7 +198,7 @@ namespace Tests.Slips2
         }
 
         [Fact]
-        public void ServiceInvoiceStoresItsUnitCost()
+        public void ServiceInvoiceStoresItsLineCost()
         {
             Common.LoadClients();
             var f = Open(new ServInvoice("0"));
@@ -212,7 +212,7 @@ namespace Tests.Slips2
             MessageBoxes.Answer(() => Run(f, "bPrint_Click"));
             f.Close();
 
-            Assert.Equal("3,5", Rows("SELECT InvoiceData_Qty,InvoiceData_Cost FROM invoicedata,sales WHERE InvoiceData_InvKey=Sales_UKey AND Sales_ClientKey=7 AND InvoiceData_StockCode='BOLT'"));
+            Assert.Equal("3,15", Rows("SELECT InvoiceData_Qty,InvoiceData_Cost FROM invoicedata,sales WHERE InvoiceData_InvKey=Sales_UKey AND Sales_ClientKey=7 AND InvoiceData_StockCode='BOLT'"));
             Assert.Equal("15", Rows("SELECT Sales_StockCost FROM sales WHERE Sales_ClientKey=7"));
         }
 

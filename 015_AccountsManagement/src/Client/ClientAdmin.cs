@@ -32,9 +32,10 @@ namespace AccountsManagement.Client
             if (Common.Level[0] == Convert.ToChar("0"))
                 bDelete.Visible = false;
             Common.LoadClients();
-            // The posting types a GRV or an invoice offers: TransType 0 or 1, PostType 1.
+            // The posting types a GRV or an invoice offers: TransType 0 or 1, the sales types
+            // (PostType 0) for debtors and pawn clients, the purchase types (1) for the others.
             foreach (JourPostTypes ft in GeneralLedger.GlCommon.GTY)
-                if ((ft.TransType == 0 || ft.TransType == 1) && ft.PostType == 1)
+                if ((ft.TransType == 0 || ft.TransType == 1) && ft.PostType == (type == 1 || type == 2 ? 1 : 0))
                 {
                     if (ft.Status == 1) DefIdx = PostKeys.Count;
                     PostKeys.Add(ft.Key);

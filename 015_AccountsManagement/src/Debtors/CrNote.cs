@@ -14,7 +14,7 @@ namespace AccountsManagement.Debtors
     /// </summary>
     public partial class CrNote : Form
     {
-        int SalesKey, ClientKey, CmpKey, RgnKey, BrnKey, PostType, RePrint, CurRec, InvKey, LoadFlg;
+        int ClientKey, CmpKey, RgnKey, BrnKey, PostType, RePrint, CurRec, InvKey, LoadFlg;
         double CrTotal;
 
         public CrNote(string docno)
@@ -159,9 +159,9 @@ namespace AccountsManagement.Debtors
                 CurRec = DbPar.Ins("salescredit", "INSERT INTO salescredit (SalesCredit_Number,SalesCredit_Date,SalesCredit_ClientKey,SalesCredit_SubTotal,SalesCredit_Total," +
                     "SalesCredit_Vat,SalesCredit_VatInd,SalesCredit_SalesKey,SalesCredit_StockCost,SalesCredit_PostType,SalesCredit_Month,SalesCredit_Year,SalesCredit_ShortCode," +
                     "SalesCredit_WsKey,SalesCredit_CmpKey,SalesCredit_RgnKey,SalesCredit_BrnKey,SalesCredit_Transaction,SalesCredit_RepKey) VALUES " +
-                    "(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,'CN',@p12,@p13,@p14,@p15,0,@p16)",
+                    "(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,'CN',@p12,@p13,@p14,@p15,0,(SELECT Sales_SalesKey FROM sales WHERE Sales_UKey=@p7))",
                     mInvNo.Text, mDate.Value, ClientKey, sub, tot, vat, mVatInd.SelectedIndex, InvKey, cost, PostType, GlCommon.GLP.CurAccountMonth,
-                    GlCommon.GLP.CurAccountYear, Common.PRG.WorkStationKey, CmpKey, RgnKey, BrnKey, SalesKey);
+                    GlCommon.GLP.CurAccountYear, Common.PRG.WorkStationKey, CmpKey, RgnKey, BrnKey);
                 if (CurRec <= 0) { CurRec = 0; return 0; }
 
                 GlCommon.CreditGlTransaction(PostType, CurRec, Common.PRG.GlobalDate, mInvNo.Text, tot, sub, vat, 0, cost, 0,
@@ -243,7 +243,7 @@ namespace AccountsManagement.Debtors
 
         private void bNew_Click(object sender, EventArgs e)
         {
-            SalesKey = ClientKey = RePrint = CurRec = InvKey = 0;
+            ClientKey = RePrint = CurRec = InvKey = 0;
             mName.Text = mInvNo.Text = "";
             mDate.Value = Common.PRG.GlobalDate;
             mGrid1.ClearItems();

@@ -327,6 +327,10 @@ namespace AccountsManagement.Debtors
 
                 GlCommon.CreditCbTransaction(118, Key, Common.PRG.GlobalDate, InvNo, amt, amt, 0, 0, 0, 0, GlCommon.GLP.CurAccountMonth, GlCommon.GLP.CurAccountYear,
                     CmpKey, RgnKey, BrnKey, age, ClientKey, 0, 2, 0, 13);
+            // The ledger and the client's balance and ageing (crnote 1) take the receipt as
+            // mInvoice's receipt does.
+            GlCommon.CreditGlTransaction(paymethod == 4 ? 1144 : 118, Key, Common.PRG.GlobalDate, InvNo, amt, amt, 0, 0, 0, 0, GlCommon.GLP.CurAccountMonth, GlCommon.GLP.CurAccountYear,
+                CmpKey, RgnKey, BrnKey, age, ClientKey, 1, 0, 2, 0, 13);
 
             // Only an amount equal to the outstanding amount shown in the grid marks the invoice
             // as paid (Sales_Status=1). Any smaller amount leaves it open for later payments.

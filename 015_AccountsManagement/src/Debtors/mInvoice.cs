@@ -120,6 +120,8 @@ namespace AccountsManagement.Debtors
             mVatInd.SelectedIndex = 0;
             mDate.Value = PRG.GlobalDate;
             LoadFlg = 0;
+            // The totals start at 0.00, which Print reads before it checks for a 0 balance.
+            Calc();
             if (PRG.PrgType == "PAWN" || PRG.PrgType == "GOLD")
                 ClType = 3;
         }
@@ -556,7 +558,8 @@ namespace AccountsManagement.Debtors
                         gtot = mGrid1.get_CellValue(i, 7);
                         invitems = (int)mGrid1.get_CellValue(i, 8);
                         orderetry = (int)mGrid1.get_CellValue(i, 9);
-                        cost = mGrid1.get_CellValue(i, 10);
+                        // Column 10 holds the unit cost; the line is saved with its line cost.
+                        cost = mGrid1.get_CellValue(i, 10) * qty;
                         val = mGrid1.get_CellValue(i, 11);
                         mm = (int)mGrid1.get_CellValue(i, 12);
                         sr = (int)mGrid1.get_CellValue(i, 13);
@@ -896,6 +899,8 @@ namespace AccountsManagement.Debtors
                     if (Convert.ToInt32(words[2]) == 0) mPayMeth.SelectedIndex = 4;
                     else
                         mPayMeth.SelectedIndex = 0;
+                    // A changed pay method runs SetPostType afresh with PostType 0: the key found stays.
+                    PostType = Convert.ToInt32(words[1]);
                     mGlPost.ListIndex = i;
                     break;
                 }
@@ -909,6 +914,9 @@ namespace AccountsManagement.Debtors
                     }
                 }
             }
+            // A key the list does not hold (e.g. a purchase type) gives way to the type shown.
+            if (i == nn && mGlPost.ListIndex >= 0)
+                PostType = Convert.ToInt32(mGlPost.get_ListText(mGlPost.ListIndex).Split(';')[1]);
         }
 
         private void Calc()

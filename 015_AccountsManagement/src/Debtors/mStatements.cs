@@ -299,11 +299,8 @@ namespace AccountsManagement.Debtors
                     //Load Payments for Invoice
                     tAmount = LoadPayments(sInvkey, tAmount);
 
-                    //Load Credit Notes
-                    if (sStatus == 2)
-                    {
-                        tAmount = LoadCredits(sInvkey, tAmount);
-                    }
+                    //Load Credit Notes: a partial one leaves the invoice open, so every status is read
+                    tAmount = LoadCredits(sInvkey, tAmount);
                 }
             }
         }

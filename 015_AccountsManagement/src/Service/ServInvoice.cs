@@ -128,6 +128,8 @@ namespace AccountsManagement.Service
             //Invoice Values
             mDate.Value = Common.PRG.GlobalDate;
             LoadFlg = 0;
+            // The totals start at 0.00, which Print reads before it checks for a 0 balance.
+            Calc();
         }
         /// <summary>
         /// F2 in the service grid opens the resource picker and fills the current row with quantity
@@ -551,7 +553,7 @@ namespace AccountsManagement.Service
                         Tot = mGrid1.get_CellValue(i, 7);
                         StKey = Convert.ToInt32(mGrid1.get_CellValue(i, 8));
                         DataKey = Convert.ToInt32(mGrid1.get_CellValue(i, 9));
-                        LineCost = mGrid1.get_CellValue(i, 10);
+                        LineCost = mGrid1.get_CellValue(i, 10) * Qty;
                         // For stock rows, S1Cost holds the on-hand quantity from column 11, not a
                         // cost.
                         S1Cost = mGrid1.get_CellValue(i, 11);
@@ -982,6 +984,8 @@ namespace AccountsManagement.Service
                     {
                         mPayMeth.SelectedIndex = 0;
                     }
+                    // A changed pay method runs SetPostType afresh with PostType 0: the key found stays.
+                    PostType = Convert.ToInt32(arr[1]);
                     mGlPost.ListIndex = i;
                     return;
                 }
@@ -995,6 +999,9 @@ namespace AccountsManagement.Service
                     }
                 }
             }
+            // A key the list does not hold (e.g. a purchase type) gives way to the type shown.
+            if (mGlPost.ListIndex >= 0)
+                PostType = Convert.ToInt32(mGlPost.get_ListText(mGlPost.ListIndex).Split(';')[1]);
         }
         /// <summary>
         /// Recomputes every line and the footer totals from the grids. It does nothing while
