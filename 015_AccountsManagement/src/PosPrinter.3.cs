@@ -210,20 +210,13 @@ namespace AccountsManagement
             g.DrawString(GLB.CompAdd1, f, Brushes.Black, x, y);
             y += yplus;
             g.DrawString(GLB.CompAdd2, f, Brushes.Black, x, y);
-            // StaType 6 (credit note) takes its date and number from the purchase record rather
-            // than the invoice; the client lookup and lines below still come from the invoice.
-            if (StaType == 6)
-                g.DrawString(MyTime.ConvertStrDate(CreditorCommon.PRC.Date), f, Brushes.Black, 600, y + 10);
-            else
-                g.DrawString(MyTime.ConvertStrDate(DebtorsCommon.INV.Date), f, Brushes.Black, 600, y + 10);
+            // A credit note's date and number are in INV too, where LoadCrNote puts them.
+            g.DrawString(MyTime.ConvertStrDate(DebtorsCommon.INV.Date), f, Brushes.Black, 600, y + 10);
             y += yplus;
             g.DrawString(GLB.CompAdd3, f, Brushes.Black, x, y);
             y += yplus;
             g.DrawString(GLB.CompPCode, f, Brushes.Black, x, y);
-            if (StaType == 6)
-                g.DrawString(CreditorCommon.PRC.Number, f, Brushes.Black, 600, y + 14);
-            else
-                g.DrawString(DebtorsCommon.INV.Number, f, Brushes.Black, 600, y + 14);
+            g.DrawString(DebtorsCommon.INV.Number, f, Brushes.Black, 600, y + 14);
             y += yplus;
             y += yplus;
             g.DrawString(GLB.CompTele, f, Brushes.Black, x, y);

@@ -535,6 +535,11 @@ namespace AccountsManagement
         private static void printDoc_PrintPage(Object sender, PrintPageEventArgs e)
         {
             Graphics g = e.Graphics;
+            // libgdiplus places printer text in points whatever the page unit, but lines in page
+            // units: the page is laid out once in points scaled to the hundredths of an inch the
+            // bodies count in, so text and lines meet (as the grid stand-in's print works in points).
+            g.PageUnit = GraphicsUnit.Point;
+            g.ScaleTransform(0.72f, 0.72f);
             // This resets to "1" on every page, so the page number never advances.
             PageNo = "1";
             // Here the key is always reduced by 110, whatever the company. A stored key of 112

@@ -277,6 +277,30 @@ namespace Tests.Slips1
         }
 
         [Fact]
+        public void A4CreditNotePrintsWithinThePage()
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_Name,Client_AccountNo,Client_CmpKey) VALUES (170,'Cree Ditor','D170',11)");
+            Exec("INSERT INTO salescredit (SalesCredit_UKey,SalesCredit_Number,SalesCredit_Date,SalesCredit_ClientKey,SalesCredit_CmpKey,SalesCredit_RgnKey,SalesCredit_BrnKey,SalesCredit_SubTotal,SalesCredit_Vat,SalesCredit_Total) VALUES (171,'CN171','2026-03-10',170,11,11,111,100,15,115)");
+            Exec("INSERT INTO crnotedata (CrnoteData_InvKey,CrnoteData_StockCode,CrnoteData_Qty,CrnoteData_Price,CrnoteData_Total) VALUES (171,'RING',1,100,100)");
+            Common.LoadClients();
+            DebtorsCommon.LoadCrNote("CN171", 11, 11, 111, 0);
+            PosPrinter.StaType = 6;
+            string ps = Path.GetTempFileName();
+            // The page as PrintSysInv prints it, to a PostScript file whose bounding box holds the page's text and lines.
+            var doc = new System.Drawing.Printing.PrintDocument();
+            doc.PrinterSettings.PrintToFile = true; doc.PrinterSettings.PrintFileName = ps;
+            foreach (System.Drawing.Printing.PaperSize p in doc.PrinterSettings.PaperSizes) if (p.Kind == System.Drawing.Printing.PaperKind.A4) doc.DefaultPageSettings.PaperSize = p;
+            doc.DefaultPageSettings.Margins = new System.Drawing.Printing.Margins(20, 20, 20, 20);
+            doc.PrintPage += (System.Drawing.Printing.PrintPageEventHandler)Delegate.CreateDelegate(typeof(System.Drawing.Printing.PrintPageEventHandler),
+                typeof(PosPrinter).GetMethod("printDoc_PrintPage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static));
+
+            doc.Print();
+
+            int[] box = File.ReadLines(ps).First(l => l.StartsWith("%%BoundingBox:")).Split(' ').Skip(1).Select(int.Parse).ToArray();
+            Assert.True(box[2] < 595, string.Join(" ", box));   // A4 is 595 points wide: what falls beyond is cut at 595
+        }
+
+        [Fact]
         public void LoadPaymentsReceiptLowersTheClientsBalance()
         {
             Exec("INSERT INTO clientbalance (ClientBalance_ClientKey,ClientBalance_Month,ClientBalance_Year,ClientBalance_Current) VALUES (220,3,2026,230)");
