@@ -301,6 +301,82 @@ namespace Tests.Slips1
         }
 
         [Fact]
+        public void ResavedPostingTypeKeepsItsPaymentPosting()
+        {
+            SalesTypes();
+            var jps = Open(new JournalPostingSetup(1));
+            var list = Grid(jps, "mList1");
+            int row = Enumerable.Range(0, list.ItemCount()).Single(i => list.get_CellText(i, 0) == "Cash Purchase");
+            Run(jps, "mList1_CellClick", null, new _DctGridEvents_CellClickEvent(row, 0));
+
+            Click(jps, "bUpdate_Click");
+            jps.Close();
+
+            Assert.Equal("1119", Rows("SELECT GlPostingTypes_PaymentPostType FROM glpostingtypes WHERE GlPostingTypes_UKey=1122"));
+        }
+
+        [Fact]
+        public void CreditorPaymentTakesThePaymentPostingOfTheSuppliersType()
+        {
+            SalesTypes();
+            var lcp = Open(new AccountsManagement.Creditors.LoadCrdPayments());
+            Set(lcp, "PostType", 1122);
+
+            Run(lcp, "SetPostType");
+            lcp.Close();
+
+            Assert.Equal(1119, Get<int>(lcp, "PostType"));
+        }
+
+        [Fact]
+        public void PurchaseTotalsBothLinesWithThePostingTypeShown()
+        {
+            SalesTypes();
+            Common.STF.Add(new Staff { Key = 183, Name = "Buyer", SalesStaff = 1, BranchKey = 111 });
+            var pa = Open(new AccountsManagement.Creditors.PurchaseAdmin("0", 1));
+            Pick(pa, "mSalesPer", ";183", "mSales_SelectEvent");
+            Get<TextBox>(pa, "mName").Text = "Supplies";
+            foreach (var (box, text) in new[] { ("mItemNo1", "PUR181"), ("mQty1", "2"), ("mPurPrice1", "50"), ("mItemNo2", "PUR182"), ("mQty2", "2"), ("mPurPrice2", "50") })
+            {
+                Control c = Ctl<Control>(pa, box);
+                All(c).OfType<TextBox>().Concat(new[] { c }).First(x => x is TextBox).Text = text;
+                typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+            }
+
+            MessageBoxes.Answer(() => Click(pa, "bPrint_Click"));
+            pa.Close();
+
+            Assert.Equal("200,1163", Rows("SELECT Purchases_SubTotal,Purchases_PostType FROM purchases WHERE Purchases_SalesKey=183"));
+        }
+
+        [Fact]
+        public void TwoRowJournalPostsEachRowsRep()
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_Name,Client_AccountNo,Client_CmpKey,Client_Type) VALUES (190,'Jay Nal','D190',11,0)");
+            Exec("INSERT INTO clientdata (ClientData_ClientKey) VALUES (190); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (190)");
+            Common.LoadClients();
+            Common.STF.Add(new Staff { Key = 193, Name = "Jo", Surname = "Rep", SalesStaff = 1, BranchKey = 111 });
+            var jp = Open(new JournalPosting(0));
+            var cl = Get<AxCTCOMBOLib.AxctCombo>(jp, "mCList");
+            cl.ListIndex = (short)Enumerable.Range(0, cl.ListCount()).First(i => cl.get_ListText((short)i).Contains("Jay Nal"));
+            Run(jp, "mCList_Change", null, new AxCTCOMBOLib._DctComboEvents_ChangeEvent(cl.ListIndex));
+            var g = Grid(jp);
+            g.ClearItems();
+            int rep = Enumerable.Range(0, g.ComboItemCount(3)).Single(i => g.get_ComboItemText(3, i).EndsWith("\n193"));
+            for (int r = 0; r < 2; r++)
+            {
+                g.AddItem(""); g.set_CellText(r, 1, "J19" + r); g.set_CellValue(r, 4, 10);
+                g.Selected = r;
+                Run(jp, "mGrid1_ComboItemSelected", null, new _DctGridEvents_ComboItemSelectedEvent(3, (short)rep));
+            }
+
+            Click(jp, "bAllocate_Click");
+            jp.Close();
+
+            Assert.Equal("J190,193 | J191,193", Rows("SELECT JournalPostData_Reference,JournalPostData_RepKey FROM journalpostdata WHERE JournalPostData_Reference LIKE 'J19%' ORDER BY 1"));
+        }
+
+        [Fact]
         public void LoadPaymentsReceiptLowersTheClientsBalance()
         {
             Exec("INSERT INTO clientbalance (ClientBalance_ClientKey,ClientBalance_Month,ClientBalance_Year,ClientBalance_Current) VALUES (220,3,2026,230)");

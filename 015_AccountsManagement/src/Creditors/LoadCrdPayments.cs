@@ -252,11 +252,11 @@ namespace AccountsManagement.Creditors
 			count = mGlPost.ListCount();
 			for (i = 0; i < count; i++) {
 				string[] Words = mGlPost.get_ListText(i).Split(';');
-				// Field 1 of a mGlPost item is the key and field 2 its PayPostType, so the
-				// matching entry is found by key and PostType becomes its PayPostType.
+				// Field 1 of a mGlPost item is the key, so the entry of the type's payment posting
+				// is found by key and PostType becomes that payment posting.
 				if (Convert.ToInt32(Words[1]) == FindType) {
 					mGlPost.ListIndex = i;
-					PostType = Convert.ToInt32(Words[2]);
+					PostType = FindType;
 					break;
 				}
 			}

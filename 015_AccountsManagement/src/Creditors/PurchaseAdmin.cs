@@ -505,8 +505,8 @@ namespace AccountsManagement.Creditors
                 tmp = jty.Description + ";" + jty.Key.ToString();
                 mGlPost.AddItem(tmp);
                 // The last entry with Status 1 becomes the default selection and PostType. With
-                // none, the first entry is selected and PostType stays as it was.
-                if (jty.Status == 1)
+                // none, the first entry is selected and PostType is its key.
+                if (jty.Status == 1 || i == 0)
                 {
                     j = i;
                     PostType = jty.Key;
@@ -531,12 +531,12 @@ namespace AccountsManagement.Creditors
             Calc();
         }
 
-        private void mPurPrice2_Enter(object sender, System.EventArgs e)
+        private void mPurPrice2_Leave(object sender, System.EventArgs e)
         {
             Calc();
         }
 
-        private void mQty3_Enter(object sender, System.EventArgs e)
+        private void mQty3_Leave(object sender, System.EventArgs e)
         {
             Calc();
         }
@@ -546,7 +546,7 @@ namespace AccountsManagement.Creditors
             Calc();
         }
 
-        private void mQty4_Enter(object sender, System.EventArgs e)
+        private void mQty4_Leave(object sender, System.EventArgs e)
         {
             Calc();
         }
@@ -556,7 +556,7 @@ namespace AccountsManagement.Creditors
             Calc();
         }
 
-        private void mQty5_Enter(object sender, System.EventArgs e)
+        private void mQty5_Leave(object sender, System.EventArgs e)
         {
             Calc();
         }
@@ -1128,6 +1128,9 @@ namespace AccountsManagement.Creditors
             // ClientKey, RePrint and the print caption are reset, so the next print click saves
             // instead of re-printing. CurRec is reset by the caller, not here.
             mGlPost.ListIndex = 0;
+            // Setting ListIndex raises no SelectEvent, so PostType takes the first entry's key here.
+            if (mGlPost.ListCount() > 0)
+                PostType = Convert.ToInt32(mGlPost.get_ListText(0).Split(';')[1]);
             mSalesPer.ListIndex = 0;
             // The pay method defaults to index 4, "Account", which also calls SetPostType through
             // its change event.
@@ -2142,7 +2145,7 @@ namespace AccountsManagement.Creditors
             this.mPurPrice2.Size = new System.Drawing.Size(86, 20);
             this.mPurPrice2.TabIndex = 97;
             this.mPurPrice2.UseWaitCursor = true;
-            this.mPurPrice2.Enter += new System.EventHandler(this.mPurPrice2_Enter);
+            this.mPurPrice2.Leave += new System.EventHandler(this.mPurPrice2_Leave);
             // 
             // mPurPrice3
             // 
@@ -2182,7 +2185,7 @@ namespace AccountsManagement.Creditors
             this.mQty5.Size = new System.Drawing.Size(49, 20);
             this.mQty5.TabIndex = 95;
             this.mQty5.UseWaitCursor = true;
-            this.mQty5.Enter += new System.EventHandler(this.mQty5_Enter);
+            this.mQty5.Leave += new System.EventHandler(this.mQty5_Leave);
             // 
             // mQty4
             // 
@@ -2192,7 +2195,7 @@ namespace AccountsManagement.Creditors
             this.mQty4.Size = new System.Drawing.Size(49, 20);
             this.mQty4.TabIndex = 94;
             this.mQty4.UseWaitCursor = true;
-            this.mQty4.Enter += new System.EventHandler(this.mQty4_Enter);
+            this.mQty4.Leave += new System.EventHandler(this.mQty4_Leave);
             // 
             // mQty3
             // 
@@ -2202,7 +2205,7 @@ namespace AccountsManagement.Creditors
             this.mQty3.Size = new System.Drawing.Size(49, 20);
             this.mQty3.TabIndex = 93;
             this.mQty3.UseWaitCursor = true;
-            this.mQty3.Enter += new System.EventHandler(this.mQty3_Enter);
+            this.mQty3.Leave += new System.EventHandler(this.mQty3_Leave);
             // 
             // mQty2
             // 

@@ -186,9 +186,8 @@ namespace AccountsManagement.Debtors
                 transType = (int)mGrid1.get_CellValue(i, 10);
                 debCrd = (int)mGrid1.get_CellValue(i, 11);
 
-                // Rep combo items are built as "Name Surname\nKey", so the second newline field is
-                // the staff key. An item without a newline makes index [1] throw.
-                var repkey = Convert.ToInt32(mGrid1.get_ComboItemText(3, i).Split('\n')[1]);
+                // The staff key of the rep picked on this row, kept in hidden column 12 at the pick.
+                var repkey = (int)mGrid1.get_CellValue(i, 12);
                 // A failed line insert returns -1 and stops the loop. Lines and transactions
                 // already written for earlier rows stay in place, and so does the header.
                 if (DbApi.WriteToDBUp("INSERT INTO journalpostdata (JournalPostData_PostKey,JournalPostData_Date,JournalPostData_ShortCode,JournalPostData_Reference,JournalPostData_OrdNo,JournalPostData_Total,JournalPostData_RepKey,JournalPostData_TransType,JournalPostData_Vat,JournalPostData_Discount,JournalPostData_Cost) VALUES (" + postKey.ToString() + ",'" + cid + "','" + MySqlHelper.EscapeString(noc ?? "") + "','" + MySqlHelper.EscapeString(reference ?? "") + "','" + MySqlHelper.EscapeString(ordnumber ?? "") + "'," + ctotal.ToString() + "," + repkey.ToString() + "," + transType.ToString() + "," + vatType.ToString() + "," + exclusive.ToString() + "," + discount.ToString() + ")") == -1) return;
@@ -378,13 +377,17 @@ namespace AccountsManagement.Debtors
                         mGrid1.set_CellValue(index, 11, post.DebCrd);
                     }
             }
+            // Rep combo items are built as "Name Surname\nKey": the second field is the staff key.
+            if (e.nCombo == 3)
+                mGrid1.set_CellValue(index, 12, Convert.ToInt32(mGrid1.get_ComboItemText(3, e.nIndex).Split('\n')[1]));
         }
 
         private void mGrid1_FirstDraw_1(object sender, EventArgs e)
         {
-            // Columns 10 and 11 are zero-width so they carry data without being shown.
+            // Columns 10 to 12 are zero-width so they carry data without being shown.
             mGrid1.set_ColumnWidth(10, 0);
             mGrid1.set_ColumnWidth(11, 0);
+            mGrid1.set_ColumnWidth(12, 0);
             mGrid1.AddComboItem(2, "Current");
             mGrid1.AddComboItem(2, "Oldest");
             mGrid1.AddComboItem(2, "Age");

@@ -113,8 +113,8 @@ namespace AccountsManagement.GeneralLedger
 
             mAccPayPost.Visible = false;
             mAccPayPostTxt.Visible = false;
-            // The payment posting key starts at 0. Only a selection in mAccPayPost changes it, and
-            // that value is saved with the type.
+            // The payment posting key starts at 0. A selection in mAccPayPost or a type picked in
+            // the list sets it, and that value is saved with the type.
             PostType = 0;
             LoadAccPayPost();
         }
@@ -348,6 +348,7 @@ namespace AccountsManagement.GeneralLedger
         void Clear()
         {
             postkey = 0;
+            PostType = 0;
             PrgTyp = 0;
             mDesc.Text = "";
             mShortCode.Text = "";
@@ -578,6 +579,9 @@ namespace AccountsManagement.GeneralLedger
             { 
                 if (Pmn.Key == postkey)
                 {
+                    // The type keeps its payment posting on a re-save: SetPostType below only
+                    // shows it, as setting ListIndex raises no SelectEvent.
+                    PostType = Pmn.PayPostType;
                     mDesc.Text = Pmn.Description;
                     mShortCode.Text = Pmn.ShortCode;
                     // The number-to-text mapping must match the order in which the constructor

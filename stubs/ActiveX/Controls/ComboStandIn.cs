@@ -89,7 +89,11 @@ namespace ActiveXControls
 		Row RowAt(short nIndex) { return (Row)combo.Items[nIndex]; }
 
 		public override string Text { get { return combo.Text; } set { combo.Text = value; } }
-		/// <summary>The chosen row, -1 for none; an index outside the rows (e.g. set before FirstDraw fills the list) chooses none.</summary>
+		/// <summary>
+		/// The chosen row, -1 for none; an index outside the rows (e.g. set before FirstDraw fills the list) chooses none.
+		/// Set in code it raises no Select: the screens set the row's key themselves beside it, and several run the
+		/// Select handler's own work (an alert note, SetPostType) right after.
+		/// </summary>
 		public short ListIndex { get { return (short)combo.SelectedIndex; } set { combo.SelectedIndex = value >= 0 && value < combo.Items.Count ? value : -1; } }
 		public short DataColumn { get; set; }
 		public string BreakChar { get; set; }
