@@ -377,6 +377,32 @@ namespace Tests.Slips1
         }
 
         [Fact]
+        public void RebuildDailyCashKeepsThePettyCashLines()
+        {
+            Exec("INSERT INTO dailycashup (DailyCashUp_UKey,DailyCashUp_Date,DailyCashUp_CmpKey,DailyCashUp_RgnKey,DailyCashUp_BrnKey) VALUES (200,'2026-03-09 08:00:00',11,11,111)");
+            Exec("INSERT INTO pettycashexp (PettyCashExp_UKey,PettyCashExp_DocNo,PettyCashExp_Date,PettyCashExp_Desc,PettyCashExp_Amt,PettyCashExp_CmpKey,PettyCashExp_RgnKey,PettyCashExp_BrnKey) VALUES (201,'P201','2026-03-09 09:00:00','Milk',12.5,11,11,111)");
+
+            Click(new AccountsManagement.MyUtils.RebuildDailyCash(), "bBalance_Click");
+
+            Assert.Equal("Milk,12.5", Rows("SELECT DailyCashUpData_Desc,DailyCashUpData_Amount FROM dailycashupdata WHERE DailyCashUpData_DailyKey=200 AND DailyCashUpData_DockNo='P201'"));
+        }
+
+        [Fact]
+        public void NewStaffMemberShowsInTheListAtOnce()
+        {
+            Exec("INSERT INTO workstation (Workstation_UKey,Workstation_Branch) VALUES (111,111)");
+            var sa = Open(new AccountsManagement.Administration.StaffAdmin());
+            Get<TextBox>(sa, "mName").Text = "Newt";
+            Get<TextBox>(sa, "mPassword").Text = Get<TextBox>(sa, "mConPw").Text = "n3wt";
+
+            Click(sa, "bUpdate_Click");
+            sa.Close();
+
+            var list = Get<AxCTLISTLib.AxctList>(sa, "mList");
+            Assert.Contains("Newt", Enumerable.Range(0, list.ListCount()).Select(i => list.get_CellText(i, 1)));
+        }
+
+        [Fact]
         public void LoadPaymentsReceiptLowersTheClientsBalance()
         {
             Exec("INSERT INTO clientbalance (ClientBalance_ClientKey,ClientBalance_Month,ClientBalance_Year,ClientBalance_Current) VALUES (220,3,2026,230)");
@@ -384,6 +410,17 @@ namespace Tests.Slips1
             Run(new LoadPayments(), "InsertPayment", 100.0, 230.0, "2026-03-10 10:00:00", "IN220", 0, 220, 221, 3, 2026, 0, "", 0);
 
             Assert.Equal(130.0, Convert.ToDouble(Scalar("SELECT ClientBalance_Current FROM clientbalance WHERE ClientBalance_ClientKey=220")));
+        }
+
+        [Fact]
+        public void BalanceClientsKeepsWhatAReceiptPaid()
+        {
+            Exec("INSERT INTO sales (Sales_UKey,Sales_Number,Sales_Date,Sales_ClientKey,Sales_CmpKey,Sales_RgnKey,Sales_BrnKey,Sales_Total,Sales_PostType,Sales_Month,Sales_Year) VALUES (230,'0230','2026-03-05',230,11,11,111,230,112,3,2026)");
+            Exec("INSERT INTO salespayment (SalesPayment_SalesKey,SalesPayment_ClientKey,SalesPayment_Date,SalesPayment_Total,SalesPayment_CmpKey,SalesPayment_Month,SalesPayment_Year) VALUES (230,230,'2026-03-06',100,11,3,2026)");
+
+            Click(new AccountsManagement.MyUtils.BalanceClients(), "bBalance_Click");
+
+            Assert.Equal(130.0, Convert.ToDouble(Scalar("SELECT ClientBalance_Current FROM clientbalance WHERE ClientBalance_ClientKey=230 AND ClientBalance_Month=3")));
         }
     }
 }

@@ -290,6 +290,7 @@ namespace AccountsManagement.Administration
                 Common.Level = Level.ToCharArray();
                 Clear(1);
                 LoadStaffList();
+                LoadStaffGList();
             }
         }
 

@@ -686,15 +686,15 @@ namespace AccountsManagement.MyUtils
 
                 DaysOld = (int)MyTime.GetInvAgeDate(SalesDate, transacDate);
 
-                // A receipt is posted under post type 118 with its total negated, so it reduces
-                // the client's balance. Its age runs from the original sale date to the payment
-                // date.
+                // A receipt is posted under post type 118 with its total, as mInvoice's receipt
+                // is; the credit flag (1) makes it reduce the client's balance. Its age runs from
+                // the original sale date to the payment date.
                 GlCommon.CreditGlTransaction(
                                               118,
                                               DebtorsCommon.INV.Key,
                                               transacDate,
                                               DebtorsCommon.INV.Number,
-                                              -DebtorsCommon.INV.Total,
+                                              DebtorsCommon.INV.Total,
                                               0,
                                               0,
                                               0,
@@ -717,7 +717,7 @@ namespace AccountsManagement.MyUtils
                                               DebtorsCommon.INV.Key,
                                               transacDate,
                                               DebtorsCommon.INV.Number,
-                                              -DebtorsCommon.INV.Total,
+                                              DebtorsCommon.INV.Total,
                                               0,
                                               0,
                                               0,

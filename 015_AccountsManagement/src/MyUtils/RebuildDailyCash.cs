@@ -870,6 +870,7 @@ namespace AccountsManagement.MyUtils
 			SQL = SQL + " FROM pettycashexp LEFT OUTER JOIN staff ON PettyCashExp_SalesKey=Staff_UKey";
 			SQL = SQL + " WHERE PettyCashExp_CmpKey=" + Common.PRG.CurCmpKey + " AND PettyCashExp_RgnKey = " + Common.PRG.CurRgnKey + " AND PettyCashExp_BrnKey = " + BrnKey;
 			SQL = SQL + " AND DATE(PettyCashExp_Date)  >='" + MyTime.GetStringShortDate(Tm) + "' AND DATE(PettyCashExp_Date) <='" + MyTime.GetStringShortDate(Tm) + "'";
+			myDataTable = DbApi.LoadDbResultsDt(SQL);
 			foreach (DataRow dr in myDataTable.Rows)
 			{
 				Pos++;
