@@ -8,6 +8,7 @@ using AccountsManagement.Debtors.Reports;
 using AccountsManagement.GeneralLedger;
 using AccountsManagement.Stock;
 using AccountsManagement.Stock.Reports;
+using AxCTGRIDLib;
 using Xunit;
 
 namespace Tests.Slips1
@@ -214,6 +215,212 @@ namespace Tests.Slips1
             var g = Grid(bud);
             int row = Enumerable.Range(0, g.ItemCount()).Single(r => g.get_CellText(r, 0) == "2000");
             Assert.Equal("Sales", g.get_CellText(row, 1));
+        }
+
+        /// <summary>Chooses the ct combo's row holding text and raises its select handler, as a pick does.</summary>
+        static void Pick(Form f, string combo, string text, string handler)
+        {
+            var c = Get<AxCTCOMBOLib.AxctCombo>(f, combo);
+            c.ListIndex = (short)Enumerable.Range(0, c.ListCount()).First(i => c.get_ListText((short)i).Contains(text));
+            Run(f, handler);
+        }
+
+        static void SalesTypes()
+        {
+            Exec("DELETE FROM glpostingtypes");
+            Exec("INSERT INTO glpostingtypes (GlPostingTypes_UKey,GlPostingTypes_Description,GlPostingTypes_ShortCode,GlPostingTypes_PostType,GlPostingTypes_TransType,GlPostingTypes_PaymentPostType,GlPostingTypes_CmpKey) VALUES "
+                + "(112,'Cash Sale','CS',0,0,118,11),(1164,'Invoice','IN',0,0,118,11),(1122,'Cash Purchase','CP',1,0,1119,11),(1119,'Creditor Payment','PM',1,7,0,11),(1163,'Purchase','PU',1,10,0,11)");
+            GlCommon.LoadGlPostsTypes();
+        }
+
+        [Fact]
+        public void DebtorIsOfferedTheSalesPostingTypes()
+        {
+            SalesTypes();
+
+            var ca = new AccountsManagement.Client.ClientAdmin(0, 0);
+
+            Assert.Equal(new object[] { "Cash Sale", "Invoice" }, Get<ComboBox>(ca, "mDefPost").Items.Cast<object>());
+        }
+
+        [Fact]
+        public void InvoiceKeepsTheClientsSalesTypeAndSavesTheLineCost()
+        {
+            SalesTypes();
+            Exec("INSERT INTO client (Client_UKey,Client_Name,Client_AccountNo,Client_CmpKey,Client_Type,Client_DefaultPosting) VALUES (160,'Dee Btor','D160',11,0,1164)");
+            Exec("INSERT INTO clientdata (ClientData_ClientKey) VALUES (160); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (160)");
+            Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_Qty) VALUES (162,161,11,5)");
+            Common.LoadClients();
+            Common.STF.Add(new Staff { Key = 163, Name = "Rep", SalesStaff = 1, BranchKey = 111 });
+            var inv = Open(new mInvoice("0"));
+            Pick(inv, "mCList", "Dee Btor", "mCList_SelectEvent");
+            Pick(inv, "mSalesPer", ";163", "mSalesPer_SelectEvent");
+            var g = Grid(inv);
+            int r = g.ItemCount() - 1;
+            g.set_CellText(r, 0, "RING160"); g.set_CellValue(r, 4, 2); g.set_CellValue(r, 6, 100); g.set_CellValue(r, 8, 161); g.set_CellValue(r, 9, 162); g.set_CellValue(r, 10, 50); g.set_CellValue(r, 11, 5);
+            Run(inv, "Calc");
+
+            MessageBoxes.Answer(() => Click(inv, "bPrint_Click"));
+            inv.Close();
+
+            Assert.Equal("1164", Rows("SELECT Sales_PostType FROM sales WHERE Sales_ClientKey=160"));
+            Assert.Equal("2,100", Rows("SELECT InvoiceData_Qty,InvoiceData_Cost FROM invoicedata WHERE InvoiceData_StockCode='RING160'"));
+            Assert.Equal("100", Rows("SELECT StockMonth_ProfitM FROM stockmonth WHERE StockMonth_StockKey=162"));
+        }
+
+        [Fact]
+        public void PrintOnAnEmptyInvoiceShowsTheZeroBalanceMessage()
+        {
+            var inv = new mInvoice("0");
+
+            Assert.Equal(new[] { "Information" }, MessageBoxes.Answer(() => Click(inv, "bPrint_Click")));
+        }
+
+        [Fact]
+        public void A4CreditNotePrintsWithinThePage()
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_Name,Client_AccountNo,Client_CmpKey) VALUES (170,'Cree Ditor','D170',11)");
+            Exec("INSERT INTO salescredit (SalesCredit_UKey,SalesCredit_Number,SalesCredit_Date,SalesCredit_ClientKey,SalesCredit_CmpKey,SalesCredit_RgnKey,SalesCredit_BrnKey,SalesCredit_SubTotal,SalesCredit_Vat,SalesCredit_Total) VALUES (171,'CN171','2026-03-10',170,11,11,111,100,15,115)");
+            Exec("INSERT INTO crnotedata (CrnoteData_InvKey,CrnoteData_StockCode,CrnoteData_Qty,CrnoteData_Price,CrnoteData_Total) VALUES (171,'RING',1,100,100)");
+            Common.LoadClients();
+            DebtorsCommon.LoadCrNote("CN171", 11, 11, 111, 0);
+            PosPrinter.StaType = 6;
+            string ps = Path.GetTempFileName();
+            // The page as PrintSysInv prints it, to a PostScript file whose bounding box holds the page's text and lines.
+            var doc = new System.Drawing.Printing.PrintDocument();
+            doc.PrinterSettings.PrintToFile = true; doc.PrinterSettings.PrintFileName = ps;
+            foreach (System.Drawing.Printing.PaperSize p in doc.PrinterSettings.PaperSizes) if (p.Kind == System.Drawing.Printing.PaperKind.A4) doc.DefaultPageSettings.PaperSize = p;
+            doc.DefaultPageSettings.Margins = new System.Drawing.Printing.Margins(20, 20, 20, 20);
+            doc.PrintPage += (System.Drawing.Printing.PrintPageEventHandler)Delegate.CreateDelegate(typeof(System.Drawing.Printing.PrintPageEventHandler),
+                typeof(PosPrinter).GetMethod("printDoc_PrintPage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static));
+
+            doc.Print();
+
+            int[] box = File.ReadLines(ps).First(l => l.StartsWith("%%BoundingBox:")).Split(' ').Skip(1).Select(int.Parse).ToArray();
+            Assert.True(box[2] < 595, string.Join(" ", box));   // A4 is 595 points wide: what falls beyond is cut at 595
+        }
+
+        [Fact]
+        public void ResavedPostingTypeKeepsItsPaymentPosting()
+        {
+            SalesTypes();
+            var jps = Open(new JournalPostingSetup(1));
+            var list = Grid(jps, "mList1");
+            int row = Enumerable.Range(0, list.ItemCount()).Single(i => list.get_CellText(i, 0) == "Cash Purchase");
+            Run(jps, "mList1_CellClick", null, new _DctGridEvents_CellClickEvent(row, 0));
+
+            Click(jps, "bUpdate_Click");
+            jps.Close();
+
+            Assert.Equal("1119", Rows("SELECT GlPostingTypes_PaymentPostType FROM glpostingtypes WHERE GlPostingTypes_UKey=1122"));
+        }
+
+        [Fact]
+        public void CreditorPaymentTakesThePaymentPostingOfTheSuppliersType()
+        {
+            SalesTypes();
+            var lcp = Open(new AccountsManagement.Creditors.LoadCrdPayments());
+            Set(lcp, "PostType", 1122);
+
+            Run(lcp, "SetPostType");
+            lcp.Close();
+
+            Assert.Equal(1119, Get<int>(lcp, "PostType"));
+        }
+
+        [Fact]
+        public void PurchaseTotalsBothLinesWithThePostingTypeShown()
+        {
+            SalesTypes();
+            Common.STF.Add(new Staff { Key = 183, Name = "Buyer", SalesStaff = 1, BranchKey = 111 });
+            var pa = Open(new AccountsManagement.Creditors.PurchaseAdmin("0", 1));
+            Pick(pa, "mSalesPer", ";183", "mSales_SelectEvent");
+            Get<TextBox>(pa, "mName").Text = "Supplies";
+            foreach (var (box, text) in new[] { ("mItemNo1", "PUR181"), ("mQty1", "2"), ("mPurPrice1", "50"), ("mItemNo2", "PUR182"), ("mQty2", "2"), ("mPurPrice2", "50") })
+            {
+                Control c = Ctl<Control>(pa, box);
+                All(c).OfType<TextBox>().Concat(new[] { c }).First(x => x is TextBox).Text = text;
+                typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+            }
+
+            MessageBoxes.Answer(() => Click(pa, "bPrint_Click"));
+            pa.Close();
+
+            Assert.Equal("200,1163", Rows("SELECT Purchases_SubTotal,Purchases_PostType FROM purchases WHERE Purchases_SalesKey=183"));
+        }
+
+        [Fact]
+        public void TwoRowJournalPostsEachRowsRep()
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_Name,Client_AccountNo,Client_CmpKey,Client_Type) VALUES (190,'Jay Nal','D190',11,0)");
+            Exec("INSERT INTO clientdata (ClientData_ClientKey) VALUES (190); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (190)");
+            Common.LoadClients();
+            Common.STF.Add(new Staff { Key = 193, Name = "Jo", Surname = "Rep", SalesStaff = 1, BranchKey = 111 });
+            var jp = Open(new JournalPosting(0));
+            var cl = Get<AxCTCOMBOLib.AxctCombo>(jp, "mCList");
+            cl.ListIndex = (short)Enumerable.Range(0, cl.ListCount()).First(i => cl.get_ListText((short)i).Contains("Jay Nal"));
+            Run(jp, "mCList_Change", null, new AxCTCOMBOLib._DctComboEvents_ChangeEvent(cl.ListIndex));
+            var g = Grid(jp);
+            g.ClearItems();
+            int rep = Enumerable.Range(0, g.ComboItemCount(3)).Single(i => g.get_ComboItemText(3, i).EndsWith("\n193"));
+            for (int r = 0; r < 2; r++)
+            {
+                g.AddItem(""); g.set_CellText(r, 1, "J19" + r); g.set_CellValue(r, 4, 10);
+                g.Selected = r;
+                Run(jp, "mGrid1_ComboItemSelected", null, new _DctGridEvents_ComboItemSelectedEvent(3, (short)rep));
+            }
+
+            Click(jp, "bAllocate_Click");
+            jp.Close();
+
+            Assert.Equal("J190,193 | J191,193", Rows("SELECT JournalPostData_Reference,JournalPostData_RepKey FROM journalpostdata WHERE JournalPostData_Reference LIKE 'J19%' ORDER BY 1"));
+        }
+
+        [Fact]
+        public void RebuildDailyCashKeepsThePettyCashLines()
+        {
+            Exec("INSERT INTO dailycashup (DailyCashUp_UKey,DailyCashUp_Date,DailyCashUp_CmpKey,DailyCashUp_RgnKey,DailyCashUp_BrnKey) VALUES (200,'2026-03-09 08:00:00',11,11,111)");
+            Exec("INSERT INTO pettycashexp (PettyCashExp_UKey,PettyCashExp_DocNo,PettyCashExp_Date,PettyCashExp_Desc,PettyCashExp_Amt,PettyCashExp_CmpKey,PettyCashExp_RgnKey,PettyCashExp_BrnKey) VALUES (201,'P201','2026-03-09 09:00:00','Milk',12.5,11,11,111)");
+
+            Click(new AccountsManagement.MyUtils.RebuildDailyCash(), "bBalance_Click");
+
+            Assert.Equal("Milk,12.5", Rows("SELECT DailyCashUpData_Desc,DailyCashUpData_Amount FROM dailycashupdata WHERE DailyCashUpData_DailyKey=200 AND DailyCashUpData_DockNo='P201'"));
+        }
+
+        [Fact]
+        public void NewStaffMemberShowsInTheListAtOnce()
+        {
+            Exec("INSERT INTO workstation (Workstation_UKey,Workstation_Branch) VALUES (111,111)");
+            var sa = Open(new AccountsManagement.Administration.StaffAdmin());
+            Get<TextBox>(sa, "mName").Text = "Newt";
+            Get<TextBox>(sa, "mPassword").Text = Get<TextBox>(sa, "mConPw").Text = "n3wt";
+
+            Click(sa, "bUpdate_Click");
+            sa.Close();
+
+            var list = Get<AxCTLISTLib.AxctList>(sa, "mList");
+            Assert.Contains("Newt", Enumerable.Range(0, list.ListCount()).Select(i => list.get_CellText(i, 1)));
+        }
+
+        [Fact]
+        public void LoadPaymentsReceiptLowersTheClientsBalance()
+        {
+            Exec("INSERT INTO clientbalance (ClientBalance_ClientKey,ClientBalance_Month,ClientBalance_Year,ClientBalance_Current) VALUES (220,3,2026,230)");
+
+            Run(new LoadPayments(), "InsertPayment", 100.0, 230.0, "2026-03-10 10:00:00", "IN220", 0, 220, 221, 3, 2026, 0, "", 0);
+
+            Assert.Equal(130.0, Convert.ToDouble(Scalar("SELECT ClientBalance_Current FROM clientbalance WHERE ClientBalance_ClientKey=220")));
+        }
+
+        [Fact]
+        public void BalanceClientsKeepsWhatAReceiptPaid()
+        {
+            Exec("INSERT INTO sales (Sales_UKey,Sales_Number,Sales_Date,Sales_ClientKey,Sales_CmpKey,Sales_RgnKey,Sales_BrnKey,Sales_Total,Sales_PostType,Sales_Month,Sales_Year) VALUES (230,'0230','2026-03-05',230,11,11,111,230,112,3,2026)");
+            Exec("INSERT INTO salespayment (SalesPayment_SalesKey,SalesPayment_ClientKey,SalesPayment_Date,SalesPayment_Total,SalesPayment_CmpKey,SalesPayment_Month,SalesPayment_Year) VALUES (230,230,'2026-03-06',100,11,3,2026)");
+
+            Click(new AccountsManagement.MyUtils.BalanceClients(), "bBalance_Click");
+
+            Assert.Equal(130.0, Convert.ToDouble(Scalar("SELECT ClientBalance_Current FROM clientbalance WHERE ClientBalance_ClientKey=230 AND ClientBalance_Month=3")));
         }
     }
 }
