@@ -129,6 +129,7 @@ namespace Tests.Slips2
 
             Assert.Equal("11", Rows("SELECT StockData_Qty FROM stockdata WHERE StockData_UKey=33"));
             Assert.Equal("2,20,12", Rows("SELECT StockMonth_QSold,StockMonth_SoldM,StockMonth_ProfitM FROM stockmonth WHERE StockMonth_StockKey=33"));
+            Assert.Equal("8", Rows("SELECT InvoiceData_Cost FROM invoicedata,sales WHERE InvoiceData_InvKey=Sales_UKey AND Sales_ClientKey=52"));   // the line cost, as the debtor invoice saves it
             Assert.Equal("111,1,20 | 112,0,20", Rows("SELECT GlTransactions_GLAccountKey,GlTransactions_DebCrd,GlTransactions_Amount FROM gltransactions,sales WHERE GlTransactions_Record=Sales_UKey AND Sales_ClientKey=52 ORDER BY 1"));
         }
 

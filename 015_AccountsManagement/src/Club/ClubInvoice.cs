@@ -516,7 +516,7 @@ namespace AccountsManagement.Club
                             // off stock.
                             if (cellValue3 > 0.0)
                             {
-                                string SQLCmdStr3 = "INSERT INTO invoicedata (InvoiceData_StockCode,InvoiceData_StockName,InvoiceData_InvKey,InvoiceData_StockKey,InvoiceData_Qty," + "InvoiceData_BackOrd,InvoiceData_Price,InvoiceData_Total,InvoiceData_Cost,InvoiceData_FixDesc1,InvoiceData_FixDesc2,InvoiceData_StockQty,InvoiceData_PawnStock,InvoiceData_StockDataKey,InvoiceData_SerNoKey) VALUES (" + "'" + MySqlHelper.EscapeString(cellText1) + "','" + MySqlHelper.EscapeString(cellText2) + "'," + this.CurRec.ToString() + "," + num6.ToString() + "," + cellValue1.ToString() + "," + "0," + cellValue2.ToString() + "," + cellValue3.ToString() + "," + cellValue5.ToString() + ",'','',0,0,0,0)";
+                                string SQLCmdStr3 = "INSERT INTO invoicedata (InvoiceData_StockCode,InvoiceData_StockName,InvoiceData_InvKey,InvoiceData_StockKey,InvoiceData_Qty," + "InvoiceData_BackOrd,InvoiceData_Price,InvoiceData_Total,InvoiceData_Cost,InvoiceData_FixDesc1,InvoiceData_FixDesc2,InvoiceData_StockQty,InvoiceData_PawnStock,InvoiceData_StockDataKey,InvoiceData_SerNoKey) VALUES (" + "'" + MySqlHelper.EscapeString(cellText1) + "','" + MySqlHelper.EscapeString(cellText2) + "'," + this.CurRec.ToString() + "," + num6.ToString() + "," + cellValue1.ToString() + "," + "0," + cellValue2.ToString() + "," + cellValue3.ToString() + "," + (cellValue1 * cellValue5).ToString() + ",'','',0,0,0,0)";
                                 if (DbApi.WriteToDBUp(SQLCmdStr3) == -1)
                                     return;
                                 // Column 6 holds the stock on hand, copied when the item was
