@@ -116,8 +116,7 @@ namespace Tests.SetupData
             Click(cont, "bList_Click");
             Grid(cont).set_CellValue(0, 4, 1);
             MessageBoxes.Answer(() => { try { Click(cont, "bInvoice_Click"); } catch (TargetInvocationException) { } });
-            Assert.Equal("111,1 | 112,0 | 113,1", Rows("SELECT GlTransactions_GlAccountKey,GlTransactions_DebCrd FROM gltransactions WHERE GlTransactions_Source=3 ORDER BY 1"));
-            Assert.Equal("100", Rows("SELECT ROUND(GlTransactions_Amount) FROM gltransactions WHERE GlTransactions_Source=3 AND GlTransactions_DebCrd=0"));
+            Assert.Equal("111,1,86.96 | 112,0,100 | 113,1,13.04", Rows("SELECT GlTransactions_GlAccountKey,GlTransactions_DebCrd,ROUND(GlTransactions_Amount,2) FROM gltransactions WHERE GlTransactions_Source=3 ORDER BY 1"));   // the VAT within the contract's 100 at 15 %
 
             // Stock Transfer to a second branch: 1112 posts the source's side, 1113 the destination's, through account 1114
             Exec("INSERT INTO branch (Branch_UKey,Branch_Name,Branch_Prefix,Branch_CmpKey,Branch_Status) VALUES (112,'Branch 2','BR2',11,0)");
