@@ -41,6 +41,11 @@ namespace Tests.Screens2
             var crn = new CrNote("0");
             Set(crn, "ClientKey", 7); Set(crn, "InvKey", 40); Set(crn, "CrTotal", 200.0);
             crn.AddLine("RING", "Gold ring", 2, 100, 30, 31, 120);
+            // the company's credit note type (as the setup ships it): sales and vat debited, debtors control credited
+            Exec("INSERT INTO glpostingtypes (GlPostingTypes_UKey,GlPostingTypes_Description,GlPostingTypes_TransType) VALUES (116,'Credit Note',6)");
+            Exec("INSERT INTO chartofaccounts (ChartOfAccounts_UKey,ChartOfAccounts_Name) VALUES (161,'Sales'),(162,'Debtors Control'),(163,'Vat Control')");
+            Exec("INSERT INTO glpostinggl (GlPostingGl_GlTypeKey,GlPostingGl_DebitCredit,GlPostingGl_GlKey,GlPostingGl_AmtType) VALUES (116,0,161,0),(116,0,163,2),(116,1,162,1)");
+            GlCommon.LoadGlPostsTypes(); GlCommon.LoadGlPosts();
 
             int key = crn.Save();
 
@@ -50,6 +55,7 @@ namespace Tests.Screens2
             Assert.Equal(4.0, Convert.ToDouble(Scalar("SELECT StockData_Qty FROM stockdata WHERE StockData_UKey=31")));
             Assert.Equal(2, Convert.ToInt32(Scalar("SELECT Sales_Status FROM sales WHERE Sales_UKey=40")));
             Assert.Equal(111, Convert.ToInt32(Scalar("SELECT SalesCredit_RepKey FROM salescredit WHERE SalesCredit_UKey=" + key)));
+            Assert.Equal("161,0,200 | 162,1,230 | 163,0,30", Rows("SELECT GlTransactions_GlAccountKey,GlTransactions_DebCrd,GlTransactions_Amount FROM gltransactions WHERE GlTransactions_SubSource=3 AND GlTransactions_Record=" + key + " ORDER BY 1"));
         }
 
         [Fact]

@@ -417,10 +417,18 @@ namespace Tests.Slips1
         {
             Exec("INSERT INTO sales (Sales_UKey,Sales_Number,Sales_Date,Sales_ClientKey,Sales_CmpKey,Sales_RgnKey,Sales_BrnKey,Sales_Total,Sales_PostType,Sales_Month,Sales_Year) VALUES (230,'0230','2026-03-05',230,11,11,111,230,112,3,2026)");
             Exec("INSERT INTO salespayment (SalesPayment_SalesKey,SalesPayment_ClientKey,SalesPayment_Date,SalesPayment_Total,SalesPayment_CmpKey,SalesPayment_Month,SalesPayment_Year) VALUES (230,230,'2026-03-06',100,11,3,2026)");
+            // a supplier's payment of a cash purchase replays under the purchase type's payment posting (1119)
+            SalesTypes();
+            Exec("INSERT INTO glpostinggl (GlPostingGl_GlTypeKey,GlPostingGl_DebitCredit,GlPostingGl_GlKey,GlPostingGl_AmtType) VALUES (1122,0,117,0),(1122,1,116,1),(1119,0,116,1),(1119,1,114,1)");
+            Exec("INSERT INTO chartofaccounts (ChartOfAccounts_UKey,ChartOfAccounts_Name) VALUES (114,'Cash'),(116,'Creditors Control'),(117,'Purchases')");
+            Exec("INSERT INTO purchases (Purchases_UKey,Purchases_Number,Purchases_Date,Purchases_ClientKey,Purchases_CmpKey,Purchases_Total,Purchases_PostType,Purchases_Month,Purchases_Year) VALUES (231,'P231','2026-03-05',231,11,50,1122,3,2026)");
+            Exec("INSERT INTO purchasepayment (PurchasePayment_UKey,PurchasePayment_PurKey,PurchasePayment_Date,PurchasePayment_ClientKey,PurchasePayment_Total,PurchasePayment_CmpKey,PurchasePayment_Month,PurchasePayment_Year) VALUES (232,231,'2026-03-06',231,50,11,3,2026)");
+            GlCommon.LoadGlPosts();
 
             Click(new AccountsManagement.MyUtils.BalanceClients(), "bBalance_Click");
 
             Assert.Equal(130.0, Convert.ToDouble(Scalar("SELECT ClientBalance_Current FROM clientbalance WHERE ClientBalance_ClientKey=230 AND ClientBalance_Month=3")));
+            Assert.Equal("114,1 | 116,0", Rows("SELECT GlTransactions_GlAccountKey,GlTransactions_DebCrd FROM gltransactions WHERE GlTransactions_Record=232 AND GlTransactions_ContAcc=11 ORDER BY 1"));
         }
     }
 }

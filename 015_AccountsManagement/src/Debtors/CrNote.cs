@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using AccountsManagement.GeneralLedger;
 using AccountsManagement.Stock;
@@ -76,7 +77,6 @@ namespace AccountsManagement.Debtors
             AccountsManagement.Client.SelClient cl = new AccountsManagement.Client.SelClient(0, CmpKey, RgnKey, BrnKey);
             DispResolution.OpenFormCenter(cl);
             ClientKey = cl.ClientKey;
-            PostType = cl.DefPostType;
             mName.Text = cl.ClName;
             GetInvKey();
         }
@@ -154,6 +154,9 @@ namespace AccountsManagement.Debtors
                 else if (Common.GLD.PadInvNo == 2) mInvNo.Text = Common.LoadRegionsPrefix(RgnKey) + inv.ToString();
                 else if (Common.GLD.PadInvNo == 3) mInvNo.Text = Common.LoadBranchPrefix(BrnKey) + inv.ToString();
                 else mInvNo.Text = Convert.ToString(inv);
+                // A credit note posts under the company's credit note type (TransType 6), its default first,
+                // whose ledger lines turn the invoice's round.
+                PostType = GlCommon.GTY.Where(t => t.TransType == 6 && t.PostType == 0).OrderByDescending(t => t.Status).Select(t => t.Key).FirstOrDefault();
                 double sub = Convert.ToDouble(mSubTot.Text), vat = Convert.ToDouble(mVat.Text), tot = Convert.ToDouble(mTot.Text), cost = 0;
                 for (int i = 0; i < mGrid1.ItemCount(); i++) cost += mGrid1.get_CellValue(i, 7);
                 CurRec = DbPar.Ins("salescredit", "INSERT INTO salescredit (SalesCredit_Number,SalesCredit_Date,SalesCredit_ClientKey,SalesCredit_SubTotal,SalesCredit_Total," +

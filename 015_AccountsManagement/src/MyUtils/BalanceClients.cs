@@ -330,7 +330,8 @@ namespace AccountsManagement.MyUtils
                 CreditorCommon.PRC.Total = Convert.ToDouble(rdr);
 
                 rdr = dr["Purchases_PostType"].ToString();
-                CreditorCommon.PRC.PostType = Convert.ToInt32(rdr);
+                // The payment posts under the purchase type's payment posting, as Load Payments posts it.
+                CreditorCommon.PRC.PostType = GlCommon.GTY.Where(t => t.Key == Convert.ToInt32(rdr)).Select(t => t.PayPostType).FirstOrDefault();
 
                 rdr = dr["PurchasePayment_CmpKey"].ToString();
                 CreditorCommon.PRC.CmpKey = Convert.ToInt32(rdr);
