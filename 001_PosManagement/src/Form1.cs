@@ -179,7 +179,7 @@ namespace Pos_Management
         {
             DateTime now = DateTime.Now;
             double total = Lines.Sum(M => M.SalesPrice);
-            double vat = total * GlCommon.GLP.VatRate1 / (100 + GlCommon.GLP.VatRate1);
+            double vat = Math.Round(total * GlCommon.GLP.VatRate1 / (100 + GlCommon.GLP.VatRate1), 2);
             if (TransKey == 0)
             {
                 Common.POS.DocNo++;
@@ -204,7 +204,7 @@ namespace Pos_Management
                     return false;
             }
             return DbPar.Exec("UPDATE postrans SET PosTrans_Status=@p0,PosTrans_SubTotal=@p6,PosTrans_Vat=@p7,PosTrans_Total=@p1,PosTrans_CashGiven=@p2,PosTrans_Change=@p3" + (status == 2 ? ",PosTrans_DateClose=@p5" : "") + " WHERE PosTrans_UKey=@p4",
-                status, total, cash, status == 2 ? cash - total : 0, TransKey, now, total - vat, vat) != -1;
+                status, total, cash, status == 2 ? cash - total : 0, TransKey, now, Math.Round(total - vat, 2), vat) != -1;
         }
 
         private void bHold_Click(object sender, EventArgs e)

@@ -195,10 +195,11 @@ namespace Tests.Pawn
         [Fact]
         public void AgeDistributionShowsTheBranchsShareOfItsPledges()
         {
-            Exec("UPDATE pawngoods SET PawnGoods_Status=9 WHERE PawnGoods_Status=0");
+            Exec("UPDATE pawngoods SET PawnGoods_Status=9 WHERE PawnGoods_Status IN (0,1)");
             Pledge(130, "A1", null, "A1 - 1=0");
             Pledge(131, "A2", DateTime.Today.AddMonths(-5).ToString("yyyy-MM-dd"), "A2 - 1=0", "A2 - 2=0", "A2 - 3=0");
             Exec("UPDATE pawngoods SET PawnGoods_BrnKey=111 WHERE PawnGoods_Status=0");  // a branch as AM_Setup keys it
+            Exec("UPDATE pawngoods SET PawnGoods_Status=1 WHERE PawnGoods_UKey=131");  // A2 extended: still in pawn
             var f = Open(new AgeDistrobution(), 300);
             AxCTGRIDLib.AxctGrid g = Grid(f);
 
@@ -268,12 +269,16 @@ namespace Tests.Pawn
             Pledge(190, "D1", "2025-02-10", "D1 - 1=0");
             Pledge(191, "D2", "2025-02-10", "D2 - 1=0");
             Exec("UPDATE pawngoods SET PawnGoods_Date=PawnGoods_Date + INTERVAL PawnGoods_UKey-180 HOUR,PawnGoods_Month=2,PawnGoods_Year=2025 WHERE PawnGoods_UKey IN (190,191)");
+            // D1 redeemed that day, D2 redeemed and the redeem reversed (4): one redeem counts
+            Exec("INSERT INTO pawnredeem (PawnRedeem_PawnKey,PawnRedeem_DocNo,PawnRedeem_ClientKey,PawnRedeem_CmpKey,PawnRedeem_Date,PawnRedeem_Month,PawnRedeem_Year,PawnRedeem_AmtGiven,PawnRedeem_Status) VALUES " +
+                "(190,'DR1',7,1,'2025-02-10',2,2025,200,0),(191,'DR2',7,1,'2025-02-10',2,2025,200,4)");
             var f = Open(new DailyStockMov(), 300);
             Get<ComboBox>(f, "mYear").SelectedItem = "2025";
             Get<ComboBox>(f, "mMonth").SelectedIndex = 1;
             Click(f, "bList_Click");
 
             Assert.Equal("2", Grid(f).get_CellText(10, 1));
+            Assert.Equal("1,200.00", Grid(f).get_CellText(10, 7) + "," + Grid(f).get_CellText(10, 8));
             f.Close();
             Common.BRN.Add(new Branchs { Key = 0, Name = "Main" });  // closing reloads the branches, which this database has none of
         }

@@ -209,9 +209,9 @@ namespace Tests.Pos
             ui1(() => { ((Pos_Management.mKeyBoard)kb).InputStr = "100"; kb.Close(); return null; });
             wait(f => f == frm && ((ListBox)ctl(frm, "mItems")).Items.Count == 0);
             Assert.Equal("Change 7.50", total());
-            DataRow sale = Q("SELECT PosTrans_Status,PosTrans_Total,PosTrans_CashGiven,PosTrans_Change,PosTrans_DateClose,PosTrans_UKey,ROUND(PosTrans_Vat,2),ROUND(PosTrans_SubTotal,2) FROM postrans").Rows[0];
+            DataRow sale = Q("SELECT PosTrans_Status,PosTrans_Total,PosTrans_CashGiven,PosTrans_Change,PosTrans_DateClose,PosTrans_UKey,CONCAT(PosTrans_Vat,',',PosTrans_SubTotal) FROM postrans").Rows[0];
             Assert.Equal("2,92.5,100,7.5", string.Join(",", sale.ItemArray.Take(4)));
-            Assert.Equal("12.07,80.43", sale[6] + "," + sale[7]);  // the total includes VAT at the company's 15 %
+            Assert.Equal("12.07,80.43", sale[6]);  // the total includes VAT at the company's 15 %, stored to the cent
             Assert.Equal(DateTime.Today, Convert.ToDateTime(sale[4]).Date);
             Assert.Equal("TEA100,35|TOAST1,12.5|M1,45", string.Join("|", Q("SELECT PosTransData_StockCode,PosTransData_Price FROM postransdata WHERE PosTransData_TransKey=" + sale[5] + " ORDER BY PosTransData_Pos").Rows.Cast<DataRow>().Select(r => r[0] + "," + r[1])));
             string receipt = Encoding.GetEncoding("IBM860").GetString(File.ReadAllBytes("Printers/Till 1.prn"));

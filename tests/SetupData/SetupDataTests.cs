@@ -110,13 +110,14 @@ namespace Tests.SetupData
 
             // Invoice Contracts (Service) posts under 111, an account sale: debtors debited with the total, sales and vat credited
             Exec("INSERT INTO clientdata (ClientData_ClientKey) VALUES (117)");
-            Exec("INSERT INTO clientsservcont (ClientsServCont_UKey,ClientsServCont_ClientKey,ClientsServCont_Amount,ClientsServCont_CmpKey,ClientsServCont_RgnKey,ClientsServCont_BrnKey) VALUES (118,117,100,11,11,111)");
+            Exec("INSERT INTO clientsservcont (ClientsServCont_UKey,ClientsServCont_ClientKey,ClientsServCont_Amount,ClientsServCont_CmpKey,ClientsServCont_RgnKey,ClientsServCont_BrnKey) VALUES (118,117,120,11,11,111)");
             var cont = new InvServCont();
             Set(cont, "CmpKey", 11); Set(cont, "RgnKey", 11); Set(cont, "BrnKey", 111);
             Click(cont, "bList_Click");
             Grid(cont).set_CellValue(0, 4, 1);
             MessageBoxes.Answer(() => { try { Click(cont, "bInvoice_Click"); } catch (TargetInvocationException) { } });
-            Assert.Equal("111,1,86.96 | 112,0,100 | 113,1,13.04", Rows("SELECT GlTransactions_GlAccountKey,GlTransactions_DebCrd,ROUND(GlTransactions_Amount,2) FROM gltransactions WHERE GlTransactions_Source=3 ORDER BY 1"));   // the VAT within the contract's 100 at 15 %
+            Assert.Equal("111,1,104.35 | 112,0,120 | 113,1,15.65", Rows("SELECT GlTransactions_GlAccountKey,GlTransactions_DebCrd,GlTransactions_Amount FROM gltransactions WHERE GlTransactions_Source=3 ORDER BY 1"));   // the VAT within the contract's 120 at 15 %, to the cent
+            Assert.Equal("104.35,15.65", Rows("SELECT CONCAT(Sales_SubTotal,',',Sales_Vat) FROM sales WHERE Sales_Description='Service Invoice'"));
 
             // Stock Transfer to a second branch: 1112 posts the source's side, 1113 the destination's, through account 1114
             Exec("INSERT INTO branch (Branch_UKey,Branch_Name,Branch_Prefix,Branch_CmpKey,Branch_Status) VALUES (112,'Branch 2','BR2',11,0)");

@@ -305,7 +305,7 @@ namespace AccountsManagement.Service
             string InvStr;
             if (GlCommon.GLP.VatRate1 > 0)
             {
-                VatAmt = (GlCommon.GLP.VatRate1*ServiceCommon.SVS.ContAmount) / (100 + GlCommon.GLP.VatRate1);
+                VatAmt = Math.Round((GlCommon.GLP.VatRate1*ServiceCommon.SVS.ContAmount) / (100 + GlCommon.GLP.VatRate1), 2);
                 SubTot = (ServiceCommon.SVS.ContAmount - VatAmt);
             }
             else

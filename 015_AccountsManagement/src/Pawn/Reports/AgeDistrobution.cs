@@ -51,7 +51,7 @@ namespace AccountsManagement.Pawn.Reports
 			DataTable dt = new DataTable();
 			// Sorting by branch key is required because the branch index advances on each key
 			// change. Keys 3,3,5 give indexes 0,0,1.
-			string qry = "SELECT PawnGoods_BrnKey,PawnGoods_UKey,PawnGoods_Date,PawnGoods_GivenAmount FROM pawngoods WHERE PawnGoods_Status = 0 ";
+			string qry = "SELECT PawnGoods_BrnKey,PawnGoods_UKey,PawnGoods_Date,PawnGoods_GivenAmount FROM pawngoods WHERE PawnGoods_Status IN (0,1) ";
 			qry += "AND PawnGoods_GivenAmount>0 ORDER BY PawnGoods_BrnKey";
 			dt = DbApi.LoadDbResultsDt(qry);
 			foreach(DataRow r in dt.Rows)

@@ -335,8 +335,8 @@ namespace AccountsManagement.Pawn.Reports {
 
             var adt = new DataTable();
 
-            if (BrnKey > 0) sql = "SELECT COUNT(PawnRedeem_Key) AS 'CNT',SUM(PawnRedeem_AmtGiven) AS 'AMT',PawnRedeem_Date FROM pawnredeem,pawngoods WHERE PawnGoods_UKey=PawnRedeem_PawnKey AND PawnRedeem_Status != 9 " + "AND PawnRedeem_Month = " + CurMonth.ToString() + " AND PawnRedeem_Year = " + CurYear.ToString() + " AND PawnRedeem_CmpKey=" + CmpKey.ToString() + " AND PawnGoods_RgnKey = " + RgnKey.ToString() + " AND PawnGoods_BrnKey = " + BrnKey.ToString() + " GROUP BY DATE(PawnRedeem_Date)";
-            else sql = "SELECT COUNT(PawnRedeem_Key) AS 'CNT',SUM(PawnRedeem_AmtGiven) AS 'AMT',PawnRedeem_Date FROM pawnredeem,pawngoods WHERE PawnGoods_UKey=PawnRedeem_PawnKey AND PawnRedeem_Status != 9 " + "AND PawnRedeem_Month = " + CurMonth.ToString() + " AND PawnRedeem_Year = " + CurYear.ToString() + " AND PawnRedeem_CmpKey=" + CmpKey.ToString() + " AND PawnGoods_RgnKey = " + RgnKey.ToString() + " GROUP BY DATE(PawnRedeem_Date)";
+            if (BrnKey > 0) sql = "SELECT COUNT(PawnRedeem_Key) AS 'CNT',SUM(PawnRedeem_AmtGiven) AS 'AMT',PawnRedeem_Date FROM pawnredeem,pawngoods WHERE PawnGoods_UKey=PawnRedeem_PawnKey AND PawnRedeem_Status NOT IN (4,9) " + "AND PawnRedeem_Month = " + CurMonth.ToString() + " AND PawnRedeem_Year = " + CurYear.ToString() + " AND PawnRedeem_CmpKey=" + CmpKey.ToString() + " AND PawnGoods_RgnKey = " + RgnKey.ToString() + " AND PawnGoods_BrnKey = " + BrnKey.ToString() + " GROUP BY DATE(PawnRedeem_Date)";
+            else sql = "SELECT COUNT(PawnRedeem_Key) AS 'CNT',SUM(PawnRedeem_AmtGiven) AS 'AMT',PawnRedeem_Date FROM pawnredeem,pawngoods WHERE PawnGoods_UKey=PawnRedeem_PawnKey AND PawnRedeem_Status NOT IN (4,9) " + "AND PawnRedeem_Month = " + CurMonth.ToString() + " AND PawnRedeem_Year = " + CurYear.ToString() + " AND PawnRedeem_CmpKey=" + CmpKey.ToString() + " AND PawnGoods_RgnKey = " + RgnKey.ToString() + " GROUP BY DATE(PawnRedeem_Date)";
 
             adt = DbApi.LoadDbResultsDt(sql);
             foreach (DataRow dtr in adt.Rows) {
