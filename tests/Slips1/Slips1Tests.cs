@@ -163,6 +163,27 @@ namespace Tests.Slips1
         }
 
         [Fact]
+        public void CashFloatOfTerminalOnePostsUnderTheTillOneFloatType()
+        {
+            GlCommon.GLP.PrgUsage = 0;
+            // the terminal and the Till 1 Float type as the setup ships them: cash on hand credited, the float account debited
+            Exec("INSERT INTO posterminal (PosTerminal_UKey,PosTerminal_No,PosTerminal_CmpKey,PosTerminal_RgnKey,PosTerminal_BrnKey,PosTerminal_Status) VALUES (111,1,11,11,111,0)");
+            Exec("INSERT INTO chartofaccounts (ChartOfAccounts_UKey,ChartOfAccounts_Name) VALUES (1184,'Cash on Hand'),(1186,'Cash Float')");
+            Exec("INSERT INTO glpostingcb (GlPostingCb_GlTypeKey,GlPostingCb_DebitCredit,GlPostingCb_GlKey,GlPostingCb_AmtType) VALUES (1127,1,1184,1),(1127,0,1186,1)");
+            GlCommon.LoadCbPosts();
+            var cf = Open(new CashFloatAdmin());
+            var g = Grid(cf);
+            g.set_CellText(0, 0, "Float");
+            g.set_CellValue(0, 1, 200);
+            g.set_CellValue(0, 5, 5);   // the staff member picked in the name column
+
+            Click(cf, "bUpdate_Click");
+
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT CashFloat_StationNo FROM cashfloat WHERE CashFloat_Desc='Float'")));
+            Assert.Equal("1184,1,200 | 1186,0,200", Rows("SELECT CbTransactions_CbAccountKey,CbTransactions_DebCrd,CbTransactions_Amount FROM cbtransactions WHERE CbTransactions_CbAccountKey IN (1184,1186) ORDER BY 1"));
+        }
+
+        [Fact]
         public void JournalListingAndClientBalancingRunWithoutSqlError()
         {
             var rep = new DebtSalesPerRep(0);

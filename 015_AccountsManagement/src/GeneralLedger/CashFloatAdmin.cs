@@ -34,8 +34,8 @@ namespace AccountsManagement.GeneralLedger
 		/// </summary>
 		private int LoadFlg;
 		/// <summary>
-		/// The selected terminal or cashier key. It is saved as CashFloat_StationNo, and in
-		/// terminal mode it picks the float GL account.
+		/// The selected terminal number (PosTerminal_No, 1 to 10) or cashier key. It is saved as
+		/// CashFloat_StationNo, and in terminal mode it picks the float GL account.
 		/// </summary>
 		private int CurTerm;
 		/// <summary>
@@ -169,7 +169,7 @@ namespace AccountsManagement.GeneralLedger
 			else
 			{
 				label3.Text = "Terminal";
-				mTerminal.ValueMember="PosTerminal_UKey";
+				mTerminal.ValueMember="PosTerminal_No";
 				mTerminal.DisplayMember="PosTerminal_ID";
 				LoadPosTerminal();
 			}
@@ -193,7 +193,7 @@ namespace AccountsManagement.GeneralLedger
 			string curSql;
 			System.Data.DataTable curDbTable = new System.Data.DataTable();
 			
-			curSql = "SELECT PosTerminal_UKey,PosTerminal_ID FROM posterminal WHERE " +
+			curSql = "SELECT PosTerminal_No,PosTerminal_ID FROM posterminal WHERE " +
 				"PosTerminal_Status=0 AND PosTerminal_CmpKey =" + CmpKey.ToString() + 
 				" AND PosTerminal_RgnKey = " + RgnKey.ToString() + 
 				" AND PosTerminal_BrnKey = " + BrnKey.ToString();
