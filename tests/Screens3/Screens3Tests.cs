@@ -140,6 +140,7 @@ namespace Tests.Screens3
         {
             Exec("INSERT INTO prshifts (PRShifts_UKey,PRShifts_Name,PRShifts_TimeIn,PRShifts_TimeOut,PRShifts_BreakIn,PRShifts_BreakOut,PRShifts_Pos,PRShifts_ClientKey) VALUES (29,'Day','2026-01-01 08:00','2026-01-01 17:00','2026-01-01 12:00','2026-01-01 13:00',0,0)");
             Exec("UPDATE prdaybreakdown SET PRDayBreakdown_DaysWorked='0111110' WHERE PRDayBreakdown_UKey=24");
+            Exec("UPDATE prwagestats SET PRWageStats_UifGlCode='2300',PRWageStats_PayeGlCode='2310' WHERE PRWageStats_UKey=26");
             var pages = new System.Collections.Generic.List<Form>();
             var t = new Timer { Interval = 300 };
             t.Tick += (s, e) => { foreach (Form p in Application.OpenForms.Cast<Form>().Where(x => x is CompProf1 || x is CompProf2 || x is CompProf3).ToList()) { pages.Add(p); p.Close(); } };
@@ -147,9 +148,12 @@ namespace Tests.Screens3
             var f = Open(new Profile(0), 1000);
             t.Dispose();
             Assert.Equal("Day", Get<TextBox>(pages[0], "mName1").Text);
+            var p3 = pages.OfType<CompProf3>().First();
+            Assert.Equal("2300 2310", Get<TextBox>(p3, "mGlCode").Text + " " + Get<TextBox>(p3, "mPayeGlCode").Text);
 
             Press(f, "bUpdate");
             Assert.Equal("Day", Scalar("SELECT GROUP_CONCAT(PRShifts_Name) FROM prshifts WHERE PRShifts_Pos=0"));
+            Assert.Equal("2300,2310", Rows("SELECT PRWageStats_UifGlCode,PRWageStats_PayeGlCode FROM prwagestats WHERE PRWageStats_UKey=26"));
         }
 
         [Fact]

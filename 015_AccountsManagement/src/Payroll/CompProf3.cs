@@ -53,7 +53,7 @@ namespace AccountsManagement.Payroll
                 mLevy.SelectedIndex = xR.PayLevyCalc;
                 mLevyAmt.Text = xR.PayLevyAmt.ToString("#0.00");
                 mLevyCap.Text = xR.PayLevyMax.ToString("#0.00");
-                mGlCode.Text = xR.PayeGLCode;
+                mGlCode.Text = xR.UifGLCode;
                 mPayeGlCode.Text = xR.PayeGLCode;
 
                 statkey = xR.Key;
