@@ -216,11 +216,18 @@ namespace Tests.Screens2
             Exec("INSERT INTO laybuy (LayBuy_UKey,LayBuy_Number,Laybuy_Code,Laybuy_Sell,Laybuy_Total,Laybuy_CmpKey) VALUES (70,'L70','RING',900,600,1)");
             Exec("INSERT INTO laybuypayments (LaybuyPayments_LaybuyKey,LaybuyPayments_Amount,LaybuyPayments_DebCrd) VALUES (70,300,0)");
             var lbc = new AccountsManagement.Stock.LayBuyCredit("L70");
+            // the lay-by credit type 13 as the setup ships it: Lay-by Deposits debited, cash on hand credited
+            Exec("INSERT INTO chartofaccounts (ChartOfAccounts_UKey,ChartOfAccounts_Name) VALUES (171,'Lay-by Deposits'),(174,'Cash on Hand')");
+            Exec("INSERT INTO glpostinggl (GlPostingGl_GlTypeKey,GlPostingGl_DebitCredit,GlPostingGl_GlKey,GlPostingGl_AmtType) VALUES (13,0,171,8),(13,1,174,8)");
+            Exec("INSERT INTO glpostingcb (GlPostingCb_GlTypeKey,GlPostingCb_DebitCredit,GlPostingCb_GlKey,GlPostingCb_AmtType) VALUES (13,1,174,8)");
+            GlCommon.LoadGlPosts(); GlCommon.LoadCbPosts();
 
             Assert.Equal(1, lbc.Credit());
 
             Assert.Equal("300.00", Get<TextBox>(lbc, "mDeposit").Text);
             Assert.Equal(2, Convert.ToInt32(Scalar("SELECT Laybuy_Status FROM laybuy WHERE LayBuy_UKey=70")));
+            Assert.Equal("171,0,300 | 174,1,300", Rows("SELECT GlTransactions_GlAccountKey,GlTransactions_DebCrd,GlTransactions_Amount FROM gltransactions WHERE GlTransactions_GlAccountKey IN (171,174) ORDER BY 1"));
+            Assert.Equal("174,1,300", Rows("SELECT CbTransactions_CbAccountKey,CbTransactions_DebCrd,CbTransactions_Amount FROM cbtransactions WHERE CbTransactions_CbAccountKey=174"));
         }
     
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using AccountsManagement.GeneralLedger;
 
 namespace AccountsManagement.Stock
 {
@@ -59,6 +60,11 @@ namespace AccountsManagement.Stock
                 return 0;
             }
             if (DbPar.Exec("UPDATE laybuy SET Laybuy_Status=2 WHERE LayBuy_UKey=@p0", StockCommon.LBY.Key) == -1) return 0;
+            // The paid amount leaves Lay-by Deposits through the lay-by credit type 13, as mLayBuyAdmin posts its credits.
+            GlCommon.CreditGlTransaction(13, StockCommon.LBY.Key, Common.PRG.GlobalDate, "", 0, 0, 0, 0, 0, (double)StockCommon.LBC.Total, GlCommon.GLP.CurAccountMonth, GlCommon.GLP.CurAccountYear,
+                Common.PRG.CurCmpKey, Common.PRG.CurRgnKey, Common.PRG.CurBrnKey, 0, ClientKey, 1, 2, 4, 0, 10);
+            GlCommon.CreditCbTransaction(13, StockCommon.LBY.Key, Common.PRG.GlobalDate, "", 0, 0, 0, 0, 0, (double)StockCommon.LBC.Total, GlCommon.GLP.CurAccountMonth, GlCommon.GLP.CurAccountYear,
+                Common.PRG.CurCmpKey, Common.PRG.CurRgnKey, Common.PRG.CurBrnKey, 0, ClientKey, 2, 4, 0, 10);
             return 1;
         }
 
