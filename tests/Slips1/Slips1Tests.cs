@@ -323,8 +323,12 @@ namespace Tests.Slips1
             Set(lcp, "PostType", 1122);
 
             Run(lcp, "SetPostType");
+            int paid = Get<int>(lcp, "PostType");
+            Set(lcp, "PostType", 1163);   // a purchase type with no payment posting: the payment type shown
+            Run(lcp, "SetPostType");
             lcp.Close();
 
+            Assert.Equal(1119, paid);
             Assert.Equal(1119, Get<int>(lcp, "PostType"));
         }
 
@@ -347,6 +351,14 @@ namespace Tests.Slips1
             pa.Close();
 
             Assert.Equal("200,1163", Rows("SELECT Purchases_SubTotal,Purchases_PostType FROM purchases WHERE Purchases_SalesKey=183"));
+            // the supplier typed new joins the list the print reads, with an account number, and a GRV for it posts under the type shown
+            var sup = Common.CLN.Single(c => c.Name == "Supplies");
+            Assert.NotEqual("", sup.AccountNo);
+            Assert.Equal(sup.Key + "," + sup.AccountNo, Rows("SELECT Client_UKey,Client_AccountNo FROM client,purchases WHERE Client_UKey=Purchases_ClientKey AND Purchases_SalesKey=183"));
+            var grv = Open(new AccountsManagement.Creditors.GrvAdmin("0"));
+            Pick(grv, "mSupplier", "Supplies", "mSupplier_SelectEvent");
+            grv.Close();
+            Assert.Equal(1122, Get<int>(grv, "PostType"));
         }
 
         [Fact]

@@ -214,7 +214,7 @@ namespace AccountsManagement.Creditors
         }
         /// <summary>
         /// Selects the GL posting entry whose key matches PostType; if none matches, the current
-        /// selection stays.
+        /// selection stays and PostType takes its key.
         /// </summary>
         private void SetPostType()
         {
@@ -226,9 +226,12 @@ namespace AccountsManagement.Creditors
                 if (System.Convert.ToInt32(lines[1]) == PostType)
                 {
                     mGlPost.ListIndex = i;
-                    break;
+                    return;
                 }
             }
+            // A key the list does not hold (e.g. a supplier saved without a default) gives way to the type shown.
+            if (mGlPost.ListIndex >= 0)
+                PostType = System.Convert.ToInt32(mGlPost.get_ListText(mGlPost.ListIndex).Split(';')[1]);
         }
 
         /// <summary>

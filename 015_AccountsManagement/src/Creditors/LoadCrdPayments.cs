@@ -260,6 +260,9 @@ namespace AccountsManagement.Creditors
 					break;
 				}
 			}
+			// A type with no payment posting in the list (or a supplier saved without a default) gives way to the type shown.
+			if (i == count && mGlPost.ListIndex >= 0)
+				PostType = Convert.ToInt32(mGlPost.get_ListText(mGlPost.ListIndex).Split(';')[1]);
 		}
 
 		private void SetClient()

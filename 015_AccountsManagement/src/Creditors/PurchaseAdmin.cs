@@ -651,17 +651,22 @@ namespace AccountsManagement.Creditors
                 // row refers to it.
                 if (addclient == 1)
                 {
+                    // A blank account number takes the next one here, as the pawn docket does, so the print shows it.
+                    if (mAccNo.Text == "") mAccNo.Text = DbApi.GetNextNumberMysql("ClAccNo", 1, 0, CmpKey, 0).ToString();
                     ClientKey = ClientCommon.InsertClient(mAccNo.Text, mName.Text, mIdNo.Text, 1, CmpKey, BrnKey, RgnKey, 0);
                     if (ClientKey == -1)
                     {
                         Common.mMessageBox("There was an error inserting the Supplier.", "", 2);
                         return;
                     }
-                    if (ClientCommon.InsertClientData(ClientKey, mAdd1.Text, mAdd2.Text, mAdd3.Text, mPcode.Text, "") == -1)
+                    int dataKey = ClientCommon.InsertClientData(ClientKey, mAdd1.Text, mAdd2.Text, mAdd3.Text, mPcode.Text, "");
+                    if (dataKey == -1)
                     {
                         Common.mMessageBox("There was an error inserting the Supplier.", "", 2);
                         return;
                     }
+                    // The new supplier joins the cached list, where the print and the other screens find it.
+                    Common.CLN.Add(new Clients { Key = ClientKey, AccountNo = mAccNo.Text, Name = mName.Text, AccType = 0, AccPer = "", Add1 = mAdd1.Text, Add2 = mAdd2.Text, Add3 = mAdd3.Text, BankAccNo = "", BankBranch = "", BankNameKey = 0, BrnKey = BrnKey, Cell = "", Contact = "", CreditLmt = 0, DAdd1 = "", DAdd2 = "", DAdd3 = "", Discount = 0, DPCode = "", EMail = "", FName = "", IDNumber = mIdNo.Text, Ini = "", InterstRate = 0, OnHold = 0, PCode = mPcode.Text, RgnKey = RgnKey, RegNo = "", SalesPersonKey = 0, SellPrice = 0, SName = "", Status = 0, Tele = "", Terms = 0, Title = "", Type = 1, VatReg = "", DataKey = dataKey, CmpKey = CmpKey, ClPhotoSize = 0, ClIDSize = 0, DefPostType = 0 });
                 }
                 // The document number is taken from the "GrvNo" counter per company and branch
                 // before the insert. A failure after this point still uses up the number.
