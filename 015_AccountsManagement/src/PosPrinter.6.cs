@@ -594,12 +594,9 @@ namespace AccountsManagement
                 DisplayMessage = ivd.Qty.ToString("#0.00");
                 size = g.MeasureString(DisplayMessage, Head2Font);
                 g.DrawString(DisplayMessage, Head2Font, Brushes.Black, tabs[2] - size.Width, Top);
-                DisplayMessage = ivd.BackOrd.ToString("#0.00");
-                size = g.MeasureString(DisplayMessage, Head2Font);
-                g.DrawString(DisplayMessage, Head2Font, Brushes.Black, tabs[3] - size.Width, Top);
                 DisplayMessage = ivd.Price.ToString("#0.00");
                 size = g.MeasureString(DisplayMessage, Head2Font);
-                g.DrawString(DisplayMessage, Head2Font, Brushes.Black, tabs[4] - size.Width, Top);
+                g.DrawString(DisplayMessage, Head2Font, Brushes.Black, tabs[3] - size.Width, Top);
                 DisplayMessage = ivd.Total.ToString("#0.00");
                 size = g.MeasureString(DisplayMessage, Head2Font);
                 g.DrawString(DisplayMessage, Head2Font, Brushes.Black, Width - size.Width, Top);

@@ -131,6 +131,33 @@ namespace Tests.Slips2
             Assert.Equal("2,20,12", Rows("SELECT StockMonth_QSold,StockMonth_SoldM,StockMonth_ProfitM FROM stockmonth WHERE StockMonth_StockKey=33"));
             Assert.Equal("8", Rows("SELECT InvoiceData_Cost FROM invoicedata,sales WHERE InvoiceData_InvKey=Sales_UKey AND Sales_ClientKey=52"));   // the line cost, as the debtor invoice saves it
             Assert.Equal("111,1,20 | 112,0,20", Rows("SELECT GlTransactions_GLAccountKey,GlTransactions_DebCrd,GlTransactions_Amount FROM gltransactions,sales WHERE GlTransactions_Record=Sales_UKey AND Sales_ClientKey=52 ORDER BY 1"));
+            // the invoice page as PrintSysInv prints it: the line's price stands in the Price column
+            AccountsManagement.Debtors.DebtorsCommon.LoadSales(Rows("SELECT Sales_Number FROM sales WHERE Sales_ClientKey=52"), 1);
+            PosPrinter.StaType = 12;
+            string[] page = PrintedPage();
+            string head = page.First(l => l.Contains("Price")), line = page.First(l => l.Contains("HAM500"));
+            Assert.InRange(line.IndexOf("10.00"), head.IndexOf("Price"), head.IndexOf("Total ex Vat"));
+        }
+
+        /// <summary>
+        /// Prints PosPrinter's A4 page to a PostScript file and gives its text as laid out on the page, read by
+        /// ghostscript (which the cups-pdf printer brings): each text stands at the column of its place.
+        /// </summary>
+        static string[] PrintedPage()
+        {
+            string ps = System.IO.Path.GetTempFileName();
+            var doc = new System.Drawing.Printing.PrintDocument();
+            doc.PrinterSettings.PrintToFile = true; doc.PrinterSettings.PrintFileName = ps;
+            foreach (System.Drawing.Printing.PaperSize p in doc.PrinterSettings.PaperSizes) if (p.Kind == System.Drawing.Printing.PaperKind.A4) doc.DefaultPageSettings.PaperSize = p;
+            doc.DefaultPageSettings.Margins = new System.Drawing.Printing.Margins(20, 20, 20, 20);   // as PrintSysInv sets them
+            doc.PrintPage += (System.Drawing.Printing.PrintPageEventHandler)Delegate.CreateDelegate(typeof(System.Drawing.Printing.PrintPageEventHandler),
+                typeof(PosPrinter).GetMethod("printDoc_PrintPage", BindingFlags.NonPublic | BindingFlags.Static));
+            doc.Print();
+            var gs = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("gs", "-q -dNOPAUSE -dBATCH -sDEVICE=txtwrite -sOutputFile=- " + ps) { UseShellExecute = false, RedirectStandardOutput = true });
+            string text = gs.StandardOutput.ReadToEnd();
+            gs.WaitForExit();
+            System.IO.File.Delete(ps);
+            return text.Split('\n');
         }
 
         [Fact]
