@@ -91,22 +91,29 @@ namespace Tests.SetupData
             Assert.Equal("RING1,111,111", Rows("SELECT Stock_Code,StockData_BinKey,StockData_DeptKey FROM stock JOIN stockdata ON StockData_StockKey=Stock_UKey"));
             stock.Close();
 
-            // a cash sale invoice (posting type 112) posts to the ledger and the cash book
-            var inv = new mInvoice("0");
-            Set(inv, "ClientKey", 117); Set(inv, "SalesKey", 111); Set(inv, "PostType", 112);
+            // an invoice paid in cash takes the cash sale type 112 (the Cash Sales kind) and posts to the ledger and the cash book
+            var inv = Open(new mInvoice("0"));
+            Set(inv, "ClientKey", 117); Set(inv, "SalesKey", 111);
+            Get<ComboBox>(inv, "mPayMeth").SelectedIndex = 4;
+            Get<ComboBox>(inv, "mPayMeth").SelectedIndex = 0;   // Cash
+            Assert.Equal(112, Get<int>(inv, "PostType"));
             var ig = Get<AxCTGRIDLib.AxctGrid>(inv, "mGrid1");
             ig.ClearItems();
             var keys = Rows("SELECT Stock_UKey,StockData_UKey FROM stock JOIN stockdata ON StockData_StockKey=Stock_UKey").Split(',');
             // the line as picking RING1 fills it: code, name, qty 1, price 100, stock and stockdata keys, 5 in stock
             int r = ig.AddItem("RING1"); ig.set_CellText(r, 1, "Gold ring"); ig.set_CellValue(r, 4, 1); ig.set_CellValue(r, 6, 100);
             ig.set_CellValue(r, 8, int.Parse(keys[0])); ig.set_CellValue(r, 9, int.Parse(keys[1])); ig.set_CellValue(r, 11, 5);
+            Get<TextBox>(inv, "mDisc").Text = "10";
             Run(inv, "Calc");
             // the save posts, then prints: the print is not this job
             MessageBoxes.Answer(() => { try { Run(inv, "bPrint_Click", null, EventArgs.Empty); } catch (TargetInvocationException) { } });
-            // 112: debtors debited with the total, sales and vat credited; then the payment 118 moves it to cash
-            Assert.Equal("111,1,100 | 112,0,115 | 112,1,115 | 113,1,15 | 114,0,115",
-                Rows("SELECT GlTransactions_GlAccountKey,GlTransactions_DebCrd,ROUND(GlTransactions_Amount) FROM gltransactions ORDER BY 1,2"));
-            Assert.Equal("114,0,115", Rows("SELECT CbTransactions_CbAccountKey,CbTransactions_DebCrd,ROUND(CbTransactions_Amount) FROM cbtransactions"));
+            inv.Close();
+            // 112: debtors debited with the total (90 + 13.50 vat), the discount allowed with the 10, sales (100 before the
+            // discount) and vat credited, so debits equal credits; then the payment 118 moves it to cash, and the sale is paid
+            Assert.Equal("111,1,100 | 112,0,103.5 | 112,1,103.5 | 113,1,13.5 | 114,0,103.5 | 115,0,10",
+                Rows("SELECT GlTransactions_GlAccountKey,GlTransactions_DebCrd,ROUND(GlTransactions_Amount,2) FROM gltransactions ORDER BY 1,2"));
+            Assert.Equal("114,0,103.5", Rows("SELECT CbTransactions_CbAccountKey,CbTransactions_DebCrd,ROUND(CbTransactions_Amount,2) FROM cbtransactions"));
+            Assert.Equal("1", Rows("SELECT Sales_Status FROM sales"));
 
             // Invoice Contracts (Service) posts under 111, an account sale: debtors debited with the total, sales and vat credited
             Exec("INSERT INTO clientdata (ClientData_ClientKey) VALUES (117)");
@@ -129,6 +136,36 @@ namespace Tests.SetupData
             MessageBoxes.Answer(() => Click(st, "bTransfer_Click"));
             Assert.Equal("111,113,1,15 | 111,117,1,100 | 111,1114,0,115 | 112,113,0,15 | 112,117,0,100 | 112,1114,1,115",
                 Rows("SELECT GlTransactions_BrnKey,GlTransactions_GlAccountKey,GlTransactions_DebCrd,ROUND(GlTransactions_Amount) FROM gltransactions WHERE GlTransactions_Source=2 ORDER BY 1,2"));
+        }
+
+        [Fact]
+        public void ScreensTakeTheShippedPostingTypesOfTheirKinds()
+        {
+            // a Gold company: AM_Setup runs PawnDb.sql after MainDbIns.sql
+            CompanyDb.Create("setupdatagold", "MainDbIns", "PawnDb").Dispose();
+            string conStr = Common.ConStr;
+            Common.ConStr = "DATABASE=setupdatagold;" + Server + "AllowZeroDateTime=true;";
+            try
+            {
+                AccountsManagement.GeneralLedger.GlCommon.LoadGlPostsTypes();
+                // Purchase and Gold Purchase list the cash purchase 1122 (the Cash Purchase kind) and take it by themselves
+                foreach (Form f in new Form[] { new AccountsManagement.Creditors.PurchaseAdmin("0", 1), new AccountsManagement.Gold.GoldPurchase("0") })
+                {
+                    Assert.Equal(1122, Get<int>(Open(f), "PostType"));
+                    f.Close();
+                }
+                // Pawn Goods and Pledge Item take the amount given 1160 (the pledge kind, Status 1) by themselves
+                foreach (Form f in new Form[] { new AccountsManagement.Pawn.PawnGoods("0"), new AccountsManagement.Gold.GoldPledge("0") })
+                {
+                    Assert.Equal(1160, Get<int>(Open(f), "PostType"));
+                    f.Close();
+                }
+            }
+            finally
+            {
+                Common.ConStr = conStr;
+                AccountsManagement.GeneralLedger.GlCommon.LoadGlPostsTypes();
+            }
         }
 
         [Fact]
