@@ -39,6 +39,26 @@ namespace Tests
         }
 
         public static void Click(object f, string handler) => Run(f, handler, null, EventArgs.Empty);
+
+        /// <summary>Chooses the ct combo's first row holding text and raises its select handler, as a pick does.</summary>
+        public static void Pick(Form f, string combo, string text, string handler)
+        {
+            var c = Get<AxCTCOMBOLib.AxctCombo>(f, combo);
+            c.ListIndex = (short)Enumerable.Range(0, c.ListCount()).First(i => c.get_ListText((short)i).Contains(text));
+            Run(f, handler);
+        }
+
+        /// <summary>Prints PosPrinter's A4 page as PrintSysInv prints it (A4, margins 20) to the PostScript file ps.</summary>
+        public static void PrintA4(string ps)
+        {
+            var doc = new System.Drawing.Printing.PrintDocument();
+            doc.PrinterSettings.PrintToFile = true; doc.PrinterSettings.PrintFileName = ps;
+            foreach (System.Drawing.Printing.PaperSize p in doc.PrinterSettings.PaperSizes) if (p.Kind == System.Drawing.Printing.PaperKind.A4) doc.DefaultPageSettings.PaperSize = p;
+            doc.DefaultPageSettings.Margins = new System.Drawing.Printing.Margins(20, 20, 20, 20);
+            doc.PrintPage += (System.Drawing.Printing.PrintPageEventHandler)Delegate.CreateDelegate(typeof(System.Drawing.Printing.PrintPageEventHandler),
+                typeof(PosPrinter).GetMethod("printDoc_PrintPage", BindingFlags.NonPublic | BindingFlags.Static));
+            doc.Print();
+        }
         public static AxctGrid Grid(object f, string name = "mGrid1") => Get<AxctGrid>(f, name);
         public static C Ctl<C>(Form f, string name) where C : Control => (C)f.Controls.Find(name, true)[0];
 

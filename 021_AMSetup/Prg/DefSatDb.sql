@@ -3,7 +3,7 @@
 INSERT INTO region (Region_UKey,Region_Name,Region_Prefix,Region_CmpKey,Region_Status) VALUES ($%$,''Region'',''RGN'',$%$,0);
 INSERT INTO branch (Branch_UKey,Branch_Name,Branch_Prefix,Branch_CmpKey,Branch_Status) VALUES ($%$1,''Branch'',''BRN'',$%$,0);
 INSERT INTO workstation (Workstation_UKey,Workstation_Name,Workstation_Branch,Workstation_CmpKey,Workstation_Terminal,Workstation_Function,Workstation_Status) VALUES ($%$1,''TERM 1'',$%$1,$%$,0,0,0);
-INSERT INTO posterminal (PosTerminal_UKey,PosTerminal_No,PosTerminal_CmpKey,PosTerminal_RgnKey,PosTerminal_BrnKey,PosTerminal_Status) VALUES ($%$1,1,$%$,$%$,$%$1,0);
+INSERT INTO posterminal (PosTerminal_UKey,PosTerminal_ID,PosTerminal_No,PosTerminal_CmpKey,PosTerminal_RgnKey,PosTerminal_BrnKey,PosTerminal_Status) VALUES ($%$1,''TERM 1'',1,$%$,$%$,$%$1,0);
 INSERT INTO pref (Pref_CmpKey,Pref_DBVer) VALUES ($%$,0);
 INSERT INTO servpref (ServPref_CmpKey) VALUES ($%$);
 INSERT INTO clubpref (ClubPref_CmpKey) VALUES ($%$);

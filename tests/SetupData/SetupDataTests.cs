@@ -97,6 +97,11 @@ namespace Tests.SetupData
             Get<ComboBox>(inv, "mPayMeth").SelectedIndex = 4;
             Get<ComboBox>(inv, "mPayMeth").SelectedIndex = 0;   // Cash
             Assert.Equal(112, Get<int>(inv, "PostType"));
+            // and picking Cash Sale on an account invoice sets the pay method Cash
+            Get<ComboBox>(inv, "mPayMeth").SelectedIndex = 4;
+            Pick(inv, "mGlPost", "Cash Sale", "mGlPost_SelectEvent");
+            Assert.Equal(0, Get<ComboBox>(inv, "mPayMeth").SelectedIndex);
+            Assert.Equal(112, Get<int>(inv, "PostType"));
             var ig = Get<AxCTGRIDLib.AxctGrid>(inv, "mGrid1");
             ig.ClearItems();
             var keys = Rows("SELECT Stock_UKey,StockData_UKey FROM stock JOIN stockdata ON StockData_StockKey=Stock_UKey").Split(',');

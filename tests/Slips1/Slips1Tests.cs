@@ -238,14 +238,6 @@ namespace Tests.Slips1
             Assert.Equal("Sales", g.get_CellText(row, 1));
         }
 
-        /// <summary>Chooses the ct combo's row holding text and raises its select handler, as a pick does.</summary>
-        static void Pick(Form f, string combo, string text, string handler)
-        {
-            var c = Get<AxCTCOMBOLib.AxctCombo>(f, combo);
-            c.ListIndex = (short)Enumerable.Range(0, c.ListCount()).First(i => c.get_ListText((short)i).Contains(text));
-            Run(f, handler);
-        }
-
         static void SalesTypes()
         {
             Exec("DELETE FROM glpostingtypes");
@@ -308,14 +300,7 @@ namespace Tests.Slips1
             PosPrinter.StaType = 6;
             string ps = Path.GetTempFileName();
             // The page as PrintSysInv prints it, to a PostScript file whose bounding box holds the page's text and lines.
-            var doc = new System.Drawing.Printing.PrintDocument();
-            doc.PrinterSettings.PrintToFile = true; doc.PrinterSettings.PrintFileName = ps;
-            foreach (System.Drawing.Printing.PaperSize p in doc.PrinterSettings.PaperSizes) if (p.Kind == System.Drawing.Printing.PaperKind.A4) doc.DefaultPageSettings.PaperSize = p;
-            doc.DefaultPageSettings.Margins = new System.Drawing.Printing.Margins(20, 20, 20, 20);
-            doc.PrintPage += (System.Drawing.Printing.PrintPageEventHandler)Delegate.CreateDelegate(typeof(System.Drawing.Printing.PrintPageEventHandler),
-                typeof(PosPrinter).GetMethod("printDoc_PrintPage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static));
-
-            doc.Print();
+            PrintA4(ps);
 
             int[] box = File.ReadLines(ps).First(l => l.StartsWith("%%BoundingBox:")).Split(' ').Skip(1).Select(int.Parse).ToArray();
             Assert.True(box[2] < 595, string.Join(" ", box));   // A4 is 595 points wide: what falls beyond is cut at 595

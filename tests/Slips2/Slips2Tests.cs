@@ -63,14 +63,6 @@ namespace Tests.Slips2
 
         static void Exit(object f, int row, int col) => Run(f, "mGrid1_AfterCellExit", Get(f, "mGrid1"), new _DctGridEvents_AfterCellExitEvent(row, (short)col));
 
-        /// <summary>Chooses the combo's first row holding text and raises its select handler, as a pick does.</summary>
-        static void Pick(Form f, string combo, string text, string handler)
-        {
-            var c = (AxCTCOMBOLib.AxctCombo)Get(f, combo);
-            c.ListIndex = (short)Enumerable.Range(0, c.ListCount()).First(i => c.get_ListText((short)i).Contains(text));
-            Run(f, handler);
-        }
-
         /// <summary>
         /// Runs open, which shows a dialog modally; returns the row count of the dialog's grid and closes it,
         /// or, given pick, runs it on the dialog once its grid is filled.
@@ -146,13 +138,7 @@ namespace Tests.Slips2
         static string[] PrintedPage()
         {
             string ps = System.IO.Path.GetTempFileName();
-            var doc = new System.Drawing.Printing.PrintDocument();
-            doc.PrinterSettings.PrintToFile = true; doc.PrinterSettings.PrintFileName = ps;
-            foreach (System.Drawing.Printing.PaperSize p in doc.PrinterSettings.PaperSizes) if (p.Kind == System.Drawing.Printing.PaperKind.A4) doc.DefaultPageSettings.PaperSize = p;
-            doc.DefaultPageSettings.Margins = new System.Drawing.Printing.Margins(20, 20, 20, 20);   // as PrintSysInv sets them
-            doc.PrintPage += (System.Drawing.Printing.PrintPageEventHandler)Delegate.CreateDelegate(typeof(System.Drawing.Printing.PrintPageEventHandler),
-                typeof(PosPrinter).GetMethod("printDoc_PrintPage", BindingFlags.NonPublic | BindingFlags.Static));
-            doc.Print();
+            PrintA4(ps);
             var gs = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("gs", "-q -dNOPAUSE -dBATCH -sDEVICE=txtwrite -sOutputFile=- " + ps) { UseShellExecute = false, RedirectStandardOutput = true });
             string text = gs.StandardOutput.ReadToEnd();
             gs.WaitForExit();

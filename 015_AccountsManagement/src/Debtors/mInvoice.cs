@@ -885,6 +885,8 @@ namespace AccountsManagement.Debtors
             short n = mGlPost.ListIndex;
             string[] words = mGlPost.get_ListText(n).Split(';');
             PostType = Convert.ToInt32(words[1]);
+            // The pay method follows the picked type's kind, as when the client's type is set.
+            SetPostType();
         }
 
         private void SetPostType()
