@@ -54,7 +54,7 @@ namespace Tests.Pawn
             t.Tick += (s, e) =>
             {
                 SelRow p = Application.OpenForms.OfType<SelRow>().FirstOrDefault();
-                if (p == null) return;
+                if (p == null || Grid(p).ItemCount() == 0) return;  // its rows load at the grid's first paint
                 t.Stop();
                 picker = p.GetType().Name;
                 AxCTGRIDLib.AxctGrid g = Grid(p);
