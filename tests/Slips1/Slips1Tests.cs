@@ -354,8 +354,10 @@ namespace Tests.Slips1
             }
 
             MessageBoxes.Answer(() => Click(pa, "bPrint_Click"));
+            Click(pa, "bNew_Click");
             pa.Close();
 
+            Assert.Equal(0, Get<int>(pa, "SalesKey"));   // New blanks the sales person, so the next purchase asks for one
             Assert.Equal("200,1163", Rows("SELECT Purchases_SubTotal,Purchases_PostType FROM purchases WHERE Purchases_SalesKey=183"));
             // the supplier typed new joins the list the print reads, with an account number, and a GRV for it posts under the type shown
             var sup = Common.CLN.Single(c => c.Name == "Supplies");

@@ -283,10 +283,14 @@ namespace Tests.Slips2
         [Fact]
         public void ServiceInvoiceStoresItsLineCost()
         {
+            Exec("INSERT INTO glpostingtypes (GlPostingTypes_UKey,GlPostingTypes_Description,GlPostingTypes_TransType) VALUES (112,'Cash Sale',1)");
+            GlCommon.LoadGlPostsTypes();
             Common.LoadClients();
             var f = Open(new ServInvoice("0"));
             Pick(f, "mCList", "A Buyer", "mCList_SelectEvent");
             Pick(f, "mSalesPer", ";111", "mSalesPer_SelectEvent");
+            Ctl<ComboBox>(f, "mPayMeth").SelectedIndex = 4;   // Account, then Cash Sale picked in the list
+            Pick(f, "mGlPost", "Cash Sale", "mGlPost_SelectEvent");
             Grid(f).set_CellText(0, 0, "BOLT");
             Exit(f, 0, 0);
             Grid(f).set_CellValue(0, 4, 3);
@@ -297,6 +301,7 @@ namespace Tests.Slips2
 
             Assert.Equal("3,15", Rows("SELECT InvoiceData_Qty,InvoiceData_Cost FROM invoicedata,sales WHERE InvoiceData_InvKey=Sales_UKey AND Sales_ClientKey=7 AND InvoiceData_StockCode='BOLT'"));
             Assert.Equal("15", Rows("SELECT Sales_StockCost FROM sales WHERE Sales_ClientKey=7"));
+            Assert.Equal("0,0", Rows("SELECT Sales_PayMeth,SalesPayment_PayMethod FROM sales JOIN salespayment ON SalesPayment_SalesKey=Sales_UKey WHERE Sales_ClientKey=7"));
         }
 
         [Fact]

@@ -1137,6 +1137,7 @@ namespace AccountsManagement.Creditors
             if (mGlPost.ListCount() > 0)
                 PostType = Convert.ToInt32(mGlPost.get_ListText(0).Split(';')[1]);
             mSalesPer.ListIndex = 0;
+            SalesKey = 0;
             // The pay method defaults to index 4, "Account", which also calls SetPostType through
             // its change event.
             mPayMeth.SelectedIndex = 4;

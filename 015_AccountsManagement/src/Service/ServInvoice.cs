@@ -818,6 +818,8 @@ namespace AccountsManagement.Service
             tmpkeys = mGlPost.get_ListText(indx);
             keys = tmpkeys.Split(';');
             PostType = Convert.ToInt32(keys[1]);
+            // The pay method follows the picked type's kind, as when the client's type is set.
+            SetPostType();
         }
         /// <summary>
         /// A typed stock code reloads the row from the stock item. Quantity and price edits only
