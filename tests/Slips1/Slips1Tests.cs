@@ -167,7 +167,7 @@ namespace Tests.Slips1
         {
             GlCommon.GLP.PrgUsage = 0;
             // the terminal and the Till 1 Float type as the setup ships them: cash on hand credited, the float account debited
-            Exec("INSERT INTO posterminal (PosTerminal_UKey,PosTerminal_No,PosTerminal_CmpKey,PosTerminal_RgnKey,PosTerminal_BrnKey,PosTerminal_Status) VALUES (111,1,11,11,111,0)");
+            Exec("INSERT INTO posterminal (PosTerminal_UKey,PosTerminal_No,PosTerminal_CmpKey,PosTerminal_RgnKey,PosTerminal_BrnKey,PosTerminal_Status) VALUES (111,1,11,11,111,0),(112,2,11,11,111,0)");
             Exec("INSERT INTO chartofaccounts (ChartOfAccounts_UKey,ChartOfAccounts_Name) VALUES (1184,'Cash on Hand'),(1186,'Cash Float')");
             Exec("INSERT INTO glpostingcb (GlPostingCb_GlTypeKey,GlPostingCb_DebitCredit,GlPostingCb_GlKey,GlPostingCb_AmtType) VALUES (1127,1,1184,1),(1127,0,1186,1)");
             GlCommon.LoadCbPosts();
@@ -181,6 +181,12 @@ namespace Tests.Slips1
 
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT CashFloat_StationNo FROM cashfloat WHERE CashFloat_Desc='Float'")));
             Assert.Equal("1184,1,200 | 1186,0,200", Rows("SELECT CbTransactions_CbAccountKey,CbTransactions_DebCrd,CbTransactions_Amount FROM cbtransactions WHERE CbTransactions_CbAccountKey IN (1184,1186) ORDER BY 1"));
+
+            // Till 2's float saved after it leaves Till 1's float on station 1
+            Ctl<ComboBox>(cf, "mTerminal").SelectedIndex = 1;
+            g.set_CellText(1, 0, "Float2"); g.set_CellValue(1, 1, 350); g.set_CellValue(1, 5, 5);
+            Click(cf, "bUpdate_Click");
+            Assert.Equal("1 | 2", Rows("SELECT CashFloat_StationNo FROM cashfloat WHERE CashFloat_Desc LIKE 'Float%' ORDER BY CashFloat_UKey"));
         }
 
         [Fact]

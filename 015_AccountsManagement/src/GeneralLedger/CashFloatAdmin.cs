@@ -694,7 +694,7 @@ namespace AccountsManagement.GeneralLedger
                     {
                         if (DbApi.WriteToDBUp("UPDATE cashfloat SET " +
                             "CashFloat_StaffKey=" + CurStaffKey.ToString() + ",CashFloat_Date='" + DateStr +
-                            "',CashFloat_StationNo=" + CurTerm.ToString() + ",CashFloat_Amount=" + Amt.ToString() + ",CashFloat_Desc='" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(Desc) +
+                            "',CashFloat_Amount=" + Amt.ToString() + ",CashFloat_Desc='" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(Desc) +
                             "',CashFloat_Status=0" + ",CashFloat_CmpKey=" + CmpKey.ToString() + ",CashFloat_RgnKey=" + RgnKey.ToString() +
                             ",CashFloat_BrnKey=" + CurBrnKey.ToString() + " WHERE CashFloat_UKey=" + CurKey.ToString()) == -1)
                             return;
