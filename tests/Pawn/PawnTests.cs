@@ -155,8 +155,8 @@ namespace Tests.Pawn
             Pledge(k, "E" + what, null, "E" + what + " - 1=0");
             Pledge(k + 100, "X" + what, null, "X" + what + " - 1=0");
             Exec("UPDATE pawngoods SET PawnGoods_Status=1 WHERE PawnGoods_UKey=" + k);
-            Exec("INSERT INTO pawnextension (PawnExtension_UKey,PawnExtension_PawnKey,PawnExtension_DocNo,PawnExtension_PawnDocNo,PawnExtension_ClientKey,PawnExtension_CmpKey,PawnExtension_Date,PawnExtension_AmtPaid,PawnExtension_No) VALUES (" +
-                k + "," + k + ",'X" + what + "','E" + what + "',7,1,NOW(),150,1)");
+            Exec("INSERT INTO pawnextension (PawnExtension_UKey,PawnExtension_PawnKey,PawnExtension_DocNo,PawnExtension_PawnDocNo,PawnExtension_ClientKey,PawnExtension_CmpKey,PawnExtension_Date,PawnExtension_DueDate,PawnExtension_AmtPaid,PawnExtension_No) VALUES (" +
+                k + "," + k + ",'X" + what + "','E" + what + "',7,1,NOW(),NOW() + INTERVAL 1 MONTH,150,1)");
             Exec("INSERT INTO pawnredeem (PawnRedeem_UKey,PawnRedeem_PawnKey,PawnRedeem_DocNo,PawnRedeem_PawnDocNo,PawnRedeem_ClientKey,PawnRedeem_CmpKey,PawnRedeem_Date,PawnRedeem_AmtPaid) VALUES (" +
                 k + "," + (k + 100) + ",'RX" + what + "','X" + what + "',7,1,NOW(),300)");
             var f = Open(new PawnReverse(what), 300);
@@ -167,6 +167,7 @@ namespace Tests.Pawn
 
             Assert.Equal("0", Rows("SELECT PawnGoods_Status FROM pawngoods WHERE PawnGoods_UKey=" + k));
             Assert.Equal("4", Rows("SELECT PawnExtension_Status FROM pawnextension WHERE PawnExtension_UKey=" + k));
+            Assert.Equal(1980, PawnCommon.GetPawnExtensionDueDate(k).Year);  // the next extension does not go on from the reversed one
             Assert.Equal("0", Rows("SELECT PawnGoods_Status FROM pawngoods WHERE PawnGoods_UKey=" + (k + 100)));
             Assert.Equal("0", Rows("SELECT PawnRedeem_Status FROM pawnredeem WHERE PawnRedeem_UKey=" + k));
             Assert.DoesNotContain("E" + what, Offered(new SelExtentions(7)));

@@ -798,14 +798,14 @@ namespace AccountsManagement.Pawn
         }
 
         /// <summary>
-        /// The DESC sort with LIMIT 1 makes this the latest due date across all of the loan's
-        /// extensions.
+        /// The DESC sort with LIMIT 1 makes this the latest due date across the loan's extensions
+        /// that stand (reversed and cancelled ones, status 4 and 9, are left out).
         /// </summary>
         public static DateTime GetPawnExtensionDueDate(int PawnKey)
         {
             DateTime Chd = new DateTime(1980, 1, 1);
             DataTable PawnTbl = new DataTable();
-            var PawnGoodsTbl = LoadDbResultsDt("SELECT PawnExtension_DueDate FROM pawnextension WHERE PawnExtension_PawnKey = " + PawnKey + " ORDER BY PawnExtension_DueDate DESC LIMIT 1");
+            var PawnGoodsTbl = LoadDbResultsDt("SELECT PawnExtension_DueDate FROM pawnextension WHERE PawnExtension_Status NOT IN (4,9) AND PawnExtension_PawnKey = " + PawnKey + " ORDER BY PawnExtension_DueDate DESC LIMIT 1");
             foreach (DataRow dg in PawnGoodsTbl.Rows)
             {
                 Chd = Convert.ToDateTime(dg["PawnExtension_DueDate"]);
