@@ -390,5 +390,24 @@ namespace Tests.Slips2
 
             Assert.Equal("13,10,3,2026", Rows("SELECT ServShed_ClientServKey,ServShed_Day,ServShed_Month,ServShed_Year FROM servshed"));
         }
+
+        [Fact]
+        public void LaybyOfAnItemAt4550IsPricedToTheCent()
+        {
+            Exec("INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_CmpKey) VALUES (36,'CHAIN','Chain',1)");
+            Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_RgnKey,StockData_BrnKey,StockData_Qty,StockData_RetailPrice) VALUES (37,36,1,2,3,1,45.5)");
+            GlCommon.GLP.VatRate1 = 15; Common.PRG.DefCmp = 1;
+            var f = Open(new mLayBuyAdmin());
+            Set(f, "ClientKey", 7);
+            DialogRows("mSelStock", () => Run(f, "bAddItem_Click"), d =>
+            {
+                Grid(d).Selected = Enumerable.Range(0, Grid(d).ItemCount()).First(i => Grid(d).get_CellText(i, 0) == "CHAIN");
+                Run(d, "bOK_Click");
+            });
+            f.Close(); GlCommon.GLP.VatRate1 = 0;
+            foreach (var x in Application.OpenForms.OfType<mSelStock>().ToList()) x.Dispose();   // the hidden pickers, which slow the later dialog tests
+
+            Assert.Equal("52.32,52.32", Rows("SELECT Laybuy_Sell,Laybuy_Total FROM laybuy WHERE Laybuy_Code='CHAIN'"));
+        }
     }
 }

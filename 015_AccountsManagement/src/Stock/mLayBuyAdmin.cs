@@ -314,7 +314,7 @@ namespace AccountsManagement.Stock
             // Tax is added to the retail price to give the lay-by sell price. For example, retail
             // 100.00 at VatRate1 15 gives vrat 15.00 and ritem 115.00. This value is stored both
             // as the opening outstanding total and as the sell price.
-            vrat = Convert.ToDecimal(AccountsManagement.GeneralLedger.GlCommon.GLP.VatRate1 * StockCommon.STC.RetailPrice) / 100;
+            vrat = Math.Round(Convert.ToDecimal(AccountsManagement.GeneralLedger.GlCommon.GLP.VatRate1 * StockCommon.STC.RetailPrice) / 100, 2);
             ritem = Convert.ToDecimal(StockCommon.STC.RetailPrice) + vrat;
 
             int igrd;
