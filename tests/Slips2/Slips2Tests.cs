@@ -69,12 +69,13 @@ namespace Tests.Slips2
         /// </summary>
         static int DialogRows(string dialog, Action open, Action<Form> pick = null)
         {
-            int rows = -1;
+            int rows = -1, waits = 0;
             var t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
                 Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == dialog);
-                if (d == null || !d.Visible || (pick != null && Grid(d).ItemCount() == 0)) return;
+                // a picker's rows may load after it shows: an empty one is read after 3 s
+                if (d == null || !d.Visible || (Grid(d).ItemCount() == 0 && (pick != null || ++waits < 30))) return;
                 rows = Grid(d).ItemCount();
                 if (pick != null) { t.Stop(); pick(d); } else d.Close();
             };
