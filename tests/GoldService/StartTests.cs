@@ -106,7 +106,9 @@ namespace Tests.GoldService
                                 b.Close();
                             }
                         }
-                        if (!up && others.Count == 0 && ready(f))
+                        // not from a tick of a dialog's loop (the splash's, after the login): the main
+                        // window closed there leaves that loop running
+                        if (!up && others.Count == 0 && ready(f) && !Environment.StackTrace.Contains("ShowDialog"))
                         {
                             up = true;
                             f.BeginInvoke(new Action(() => { atMain(f); f.Close(); }));
