@@ -73,15 +73,23 @@ namespace Tests.Slips2
             var t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
-                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == dialog);
+                // the one showing: a picker closed earlier may stay behind hidden
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == dialog && x.Visible);
                 // a picker's rows may load after it shows: an empty one is read after 3 s
-                if (d == null || !d.Visible || (Grid(d).ItemCount() == 0 && (pick != null || ++waits < 30))) return;
+                if (d == null || (Grid(d).ItemCount() == 0 && (pick != null || ++waits < 30))) return;
                 rows = Grid(d).ItemCount();
                 if (pick != null) { t.Stop(); pick(d); } else d.Close();
             };
             t.Start();
             try { open(); } finally { t.Dispose(); }
             return rows;
+        }
+
+        /// <summary>Takes the stock picker's row of code, as its OK does.</summary>
+        static void TakeStock(Form d, string code)
+        {
+            Grid(d).Selected = Enumerable.Range(0, Grid(d).ItemCount()).First(i => Grid(d).get_CellText(i, 0) == code);
+            Run(d, "bOK_Click");
         }
 
         [Fact]
@@ -110,11 +118,7 @@ namespace Tests.Slips2
             Common.PRG.DefCmp = 1;
             var f = Open(new ClubInvoice(0, 0));
             Pick(f, "mCList", "Club Buyer", "mCList_SelectEvent");
-            DialogRows("mSelStock", () => Run(f, "mGrid1_PreviewKeyDown", Grid(f), new PreviewKeyDownEventArgs(Keys.F2)), d =>
-            {
-                Grid(d).Selected = Enumerable.Range(0, Grid(d).ItemCount()).First(i => Grid(d).get_CellText(i, 0) == "HAM500");
-                Run(d, "bOK_Click");
-            });
+            DialogRows("mSelStock", () => Run(f, "mGrid1_PreviewKeyDown", Grid(f), new PreviewKeyDownEventArgs(Keys.F2)), d => TakeStock(d, "HAM500"));
             Grid(f).set_CellValue(0, 2, 2);
             Exit(f, 0, 2);
             MessageBoxes.Answer(() => Run(f, "bPrint_Click"));
@@ -405,13 +409,8 @@ namespace Tests.Slips2
             GlCommon.GLP.VatRate1 = 15; Common.PRG.DefCmp = 1;
             var f = Open(new mLayBuyAdmin());
             Set(f, "ClientKey", 7);
-            DialogRows("mSelStock", () => Run(f, "bAddItem_Click"), d =>
-            {
-                Grid(d).Selected = Enumerable.Range(0, Grid(d).ItemCount()).First(i => Grid(d).get_CellText(i, 0) == "CHAIN");
-                Run(d, "bOK_Click");
-            });
+            DialogRows("mSelStock", () => Run(f, "bAddItem_Click"), d => TakeStock(d, "CHAIN"));
             f.Close(); GlCommon.GLP.VatRate1 = 0;
-            foreach (var x in Application.OpenForms.OfType<mSelStock>().ToList()) x.Dispose();   // the hidden pickers, which slow the later dialog tests
 
             Assert.Equal("52.32,52.32", Rows("SELECT Laybuy_Sell,Laybuy_Total FROM laybuy WHERE Laybuy_Code='CHAIN'"));
         }
