@@ -406,13 +406,32 @@ namespace Tests.Slips2
         {
             Exec("INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_CmpKey) VALUES (36,'CHAIN','Chain',1)");
             Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_RgnKey,StockData_BrnKey,StockData_Qty,StockData_RetailPrice) VALUES (37,36,1,2,3,1,45.5)");
+            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (9,'D009','A Saver',0,1)");   // its own: the service invoice test reads client 7's sales
+            // the owner's Layby type, the default the screen picks: its sale line credits the sub total
+            Exec("INSERT INTO chartofaccounts (ChartOfAccounts_UKey,ChartOfAccounts_AccountNo,ChartOfAccounts_Name) VALUES (120,'1001','Lay-by sales')");
+            Exec("INSERT INTO glpostingtypes (GlPostingTypes_UKey,GlPostingTypes_Description,GlPostingTypes_TransType,GlPostingTypes_Status) VALUES (121,'Layby',12,1); INSERT INTO glpostinggl (GlPostingGl_GlTypeKey,GlPostingGl_DebitCredit,GlPostingGl_GlKey,GlPostingGl_AmtType) VALUES (121,1,120,0)");
+            GlCommon.LoadGlPostsTypes(); GlCommon.LoadGlPosts();
             GlCommon.GLP.VatRate1 = 15; Common.PRG.DefCmp = 1;
             var f = Open(new mLayBuyAdmin());
-            Set(f, "ClientKey", 7);
+            Set(f, "ClientKey", 9);
             DialogRows("mSelStock", () => Run(f, "bAddItem_Click"), d => TakeStock(d, "CHAIN"));
+            Assert.Equal("52.32,52.32", Rows("SELECT Laybuy_Sell,Laybuy_Total FROM laybuy WHERE Laybuy_Code='CHAIN'"));
+
+            // paid off in one payment: the amount typed and OK pressed, then the invoice it raises closed
+            Run(f, "mItems_CellClick", null, new _DctGridEvents_CellClickEvent(0, 0));
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                Form d = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal);
+                if (d is GetValueForm) { Ctl<TextBox>(d, "mValue").Text = "52.32"; Ctl<Button>(d, "bOK").PerformClick(); }
+                else if (d?.GetType().Name == "mInvoice") d.Close();
+            };
+            t.Start();
+            try { Run(f, "bAddPay_Click"); } finally { t.Dispose(); }
             f.Close(); GlCommon.GLP.VatRate1 = 0;
 
-            Assert.Equal("52.32,52.32", Rows("SELECT Laybuy_Sell,Laybuy_Total FROM laybuy WHERE Laybuy_Code='CHAIN'"));
+            Assert.Equal("52.32", Rows("SELECT Sales_Total FROM sales,invoicedata WHERE InvoiceData_InvKey=Sales_UKey AND InvoiceData_StockCode='CHAIN'"));
+            Assert.Equal("1,45.5", Rows("SELECT GlTransactions_DebCrd,ROUND(GlTransactions_Amount,2) FROM gltransactions WHERE GlTransactions_GlAccountKey=120"));
         }
     }
 }

@@ -457,12 +457,12 @@ namespace AccountsManagement.Debtors
             // at a rate of 15 gives Vat 115*15/115 = 15 and Subtot 100.
             double Vat = Total * GlCommon.GLP.VatRate1 / (100 + GlCommon.GLP.VatRate1);
             double Subtot = Total - Vat;
-            // Sales_Total is written as 0.00 while SubTotal and Vat carry the amounts. PostType 2
-            // and PayMeth 3 are fixed values.
+            // Sales_Total carries Total, and SubTotal and Vat its parts. PostType 2 and PayMeth 3
+            // are fixed values.
             res = DbApi.WriteToDBIns("INSERT INTO sales (Sales_Number,Sales_Date,Sales_Description,Sales_ClientKey,Sales_SubTotal," +
                 "Sales_Total,Sales_Vat,Sales_VatInd,Sales_Discount,Sales_OrderNo,Sales_SalesKey,Sales_StockCost,Sales_PostType," +
                 "Sales_Month,Sales_Year,Sales_ShortCode,Sales_DAdd1,Sales_DAdd2,Sales_DAdd3,Sales_DPCode,Sales_Reference," +
-                "Sales_Msg,Sales_Deposit,Sales_WsKey,Sales_CmpKey,Sales_RgnKey, Sales_BrnKey,Sales_PayMeth,Sales_Transaction) VALUES ('" + Esc(invno) + "','" + curtime + "','Invoice'," + ClientKey + "," + Subtot.ToString("#0.00") + ",0.00," + Vat.ToString("#0.00") + ",1,0,''," + SalesKey + "," + Cost.ToString("#0.00") + ",2," +
+                "Sales_Msg,Sales_Deposit,Sales_WsKey,Sales_CmpKey,Sales_RgnKey, Sales_BrnKey,Sales_PayMeth,Sales_Transaction) VALUES ('" + Esc(invno) + "','" + curtime + "','Invoice'," + ClientKey + "," + Subtot.ToString("#0.00") + "," + Total.ToString("#0.00") + "," + Vat.ToString("#0.00") + ",1,0,''," + SalesKey + "," + Cost.ToString("#0.00") + ",2," +
                 GlCommon.GLP.CurAccountMonth + "," + GlCommon.GLP.CurAccountYear + ",'IN','','','','','',''," + deposit + "," +
                 Common.PRG.WorkStationKey + "," + CmpKey + "," + RgnKey + "," + BrnKey + ",3,"+ Typ.ToString() +")", Convert.ToString("sales"));
             // WriteToDBIns returns the new row key. 0 means the insert failed and nothing further

@@ -632,7 +632,7 @@ namespace AccountsManagement.Stock
                 // sell price without surcharge, after the payment and the ledger and cashbook
                 // postings have been written.
                 if (TotalAmt == 0)
-                    invtoused = DebtorsCommon.InsertInvoice(ClientKey, (double)ItemPrice, 0, Cost, CmpKey, RgnKey, BrnKey, StCode, (double)ItemPrice, 0, 0);
+                    invtoused = DebtorsCommon.InsertInvoice(ClientKey, (double)ItemPrice, 0, Cost, CmpKey, RgnKey, BrnKey, StCode, (double)ItemPrice, 0, PostType);
                 igrd = mGrid1.AddItem("Payment");
                 mGrid1.set_CellDate(igrd, 1, Common.PRG.GlobalDate);
                 mGrid1.set_CellValue(igrd, 2, (double)mForm.Valueamt);
