@@ -155,12 +155,18 @@ namespace Tests.Pawn
             Pledge(k, "E" + what, null, "E" + what + " - 1=0");
             Pledge(k + 100, "X" + what, null, "X" + what + " - 1=0");
             Exec("UPDATE pawngoods SET PawnGoods_Status=1 WHERE PawnGoods_UKey=" + k);
-            Exec("INSERT INTO pawnextension (PawnExtension_UKey,PawnExtension_PawnKey,PawnExtension_DocNo,PawnExtension_PawnDocNo,PawnExtension_ClientKey,PawnExtension_CmpKey,PawnExtension_Date,PawnExtension_DueDate,PawnExtension_AmtPaid,PawnExtension_No) VALUES (" +
-                k + "," + k + ",'X" + what + "','E" + what + "',7,1,NOW(),NOW() + INTERVAL 1 MONTH,150,1)");
+            Exec("INSERT INTO pawnextension (PawnExtension_UKey,PawnExtension_PawnKey,PawnExtension_DocNo,PawnExtension_PawnDocNo,PawnExtension_ClientKey,PawnExtension_CmpKey,PawnExtension_Date,PawnExtension_DueDate,PawnExtension_AmtPaid,PawnExtension_No,PawnExtension_Interest,PawnExtension_SeviceCharge,PawnExtension_IniFee) VALUES (" +
+                k + "," + k + ",'X" + what + "','E" + what + "',7,1,NOW(),NOW() + INTERVAL 1 MONTH,150,1,120,20,56)");
             Exec("INSERT INTO pawnredeem (PawnRedeem_UKey,PawnRedeem_PawnKey,PawnRedeem_DocNo,PawnRedeem_PawnDocNo,PawnRedeem_ClientKey,PawnRedeem_CmpKey,PawnRedeem_Date,PawnRedeem_AmtPaid) VALUES (" +
                 k + "," + (k + 100) + ",'RX" + what + "','X" + what + "',7,1,NOW(),300)");
             var f = Open(new PawnReverse(what), 300);
             Set(f, "ClientKey", 7);
+            Set(f, "PostType", 900 + what);  // its lines: interest (5) on account 1, surcharge (7) on 2, initiation fee (6) on 3
+            foreach (var (acc, type) in new[] { (1, 5), (2, 7), (3, 6) })
+            {
+                GlCommon.GPT.Add(new JourGlPost { GlTypeKey = 900 + what, GlKey = acc, AmtType = type, DebCrd = 1 });
+                GlCommon.CPT.Add(new JourCbPost { GlTypeKey = 900 + what, GlKey = acc, AmtType = type, DebCrd = 1 });
+            }
 
             Assert.Equal("SelExtentions", PickIn(() => Run(f, "SelectItem"), 0, "E" + what));
             MessageBoxes.Answer(() => Click(f, "bReverse_Click"));
@@ -170,6 +176,8 @@ namespace Tests.Pawn
             Assert.Equal(1980, PawnCommon.GetPawnExtensionDueDate(k).Year);  // the next extension does not go on from the reversed one
             Assert.Equal("0", Rows("SELECT PawnGoods_Status FROM pawngoods WHERE PawnGoods_UKey=" + (k + 100)));
             Assert.Equal("0", Rows("SELECT PawnRedeem_Status FROM pawnredeem WHERE PawnRedeem_UKey=" + k));
+            Assert.Equal("cb,1,120|cb,2,20|cb,3,56|gl,1,120|gl,2,20|gl,3,56", Rows("SELECT 'gl',GlTransactions_GlAccountKey,GlTransactions_Amount FROM gltransactions WHERE GlTransactions_Reference='E" + what + "' " +
+                "UNION ALL SELECT 'cb',CbTransactions_CbAccountKey,CbTransactions_Amount FROM cbtransactions WHERE CbTransactions_Reference='E" + what + "' ORDER BY 1,2"));
             Assert.DoesNotContain("E" + what, Offered(new SelExtentions(7)));
         }
 

@@ -447,9 +447,9 @@ namespace AccountsManagement.Pawn
                 GlCommon.CreditGlTransaction(PostType, revKey, Common.PRG.GlobalDate, PawnDoc,
                                              0, Convert.ToDouble(mAmt1.Text),
                                              0,
-                                             Convert.ToDouble(mInt.Text),
-                                             0,
+                                             Convert.ToDouble(mSur.Text),
                                              Convert.ToDouble(mIni.Text),
+                                             0,
                                              GlCommon.GLP.CurAccountMonth,
                                              GlCommon.GLP.CurAccountYear,
                                              CmpKey,
@@ -459,14 +459,14 @@ namespace AccountsManagement.Pawn
                                              ClientKey,
                                              0,
                                              4,
-                                             5, Convert.ToDouble(mSur.Text),
+                                             5, Convert.ToDouble(mInt.Text),
                                              2);
                 GlCommon.CreditCbTransaction(PostType, revKey, Common.PRG.GlobalDate, PawnDoc,
                                              0, Convert.ToDouble(mAmt1.Text),
                                              0,
-                                             Convert.ToDouble(mInt.Text),
-                                             0,
+                                             Convert.ToDouble(mSur.Text),
                                              Convert.ToDouble(mIni.Text),
+                                             0,
                                              GlCommon.GLP.CurAccountMonth,
                                              GlCommon.GLP.CurAccountYear,
                                              CmpKey,
@@ -475,7 +475,7 @@ namespace AccountsManagement.Pawn
                                              0,
                                              ClientKey,
                                              4,
-                                             5, Convert.ToDouble(mSur.Text),
+                                             5, Convert.ToDouble(mInt.Text),
                                              2);
 
                 // For an extension the pledge is matched by pawn number, taken from the extension
