@@ -371,6 +371,7 @@ namespace Tests.Slips1
             Assert.Equal(sup.Key + "," + sup.AccountNo, Rows("SELECT Client_UKey,Client_AccountNo FROM client,purchases WHERE Client_UKey=Purchases_ClientKey AND Purchases_SalesKey=183"));
             var grv = Open(new AccountsManagement.Creditors.GrvAdmin("0"));
             Pick(grv, "mSupplier", "Supplies", "mSupplier_SelectEvent");
+            Assert.Equal(new[] { "Information" }, MessageBoxes.Answer(() => Click(grv, "bUpdate_Click")));   // no line yet: the 0 balance is refused
             grv.Close();
             Assert.Equal(1122, Get<int>(grv, "PostType"));
         }

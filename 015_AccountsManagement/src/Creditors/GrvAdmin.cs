@@ -315,7 +315,7 @@ namespace AccountsManagement.Creditors
             if (RePrint != 1)
             {
                 // A zero total is refused, which also stops a voucher with no lines being saved.
-                if (System.Convert.ToDouble(mTotal.Text) == 0)
+                if (mTotal.Text == "" || System.Convert.ToDouble(mTotal.Text) == 0)
                 {
                     Common.mMessageBox("You cannot save a GRV with a 0 balance.", "Information", MessageBoxType.OK);
                     return;
