@@ -431,7 +431,7 @@ namespace Tests.Slips2
             f.Close(); GlCommon.GLP.VatRate1 = 0;
 
             Assert.Equal("52.32", Rows("SELECT Sales_Total FROM sales,invoicedata WHERE InvoiceData_InvKey=Sales_UKey AND InvoiceData_StockCode='CHAIN'"));
-            Assert.Equal("1,45.5", Rows("SELECT GlTransactions_DebCrd,ROUND(GlTransactions_Amount,2) FROM gltransactions WHERE GlTransactions_GlAccountKey=120"));
+            Assert.Equal("1,45.5", Rows("SELECT GlTransactions_DebCrd,GlTransactions_Amount FROM gltransactions WHERE GlTransactions_GlAccountKey=120"));
         }
     }
 }

@@ -453,9 +453,9 @@ namespace AccountsManagement.Debtors
                 invno = Common.LoadBranchPrefix(BrnKey) + num.ToString();
             else
                 invno = Convert.ToString(num);
-            // Total includes VAT, so VAT is taken out of the gross amount. For example, Total 115
-            // at a rate of 15 gives Vat 115*15/115 = 15 and Subtot 100.
-            double Vat = Total * GlCommon.GLP.VatRate1 / (100 + GlCommon.GLP.VatRate1);
+            // Total includes VAT, so VAT is taken out of the gross amount, to the cent. For example,
+            // Total 115 at a rate of 15 gives Vat 115*15/115 = 15 and Subtot 100.
+            double Vat = Math.Round(Total * GlCommon.GLP.VatRate1 / (100 + GlCommon.GLP.VatRate1), 2);
             double Subtot = Total - Vat;
             // Sales_Total carries Total, and SubTotal and Vat its parts. PostType 2 and PayMeth 3
             // are fixed values.
