@@ -94,6 +94,27 @@ namespace Tests.Pawn
             Assert.Equal("2", Rows("SELECT PawnGoods_Status FROM pawngoods WHERE PawnGoods_UKey=101"));
         }
 
+        /// <summary>A one-item docket typed over a two-item one: the redeem takes only its own item.</summary>
+        [Fact]
+        public void RedeemAfterAnotherDocketTakesOnlyItsOwnItems()
+        {
+            Pledge(104, "R2", null, "R2 - 1=0", "R2 - 2=0");
+            Pledge(105, "R3", null, "R3 - 1=0");
+            var f = Open(new PawnRedeem("0"), 300);
+            foreach (string no in new[] { "R2", "R3" })
+            {
+                ((TextBox)Get(f, "mDocNo")).Text = no;
+                MessageBoxes.Answer(() => Click(f, "mDocNo_Leave"));
+            }
+            ((TextBox)Get(f, "mRedNo")).Text = "RD2";
+            ((TextBox)Get(f, "mAmtPaid")).Text = "250";
+
+            MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
+            f.Close();
+
+            Assert.Equal("R3 - 1", Rows("SELECT PawnRedeemData_ItemCode FROM pawnredeemdata,pawnredeem WHERE PawnRedeemData_PawnKey=PawnRedeem_UKey AND PawnRedeem_DocNo='RD2' ORDER BY 1"));
+        }
+
         [Fact]
         public void CreditNoteTakesTheNextNumber()
         {

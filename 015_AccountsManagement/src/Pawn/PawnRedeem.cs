@@ -776,6 +776,12 @@ namespace AccountsManagement.Pawn {
 			int cnt = 0;
 			if(mDocNo.Text == "") return;
 			rempos = 0;
+			mItemNo1.Text = mDesc1.Text = mSerNo1.Text = mAmt1.Text = mIntDue1.Text = mItem1Key.Text = "";
+			mItemNo2.Text = mDesc2.Text = mSerNo2.Text = mAmt2.Text = mIntDue2.Text = mItem2Key.Text = "";
+			mItemNo3.Text = mDesc3.Text = mSerNo3.Text = mAmt3.Text = mIntDue3.Text = mItem3Key.Text = "";
+			mItemNo4.Text = mDesc4.Text = mSerNo4.Text = mAmt4.Text = mIntDue4.Text = mItem4Key.Text = "";
+			mItemNo5.Text = mDesc5.Text = mSerNo5.Text = mAmt5.Text = mIntDue5.Text = mItem5Key.Text = "";
+			mRed1.Checked = mRed2.Checked = mRed3.Checked = mRed4.Checked = mRed5.Checked = false;
 			if(PawnCommon.LoadPawnGoods(mDocNo.Text, CmpKey, RgnKey, BrnKey) == 1) {
 				if(PawnCommon.PPN.PawnGoods_Status == 1) {
 					Common.mMessageBox("This Docket has been Extended Please extend " + PawnCommon.PPN.PawnGoods_ExtensionNumber, "", 0);
