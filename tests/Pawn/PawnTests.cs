@@ -291,5 +291,26 @@ namespace Tests.Pawn
             f.Close();
             Common.BRN.Add(new Branchs { Key = 0, Name = "Main" });  // closing reloads the branches, which this database has none of
         }
+
+        [Fact]
+        public void GoldRedeemTakesOnlyTheItemsOfTheDocketLoadedLast()
+        {
+            Pledge(140, "G1", null, "G1 - 1=0", "G1 - 2=0");
+            Pledge(141, "G2", null, "G2 - 1=0");
+            var f = Open(new GoldRedeem("0"), 300);
+            foreach (string no in new[] { "G1", "G2" })  // G1 typed and left, then G2 typed over it
+            {
+                ((TextBox)Get(f, "mDocNo")).Text = no;
+                MessageBoxes.Answer(() => Click(f, "mDocNo_Leave"));
+            }
+            ((TextBox)Get(f, "mRedNo")).Text = "GR1";
+            ((TextBox)Get(f, "mAmtPaid")).Text = "250";
+
+            MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
+            f.Close();
+
+            // docket, its status, an item's status: G1 and its items stay open, G2 and its item are redeemed
+            Assert.Equal("0,0,0|0,0,0|1,2,2", Rows("SELECT PawnGoods_UKey-140,PawnGoods_Status,PawnGoodsData_Status FROM pawngoods,pawngoodsdata WHERE PawnGoodsData_PawnKey=PawnGoods_UKey AND PawnGoods_UKey IN (140,141) ORDER BY 1,2,3"));
+        }
     }
 }

@@ -286,6 +286,13 @@ namespace AccountsManagement.Gold
 			if (mDocNo.Text == "")
 				return -1;
 			rempos = 0;
+			mItemNo1.Text = mDesc1.Text = m9K1.Text = m14K1.Text = m18K1.Text = m22K1.Text = mDia1.Text = mAmt1.Text = mIntDue1.Text = "";
+			mItemNo2.Text = mDesc2.Text = m9K2.Text = m14K2.Text = m18K2.Text = m22K2.Text = mDia2.Text = mAmt2.Text = mIntDue2.Text = "";
+			mItemNo3.Text = mDesc3.Text = m9K3.Text = m14K3.Text = m18K3.Text = m22K3.Text = mDia3.Text = mAmt3.Text = mIntDue3.Text = "";
+			mItemNo4.Text = mDesc4.Text = m9K4.Text = m14K4.Text = m18K4.Text = m22K4.Text = mDia4.Text = mAmt4.Text = mIntDue4.Text = "";
+			mItemNo5.Text = mDesc5.Text = m9K5.Text = m14K5.Text = m18K5.Text = m22K5.Text = mDia5.Text = mAmt5.Text = mIntDue5.Text = "";
+			Item1Key = Item2Key = Item3Key = Item4Key = Item5Key = 0;
+			mRed1.Checked = mRed2.Checked = mRed3.Checked = mRed4.Checked = mRed5.Checked = false;
 			ret = AccountsManagement.Pawn.PawnCommon.LoadPawnGoods(mDocNo.Text, CmpKey, RgnKey, BrnKey);
 			if (ret == 1)
 			{
