@@ -46,6 +46,23 @@ namespace Tests.Pawn
                     key + ",'" + it.Split('=')[0] + "','Ring',200,1," + it.Split('=')[1] + ")");
         }
 
+        /// <summary>On a redeem screen (Pawn or Gold), each docket number typed and the box left in turn, then redeem
+        /// redNo paid and printed.</summary>
+        static void RedeemAfterTyping(Form f, string redNo, params string[] dockets)
+        {
+            Open(f, 300);
+            foreach (string no in dockets)
+            {
+                ((TextBox)Get(f, "mDocNo")).Text = no;
+                MessageBoxes.Answer(() => Click(f, "mDocNo_Leave"));
+            }
+            ((TextBox)Get(f, "mRedNo")).Text = redNo;
+            ((TextBox)Get(f, "mAmtPaid")).Text = "250";
+
+            MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
+            f.Close();
+        }
+
         /// <summary>Runs act; the row picker it opens (a SelRow) takes its row whose column col reads text.</summary>
         static string PickIn(Action act, int col, string text)
         {
@@ -100,17 +117,7 @@ namespace Tests.Pawn
         {
             Pledge(104, "R2", null, "R2 - 1=0", "R2 - 2=0");
             Pledge(105, "R3", null, "R3 - 1=0");
-            var f = Open(new PawnRedeem("0"), 300);
-            foreach (string no in new[] { "R2", "R3" })
-            {
-                ((TextBox)Get(f, "mDocNo")).Text = no;
-                MessageBoxes.Answer(() => Click(f, "mDocNo_Leave"));
-            }
-            ((TextBox)Get(f, "mRedNo")).Text = "RD2";
-            ((TextBox)Get(f, "mAmtPaid")).Text = "250";
-
-            MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
-            f.Close();
+            RedeemAfterTyping(new PawnRedeem("0"), "RD2", "R2", "R3");
 
             Assert.Equal("R3 - 1", Rows("SELECT PawnRedeemData_ItemCode FROM pawnredeemdata,pawnredeem WHERE PawnRedeemData_PawnKey=PawnRedeem_UKey AND PawnRedeem_DocNo='RD2' ORDER BY 1"));
         }
@@ -318,17 +325,7 @@ namespace Tests.Pawn
         {
             Pledge(140, "G1", null, "G1 - 1=0", "G1 - 2=0");
             Pledge(141, "G2", null, "G2 - 1=0");
-            var f = Open(new GoldRedeem("0"), 300);
-            foreach (string no in new[] { "G1", "G2" })  // G1 typed and left, then G2 typed over it
-            {
-                ((TextBox)Get(f, "mDocNo")).Text = no;
-                MessageBoxes.Answer(() => Click(f, "mDocNo_Leave"));
-            }
-            ((TextBox)Get(f, "mRedNo")).Text = "GR1";
-            ((TextBox)Get(f, "mAmtPaid")).Text = "250";
-
-            MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
-            f.Close();
+            RedeemAfterTyping(new GoldRedeem("0"), "GR1", "G1", "G2");  // G1 typed and left, then G2 typed over it
 
             // docket, its status, an item's status: G1 and its items stay open, G2 and its item are redeemed
             Assert.Equal("0,0,0|0,0,0|1,2,2", Rows("SELECT PawnGoods_UKey-140,PawnGoods_Status,PawnGoodsData_Status FROM pawngoods,pawngoodsdata WHERE PawnGoodsData_PawnKey=PawnGoods_UKey AND PawnGoods_UKey IN (140,141) ORDER BY 1,2,3"));
