@@ -104,9 +104,9 @@ namespace Pos_Management
 				return;
 			}
 
-			// Key values 65 to 89 are letter keys, and KeyCode.ToString() gives the upper-case
+			// Key values 65 to 90 are letter keys, and KeyCode.ToString() gives the upper-case
 			// letter.
-			if (e.KeyValue > 64 && e.KeyValue < 90)
+			if (e.KeyValue > 64 && e.KeyValue < 91)
 			{
 				SearchBuff += e.KeyCode.ToString();
 				SearchGrid();
@@ -145,6 +145,7 @@ namespace Pos_Management
 		private void bOK_Click(object sender, System.EventArgs e)
 		{
 			int dly = mGrid1.Selected;
+			if (dly < 0 || dly >= mGrid1.ItemCount()) { return; }
 			StockCode = mGrid1.get_CellText(dly, 0); //stock code
 			Close();
 		}
