@@ -543,9 +543,11 @@ namespace AccountsManagement.Administration
                 autocut = 0;
             }
             st = mGrid1.get_CellText(3, 1);
-            // Unlike labels below, an empty or non-numeric copies cell throws FormatException
-            // here.
-            nocopies = Convert.ToInt32(st);
+            // An empty or non-numeric copies cell saves as 0.
+            if (!int.TryParse(st, out nocopies))
+            {
+                nocopies = 0;
+            }
             StaName = mGrid1.get_CellText(4, 1);
             // Must follow reading StaName, since the key is looked up by that name.
             GetStationaryKey();
