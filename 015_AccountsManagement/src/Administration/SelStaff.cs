@@ -175,8 +175,9 @@ namespace AccountsManagement.Administration
 		#region bOK_Click
 		private void bOK_Click(object sender, System.EventArgs e)
 		{
-			// If the grid is empty or a failed search left Selected at -1, this reads row -1.
+			// If the grid is empty or a failed search left Selected at -1, no row is read.
 			int i = mGrid1.Selected;
+			if ( i < 0 || i >= mGrid1.ItemCount() ) return;
 			StaffKey = (int)mGrid1.get_CellValue( i, 3 );
 			StNo = mGrid1.get_CellText( i, 0 );
 			StName = mGrid1.get_CellText( i, 1 );
