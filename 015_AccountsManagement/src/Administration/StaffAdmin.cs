@@ -32,7 +32,7 @@ namespace AccountsManagement.Administration
             }
             if (Common.PRG.CurUser == "Morgan")
             {
-                mPassword.PasswordChar = '\0';
+                mPassword.PasswordChar = '*';
             }
             mBasic.Visible = false;
             mBasicTxt.Visible = false;
@@ -287,7 +287,10 @@ namespace AccountsManagement.Administration
             }
             if (how==0)
             {
-                Common.Level = Level.ToCharArray();
+                if (stkey == Common.PRG.CurUserKey)
+                {
+                    Common.Level = Level.ToCharArray();
+                }
                 Clear(1);
                 LoadStaffList();
                 LoadStaffGList();
