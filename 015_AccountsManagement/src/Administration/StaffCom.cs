@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using AccountsManagement.Client;
@@ -39,6 +40,7 @@ namespace AccountsManagement.Administration
             {
                 SelClient f = new SelClient(0, Common.PRG.CurCmpKey, Common.PRG.CurRgnKey, BrnKey);
                 DispResolution.OpenFormCenter(f);
+                if (f.ClientKey <= 0) return;
                 // F2 puts a new client on the selected row and resets its percentage to 0. Column
                 // 4 is left as it is, so an existing row is later updated to point at the new
                 // client rather than inserted.
@@ -131,7 +133,7 @@ namespace AccountsManagement.Administration
                         if (DbApi.WriteToDBUp("UPDATE salesstaffper SET " +
                             "SalesStaffPer_SalesStafKey = " + StaffKey.ToString() + "," +
                             "SalesStaffper_ClientKey=" + cuky.ToString() + "," +
-                            "SalesStaffper_Persent=" + sper.ToString("#0.0000") + 
+                            "SalesStaffper_Persent=" + sper.ToString("#0.0000", CultureInfo.InvariantCulture) + 
                             " WHERE SalesStaffPer_Key=" + skey.ToString()) == -1) return;
 
                     }
@@ -142,7 +144,7 @@ namespace AccountsManagement.Administration
                             "SalesStaffper_ClientKey," +
                             "SalesStaffper_Persent" +
                             ") VALUES (" +
-                            StaffKey.ToString() + "," + cuky.ToString()+ "," + sper.ToString("#0.0000") + ")") == -1) return;
+                            StaffKey.ToString() + "," + cuky.ToString()+ "," + sper.ToString("#0.0000", CultureInfo.InvariantCulture) + ")") == -1) return;
                     }
                 }
             }
