@@ -58,7 +58,7 @@ namespace AccountsManagement.Client
         private void bAddEdit_Click(object sender, EventArgs e)
         {
             int selected = mGrid1.Selected;
-            ClientKey = (int)mGrid1.get_CellValue(selected, 2);
+            ClientKey = (selected >= 0 && selected < mGrid1.ItemCount()) ? (int)mGrid1.get_CellValue(selected, 2) : 0;
             DispResolution.OpenFormCenter(new ClientAdmin(ClTyp, ClientKey));
         }
 
@@ -264,6 +264,10 @@ namespace AccountsManagement.Client
         private void bOK_Click(object sender, EventArgs e)
         {
             int selected = mGrid1.Selected;
+            if (selected < 0 || selected >= mGrid1.ItemCount())
+            {
+                return;
+            }
             ClientKey = (int)mGrid1.get_CellValue(selected, 2);
             if (Common.GLD.CListFormat == 0 || Common.GLD.CListFormat == 3)
             {
