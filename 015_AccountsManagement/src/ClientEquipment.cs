@@ -33,10 +33,10 @@ namespace AccountsManagement
             PurchasePrice = purp;
             SalesPrice = selp;
             CmpKey = cmpkey;
-            // BrnKey is taken from rgnkey and RgnKey from brnkey, so each branch and region value
-            // ends up in the other property.
-            BrnKey = rgnkey;
-            RgnKey = brnkey;
+            // BrnKey is taken from brnkey and RgnKey from rgnkey, so each branch and region value
+            // ends up in its own property.
+            BrnKey = brnkey;
+            RgnKey = rgnkey;
             ClientAccNo = claccno;
             ClientName = clname;
         }
