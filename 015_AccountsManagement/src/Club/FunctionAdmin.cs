@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using AccountsManagement.GeneralLedger;
@@ -135,7 +136,7 @@ namespace AccountsManagement.Club
                 string DescSql = MySqlHelper.EscapeString(Desc ?? "");
                 if (ukey > 0)
                 {
-                    buf = "UPDATE clubfunctions SET ClubFunctions_Code='" + CodSql + "',ClubFunctions_Desc= '" + DescSql + "',ClubFunctions_Cost = " + Cost.ToString()
+                    buf = "UPDATE clubfunctions SET ClubFunctions_Code='" + CodSql + "',ClubFunctions_Desc= '" + DescSql + "',ClubFunctions_Cost = " + Cost.ToString(CultureInfo.InvariantCulture)
                            + " WHERE ClubFunctions_UKey =" + ukey.ToString();
                     chk = DbApi.WriteToDBUp(buf);
                     // A failed write stops the loop and leaves the form open. Rows already saved
@@ -147,7 +148,7 @@ namespace AccountsManagement.Club
                     // New rows take the company, region and branch currently selected, so they
                     // show up under the same filter on the next load.
                     buf = "INSERT INTO clubfunctions (ClubFunctions_Code,ClubFunctions_Desc,ClubFunctions_Cost,ClubFunctions_CmpKey,ClubFunctions_RgnKey,ClubFunctions_BrnKey) VALUES "
-                        + "('" + CodSql + "','" + DescSql + "'," + Cost.ToString() + "," + CmpKey.ToString()
+                        + "('" + CodSql + "','" + DescSql + "'," + Cost.ToString(CultureInfo.InvariantCulture) + "," + CmpKey.ToString()
                         + "," + RgnKey.ToString() + "," + BrnKey.ToString() + ")";
 
                     chk = DbApi.WriteToDBIns(buf, "clubfunctions");
