@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using AccountsManagement.GeneralLedger;
@@ -167,14 +168,14 @@ namespace AccountsManagement.Club
                     // written before the failure remain saved.
                     if (v > 0)
                     {
-                        if (DbApi.WriteToDBUp("UPDATE clubcat SET ClubCat_Name= '" + MySqlHelper.EscapeString(p) + "',ClubCat_Cost = " + d + ",ClubCat_Status=" + t + " WHERE ClubCat_UKey =" + v + "") == -1)
+                        if (DbApi.WriteToDBUp("UPDATE clubcat SET ClubCat_Name= '" + MySqlHelper.EscapeString(p) + "',ClubCat_Cost = " + d.ToString(CultureInfo.InvariantCulture) + ",ClubCat_Status=" + t + " WHERE ClubCat_UKey =" + v + "") == -1)
                         {
                             return;
                         }
                     }
                     else
                     {
-                        if (DbApi.WriteToDBIns("INSERT INTO clubcat (ClubCat_Name,ClubCat_Cost,ClubCat_Status,ClubCat_CmpKey,ClubCat_RgnKey,ClubCat_BrnKey) VALUES ('" + MySqlHelper.EscapeString(p) + "'," + d + "," + t + "," + CmpKey + "," + RgnKey + "," + BrnKey + ")", "clubcat") == -1)
+                        if (DbApi.WriteToDBIns("INSERT INTO clubcat (ClubCat_Name,ClubCat_Cost,ClubCat_Status,ClubCat_CmpKey,ClubCat_RgnKey,ClubCat_BrnKey) VALUES ('" + MySqlHelper.EscapeString(p) + "'," + d.ToString(CultureInfo.InvariantCulture) + "," + t + "," + CmpKey + "," + RgnKey + "," + BrnKey + ")", "clubcat") == -1)
                         {
                             return;
                         }
