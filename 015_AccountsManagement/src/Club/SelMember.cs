@@ -183,6 +183,10 @@ namespace AccountsManagement.Club
             int X;
             // Selected is -1 after a failed search.
             X = mGrid1.Selected;
+            if (X < 0 || X >= mGrid1.ItemCount())
+            {
+                return;
+            }
             ClientKey = (int)mGrid1.get_CellValue(X, 2);
             ClAccNo = mGrid1.get_CellText(X ,0);
             ClName = mGrid1.get_CellText(X, 1);
