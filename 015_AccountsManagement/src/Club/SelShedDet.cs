@@ -132,8 +132,13 @@ namespace AccountsManagement.Club
         private void bOK_Click(object sender, System.EventArgs e)
         {
             int X;
+            // Selected is -1 after a failed search.
             X = mGrid1.Selected;
-            // Columns 3 and 4 are hidden keys. Selected may be -1 after a failed search.
+            if (X < 0)
+            {
+                return;
+            }
+            // Columns 3 and 4 are hidden keys.
             FunctionKey = (int)mGrid1.get_CellValue(X, 3);
             MemKey = (int)mGrid1.get_CellValue(X, 4);
             Close();
