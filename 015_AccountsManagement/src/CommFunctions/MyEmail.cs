@@ -50,7 +50,15 @@ namespace AccountsManagement.CommFunctions
                 var filename = Attacment;
                 // Reads the file from disk now; a missing file throws before any connection is
                 // made.
-                builder.Attachments.Add(filename, cancel);
+                try
+                {
+                    builder.Attachments.Add(filename, cancel);
+                }
+                catch (Exception ex)
+                {
+                    Common.mMessageBox("An unexpected error occurred: " + ex.Message, "", MsgBoxStyle.OkOnly);
+                    return;
+                }
 
                 message.Body = builder.ToMessageBody();
             }
@@ -112,13 +120,13 @@ namespace AccountsManagement.CommFunctions
         }
 
         /// <summary>
-        /// Writes the PDF next to the workbook and returns its path; "a.xlsx" gives "a.pdf". A name
-        /// without ".xlsx" keeps its path, so the PDF is saved over the source.
+        /// Writes the PDF next to the workbook and returns its path; "a.xlsx" gives "a.pdf". Any
+        /// extension of the name is replaced by ".pdf".
         /// </summary>
         public static string ConvertAttachmentToPdf(string Attachment)
         {
             string FileName = Attachment;
-            FileName = FileName.Replace(".xlsx", ".pdf");
+            FileName = System.IO.Path.ChangeExtension(FileName, ".pdf");
 
             Workbook workbook = new Workbook();
             workbook.LoadFromFile(Attachment);
