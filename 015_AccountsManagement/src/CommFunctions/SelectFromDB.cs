@@ -59,6 +59,7 @@ namespace AccountsManagement.CommFunctions
             {
                 LoadStockReq();
             }
+            objItem = null;
         }
 
         private void LoadManuItem()
@@ -149,10 +150,14 @@ namespace AccountsManagement.CommFunctions
 
         private void bOK_Click(object sender, EventArgs e)
         {
+            if (objItem == null)
+            {
+                return;
+            }
+
             if (SelWhat == 1)
             {
-                // objItem is also set by each loader to its last row, so OK with no click returns
-                // the last loaded row.
+                // objItem is cleared after loading, so OK only returns a clicked row.
                 MnCode = DbiListCls.GetCellText(objItem.FullPath, 0);
                 StCode = DbiListCls.GetCellText(objItem.FullPath, 1);
             }
