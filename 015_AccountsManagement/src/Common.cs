@@ -127,7 +127,7 @@ namespace AccountsManagement
                         {
                             BranchServer = 0;
                         }
-                        if (Data3[3] == "BRN")
+                        if (Data3.Length > 3 && Data3[3] == "BRN")
                         {
                             BranchTransfers = 1;
                         }
@@ -272,7 +272,7 @@ namespace AccountsManagement
                         {
                             BranchServer = 0;
                         }
-                        if (Data3[3] == "BRN")
+                        if (Data3.Length > 3 && Data3[3] == "BRN")
                         {
                             BranchTransfers = 1;
                         }
@@ -662,8 +662,8 @@ namespace AccountsManagement
                     Str1 =  row["Pref_UseSerialNo"].ToString();         GLD.DefUseSerialNo      = Convert.ToInt32( Str1 ); 
                     Str1 =  row["Pref_AccType"].ToString();             GLD.DefAccType          = Convert.ToInt32( Str1 ); 
                     Str1 =  row["Pref_DefRetailMarkup"].ToString();     GLD.DefRetailMarkup     = Convert.ToDouble( Str1 ); 
-                    Str1 =  row["Pref_DefAltMarkup"].ToString();        GLD.DefWholesaleMarkup  = Convert.ToDouble( Str1 );
-                    Str1 =  row["Pref_DefWholesaleMarkup"].ToString();  GLD.DefAltMarkup      = Convert.ToDouble( Str1 );
+                    Str1 =  row["Pref_DefWholesaleMarkup"].ToString();  GLD.DefWholesaleMarkup  = Convert.ToDouble( Str1 );
+                    Str1 =  row["Pref_DefAltMarkup"].ToString();        GLD.DefAltMarkup      = Convert.ToDouble( Str1 );
                     GLD.DeptText = row["Pref_DeptText"].ToString();
                     GLD.BinText  = row["Pref_BinText"].ToString();
                     Str1 =  row["Pref_ShowSerno"].ToString();           GLD.ShowSerno           = Convert.ToInt32( Str1 );
@@ -1798,16 +1798,16 @@ namespace AccountsManagement
             // Worked example for 12.37: Int1 = 12, Int2 = 1237, Int3 = 37, Int2 = 3, and Int3 = 7,
             // which is the hundredths digit.
             Int1 = (int)numToRound;
-            Int2 = (int)(numToRound * 100) ;
+            Int2 = (int)Math.Round(numToRound * 100) ;
             Int3 = Int2 - (Int1 * 100);
             Int2 = Int3 / 10;
             Int3 -= Int2 * 10;
 
             if (how == 0)
             {
-                // With how 0 and multiple 5, 12.37 gives 7 > 5, so Int3 = 3 and the result is
-                // -0.03. For 12.32 the result is -0.02.
-                if ( multiple == 5  && ( Int3 > 5 ) ) Int3 = 10 - Int3;
+                // With how 0 and multiple 5, 12.37 gives 7 > 5, so Int3 = 2 and the result is
+                // -0.02. For 12.32 the result is -0.02.
+                if ( multiple == 5  && ( Int3 > 5 ) ) Int3 = Int3 - 5;
                 Dou1 = Convert.ToDouble(Int3);
                 Dou1 = Dou1 / 100;
                 Dou1 = -Dou1;
@@ -1892,11 +1892,13 @@ namespace AccountsManagement
                     if (File.Exists(Str1))
                     {
                          Ok = LoadUpdates(Str1);
+                         if (Ok == -1) { NewVersion = x; break; }
                     }
                 }
-                // Ok holds only the result of the last script that existed; if no script file was
-                // found it stays 0 and the version is still raised to NewVersion.
-                if ( Ok != -1 )                           
+                // A failed script stops the run and the version is raised only to that script's
+                // number, so it runs again at the next start; if no script file was found the
+                // version is still raised to NewVersion.
+                if ( CurVersion < NewVersion )                           
                 {
                  // The stored version is written only for the current company key, so other
                  // companies in the same database keep their own Pref_DBVer.
@@ -1913,18 +1915,18 @@ namespace AccountsManagement
             IEnumerable<string> lines = File.ReadLines( FName );
             foreach (string line in lines)
             {
-                // Lines are joined with no separator, so a statement split over several lines
-                // loses its line breaks. Any ';' on a line ends the statement, including one
+                // Lines are joined with a line break, so a statement split over several lines
+                // keeps its line breaks. Any ';' on a line ends the statement, including one
                 // inside a quoted value.
-                Buffer = Buffer + line;
+                Buffer = Buffer + line + "\n";
                 if (Buffer.IndexOf(";") > -1)
                 {
                     Ok = DbApi.ExecSql(Buffer, 2 );
-                    if(Ok == -1 ) 
+                    if(Ok != 1 ) 
                     { 
-                        // Execution stops at the first statement that returns -1, and the rest of
-                        // the file is not run. Text after the last ';' is never executed.
-                        return Ok;
+                        // Execution stops at the first statement that fails (ExecSql gives 0), and
+                        // the rest of the file is not run. Text after the last ';' is never executed.
+                        return -1;
                     }
                     Buffer = "";
                 }
