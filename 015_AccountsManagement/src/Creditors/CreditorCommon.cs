@@ -3,6 +3,7 @@ using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 
 namespace AccountsManagement.Creditors
 {
@@ -80,8 +81,8 @@ namespace AccountsManagement.Creditors
                 " COALESCE(SUM(MeterReadingData_Reading),0) AS RD " +
                 " FROM  meterreadingdata " +
                 " WHERE MeterReadingData_Status !=9 " +
-                 " AND MeterReadingData_Month<" + GlCommon.GLP.CurAccountMonth.ToString() + " " +
-                   " AND  MeterReadingData_Year<=" + GlCommon.GLP.CurAccountYear.ToString() + " " +
+                 " AND (MeterReadingData_Year<" + GlCommon.GLP.CurAccountYear.ToString() +
+                   " OR (MeterReadingData_Year=" + GlCommon.GLP.CurAccountYear.ToString() + " AND MeterReadingData_Month<" + GlCommon.GLP.CurAccountMonth.ToString() + ")) " +
                 " AND MeterReadingData_ReadingKey = " + CurRec.ToString() + " " +
                 " GROUP BY MeterReadingData_ReadingKey";
 
@@ -634,13 +635,13 @@ namespace AccountsManagement.Creditors
                 key.ToString() + "," +
                 "'" + Sdate + "'," +
                 ClientKey.ToString() + "," +
-                amt.ToString() + "," +
+                amt.ToString(CultureInfo.InvariantCulture) + "," +
                 repkey.ToString() + "," +
                 GlCommon.GLP.CurAccountMonth.ToString() + "," +
                 GlCommon.GLP.CurAccountYear.ToString() + "," +
                 "'PM',1," +
                 paymethod.ToString() + "," +
-                amt.ToString() + "," +
+                amt.ToString(CultureInfo.InvariantCulture) + "," +
                 "'" + Sdate + "'," +
                 "1," +
                 CmpKey.ToString() +
@@ -679,12 +680,12 @@ namespace AccountsManagement.Creditors
                     key.ToString() + "," +
                     "'" + Sdate + "'," +
                     ClientKey.ToString() + "," +
-                    amt.ToString() + "," +
+                    amt.ToString(CultureInfo.InvariantCulture) + "," +
                     repkey.ToString() + "," +
                     GlCommon.GLP.CurAccountMonth.ToString() + "," +
                     GlCommon.GLP.CurAccountYear.ToString() + "," +
                     "'PM',0," +
-                    paymethod.ToString() + "," + amt.ToString() + "," +
+                    paymethod.ToString() + "," + amt.ToString(CultureInfo.InvariantCulture) + "," +
                     "'" + Sdate + "'," +
                     "1," +
                     CmpKey.ToString() + ")", "purchasepayment");
