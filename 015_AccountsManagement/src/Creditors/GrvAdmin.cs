@@ -208,7 +208,7 @@ namespace AccountsManagement.Creditors
             // used everywhere else.
             var lines = t1.Split(';');
             ClientKey = System.Convert.ToInt32(lines[2]);
-            PostType = System.Convert.ToInt32(lines[3]);
+            if (lines.Length > 3) PostType = System.Convert.ToInt32(lines[3]);
             SetPostType();
             mGrid1.Append();
         }
@@ -339,9 +339,9 @@ namespace AccountsManagement.Creditors
                     s2 = "INSERT INTO purchases (Purchases_Number,Purchases_Date,Purchases_ClientKey,Purchases_SubTotal,Purchases_Total,Purchases_Vat" +
                        ",Purchases_Discount,Purchases_OrderNo,Purchases_StockSell,Purchases_PostType,Purchases_Month,Purchases_Year,Purchases_ShortCode" +
                        ",Purchases_VatInd,Purchases_ClInvNo,Purchases_CmpKey,Purchases_RgnKey,Purchases_BrnKey,Purchases_DiscountPercent) VALUES ('" +
-                       mGrvNo.Text + "','" + s1 + "'," + ClientKey + "," + mSubTot.Text + "," + mTotal.Text + "," + mVat.Text + "," + mDisc.Text + ",'" +
-                       SqlText(mOrdNo.Text) + "'," + stocksell + "," + PostType + "," + GlCommon.GLP.CurAccountMonth + "," + GlCommon.GLP.CurAccountYear + ",'GR',0,'" +
-                       SqlText(mInvNo.Text) + "'," + CmpKey + "," + RgnKey + "," + BrnKey + "," + mDiscP.Text + ")";
+                       mGrvNo.Text + "','" + s1 + "'," + ClientKey + "," + SqlNum(mSubTot.Text) + "," + SqlNum(mTotal.Text) + "," + SqlNum(mVat.Text) + "," + SqlNum(mDisc.Text) + ",'" +
+                       SqlText(mOrdNo.Text) + "'," + SqlNum(stocksell) + "," + PostType + "," + GlCommon.GLP.CurAccountMonth + "," + GlCommon.GLP.CurAccountYear + ",'GR',0,'" +
+                       SqlText(mInvNo.Text) + "'," + CmpKey + "," + RgnKey + "," + BrnKey + "," + SqlNum(mDiscP.Text) + ")";
                     CurRec = DbApi.WriteToDBIns(s2, "purchases");
                     // A zero key means the header insert failed; returning here leaves no ledger,
                     // cashbook or stock writes behind for this voucher.
@@ -385,8 +385,8 @@ namespace AccountsManagement.Creditors
                         s2 = "INSERT INTO purchasedata (PurchaseData_StockCode,PurchaseData_StockName,PurchaseData_PurKey,PurchaseData_StockKey" +
                            ",PurchaseData_Qty,PurchaseData_Price,PurchaseData_Total,PurchaseData_Sell,PurchaseData_VatInd,PurchaseData_Discount" +
                            ",PurchaseData_UserDesc1, PurchaseData_UserDesc2,PurchaseData_StockBackorder,PurchaseData_StockQty,PurchaseData_RetailCalc" +
-                           ",PurchaseData_StockDataKey) VALUES ('" + SqlText(s2) + "','" + SqlText(scd) + "'," + CurRec + "," + stkey + "," + uprice + "," + vt + "," + 
-                           (vt * uprice) + "," + sell + "," + vtslp + "," + disc + ",'" + SqlText(sde) + "','" + SqlText(sf) + "'," + stbkord + "," + recc + "," + 
+                           ",PurchaseData_StockDataKey) VALUES ('" + SqlText(s2) + "','" + SqlText(scd) + "'," + CurRec + "," + stkey + "," + SqlNum(uprice) + "," + SqlNum(vt) + "," + 
+                           SqlNum(vt * uprice) + "," + SqlNum(sell) + "," + vtslp + "," + SqlNum(disc) + ",'" + SqlText(sde) + "','" + SqlText(sf) + "'," + SqlNum(stbkord) + "," + SqlNum(recc) + "," + 
                            retcalc + "," + stdkey + ")";
                         curRec = DbApi.WriteToDBUp(s2);
                         // A failed line insert stops the save part way; the header and postings
@@ -427,14 +427,14 @@ namespace AccountsManagement.Creditors
                             if (sell > 0)
                             {
                                 s2 = "UPDATE stockdata SET StockData_DateLastPurchased ='" + s1 + "',StockData_LastModified ='" + s1 + "'," +
-                                    "StockData_SupplierKey= " + ClientKey + ",StockData_RetailPrice =" + sell + ",StockData_CostPrice=" +
-                                    cstprice + ",StockData_Qty = " + uprice + ",StockData_QtyBackOrder=" + stbkord + " WHERE " + "StockData_UKey=" + stdkey;
+                                    "StockData_SupplierKey= " + ClientKey + ",StockData_RetailPrice =" + SqlNum(sell) + ",StockData_CostPrice=" +
+                                    SqlNum(cstprice) + ",StockData_Qty = " + SqlNum(uprice) + ",StockData_QtyBackOrder=" + SqlNum(stbkord) + " WHERE " + "StockData_UKey=" + stdkey;
                             }
                             else
                             {
                                 s2 = "UPDATE stockdata SET StockData_DateLastPurchased ='" + s1 + "',StockData_LastModified ='" + s1 + "'," +
                                     "StockData_SupplierKey= " + ClientKey + ",StockData_CostPrice=" +
-                                    cstprice + ",StockData_Qty = " + uprice + ",StockData_QtyBackOrder=" + stbkord + " WHERE " + "StockData_UKey=" + stdkey;
+                                    SqlNum(cstprice) + ",StockData_Qty = " + SqlNum(uprice) + ",StockData_QtyBackOrder=" + SqlNum(stbkord) + " WHERE " + "StockData_UKey=" + stdkey;
                             }
                             if (DbApi.WriteToDBUp(s2) == -1) return;
                         }
@@ -467,6 +467,7 @@ namespace AccountsManagement.Creditors
                     }
                 }
                 SetReadOnly(0);
+                RePrint = 1;
             }
             // Printing runs both after a new save and in reprint mode, always using the number in
             // mGrvNo.
@@ -486,8 +487,8 @@ namespace AccountsManagement.Creditors
                     ",PurchasePayment_Total,PurchasePayment_RepKey,PurchasePayment_Month,PurchasePayment_Year" +
                     ",PurchasePayment_ShortCode,PurchasePayment_PaidUpFlag,PurchasePayment_PayMethod,PurchasePayment_CashAmtGiven,"+
                     "PurchasePayment_CashGivenDate,PurchasePayment_CashGiven,PurchasePayment_CmpKey) VALUES (" + key + ",'" +
-                s1 + "'," + ClientKey + "," + amt + "," + repkey + "," + GlCommon.GLP.CurAccountMonth + "," + GlCommon.GLP.CurAccountYear +
-                ",'PM',1," + paymethod + "," + amt + ",'" + s1 + "',1," + CmpKey + ")", "purchasepayment");
+                s1 + "'," + ClientKey + "," + SqlNum(amt) + "," + repkey + "," + GlCommon.GLP.CurAccountMonth + "," + GlCommon.GLP.CurAccountYear +
+                ",'PM',1," + paymethod + "," + SqlNum(amt) + ",'" + s1 + "',1," + CmpKey + ")", "purchasepayment");
                 // When the payment insert fails, the purchase keeps its unpaid status and no
                 // payment posting is made.
                 if (curpos == 0) return 0;
@@ -732,6 +733,17 @@ namespace AccountsManagement.Creditors
         private static string SqlText(string value)
         {
             return MySql.Data.MySqlClient.MySqlHelper.EscapeString(value ?? "");
+        }
+
+        // Numbers go into the SQL text with a decimal point whatever the current culture.
+        private static string SqlNum(double value)
+        {
+            return value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        private static string SqlNum(string value)
+        {
+            return SqlNum(System.Convert.ToDouble(value));
         }
     }
 }
