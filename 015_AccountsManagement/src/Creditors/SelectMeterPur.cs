@@ -113,8 +113,10 @@ namespace AccountsManagement.Creditors
 
         private void bOK_Click(object sender, EventArgs e)
         {
-            // Selected is -1 after a failed search, so OK then reads cells at row -1.
+            // Selected is -1 after a failed search; OK then does nothing until a row is picked.
             int Rw = mGrid1.Selected;
+            if (Rw < 0 || Rw >= mGrid1.ItemCount())
+                return;
 
             PurNo = mGrid1.get_CellText(Rw, 0);
             Qty = mGrid1.get_CellValue(Rw, 2);
