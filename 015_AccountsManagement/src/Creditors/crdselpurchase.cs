@@ -225,6 +225,7 @@ namespace AccountsManagement.Creditors
         {
             int row;
             row = mGrid1.Selected;
+            if (row < 0 || row >= mGrid1.ItemCount()) return;
             ClientInvTotal = mGrid1.get_CellValue(row, 1);
             ClientInvKey = (int)mGrid1.get_CellValue(row, 2);
             Close();
