@@ -128,7 +128,10 @@ namespace AccountsManagement
                 using (MemoryStream ms = new MemoryStream(ApiWeb.LoadTerminalyBlob(WebPw, Common.PRG.m_Dsn, TermKey)))
                 {
 
-                    img = Image.FromStream(ms);
+                    using (Image tmp = Image.FromStream(ms))
+                    {
+                        img = new Bitmap(tmp);
+                    }
                 } 
                 
             }
@@ -284,7 +287,7 @@ namespace AccountsManagement
             {
                 using (MemoryStream ms = new MemoryStream(ApiWeb.LoadItemBlob(WebPw, Common.PRG.m_Dsn, PawnKey, Pos)))
                 {
-                    img = Image.FromStream(ms);
+                    using (Image tmp = Image.FromStream(ms)) img = new Bitmap(tmp);
                 }
             }
             else
@@ -320,7 +323,7 @@ namespace AccountsManagement
                 FileInfo fi = new FileInfo(Path);
                 FileName = fi.Name;
                 imageSize = imageData.Length;
-                itemkey = Common.GetItemPhotoKey(ItemKey);
+                foreach (DataRow row in DbPar.Dt("SELECT ItemPhoto_UKey FROM itemphoto WHERE ItemPhoto_ItemKey=@p0 AND ItemPhoto_Pos=@p1", ItemKey, Pos).Rows) itemkey = Convert.ToInt32(row[0]);
                 if (itemkey == 0)
                 {
                     itemkey = WriteToDBIns("INSERT INTO itemphoto (ItemPhoto_ItemKey,ItemPhoto_Desc,ItemPhoto_Pos,ItemPhoto_CmpKey) VALUES (" + ItemKey.ToString() + ",'" + MySqlHelper.EscapeString(Desc ?? "") + "'," + Pos.ToString() + "," + Common.PRG.CurCmpKey.ToString() + ")", "itemphoto");
@@ -377,7 +380,7 @@ namespace AccountsManagement
 
                 FileInfo fi = new FileInfo(Path);
                 FileName = fi.Name;
-                CurKey = Common.GetStationaryKey(Name);
+                foreach (DataRow row in DbPar.Dt("SELECT ReportWriter_UKey FROM reportwriter WHERE ReportWriter_Name=@p0 AND ReportWriter_CmpKey=@p1", Name ?? "", Common.PRG.CurCmpKey).Rows) CurKey = Convert.ToInt32(row[0]);
                 if (CurKey == 0)
                 {
                     CurKey = WriteToDBIns("INSERT INTO reportwriter (ReportWriter_Name,ReportWriter_Date,ReportWriter_CmpKey) VALUES ('" + MySqlHelper.EscapeString(Name ?? "") + "','" + scdate + "'," + Common.PRG.CurCmpKey.ToString() + ")", "reportwriter");
@@ -518,7 +521,7 @@ namespace AccountsManagement
             {
                 using (MemoryStream ms = new MemoryStream(ApiWeb.LoadCompanyBlob(WebPw,Common.PRG.m_Dsn,Common.PRG.CurCmpKey,BrnKey)))
                 {
-                    img = Image.FromStream(ms);
+                    using (Image tmp = Image.FromStream(ms)) img = new Bitmap(tmp);
                 }
 
             }
@@ -722,6 +725,24 @@ namespace AccountsManagement
             }
             return RetVal;
         }
+        private static int ExecInsertKey(string SQL)
+        {
+            try
+            {
+                using (MySqlConnection conn = new MySqlConnection(Common.ConStr))
+                using (MySqlCommand cmd = new MySqlCommand(SQL, conn))
+                {
+                    conn.Open();
+                    cmd.ExecuteNonQuery();
+                    return (int)cmd.LastInsertedId;
+                }
+            }
+            catch (MySqlException me)
+            {
+                Common.mMessageBox(("Error " + me.Number + " has occurred: " + me.Message).Replace('\'', ' '), "ERROR", 2);
+                return -1;
+            }
+        }
         public static int WriteToDBIns(string SQL, string Table)
         {
             int retval = 0;
@@ -739,7 +760,7 @@ namespace AccountsManagement
                 }
                 while (retval == 0)
                 {
-                    retval = GetKey("SELECT " + Table + "_Key FROM " + Table + " ORDER BY " + Table + "_Key DESC LIMIT 1");
+                    retval = ApiWeb.GetKey(WebPw, "SELECT " + Table + "_Key FROM " + Table + " ORDER BY " + Table + "_Key DESC LIMIT 1", Common.PRG.m_Dsn);
                 }
                 SqlStr = "UPDATE " + Table + " SET " + Table + "_UKey= CONCAT(" + Table + "_CmpKey," + Table + "_Key) WHERE " + Table + "_Key=" + retval.ToString();
                 RetVal = ApiWeb.ExecSql(WebPw, SqlStr, Common.PRG.m_Dsn);
@@ -759,7 +780,9 @@ namespace AccountsManagement
             }
             else
             {
-                RetVal = ExecSql(SQL, 1);
+                retval = ExecInsertKey(SQL);
+                RetVal = retval >= 0 ? 1 : 0;
+                retval = Math.Max(retval, 0);
                 while (retval == 0 && RetVal == 1)
                 {
                     retval = GetKey("SELECT " + Table + "_Key FROM " + Table + " ORDER BY " + Table + "_Key DESC LIMIT 1");
