@@ -89,8 +89,8 @@ namespace AccountsManagement
         }
 
         /// <summary>
-        /// Writes ItemStr into column col of the shared RowStr. It only replaces a slot when col is
-        /// below the token count.
+        /// Writes ItemStr into column col of the shared RowStr. A col at or past the token count
+        /// pads the row with empty slots up to it.
         /// </summary>
         public static void SetCellText(string ItemStr, int col)
         {
@@ -108,15 +108,11 @@ namespace AccountsManagement
                 tokens[col] = ItemStr;
                 ReformatRowStr(tokens);
             }
-            if (col > numOfTokens)
+            if (col >= numOfTokens)
             {
-                for (int i = col; i > numOfTokens; i--)
-                {
-                    if (i == numOfTokens)
-                        RowStr = RowStr + ItemStr + ";";
-                    else
-                        RowStr = RowStr + ";";
-                }
+                Array.Resize(ref tokens, col + 1);
+                tokens[col] = ItemStr;
+                ReformatRowStr(tokens);
             }
         }
 
@@ -136,15 +132,11 @@ namespace AccountsManagement
                 tokens[col] = tmpStr;
                 ReformatRowStr(tokens);
             }
-            if (col > numOfTokens)
+            if (col >= numOfTokens)
             {
-                for (int i = col; i > numOfTokens; i--)
-                {
-                    if (i == numOfTokens)
-                        RowStr = RowStr + ItemStr + ";";
-                    else
-                        RowStr = RowStr + ";";
-                }
+                Array.Resize(ref tokens, col + 1);
+                tokens[col] = ItemStr;
+                ReformatRowStr(tokens);
             }
         }
 
@@ -163,15 +155,11 @@ namespace AccountsManagement
                 tokens[col] = tmpStr;
                 ReformatRowStr(tokens);
             }
-            if (col > numOfTokens)
+            if (col >= numOfTokens)
             {
-                for (int i = col; i > numOfTokens; i--)
-                {
-                    if (i == numOfTokens)
-                        RowStr = RowStr + String.Format("{0:F2}", Convert.ToDouble(ItemStr)) + ";";
-                    else
-                        RowStr = RowStr + ";";
-                }
+                Array.Resize(ref tokens, col + 1);
+                tokens[col] = String.Format("{0:F2}", Convert.ToDouble(ItemStr));
+                ReformatRowStr(tokens);
             }
         }
 
@@ -190,15 +178,11 @@ namespace AccountsManagement
                 tokens[col] = ItemStr;
                 ReformatRowStr(tokens);
             }
-            if (col > numOfTokens)
+            if (col >= numOfTokens)
             {
-                for (int i = col; i > numOfTokens; i--)
-                {
-                    if (i == numOfTokens)
-                        RowStr = RowStr + ItemStr + ";";
-                    else
-                        RowStr = RowStr + ";";
-                }
+                Array.Resize(ref tokens, col + 1);
+                tokens[col] = ItemStr;
+                ReformatRowStr(tokens);
             }
         }
 
@@ -217,15 +201,11 @@ namespace AccountsManagement
                 tokens[col] = ItemStr;
                 ReformatRowStr(tokens);
             }
-            if (col > numOfTokens)
+            if (col >= numOfTokens)
             {
-                for (int i = col; i > numOfTokens; i--)
-                {
-                    if (i == numOfTokens)
-                        RowStr = RowStr + ItemStr + ";";
-                    else
-                        RowStr = RowStr + ";";
-                }
+                Array.Resize(ref tokens, col + 1);
+                tokens[col] = ItemStr;
+                ReformatRowStr(tokens);
             }
         }
 
