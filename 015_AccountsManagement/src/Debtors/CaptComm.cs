@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 using AccountsManagement.GeneralLedger;
 
@@ -164,10 +165,10 @@ namespace AccountsManagement.Debtors
                                 + "(" + lStaffKey.ToString() + "," + mInoviceKey.ToString() + ","
                                 + GlCommon.GLP.CurAccountMonth.ToString() + "," + GlCommon.GLP.CurAccountYear.ToString() + ",'"
                                 + lDateTime + "',"
-                                + lComOnNet.ToString("#0.000") + ","
-                                + lCost.ToString("#0.000") + ","
-                                + lcTotalSubTotalNVat.ToString("#0.000") + ",'"
-                                + lComOnVat.ToString("#0.000") + "'," + lComMethod.ToString() + "," + lComType.ToString() + "," + lComTarget.ToString("#0.00") + "," + lBasicSal.ToString("#0.00") + "," + Common.PRG.CurCmpKey.ToString() + ",'" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(ltInv) + "'," + lClientKey.ToString() + "," + lSalesPercent.ToString() + "," + lProfit.ToString() + ")"
+                                + lComOnNet.ToString("#0.000", CultureInfo.InvariantCulture) + ","
+                                + lCost.ToString("#0.000", CultureInfo.InvariantCulture) + ","
+                                + lcTotalSubTotalNVat.ToString("#0.000", CultureInfo.InvariantCulture) + ",'"
+                                + lComOnVat.ToString("#0.000", CultureInfo.InvariantCulture) + "'," + lComMethod.ToString() + "," + lComType.ToString() + "," + lComTarget.ToString("#0.00", CultureInfo.InvariantCulture) + "," + lBasicSal.ToString("#0.00", CultureInfo.InvariantCulture) + "," + Common.PRG.CurCmpKey.ToString() + ",'" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(ltInv) + "'," + lClientKey.ToString() + "," + lSalesPercent.ToString(CultureInfo.InvariantCulture) + "," + lProfit.ToString(CultureInfo.InvariantCulture) + ")"
                                 + "", "staffcomm") == 0)
                     {
                         return;
