@@ -190,9 +190,12 @@ namespace AccountsManagement.Debtors
         private void bOK_Click(object sender, EventArgs e)
         {
             int mCurrRow = mGrid1.Selected;
-            ClientInvTotal = mGrid1.get_CellValue(mCurrRow, 1);
-            ClientInvKey = (int)mGrid1.get_CellValue(mCurrRow, 2);
-            PayMethod = (int)mGrid1.get_CellValue(mCurrRow, 3);
+            if (mCurrRow >= 0)
+            {
+                ClientInvTotal = mGrid1.get_CellValue(mCurrRow, 1);
+                ClientInvKey = (int)mGrid1.get_CellValue(mCurrRow, 2);
+                PayMethod = (int)mGrid1.get_CellValue(mCurrRow, 3);
+            }
             this.Close();
         }
         #region Windows Form Designer generated code
