@@ -216,6 +216,11 @@ namespace AccountsManagement.Debtors
         {
             // Reads the selected row, which is -1 after a failed search.
             int mCurrRow = mGrid1.Selected;
+            if (mCurrRow < 0)
+            {
+                this.Close();
+                return;
+            }
             StockCode = mGrid1.get_CellText(mCurrRow, 0);
             StockName = mGrid1.get_CellText(mCurrRow, 1);
             StockQty = mGrid1.get_CellValue(mCurrRow, 2);
