@@ -1,6 +1,7 @@
 #region
 
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using AccountsManagement.GeneralLedger;
 using AxCTCOMBOLib;
@@ -147,7 +148,7 @@ namespace AccountsManagement.Debtors
 
             // The journal header is written once, before any line. A zero key means the insert
             // failed, and nothing further is posted.
-            postNumber = DbApi.GetNextNumberMysql("JournalPost", 1, 0, Common.PRG.CurCmpKey, BrnKey);
+            postNumber = DbApi.GetNextNumberMysql("JournalPost", 1, 0, CmpKey, BrnKey);
             postKey = DbApi.WriteToDBIns("INSERT INTO journalpost (JournalPost_Number,JournalPost_ClientKey,JournalPost_Month,JournalPost_Year,JournalPost_CmpKey,JournalPost_RgnKey,JournalPost_BrnKey) VALUES ('" + postNumber.ToString() + "'," + ClientKey.ToString() + "," + CurMonth.ToString() + "," + CurYear.ToString() + "," + CmpKey.ToString() + "," + RgnKey.ToString() + "," + BrnKey.ToString() + ")", "journalpost");
             if (postKey == 0) return;
 
@@ -165,13 +166,13 @@ namespace AccountsManagement.Debtors
 
                 // Only VAT types 1 to 4 pick a rate. Any other value gives zero VAT.
                 if (vatType == 1)
-                    vat = GlCommon.GLP.VatRate1 * 100d / ctotal;
+                    vat = ctotal * GlCommon.GLP.VatRate1 / (100d + GlCommon.GLP.VatRate1);
                 else if (vatType == 2)
-                    vat = GlCommon.GLP.VatRate2 * 100d / ctotal;
+                    vat = ctotal * GlCommon.GLP.VatRate2 / (100d + GlCommon.GLP.VatRate2);
                 else if (vatType == 3)
-                    vat = GlCommon.GLP.VatRate3 * 100d / ctotal;
+                    vat = ctotal * GlCommon.GLP.VatRate3 / (100d + GlCommon.GLP.VatRate3);
                 else if (vatType == 4)
-                    vat = GlCommon.GLP.VatRate4 * 100d / ctotal;
+                    vat = ctotal * GlCommon.GLP.VatRate4 / (100d + GlCommon.GLP.VatRate4);
                 else
                     vat = 0;
 
@@ -190,7 +191,7 @@ namespace AccountsManagement.Debtors
                 var repkey = (int)mGrid1.get_CellValue(i, 12);
                 // A failed line insert returns -1 and stops the loop. Lines and transactions
                 // already written for earlier rows stay in place, and so does the header.
-                if (DbApi.WriteToDBUp("INSERT INTO journalpostdata (JournalPostData_PostKey,JournalPostData_Date,JournalPostData_ShortCode,JournalPostData_Reference,JournalPostData_OrdNo,JournalPostData_Total,JournalPostData_RepKey,JournalPostData_TransType,JournalPostData_Vat,JournalPostData_Discount,JournalPostData_Cost) VALUES (" + postKey.ToString() + ",'" + cid + "','" + MySqlHelper.EscapeString(noc ?? "") + "','" + MySqlHelper.EscapeString(reference ?? "") + "','" + MySqlHelper.EscapeString(ordnumber ?? "") + "'," + ctotal.ToString() + "," + repkey.ToString() + "," + transType.ToString() + "," + vatType.ToString() + "," + exclusive.ToString() + "," + discount.ToString() + ")") == -1) return;
+                if (DbApi.WriteToDBUp("INSERT INTO journalpostdata (JournalPostData_PostKey,JournalPostData_Date,JournalPostData_ShortCode,JournalPostData_Reference,JournalPostData_OrdNo,JournalPostData_Total,JournalPostData_RepKey,JournalPostData_TransType,JournalPostData_Vat,JournalPostData_Discount,JournalPostData_Cost) VALUES (" + postKey.ToString() + ",'" + cid + "','" + MySqlHelper.EscapeString(noc ?? "") + "','" + MySqlHelper.EscapeString(reference ?? "") + "','" + MySqlHelper.EscapeString(ordnumber ?? "") + "'," + ctotal.ToString(CultureInfo.InvariantCulture) + "," + repkey.ToString() + "," + transType.ToString() + "," + vatType.ToString() + "," + exclusive.ToString(CultureInfo.InvariantCulture) + "," + discount.ToString(CultureInfo.InvariantCulture) + ")") == -1) return;
 
 
                 // The same amounts go to both the general ledger and the cash book. Only the
