@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -195,7 +196,7 @@ namespace AccountsManagement.Debtors
             // already inserted, so only its amount and date are rewritten.
             if (CurKey > 0)
             {
-                UpdStat = "UPDATE debtordeposits SET DebtorDeposits_Amount=" + Amount +
+                UpdStat = "UPDATE debtordeposits SET DebtorDeposits_Amount=" + Amount.ToString(CultureInfo.InvariantCulture) +
                           ",DebtorDeposits_Date='" + DatStr + "' " +
                           "WHERE DebtorDeposits_UKey=" + CurKey;
                 if (DbApi.WriteToDBUp(UpdStat) == -1)
@@ -209,7 +210,7 @@ namespace AccountsManagement.Debtors
                 mDocNo.Text = Convert.ToString(DocNum);
                 UpdStat = "INSERT INTO debtordeposits (DebtorDeposits_DocNo, DebtorDeposits_Amount,DebtorDeposits_Date," +
                           "DebtorDeposits_Status,DebtorDeposits_CmpKey,DebtorDeposits_RgnKey,DebtorDeposits_BrnKey," +
-                          "DebtorDeposits_Month,DebtorDeposits_Year) VALUES ('" + mDocNo.Text + "'," + Amount + ",'" + DatStr + "'," +
+                          "DebtorDeposits_Month,DebtorDeposits_Year) VALUES ('" + mDocNo.Text + "'," + Amount.ToString(CultureInfo.InvariantCulture) + ",'" + DatStr + "'," +
                           "0," + CmpKey + "," + RgnKey + "," + BrnKey + "," + GlCommon.GLP.CurAccountMonth + "," +
                           GlCommon.GLP.CurAccountYear + ")";
                 // WriteToDBIns returns the new key, with 0 meaning failure. On failure the save
@@ -237,14 +238,17 @@ namespace AccountsManagement.Debtors
                 {
                     UpdStat = "INSERT INTO debtordepositsdata (DebtorDepositsData_DepNo,DebtorDepositsData_Amount," +
                               "DebtorDepositsData_Date,DebtorDepositsData_Referance, DebtorDepositsData_ClientKey) VALUES " +
-                              "(" + CurKey + "," + Amount + ",'" + DatStr + "','" + Ref + "'," + cKey + ")";
+                              "(" + CurKey + "," + Amount.ToString(CultureInfo.InvariantCulture) + ",'" + DatStr + "','" + Ref + "'," + cKey + ")";
+                    // debtordepositsdata has no UKey or CmpKey column for WriteToDBIns, so the new
+                    // key is read back after the insert.
                     if (DbApi.WriteToDBUp(UpdStat) == -1)
                         return;
+                    mGrid1.set_CellValue(i, 5, DbApi.GetKey("SELECT MAX(DebtorDepositsData_Key) FROM debtordepositsdata"));
                 }
                 else
                 {
                     UpdStat = "UPDATE debtordepositsdata SET DebtorDepositsData_DepNo=" + CurKey + ",DebtorDepositsData_Amount=" +
-                              Amount +
+                              Amount.ToString(CultureInfo.InvariantCulture) +
                               ",DebtorDepositsData_Date='" + DatStr + "',DebtorDepositsData_Referance='" + Ref + "', " +
                               "DebtorDepositsData_ClientKey=" + cKey +
                               " WHERE DebtorDepositsData_Key=" + key;
