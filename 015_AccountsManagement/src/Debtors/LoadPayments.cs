@@ -4,6 +4,7 @@ using MySql.Data.MySqlClient;
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace AccountsManagement.Debtors
@@ -280,7 +281,7 @@ namespace AccountsManagement.Debtors
                     // posting. The sales account and both deposit balances are updated only after
                     // that.
                     if (InsertPayment(amt, InvAmt, Date, InvNo, PaymenthMethod, ClientKey, Key, Month, Year, RepKey, Ref, PayDepKey)
-                        == -1) return;
+                        != 1) return;
                     GlCommon.SetSalesAccountPaymentDone(RepKey, Key);
                     DebtorsCommon.UpdateBankDepData(ClDepKey, amt);
                     DebtorsCommon.UpdateBankDep(PayDepKey, amt);
@@ -309,9 +310,9 @@ namespace AccountsManagement.Debtors
             Key = DbApi.WriteToDBIns("INSERT INTO salespayment (SalesPayment_Date,SalesPayment_ClientKey,SalesPayment_Total," +
                 "SalesPayment_SalesKey,SalesPayment_RepKey,SalesPayment_Month," +
                 "SalesPayment_Year,SalesPayment_ShortCode,SalesPayment_PaidUpFlg,SalesPayment_PayMethod,SalesPayment_CashAmtGiven,SalesPayment_CmpKey,SalesPayment_Transaction," +
-                "SalesPayment_Reference,SalesPayment_DepKey) VALUES ('" + date + "'," + ClientKey.ToString() + "," + amt.ToString() + ","
+                "SalesPayment_Reference,SalesPayment_DepKey) VALUES ('" + date + "'," + ClientKey.ToString() + "," + amt.ToString(CultureInfo.InvariantCulture) + ","
                 + invkey.ToString() + "," + repkey.ToString() + "," + GlCommon.GLP.CurAccountMonth.ToString() + "," +
-                 GlCommon.GLP.CurAccountYear.ToString() + ",'PM',1," + paymethod.ToString() + "," + amt.ToString() + "," + Common.PRG.CurCmpKey.ToString() +
+                 GlCommon.GLP.CurAccountYear.ToString() + ",'PM',1," + paymethod.ToString() + "," + amt.ToString(CultureInfo.InvariantCulture) + "," + CmpKey.ToString() +
                  "," + ClType.ToString() + ",'" + MySqlHelper.EscapeString(Ref ?? "") + "'," + DepKey.ToString()  + ")", "salespayment");
 
             // If the insert gives no key, nothing is posted to the ledger and the invoice stays
@@ -534,9 +535,8 @@ namespace AccountsManagement.Debtors
             double Amt;
             string text;
 
-            // With no client chosen the grid is not cleared, so it keeps whatever it showed
-            // before.
-            if (ClientKey == 0) return;
+            // With no client chosen the grid is cleared and nothing is loaded.
+            if (ClientKey == 0) { mGrid1.ClearItems(); return; }
             mGrid1.ClearItems();
             Serv = 0;
             // Service programs keep their invoices under transaction type 2, and all others use 0.
