@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Data.Odbc;
+using System.Globalization;
 using System.Windows.Forms;
 using AccountsManagement.GeneralLedger;
 
@@ -150,13 +151,14 @@ namespace AccountsManagement.Debtors.Reports
             GetClientKeys();
 
             mNotes.ClearNodes();
+            if (ClKeys == "") return;
 
             // ClKeys holds the grid keys of the selected rows, comma separated; with no row
-            // selected it is empty and the IN list has nothing in it.
+            // selected it is empty and nothing is listed.
             sql = "SELECT ClientNotes_ItemKey,ClientNotes_Desc,ClientNotes_Date,ClientNotes_ReviseDate,Client_Name,Client_AccountNo,Client_IDNumber FROM clientnotes,client WHERE ClientNotes_ClientKey=Client_UKey AND ClientNotes_ClientKey IN (" + ClKeys + ")";
             // The review-date filter keeps notes whose review date is on or before the picked
-            // value, written with the picker's default ToString in the current culture.
-            if (mRevDate.Checked) sql += " AND ClientNotes_ReviseDate<='" + dRevDate.Value.ToString() + "'";
+            // value, written as yyyy-MM-dd HH:mm:ss whatever the current culture.
+            if (mRevDate.Checked) sql += " AND ClientNotes_ReviseDate<='" + dRevDate.Value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
             // This ORDER BY matches the grid's column order for the same CListFormat; formats 1
             // and 2 both sort by name.
             if (Common.GLD.CListFormat == 0) sql += " ORDER BY CAST(Client_AccountNo AS UNSIGNED)";
