@@ -107,7 +107,12 @@ namespace AccountsManagement.Debtors.Reports
             mRgn.ValueMember = "Key"; //fill Combo Boxes 
             mRgn.DisplayMember = "Prefix";
             mRgn.DataSource = Common.RGN;
-            if (Common.PRG.CurRgnPre != null) mRgn.SelectedIndex = mRgn.FindString(Common.PRG.CurRgnPre);
+            if (Common.PRG.CurRgnPre != null)
+            {
+                int RgnIdx = mRgn.FindString(Common.PRG.CurRgnPre);
+                if (RgnIdx == -1 && mRgn.Items.Count > 0) RgnIdx = 0;
+                mRgn.SelectedIndex = RgnIdx;
+            }
             mBrn.ValueMember = "Key"; //fill Combo Boxes 
             // Sets the display format for the branch combo instead of a DisplayMember, as is done
             // for the region and company combos.
