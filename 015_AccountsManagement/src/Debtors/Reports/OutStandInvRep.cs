@@ -125,15 +125,18 @@ namespace AccountsManagement.Debtors.Reports
         }
 
         /// <summary>
-        /// Throws if SelectedValue is null, since ToString is called on it directly.
+        /// CmpKey keeps its previous value when SelectedValue is null.
         /// </summary>
         private void mCmp_SelectedIndexChanged(object sender, EventArgs e)
         {
             string k;
             ComboBox cmp;
             cmp = (sender as ComboBox);
-            k = cmp.SelectedValue.ToString();
-            CmpKey = Convert.ToInt32(k);
+            if (cmp.SelectedValue != null)
+            {
+                k = cmp.SelectedValue.ToString();
+                CmpKey = Convert.ToInt32(k);
+            }
         }
 
         private void mRgn_SelectedIndexChanged(object sender, EventArgs e)
@@ -141,8 +144,11 @@ namespace AccountsManagement.Debtors.Reports
             string k;
             ComboBox rgn;
             rgn = (sender as ComboBox);
-            k = rgn.SelectedValue.ToString();
-            RgnKey = Convert.ToInt32(k);
+            if (rgn.SelectedValue != null)
+            {
+                k = rgn.SelectedValue.ToString();
+                RgnKey = Convert.ToInt32(k);
+            }
         }
 
         /// <summary>
@@ -250,25 +256,28 @@ namespace AccountsManagement.Debtors.Reports
         }
 
         /// <summary>
-        /// CurTerm 0 (ALL) falls through to the "Cash" title, the same as CurTerm 0 would for
-        /// cash-only terms; titles must stay in step with bExport_Click.
+        /// CurTerm 0 (ALL) keeps the default title; titles must stay in step with bExport_Click.
         /// </summary>
         private void bPrint_Click(object sender, EventArgs e)
         {
-            string Temp = "Outstanding Invoices for Cash";
+            string Temp = "Outstanding Invoices for ALL";
             if (CurTerm == 1)
             {
-                Temp = "Outstanding Invoices for 30 Days";
+                Temp = "Outstanding Invoices for Cash";
             }
             if (CurTerm == 2)
             {
-                Temp = "Outstanding Invoices for 60 Days";
+                Temp = "Outstanding Invoices for 30 Days";
             }
             if (CurTerm == 3)
             {
-                Temp = "Outstanding Invoices for 90 Days";
+                Temp = "Outstanding Invoices for 60 Days";
             }
             if (CurTerm == 4)
+            {
+                Temp = "Outstanding Invoices for 90 Days";
+            }
+            if (CurTerm == 5)
             {
                 Temp = "Outstanding Invoices for 120 Days";
             }
@@ -282,21 +291,25 @@ namespace AccountsManagement.Debtors.Reports
         /// </summary>
         private void bExport_Click(object sender, EventArgs e)
         {
-            string Temp = "Outstanding Invoices for Cash";
+            string Temp = "Outstanding Invoices for ALL";
 
             if (CurTerm == 1)
             {
-                Temp = "Outstanding Invoices for 30 Days";
+                Temp = "Outstanding Invoices for Cash";
             }
             if (CurTerm == 2)
             {
-                Temp = "Outstanding Invoices for 60 Days";
+                Temp = "Outstanding Invoices for 30 Days";
             }
             if (CurTerm == 3)
             {
-                Temp = "Outstanding Invoices for 90 Days";
+                Temp = "Outstanding Invoices for 60 Days";
             }
             if (CurTerm == 4)
+            {
+                Temp = "Outstanding Invoices for 90 Days";
+            }
+            if (CurTerm == 5)
             {
                 Temp = "Outstanding Invoices for 120 Days";
             }
