@@ -97,7 +97,10 @@ namespace AccountsManagement.Debtors.Reports {
 		   mRgn.DisplayMember = "Prefix";
    		   mRgn.DataSource = Common.RGN;
 		   if (Common.PRG.CurRgnPre != null) {
-		   	  mRgn.SelectedIndex = mRgn.FindString(Common.PRG.CurRgnPre);
+		   	  int rgnIdx = mRgn.FindString(Common.PRG.CurRgnPre);
+		   	  if (rgnIdx != -1) {
+		   	  	 mRgn.SelectedIndex = rgnIdx;
+		   	  }
 		   }
    		   mBrn.ValueMember = "Key";
      	   DispResolution.SetComboDisp(mBrn);
