@@ -84,6 +84,7 @@ namespace AccountsManagement.Debtors
         private void bOK_Click(object sender, EventArgs e)
         {
             int line0 = mGrid1.Selected;
+            if (line0 < 0) return;
             Reference = mGrid1.get_CellText(line0, 1);
             Date = mGrid1.get_CellDate(line0, 2);
             DepTotal = mGrid1.get_CellValue(line0, 3);
