@@ -223,11 +223,16 @@ namespace AccountsManagement.Document
 
             int gFlg = 0;
 
+            if (string.IsNullOrEmpty(fPath))
+            {
+                return (Ret);
+            }
+
             foreach (string line in File.ReadAllLines(fPath))
             {
-                // Convert.ToChar needs Delm to be exactly one character, so a longer delimiter
-                // from the Other box throws here.
-                string[] cells = line.Split(Convert.ToChar(Delm));
+                // Delm is matched as a whole string, so a longer delimiter from the Other box
+                // splits on that exact sequence.
+                string[] cells = line.Split(new string[] { Delm }, StringSplitOptions.None);
                 Cols = cells.Count();
 
                 if (gFlg == 0)
@@ -238,7 +243,7 @@ namespace AccountsManagement.Document
                 }
 
                 int cflg = 0;
-                for (short j = 0; j < Cols; j++)
+                for (short j = 0; j < Cols && j < mGrid1.ColumnCount(); j++)
                 {
                     if (cflg == 0)
                     {
@@ -268,6 +273,11 @@ namespace AccountsManagement.Document
         int DoFixed()
         {
             int Ret = 0;
+
+            if (string.IsNullOrEmpty(fPath))
+            {
+                return (Ret);
+            }
 
             SetGrid(1);
 
@@ -598,6 +608,12 @@ namespace AccountsManagement.Document
             string TopTxt = "";
             int mIndex = mGrid1.Selected;
 
+            // The last row has no cell below it.
+            if (mIndex >= mGrid1.ItemCount() - 1 && how == 1)
+            {
+                return;
+            }
+
             // Row 0 has no cell above it.
             if (mIndex == 0 && how == 0)
             {
@@ -753,7 +769,7 @@ namespace AccountsManagement.Document
 
             for (int line = 0; line < lines.Length; line++)
             {
-                string[] cells = lines[line].Split(Convert.ToChar(Delm));
+                string[] cells = lines[line].Split(',');
                 Cols = cells.Count();
 
                 twidth /= Cols;
@@ -885,9 +901,9 @@ namespace AccountsManagement.Document
 
                 for (i = 0; i < items; i++)
                 {
-                    j = totCol;
+                    j = totCol - 1;
 
-                    for (int k = totCol - 1; k >= CurCell; k--)
+                    for (int k = totCol - 2; k >= CurCell; k--)
                     {
                         txt = mGrid1.get_CellText(i, (short)k);
                         mGrid1.set_CellText(i, (short)j, txt);
@@ -946,7 +962,7 @@ namespace AccountsManagement.Document
                     CurCell++;
                 }
 
-                for (j = CurCell; j <= totCol; j++)
+                for (j = CurCell; j < totCol; j++)
                 {
                     txt = mGrid1.get_CellText(mRow, (short)j);
 
@@ -962,9 +978,9 @@ namespace AccountsManagement.Document
             // column right.
             if (how == 1)
             {
-                startCol = totCol;
+                startCol = totCol - 1;
 
-                for (j = totCol - 1; j >= CurCell; j--)
+                for (j = totCol - 2; j >= CurCell; j--)
                 {
                     txt = mGrid1.get_CellText(mRow, (short)j);
 
@@ -973,7 +989,7 @@ namespace AccountsManagement.Document
                     startCol--;
                 }
 
-                mGrid1.set_CellText(mRow, (short)CurCell, "KK");
+                mGrid1.set_CellText(mRow, (short)CurCell, "");
             }
 
 
