@@ -196,6 +196,11 @@ namespace AccountsManagement.GeneralLedger
         {
             mGrid1.ClearItems();
 
+            if (WriteoffDate == null)
+            {
+                return;
+            }
+
             // The three method checks are independent ifs, so a DepTyp outside 0 to 2 leaves the
             // grid cleared and the totals unchanged.
             if (DepTyp == 0)   // Straight Line Method
@@ -383,7 +388,7 @@ namespace AccountsManagement.GeneralLedger
                 mGrid1.set_CellValue(Row, 1, RemCost);
 
                 // find depreciation amount
-                DepPerc = (YearRows - Row) / BounDep;
+                DepPerc = (YearRows - i + 1) / BounDep;
 
 
                 mGrid1.set_CellValue(Row, 2, DepPerc * 100);
