@@ -288,7 +288,7 @@ namespace AccountsManagement.GeneralLedger
                 return;
             }
 
-            // A result of -1 from this insert stops the method before the balance is credited.
+            // A result of 0 (or -1 online) from this insert stops the method before the balance is credited.
             if (DbApi.WriteToDBIns("INSERT INTO cbtransactions " +
                                                    "(CbTransactions_Record," +
                                                    "CbTransactions_Amount," +
@@ -318,7 +318,7 @@ namespace AccountsManagement.GeneralLedger
                                                    RgnKey.ToString() + "," +
                                                    BrnKey.ToString() + "," +
                                                    9.ToString() + "," +
-                                                   ConAcc.ToString() + ")", "cbtransactions") == -1)
+                                                   ConAcc.ToString() + ")", "cbtransactions") <= 0)
             {
                 return;
             }
