@@ -189,6 +189,7 @@ namespace AccountsManagement.GeneralLedger
                 {
                     Name = mGrid1.get_CellText(cRow, 1);
 
+                    AccType = 0;
                     PrnLev = mGrid1.get_CellText(cRow, 2);
                     if (PrnLev == "Expenses")
                         AccType = 1;
@@ -236,6 +237,7 @@ namespace AccountsManagement.GeneralLedger
                     if (CbAccount < 0)
                         CbAccount = 0;
                     
+                    ContAcc = 0;
                     PrnLev = mGrid1.get_CellText(cRow, 7);
                     if (PrnLev == "Pledge")
                         ContAcc = 1;
