@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using AccountsManagement.Client;
@@ -137,10 +138,10 @@ namespace AccountsManagement.GeneralLedger
                 {
                     GlKey = 1136;
                 }
-                if (GetCashFloatTermBalance(c,dt,Common.PRG.CurCmpKey,Common.PRG.CurRgnKey,Common.PRG.CurBrnKey) > 0 && Common.GLD.OpenCashFloat > 0)
+                if (GetCashFloatTermBalance(c,dt,Common.PRG.CurCmpKey,Common.PRG.CurRgnKey,Common.PRG.CurBrnKey) == 0 && Common.GLD.OpenCashFloat > 0)
                 {
-                        int rr = DbApi.WriteToDBIns("INSERT INTO cashfloat (CashFloat_StaffKey,CashFloat_Date,CashFloat_StationNo,CashFloat_Amount,CashFloat_Desc,CashFloat_Status,CashFloat_CmpKey,CashFloat_RgnKey,CashFloat_BrnKey) VALUES (" + -1 + ",'"  + tmpdate + "'," + c + "," + Common.GLD.OpenCashFloat + ",'SYSTEM'," + 2 + "," + Common.PRG.CurCmpKey + "," + Common.PRG.CurRgnKey + "," + Common.PRG.CurBrnKey + ")", "cashfloat");
-                        if (rr == -1) { return; }
+                        int rr = DbApi.WriteToDBIns("INSERT INTO cashfloat (CashFloat_StaffKey,CashFloat_Date,CashFloat_StationNo,CashFloat_Amount,CashFloat_Desc,CashFloat_Status,CashFloat_CmpKey,CashFloat_RgnKey,CashFloat_BrnKey) VALUES (" + -1 + ",'"  + tmpdate + "'," + c + "," + Common.GLD.OpenCashFloat.ToString(CultureInfo.InvariantCulture) + ",'SYSTEM'," + 2 + "," + Common.PRG.CurCmpKey + "," + Common.PRG.CurRgnKey + "," + Common.PRG.CurBrnKey + ")", "cashfloat");
+                        if (rr <= 0) { return; }
 
                     CreditCbTransaction(GlKey, 0, Common.PRG.GlobalDate, "SYSTEM", Common.GLD.OpenCashFloat, 0, 0, 0, 0, 0, GLP.CurAccountMonth, GLP.CurAccountYear, Common.PRG.CurCmpKey, Common.PRG.CurRgnKey, Common.PRG.CurBrnKey, 0, 0, 8,1, 0,5);
                 }
@@ -167,8 +168,8 @@ namespace AccountsManagement.GeneralLedger
                     GlKey = Common.GetStaffFloatGlKey(staffkey);
                     if (GetCashFloatStaffBalance(staffkey, dt, Common.PRG.CurCmpKey, Common.PRG.CurRgnKey, Common.PRG.CurBrnKey) == 0 && GlKey > 0 && obj.CashFloat > 0)
                     {
-                        int rr = DbApi.WriteToDBIns("INSERT INTO cashfloat (CashFloat_StaffKey,CashFloat_Date,CashFloat_StationNo,CashFloat_Amount,CashFloat_Desc,CashFloat_Status,CashFloat_CmpKey,CashFloat_RgnKey,CashFloat_BrnKey) VALUES (" + staffkey + ",'" + tmpdate + "'," + 0 + "," + obj.CashFloat + ",'SYSTEM'," + 2 + "," + Common.PRG.CurCmpKey + "," + Common.PRG.CurRgnKey + "," + Common.PRG.CurBrnKey + ")", "cashfloat");
-                        if (rr == -1) { return; }
+                        int rr = DbApi.WriteToDBIns("INSERT INTO cashfloat (CashFloat_StaffKey,CashFloat_Date,CashFloat_StationNo,CashFloat_Amount,CashFloat_Desc,CashFloat_Status,CashFloat_CmpKey,CashFloat_RgnKey,CashFloat_BrnKey) VALUES (" + staffkey + ",'" + tmpdate + "'," + 0 + "," + obj.CashFloat.ToString(CultureInfo.InvariantCulture) + ",'SYSTEM'," + 2 + "," + Common.PRG.CurCmpKey + "," + Common.PRG.CurRgnKey + "," + Common.PRG.CurBrnKey + ")", "cashfloat");
+                        if (rr <= 0) { return; }
                         CreditCbTransaction(GlKey, 0, Common.PRG.GlobalDate, "SYSTEM", obj.CashFloat, 0, 0, 0, 0, 0, GLP.CurAccountMonth, GLP.CurAccountYear, Common.PRG.CurCmpKey, Common.PRG.CurRgnKey, Common.PRG.CurBrnKey, 0, 0, 8,1, 0,5);
                     }
 
@@ -517,7 +518,7 @@ namespace AccountsManagement.GeneralLedger
                 }
                
                 
-                int rt = DbApi.WriteToDBUp("UPDATE glaccountbalance SET GlAccountBalance_Balance=" + gltot + " WHERE GlAccountBalance_UKey=" + glrec);
+                int rt = DbApi.WriteToDBUp("UPDATE glaccountbalance SET GlAccountBalance_Balance=" + gltot.ToString(CultureInfo.InvariantCulture) + " WHERE GlAccountBalance_UKey=" + glrec);
                 // A failed update stops the method at once, and any balance rows left in the loop
                 // are not touched.
                 if (rt == -1) { return 0; }
@@ -554,7 +555,7 @@ namespace AccountsManagement.GeneralLedger
                
                 glrec = 0;
                 
-                DbApi.WriteToDBIns("INSERT INTO glaccountbalance (GlAccountBalance_Month,GlAccountBalance_AccountKey,GlAccountBalance_Year,GlAccountBalance_Balance,GlAccountBalance_Budget,GlAccountBalance_CmpKey, GlAccountBalance_RgnKey,GlAccountBalance_BrnKey) VALUES (" + month + "," + AccKey + "," + year + "," + gltot + ",0," + Cmp + "," + Rgn + "," + Brn + ")", "glaccountbalance");
+                DbApi.WriteToDBIns("INSERT INTO glaccountbalance (GlAccountBalance_Month,GlAccountBalance_AccountKey,GlAccountBalance_Year,GlAccountBalance_Balance,GlAccountBalance_Budget,GlAccountBalance_CmpKey, GlAccountBalance_RgnKey,GlAccountBalance_BrnKey) VALUES (" + month + "," + AccKey + "," + year + "," + gltot.ToString(CultureInfo.InvariantCulture) + ",0," + Cmp + "," + Rgn + "," + Brn + ")", "glaccountbalance");
                 return 0;
             }
             return 0;
@@ -584,7 +585,7 @@ namespace AccountsManagement.GeneralLedger
                 {
                     gltot = gltot - amount;
                 }
-                int rt = DbApi.WriteToDBUp("UPDATE cbaccountbalance SET CbAccountBalance_Balance=" + gltot + " WHERE CbAccountBalance_UKey=" + glrec);
+                int rt = DbApi.WriteToDBUp("UPDATE cbaccountbalance SET CbAccountBalance_Balance=" + gltot.ToString(CultureInfo.InvariantCulture) + " WHERE CbAccountBalance_UKey=" + glrec);
                 if (rt == -1) { return 0; }
                 
        
@@ -602,7 +603,7 @@ namespace AccountsManagement.GeneralLedger
                     gltot = gltot - amount;
                 }
                 glrec = 0;
-                DbApi.WriteToDBIns("INSERT INTO cbaccountbalance (CbAccountBalance_Month,CbAccountBalance_AccountKey,CbAccountBalance_Year,CbAccountBalance_Balance,CbAccountBalance_Budget,CbAccountBalance_CmpKey, CbAccountBalance_RgnKey,CbAccountBalance_BrnKey) VALUES (" + month + "," + AccKey + "," + year + "," + gltot + ",0," + Cmp + "," + Rgn + "," + Brn + ")", "cbaccountbalance");
+                DbApi.WriteToDBIns("INSERT INTO cbaccountbalance (CbAccountBalance_Month,CbAccountBalance_AccountKey,CbAccountBalance_Year,CbAccountBalance_Balance,CbAccountBalance_Budget,CbAccountBalance_CmpKey, CbAccountBalance_RgnKey,CbAccountBalance_BrnKey) VALUES (" + month + "," + AccKey + "," + year + "," + gltot.ToString(CultureInfo.InvariantCulture) + ",0," + Cmp + "," + Rgn + "," + Brn + ")", "cbaccountbalance");
                 return 0;
             }
             return 0;
@@ -644,7 +645,7 @@ namespace AccountsManagement.GeneralLedger
         {
             string dn = MyTime.GetStringFullDateCurTime(date);
        
-            int rt = DbApi.WriteToDBUp("INSERT INTO glstaffsales (GlStaffSales_StaffKey,GlStaffSales_InvKey,GlStaffSales_Month,GlStaffSales_Year,GlStaffSales_Date,GlStaffSales_Amount,GlStaffSales_Cost,GlStaffSales_ComMethod,GlStaffSales_ComType,GlStaffSales_ComTarget,GlStaffSales_ComRate,GlStaffSales_CmpKey,GlStaffSales_RgnKey,GlStaffSales_BrnKey,GlStaffSales_Status) VALUES (" + stkey + "," + invkey + "," + month + "," + year + ",'" + dn + "'," + amount + "," + cost + "," + commethod + "," + comtype + "," + target + "," + ComRate + "," + cmpkey + "," + rgnkey + "," + brnkey + ",0)");
+            int rt = DbApi.WriteToDBUp("INSERT INTO glstaffsales (GlStaffSales_StaffKey,GlStaffSales_InvKey,GlStaffSales_Month,GlStaffSales_Year,GlStaffSales_Date,GlStaffSales_Amount,GlStaffSales_Cost,GlStaffSales_ComMethod,GlStaffSales_ComType,GlStaffSales_ComTarget,GlStaffSales_ComRate,GlStaffSales_CmpKey,GlStaffSales_RgnKey,GlStaffSales_BrnKey,GlStaffSales_Status) VALUES (" + stkey + "," + invkey + "," + month + "," + year + ",'" + dn + "'," + amount.ToString(CultureInfo.InvariantCulture) + "," + cost.ToString(CultureInfo.InvariantCulture) + "," + commethod + "," + comtype + "," + target.ToString(CultureInfo.InvariantCulture) + "," + ComRate.ToString(CultureInfo.InvariantCulture) + "," + cmpkey + "," + rgnkey + "," + brnkey + ",0)");
             return 0;
         }
 
@@ -927,7 +928,7 @@ namespace AccountsManagement.GeneralLedger
                         // The reference is escaped before it goes into the SQL, and a null
                         // reference is stored as an empty string. A failed insert returns before
                         // the balance is updated, but any rules already posted stay in place.
-                        if (DbApi.WriteToDBIns("INSERT INTO gltransactions (GlTransactions_Record,GlTransactions_Amount,GlTransactions_Date,GlTransactions_Reference,GlTransactions_GlAccountKey,GlTransactions_DebCrd,GlTransactions_Month,GlTransactions_Year,GlTransactions_CmpKey,GlTransactions_RgnKey,GlTransactions_BrnKey,GlTransactions_Source,GlTransactions_SubSource,GlTransactions_ContAcc) VALUES (" + reckey + "," + amt + ",'" + dn + "','" + MySqlHelper.EscapeString(refr ?? "") + "'," + GlKeyOut + "," + debcrd + "," + month + "," + year + "," + Cmp + "," + Rgn + "," + Brn + "," + source + "," + sub+ "," + conacc + ")", "gltransactions") == -1) { return 0; }
+                        if (DbApi.WriteToDBIns("INSERT INTO gltransactions (GlTransactions_Record,GlTransactions_Amount,GlTransactions_Date,GlTransactions_Reference,GlTransactions_GlAccountKey,GlTransactions_DebCrd,GlTransactions_Month,GlTransactions_Year,GlTransactions_CmpKey,GlTransactions_RgnKey,GlTransactions_BrnKey,GlTransactions_Source,GlTransactions_SubSource,GlTransactions_ContAcc) VALUES (" + reckey + "," + amt.ToString(CultureInfo.InvariantCulture) + ",'" + dn + "','" + MySqlHelper.EscapeString(refr ?? "") + "'," + GlKeyOut + "," + debcrd + "," + month + "," + year + "," + Cmp + "," + Rgn + "," + Brn + "," + source + "," + sub+ "," + conacc + ")", "gltransactions") <= 0) { return 0; }
                         CreditGlAccount(GlKeyOut, amt, month, year, Cmp, Rgn, Brn, debcrd);
                         
                     }
@@ -1095,7 +1096,7 @@ namespace AccountsManagement.GeneralLedger
                     // step.
                     if (amt != 0)
                     {
-                        if (DbApi.WriteToDBIns("INSERT INTO cbtransactions (CbTransactions_Record,CbTransactions_Amount,CbTransactions_Date,CbTransactions_Reference,CbTransactions_CbAccountKey,CbTransactions_DebCrd,CbTransactions_Month,CbTransactions_Year,CbTransactions_CmpKey,CbTransactions_RgnKey,CbTransactions_BrnKey,CbTransactions_Source,CbTransactions_SubSource,CbTransactions_ContAcc) VALUES (" + reckey + "," + amt + ",'" + dn + "','" + MySqlHelper.EscapeString(refr ?? "") + "'," + GlKeyOut + "," + debcrd + "," + month + "," + year + "," + Cmp + "," + Rgn + "," + Brn + "," + source + "," + sub+ "," + conacc + ")", "cbtransactions") == -1) { return 0; }
+                        if (DbApi.WriteToDBIns("INSERT INTO cbtransactions (CbTransactions_Record,CbTransactions_Amount,CbTransactions_Date,CbTransactions_Reference,CbTransactions_CbAccountKey,CbTransactions_DebCrd,CbTransactions_Month,CbTransactions_Year,CbTransactions_CmpKey,CbTransactions_RgnKey,CbTransactions_BrnKey,CbTransactions_Source,CbTransactions_SubSource,CbTransactions_ContAcc) VALUES (" + reckey + "," + amt.ToString(CultureInfo.InvariantCulture) + ",'" + dn + "','" + MySqlHelper.EscapeString(refr ?? "") + "'," + GlKeyOut + "," + debcrd + "," + month + "," + year + "," + Cmp + "," + Rgn + "," + Brn + "," + source + "," + sub+ "," + conacc + ")", "cbtransactions") <= 0) { return 0; }
                         CreditCbAccount(GlKeyOut, amt, month, year, Cmp, Rgn, Brn, debcrd);
 
                     }
@@ -1311,7 +1312,7 @@ namespace AccountsManagement.GeneralLedger
                     {
                         tmpdate = tmpdate.AddDays(1);
                         tmp = MyTime.GetStringFullDateCurTime(tmpdate);
-                        if (DbApi.WriteToDBIns("INSERT INTO cashfloat (CashFloat_StaffKey,CashFloat_Date,CashFloat_StationNo,CashFloat_Amount,CashFloat_Desc,CashFloat_Status,CashFloat_CmpKey,CashFloat_RgnKey,CashFloat_BrnKey) VALUES (" + StKey + ",'" + tmp + "'," + 0 + "," + amt + ",'" + MySqlHelper.EscapeString(s.Name ?? "") + "'," + 0 + "," + CmpKey + "," + RgnKey + "," + s.Key + ")", "cashfloat") == -1) { return; }
+                        if (DbApi.WriteToDBIns("INSERT INTO cashfloat (CashFloat_StaffKey,CashFloat_Date,CashFloat_StationNo,CashFloat_Amount,CashFloat_Desc,CashFloat_Status,CashFloat_CmpKey,CashFloat_RgnKey,CashFloat_BrnKey) VALUES (" + StKey + ",'" + tmp + "'," + 0 + "," + amt.ToString(CultureInfo.InvariantCulture) + ",'" + MySqlHelper.EscapeString(s.Name ?? "") + "'," + 0 + "," + CmpKey + "," + RgnKey + "," + s.Key + ")", "cashfloat") == -1) { return; }
 
                         j = j - 1;
                     }
