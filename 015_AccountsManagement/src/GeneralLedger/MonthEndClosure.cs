@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 
 using System.Data;
+using System.Globalization;
 using MySql.Data.MySqlClient;
 using System.Drawing;
 using System.Windows.Forms;
@@ -21,6 +22,7 @@ namespace AccountsManagement.GeneralLedger
         static double cur, d30, d60, d90, d120, ydeb, ycrd, yprf, ydisc;
         static int ClKey;
         static int Flg;
+        static bool BalFail;
 
         void MonthEndClosure_Activated(object sender, EventArgs e)
         {
@@ -74,12 +76,13 @@ namespace AccountsManagement.GeneralLedger
             mProgress.MaxValue = 4;
 
             // Order matters. Balances and YTD read the current period, and UpdateGlMonth then
-            // advances it, so recurring charges are dated in the new period. The int results of
-            // the steps are ignored, so a failed step does not stop the later ones.
+            // advances it, so recurring charges are dated in the new period. A failed balance or
+            // YTD step stops the closure before the period is advanced.
             DoClientBalances();
+            if (BalFail) { Common.mMessageBox("The Month End Closure failed.", "", 0); return; }
             mProgress.Value = 1;
 
-            UpdateGlYTD();
+            if (UpdateGlYTD() == 1) { Common.mMessageBox("The Month End Closure failed.", "", 0); return; }
             mProgress.Value = 2;
 
             UpdateGlMonth();
@@ -104,7 +107,8 @@ namespace AccountsManagement.GeneralLedger
             Flg = 1;
 
             DoClientBalances();
-            UpdateGlYTD();
+            if (BalFail) return;
+            if (UpdateGlYTD() == 1) return;
             UpdateGlMonth();
             if (GlCommon.GLP.PostDep == 1)  //post recurring charges
             {
@@ -127,6 +131,7 @@ namespace AccountsManagement.GeneralLedger
             // recurring-charge steps.
             cur = ydeb = ycrd = yprf = ydisc = 0;
             d120 = d90 = d60 = d30 = cur;
+            BalFail = false;
             string strn;
             strn = "SELECT ClientBalance_ClientKey,ClientBalance_Current,ClientBalance_Day30,ClientBalance_Day60,";
             strn += "ClientBalance_Day90,ClientBalance_Day120,ClientBalance_YearDebits,ClientBalance_YearCredit,ClientBalance_YearProfit,ClientBalance_YearDiscount FROM clientbalance ";
@@ -163,8 +168,8 @@ namespace AccountsManagement.GeneralLedger
                 if (tmp > 0.00)
                 {
                     // The first failed write stops the whole loop and later clients are not
-                    // carried. The caller is not told, because this method returns nothing.
-                    if (WriteClientBalances() == 1) return;
+                    // carried. The failure is recorded in BalFail for the caller.
+                    if (WriteClientBalances() == 1) { BalFail = true; return; }
                 }
             }
         }
@@ -197,8 +202,8 @@ namespace AccountsManagement.GeneralLedger
                 // overwritten. Any postings already made to it for those columns are replaced, not
                 // added to.
                 strn = "UPDATE clientbalance SET ClientBalance_Current=0,ClientBalance_MonthDiscount=0,ClientBalance_MonthDebits=0,ClientBalance_MonthCredit=0,ClientBalance_MonthProfit=0,";
-                strn += "ClientBalance_Day30=" + cr.ToString() + ",ClientBalance_Day60=" + d3.ToString() + ",ClientBalance_Day90=" + d6.ToString() + ",ClientBalance_Day120=" +d900.ToString()+ ",";
-                strn += "ClientBalance_YearDebits=" + ydeb.ToString() + ",ClientBalance_YearCredit=" + ycrd.ToString() + ",ClientBalance_YearProfit=" + yprf.ToString() + ",ClientBalance_YearDiscount=" + ydisc.ToString();
+                strn += "ClientBalance_Day30=" + cr.ToString(CultureInfo.InvariantCulture) + ",ClientBalance_Day60=" + d3.ToString(CultureInfo.InvariantCulture) + ",ClientBalance_Day90=" + d6.ToString(CultureInfo.InvariantCulture) + ",ClientBalance_Day120=" +d900.ToString(CultureInfo.InvariantCulture)+ ",";
+                strn += "ClientBalance_YearDebits=" + ydeb.ToString(CultureInfo.InvariantCulture) + ",ClientBalance_YearCredit=" + ycrd.ToString(CultureInfo.InvariantCulture) + ",ClientBalance_YearProfit=" + yprf.ToString(CultureInfo.InvariantCulture) + ",ClientBalance_YearDiscount=" + ydisc.ToString(CultureInfo.InvariantCulture);
                 strn += " WHERE ClientBalance_ClientKey=" + ClKey.ToString() + " AND ClientBalance_Month=" + curMon.ToString() + " AND ClientBalance_Year=" + curYr.ToString();
                 if (DbApi.WriteToDBUp(strn) == -1) return 1;
 
@@ -208,8 +213,8 @@ namespace AccountsManagement.GeneralLedger
                 strn = "INSERT INTO clientbalance (ClientBalance_Current,ClientBalance_MonthDiscount,ClientBalance_MonthDebits,ClientBalance_MonthCredit,ClientBalance_MonthProfit,";
                 strn += "ClientBalance_Day30,ClientBalance_Day60,ClientBalance_Day90,ClientBalance_Day120,ClientBalance_YearDebits,ClientBalance_YearCredit,";
                 strn += "ClientBalance_YearProfit,ClientBalance_YearDiscount,ClientBalance_ClientKey,ClientBalance_Month,ClientBalance_Year)";
-                strn += " VALUES (0,0,0,0,0," + cr.ToString() + "," + d3.ToString() + "," + d6.ToString() + "," + d900.ToString() + ",";
-                strn += ydeb.ToString() + "," + ycrd.ToString() + "," + yprf.ToString() + ","+ ydisc.ToString() + "," + ClKey.ToString() + "," + curMon.ToString() + "," + curYr.ToString() + ")";
+                strn += " VALUES (0,0,0,0,0," + cr.ToString(CultureInfo.InvariantCulture) + "," + d3.ToString(CultureInfo.InvariantCulture) + "," + d6.ToString(CultureInfo.InvariantCulture) + "," + d900.ToString(CultureInfo.InvariantCulture) + ",";
+                strn += ydeb.ToString(CultureInfo.InvariantCulture) + "," + ycrd.ToString(CultureInfo.InvariantCulture) + "," + yprf.ToString(CultureInfo.InvariantCulture) + ","+ ydisc.ToString(CultureInfo.InvariantCulture) + "," + ClKey.ToString() + "," + curMon.ToString() + "," + curYr.ToString() + ")";
                 if (DbApi.WriteToDBUp(strn) == -1) return 1;
             }
             return 0;
@@ -250,20 +255,21 @@ namespace AccountsManagement.GeneralLedger
                 {
                     // The new YTD is the old YTD plus this month's balance, and the budget is
                     // copied forward unchanged. Example: YTD 500 plus balance 120 gives 620. The
-                    // match is on account, month, year and company, while the existence check also
-                    // uses region and branch.
-                    if (DbApi.WriteToDBUp("UPDATE glaccountbalance SET GlAccountBalance_YTDBalance=" + (ytd + bal).ToString() +
-                            ",GlAccountBalance_Budget=" + bud.ToString() + " WHERE GlAccountBalance_AccountKey=" + ClKey.ToString() +
+                    // match is on account, month, year, company, region and branch, as in the
+                    // existence check.
+                    if (DbApi.WriteToDBUp("UPDATE glaccountbalance SET GlAccountBalance_YTDBalance=" + (ytd + bal).ToString(CultureInfo.InvariantCulture) +
+                            ",GlAccountBalance_Budget=" + bud.ToString(CultureInfo.InvariantCulture) + " WHERE GlAccountBalance_AccountKey=" + ClKey.ToString() +
                             " AND GlAccountBalance_Month=" + mo.ToString() + " AND GlAccountBalance_Year=" + yr.ToString()
-                            + " AND GlAccountBalance_CmpKey=" + Common.PRG.CurCmpKey.ToString()) == -1) return 1;
+                            + " AND GlAccountBalance_CmpKey=" + Common.PRG.CurCmpKey.ToString()
+                            + " AND GlAccountBalance_RgnKey=" + rgn.ToString() + " AND GlAccountBalance_BrnKey=" + brn.ToString()) == -1) return 1;
                 }
                 else
                 {
                     // A new row starts the month with a zero balance.
                     if (DbApi.WriteToDBIns("INSERT INTO glaccountbalance (GlAccountBalance_Month,GlAccountBalance_AccountKey,GlAccountBalance_Year,GlAccountBalance_Balance,"
                         + "GlAccountBalance_Budget,GlAccountBalance_YTDBalance,GlAccountBalance_CmpKey,GlAccountBalance_RgnKey,GlAccountBalance_BrnKey)"
-                        + " VALUES (" + mo.ToString() + "," + ClKey.ToString() + "," + yr.ToString() + ",0," + bud.ToString() + ","
-                        + (ytd + bal).ToString() + "," + cmp.ToString() + "," + rgn.ToString() + "," + brn.ToString() + ")", "glaccountbalance" ) == -1) return 1;
+                        + " VALUES (" + mo.ToString() + "," + ClKey.ToString() + "," + yr.ToString() + ",0," + bud.ToString(CultureInfo.InvariantCulture) + ","
+                        + (ytd + bal).ToString(CultureInfo.InvariantCulture) + "," + cmp.ToString() + "," + rgn.ToString() + "," + brn.ToString() + ")", "glaccountbalance" ) == -1) return 1;
                 }
             }
             return 0;
@@ -337,13 +343,13 @@ namespace AccountsManagement.GeneralLedger
 
                 strn = "INSERT INTO sales (Sales_Number,Sales_Date,Sales_Description,Sales_ClientKey,Sales_SubTotal,Sales_Total,Sales_Vat,Sales_VatInd,Sales_PostType,"
                         + "Sales_Month,Sales_Year,Sales_ShortCode,Sales_Reference,Sales_WsKey,Sales_RgnKey, Sales_BrnKey) VALUES ('"
-                        + MySqlHelper.EscapeString(InvNum ?? "") + "','" + date + "','Invoice'," + ClKey.ToString() + "," + (amt - Vat).ToString() + "," + amt.ToString() + "," + Vat.ToString() + ",1," + GlCommon.GtyKey.ToString() + ","
+                        + MySqlHelper.EscapeString(InvNum ?? "") + "','" + date + "','Invoice'," + ClKey.ToString() + "," + (amt - Vat).ToString(CultureInfo.InvariantCulture) + "," + amt.ToString(CultureInfo.InvariantCulture) + "," + Vat.ToString(CultureInfo.InvariantCulture) + ",1," + GlCommon.GtyKey.ToString() + ","
                         + GlCommon.GLP.CurAccountMonth.ToString() + "," + GlCommon.GLP.CurAccountYear.ToString() + ",'IN','" + MySqlHelper.EscapeString(GlCommon.GtyDesc ?? "") + "'," + Common.PRG.WorkStationKey.ToString() + ","
                         +Common.PRG.CurRgnKey.ToString() +"," + Common.PRG.CurBrnKey.ToString()+")";
                 // InvNo is reused for the inserted sales key returned here, not the invoice
-                // number. A return of 0 stops posting the remaining charges.
+                // number. A return of 0 or -1 stops posting the remaining charges.
                 InvNo = DbApi.WriteToDBIns(strn, "sales");
-                if (InvNo == 0) return 0;
+                if (InvNo <= 0) return 0;
                 // Each invoice is posted to both the general ledger and the cash book with the
                 // same amounts.
                 GlCommon.CreditGlTransaction(GlCommon.GtyKey, InvNo, Common.PRG.GlobalDate, GlCommon.GtyDesc, amt, amt - Vat, Vat, 0,0,0,
