@@ -353,7 +353,7 @@ namespace AccountsManagement.GeneralLedger
                 Key = (int)mGrid1.get_CellValue(Index, 4);
                 Amt = mGrid1.get_CellValue(Index, 1);
                 Desc = mGrid1.get_CellText(Index, 0);
-                if (Flg == 0)   // new item
+                if (Flg == 0 && Amt != 0)   // new item
                 {
                     if (DbApi.WriteToDBIns("INSERT INTO pettycashexp (" +
                                "PettyCashExp_DocNo," +
@@ -368,12 +368,15 @@ namespace AccountsManagement.GeneralLedger
                                MySqlHelper.EscapeString(InvNo ?? "") + "','" +
                                MySqlHelper.EscapeString(Date ?? "") + "','" +
                                MySqlHelper.EscapeString(Desc ?? "") + "'," +
-                               Amt.ToString("#0.00") + "," +
+                               Amt.ToString("#0.00", System.Globalization.CultureInfo.InvariantCulture) + "," +
                                Key.ToString() + "," +
                                CmpKey.ToString() + "," +
                                RgnKey.ToString() + "," +
-                               BrnKey.ToString() + ")", "pettycashexp") == -1)
+                               BrnKey.ToString() + ")", "pettycashexp") <= 0)
+                    {
+                        LoadList();
                         return;
+                    }
 
                     // Each new row is credited to the cash book right after its insert. If a later
                     // insert fails, the method returns with the earlier rows already stored and
