@@ -50,20 +50,18 @@ namespace AccountsManagement.GeneralLedger.Reports
             DaysInMonth = MyTime.DaysInMonth(dDate.Value.Year, dDate.Value.Month);
             string filename = Common.PRG.m_PrgRegPath + "Templates\\" + "Daily Figs New and Renewed Pledges.xlsx";
 
-            mProgress.MaxValue = DaysInMonth;
+            mProgress.MaxValue = DaysInMonth + 1;
             mProgress.Value = 1;
 
-            // LoadGridMN appends to the shared GlCommon lists without clearing them, so pressing
-            // this button twice in one session doubles the rows that later loops walk through.
+            // LoadGridMN clears and refills the shared GlCommon lists for the picked month.
             LoadGridMN();
 
             using (var workbook = new XLWorkbook(filename))
             {
                 double balance = 0;
 
-                // The last day of the month gets no sheet: the loop stops at DaysInMonth - 1, so a
-                // 31-day month fills sheets (1) to (30) only.
-                for (day = 1; day < DaysInMonth; day++)
+                // Every day of the month gets a sheet, so a 31-day month fills sheets (1) to (31).
+                for (day = 1; day <= DaysInMonth; day++)
                 {
                     mProgress.Value = day + 1;
 
@@ -352,6 +350,10 @@ namespace AccountsManagement.GeneralLedger.Reports
 
             rg = "";
             br = "";
+
+            GlCommon.DCM.Clear();
+            GlCommon.DCC.Clear();
+            GlCommon.DCT.Clear();
 
             // The month and year come from the date picker as integers, so the query text only
             // ever holds digits there.
