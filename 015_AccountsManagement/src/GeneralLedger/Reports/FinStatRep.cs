@@ -93,12 +93,16 @@ namespace AccountsManagement.GeneralLedger.Reports
 
         private void mCmp_SelectedIndexChanged(object sender, EventArgs e)
         {           
+            if ((sender as ComboBox).SelectedValue == null)
+                return;
             string str = (sender as ComboBox).SelectedValue.ToString();
             CmpKey = Convert.ToInt32(str);            
         }
 
         private void mRgn_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if ((sender as ComboBox).SelectedValue == null)
+                return;
             string str = (sender as ComboBox).SelectedValue.ToString();
             RgnKey = Convert.ToInt32(str);
         }
@@ -275,6 +279,8 @@ namespace AccountsManagement.GeneralLedger.Reports
             // that row already exists and holds an income entry in columns 2 and 3, and only
             // columns 0 and 1 are written here.
             Res1++;
+            if (Item <= Res1)
+                Res1 = mGrid1.AddItem(" ");
 
             mGrid1.set_CellText(Res1, 0, "Net Profit");
             mGrid1.set_CellValue(Res1, 1, sum);
@@ -523,6 +529,8 @@ namespace AccountsManagement.GeneralLedger.Reports
 
             // Totals for the balance sheet are summed only from the Liabilities heading row (NRes)
             // down to the last filled row, so the income statement rows above are left out.
+            if (Item <= Res)
+                Item = Res + 1;
             sum = mGrid1.ColumnSumRange(1, NRes, Item);
             val = mGrid1.ColumnSumRange(3, NRes, Item);
 
