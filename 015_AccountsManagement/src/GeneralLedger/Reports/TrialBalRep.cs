@@ -137,15 +137,21 @@ namespace AccountsManagement.GeneralLedger.Reports
         private void mCmp_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             ComboBox mCmpKey = sender as ComboBox;
-            string strCmpKey = mCmpKey.SelectedValue.ToString();
-            CmpKey = Convert.ToInt32(strCmpKey); 
+            if (mCmpKey.SelectedValue != null)
+            {
+                string strCmpKey = mCmpKey.SelectedValue.ToString();
+                CmpKey = Convert.ToInt32(strCmpKey); 
+            }
         }
 
         private void mRgn_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             ComboBox mRgnKey = sender as ComboBox;
-            string strRgnKey = mRgnKey.SelectedValue.ToString();
-            RgnKey = Convert.ToInt32(strRgnKey); 
+            if (mRgnKey.SelectedValue != null)
+            {
+                string strRgnKey = mRgnKey.SelectedValue.ToString();
+                RgnKey = Convert.ToInt32(strRgnKey); 
+            }
         }
 
         private void mBrn_SelectedIndexChanged(object sender, System.EventArgs e)
