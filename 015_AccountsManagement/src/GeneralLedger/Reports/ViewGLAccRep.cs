@@ -137,8 +137,11 @@ namespace AccountsManagement.GeneralLedger.Reports
 		}
         private void mRgn_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string text = (sender as ComboBox).SelectedValue.ToString();
-            this.RgnKey = Convert.ToInt32(text);
+            if ((sender as ComboBox).SelectedValue != null)
+            {
+                string text = (sender as ComboBox).SelectedValue.ToString();
+                this.RgnKey = Convert.ToInt32(text);
+            }
             if (this.LoadFlg == 1)
             {
                 return;
