@@ -2,6 +2,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using AccountsManagement.GeneralLedger;
 #endregion
@@ -142,6 +143,7 @@ namespace AccountsManagement.Gold
             mPaid.Text = "";
             CurKey = SelBrn = 0;
             this.mCmp.SelectedIndex = this.mCmp.FindString(Common.PRG.CurCmpPre);
+            if (Common.PRG.CurRgnPre != null)
             this.mRgn.SelectedIndex = this.mRgn.FindString(Common.PRG.CurRgnPre);
             this.mBrn.SelectedIndex = 0;
             if (Common.PRG.isBranch == 1 && Common.PRG.CurBrnPre != null)
@@ -177,8 +179,8 @@ namespace AccountsManagement.Gold
         }
 
         /// <summary>
-        /// SetBatch finds the chosen key in the drop-down to select it and pick up its branch. If
-        /// the key is not listed, the selection and SelBrn stay as they were.
+        /// SetBatch finds the chosen key in the drop-down to select it. SelBrn is read from the
+        /// batch row, so a batch that is not listed still posts under its own branch.
         /// </summary>
         private void bBatch_Click(object sender, System.EventArgs e)
         {
@@ -186,6 +188,8 @@ namespace AccountsManagement.Gold
             DispResolution.OpenFormCenter(SelEx);
             CurKey = SelEx.Key; Batch = SelEx.DocketNo;
             SetBatch();
+            DataTable brnDt = DbPar.Dt("SELECT PledgeSales_BrnKey FROM pledgesales WHERE PledgeSales_UKey=@p0", CurKey);
+            foreach (DataRow dr in brnDt.Rows) { SelBrn = Convert.ToInt32(dr["PledgeSales_BrnKey"]); }
             mPaid.Text = GetAmountPaid().ToString("#0.00");
         }
 
@@ -303,13 +307,16 @@ namespace AccountsManagement.Gold
         {
             if (mAmount.Text == "") { Common.mMessageBox("Please Enter the amount given.", "", 0); return; }
             if (CurKey == 0) { Common.mMessageBox("Please select a Batch.", "", 0); return; }
-            string description; double AmtGiven ,vatAmt, GoldAmt = Convert.ToDouble(mAmount.Text), AmtPaid = Convert.ToDouble( mPaid.Text);
+            string description; double AmtGiven ,vatAmt, GoldAmt, AmtPaid = Convert.ToDouble( mPaid.Text);
+            if (!double.TryParse(mAmount.Text, out GoldAmt)) { Common.mMessageBox("Please Enter a valid amount given.", "", 0); return; }
+            DataTable stDt = DbPar.Dt("SELECT PledgeSales_Status FROM pledgesales WHERE PledgeSales_UKey=@p0", CurKey);
+            foreach (DataRow dr in stDt.Rows) { if (Convert.ToInt32(dr["PledgeSales_Status"]) != 0) { Common.mMessageBox("This Batch has already been allocated.", "", 0); return; } }
             // The amount entered includes tax. Where VatRate1/100 evaluates to 0.15, 115 splits
             // into 100 net (AmtGiven) and 15 tax.
             vatAmt = GoldAmt / (1 + GlCommon.GLP.VatRate1 / 100); vatAmt = GoldAmt - vatAmt; AmtGiven = GoldAmt - vatAmt;
             // The batch gets the gross sale amount and status 1 before anything is posted. If the
             // write returns -1, nothing is posted.
-            if (DbApi.WriteToDBUp("UPDATE pledgesales SET PledgeSales_SellAmt = " + Convert.ToDouble(mAmount.Text).ToString() +
+            if (DbApi.WriteToDBUp("UPDATE pledgesales SET PledgeSales_SellAmt = " + Convert.ToDouble(mAmount.Text).ToString(CultureInfo.InvariantCulture) +
                 ",PledgeSales_Status=1 WHERE PledgeSales_UKey=" + CurKey.ToString()) == -1)
             { return; }
             description = "Smelt " + Batch;
