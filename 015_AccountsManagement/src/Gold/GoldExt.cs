@@ -7,6 +7,7 @@ namespace AccountsManagement.Gold
     using System;
     using System.ComponentModel;
     using System.Drawing;
+    using System.Globalization;
     using System.Linq;
     using System.Windows.Forms;
 
@@ -43,6 +44,7 @@ namespace AccountsManagement.Gold
         private string DocNo;
         private string OverKeys = "";
         private string OverDocNo = "";
+        private int GroupExtNo;
         private IContainer components;
         private TextBox mSplitPay;
         private Label label28;
@@ -565,8 +567,11 @@ namespace AccountsManagement.Gold
         /// </summary>
         private void mRgn_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string str = ((ComboBox) sender).SelectedValue.ToString();
-            this.RgnKey = Convert.ToInt32(str);
+            ComboBox box = (ComboBox) sender;
+            if (box.SelectedValue != null)
+            {
+                this.RgnKey = Convert.ToInt32(box.SelectedValue.ToString());
+            }
             if (this.LoadFlg != 1)
             {
                 this.Clear();
@@ -689,8 +694,8 @@ namespace AccountsManagement.Gold
 
                 ret = 1;
             }
-            this.LoadFlg = 0;
             this.mAmtPaid.Focus();
+            this.LoadFlg = 0;
             return ret;
         }
 
@@ -1068,7 +1073,14 @@ namespace AccountsManagement.Gold
         {
             if (this.mExtNo.Text != "")
             {
-                this.LoadDockNo();
+                if (PawnCommon.PWN.PawnPrnExt == 2)
+                {
+                    this.LoadRedeemDockNo();
+                }
+                else
+                {
+                    this.LoadDockNo();
+                }
             }
         }
 
@@ -1421,14 +1433,14 @@ namespace AccountsManagement.Gold
                 "PawnGoods_WsKey,PawnGoods_IniFee,PawnGoods_CmpKey,PawnGoods_RgnKey,PawnGoods_BrnKey," +
                 "PawnGoods_MPay,PawnGoods_PostType,PawnGoods_IntPer,PawnGoods_Status) VALUES ('" +
                 SqlText(PawnCommon.PPN.PawnGoods_Number) + "','" + fullDueDt + "','" + fullDueNext + "',111," +
-                this.ClientKey.ToString() + "," + PawnCommon.PPN.PawnGoods_GivenAmount.ToString() +
-                "," + (Convert.ToDouble(this.mInterest.Text) + PawnCommon.PPN.PawnGoods_GivenAmount + PawnCommon.PPN.PawnGoods_SeviceCharge + PawnCommon.PPN.PawnGoods_IniFee).ToString() + "," +
-                Convert.ToDouble(this.mInterest.Text).ToString() + "," + GeneralLedger.GlCommon.GLP.CurAccountMonth.ToString() + "," +
-                GeneralLedger.GlCommon.GLP.CurAccountYear.ToString() + "," + PawnCommon.PPN.PawnGoods_SeviceCharge.ToString() + "," +
+                this.ClientKey.ToString() + "," + PawnCommon.PPN.PawnGoods_GivenAmount.ToString(CultureInfo.InvariantCulture) +
+                "," + (Convert.ToDouble(this.mInterest.Text) + PawnCommon.PPN.PawnGoods_GivenAmount + PawnCommon.PPN.PawnGoods_SeviceCharge + PawnCommon.PPN.PawnGoods_IniFee).ToString(CultureInfo.InvariantCulture) + "," +
+                Convert.ToDouble(this.mInterest.Text).ToString(CultureInfo.InvariantCulture) + "," + GeneralLedger.GlCommon.GLP.CurAccountMonth.ToString() + "," +
+                GeneralLedger.GlCommon.GLP.CurAccountYear.ToString() + "," + PawnCommon.PPN.PawnGoods_SeviceCharge.ToString(CultureInfo.InvariantCulture) + "," +
                 Common.PRG.CurUserKey.ToString() + "," + Common.PRG.WorkStationKey.ToString() + ","
-                + Convert.ToDouble(this.mIniFee.Text).ToString() + "," + this.CmpKey.ToString() + "," +
+                + Convert.ToDouble(this.mIniFee.Text).ToString(CultureInfo.InvariantCulture) + "," + this.CmpKey.ToString() + "," +
                 this.RgnKey.ToString() + "," + this.BrnKey.ToString() + ",0," + PawnCommon.PPN.PawnGoods_PostType.ToString()
-                + "," + Convert.ToDouble(this.mIntPer.Text).ToString() + ",1)";
+                + "," + Convert.ToDouble(this.mIntPer.Text).ToString(CultureInfo.InvariantCulture) + ",1)";
 
             // A key of 0 means the insert failed. Nothing is posted to the ledger in that case.
             this.CurPawnKey = DbApi.WriteToDBIns(query, "pawngoods");
@@ -1488,8 +1500,8 @@ namespace AccountsManagement.Gold
                             "PawnGoodsData_Int,PawnGoodsData_Desc1,PawnGoodsData_Desc2,PawnGoodsData_Desc3," +
                             "PawnGoodsData_Desc4,PawnGoodsData_Desc5,PawnGoodsData_DueDate,PawnGoodsData_DateDone,PawnGoodsData_Pos) VALUES (" 
                             + this.CurPawnKey.ToString() + ",1,'" + SqlText(data.PawnData_ItemCode) +
-                            "','" + SqlText(str3) + "',1," + data.PawnData_GivenAmt.ToString() + ","
-                            + data.PawnData_Int.ToString() + ",'" + SqlText(data.PawnData_Desc1) + "','" 
+                            "','" + SqlText(str3) + "',1," + data.PawnData_GivenAmt.ToString(CultureInfo.InvariantCulture) + ","
+                            + data.PawnData_Int.ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(data.PawnData_Desc1) + "','" 
                             + SqlText(data.PawnData_Desc2) + "','" + SqlText(data.PawnData_Desc3) + "','"
                             + SqlText(data.PawnData_Desc4) + "','" + SqlText(data.PawnData_Desc5) + "','"
                             + fullDueNext + "','" + fullDueDt + "'," + data.PawnData_Pos.ToString() + ")";
@@ -1711,6 +1723,13 @@ namespace AccountsManagement.Gold
                         {
                             PawnCommon.LoadPawnGoodsKey(Convert.ToInt32(strArray[num]));
                             this.SetPawnDoc();
+                            this.mAmtPaid.Text = this.mTotDue.Text;
+                            this.OverAmt -= Convert.ToDouble(this.mTotDue.Text);
+                            if ((num == (num3 - 1)) && (this.OverAmt != 0.0))
+                            {
+                                this.mAmtPaid.Text = (Convert.ToDouble(this.mTotDue.Text) + this.OverAmt).ToString("#0.00");
+                            }
+                            this.GroupExtNo = num;
                             this.DoExternPawn();
                             if (PawnCommon.PWN.PawnPrnExt == 1L)
                             {
@@ -1720,6 +1739,7 @@ namespace AccountsManagement.Gold
                                 PosPrinter.Print(14, this.mDocNo.Text, this.CmpKey, this.RgnKey, this.BrnKey);
                             }
                         }
+                        this.GroupExtNo = 0;
                         this.bPrint.Enabled = true;
                         return;
                     }
@@ -1775,26 +1795,26 @@ namespace AccountsManagement.Gold
                     this.bPrint.Enabled = true;
                     return;
                 }
-                if (PawnCommon.GetPawnExtenKey(this.mExtNo.Text) > 0L)
+                // The company, region or branch prefix is added before the uniqueness check, so the
+                // check looks at the number as it is stored.
+                if ((this.GroupExtNo == 0) && (Common.GLD.PadInvNo == 1))
+                {
+                    this.mExtNo.Text = this.mCmp.Text + this.mExtNo.Text;
+                }
+                if ((this.GroupExtNo == 0) && (Common.GLD.PadInvNo == 2))
+                {
+                    this.mExtNo.Text = this.mRgn.Text + this.mExtNo.Text;
+                }
+                if ((this.GroupExtNo == 0) && (Common.GLD.PadInvNo == 3))
+                {
+                    this.mExtNo.Text = this.mBrn.Text + this.mExtNo.Text;
+                }
+                if ((this.GroupExtNo == 0) && (PawnCommon.GetPawnExtenKey(this.mExtNo.Text) > 0L))
                 {
                     Common.mMessageBox("The Extension Number exists please use another number.", "", 0);
                     this.mExtNo.Text = "";
                     this.bPrint.Enabled = true;
                     return;
-                }
-                // The company, region or branch prefix is added after the uniqueness check, so the
-                // check looks at the number without its prefix.
-                if (Common.GLD.PadInvNo == 1)
-                {
-                    this.mExtNo.Text = this.mCmp.Text + this.mExtNo.Text;
-                }
-                if (Common.GLD.PadInvNo == 2)
-                {
-                    this.mExtNo.Text = this.mRgn.Text + this.mExtNo.Text;
-                }
-                if (Common.GLD.PadInvNo == 3)
-                {
-                    this.mExtNo.Text = this.mBrn.Text + this.mExtNo.Text;
                 }
             }
             if (PawnCommon.PWN.PawnAutoDocNo == 2L)
@@ -1805,24 +1825,24 @@ namespace AccountsManagement.Gold
                     this.bPrint.Enabled = true;
                     return;
                 }
-                if (PawnCommon.GetPawnExtenKey(this.mExtNo.Text) > 0L)
+                if ((this.GroupExtNo == 0) && (Common.GLD.PadInvNo == 1))
+                {
+                    this.mExtNo.Text = this.mCmp.Text + this.mExtNo.Text;
+                }
+                if ((this.GroupExtNo == 0) && (Common.GLD.PadInvNo == 2))
+                {
+                    this.mExtNo.Text = this.mRgn.Text + this.mExtNo.Text;
+                }
+                if ((this.GroupExtNo == 0) && (Common.GLD.PadInvNo == 3))
+                {
+                    this.mExtNo.Text = this.mBrn.Text + this.mExtNo.Text;
+                }
+                if ((this.GroupExtNo == 0) && (PawnCommon.GetPawnExtenKey(this.mExtNo.Text) > 0L))
                 {
                     Common.mMessageBox("The Extension Number exists please use another number.", "", 0);
                     this.mExtNo.Text = "";
                     this.bPrint.Enabled = true;
                     return;
-                }
-                if (Common.GLD.PadInvNo == 1)
-                {
-                    this.mExtNo.Text = this.mCmp.Text + this.mExtNo.Text;
-                }
-                if (Common.GLD.PadInvNo == 2)
-                {
-                    this.mExtNo.Text = this.mRgn.Text + this.mExtNo.Text;
-                }
-                if (Common.GLD.PadInvNo == 3)
-                {
-                    this.mExtNo.Text = this.mBrn.Text + this.mExtNo.Text;
                 }
             }
             if (PawnCommon.PWN.PawnAutoDocNo == 1L)
@@ -1878,7 +1898,7 @@ namespace AccountsManagement.Gold
             }
             mMPay = this.mPayMethod.SelectedIndex;
             mMPay1 = this.mPayMethodS.SelectedIndex;
-            str = "INSERT INTO pawnextension (PawnExtension_PawnKey,PawnExtension_DocNo,PawnExtension_Date,PawnExtension_DueDate,PawnExtension_AmtPaid,PawnExtension_AmtGiven,PawnExtension_SeviceCharge,PawnExtension_Interest,PawnExtension_IniFee,PawnExtension_ClientKey,PawnExtension_Month, PawnExtension_Year,PawnExtension_Status,PawnExtension_No,PawnExtension_SalesKey,PawnExtension_MPay,PawnExtension_WsKey,PawnExtension_CashAmtGiven,PawnExtension_CashAmtGiven1,PawnExtension_MPay1,PawnExtension_PostType,PawnExtension_PawnDocNo,PawnExtension_IntPer,PawnExtension_CmpKey,PawnExtension_DaysPerMonth) VALUES (" + PawnCommon.PPN.PawnGoods_Key.ToString() + ",'" + SqlText(this.mExtNo.Text) + "','" + zFulldueDt + "','" + zFulldueNext + "'," + Convert.ToDouble(this.mAmtPaid.Text).ToString() + "," + Convert.ToDouble(this.mAmtGiven.Text).ToString() + "," + Convert.ToDouble(this.mSetvCharge.Text).ToString() + "," + Convert.ToDouble(this.mInterest.Text).ToString() + "," + Convert.ToDouble(this.mIniFee.Text).ToString() + "," + this.ClientKey.ToString() + "," + GeneralLedger.GlCommon.GLP.CurAccountMonth.ToString() + "," + GeneralLedger.GlCommon.GLP.CurAccountYear.ToString() + ",0," + Convert.ToInt32(this.mExtSeqNo.Text).ToString() + "," + Common.PRG.CurUserKey.ToString() + "," + mMPay.ToString() + "," + Common.PRG.WorkStationKey.ToString() + "," + amtPaid.ToString() + "," + num7.ToString() + "," + mMPay1.ToString() + "," + this.PostType.ToString() + ",'" + SqlText(this.mDocNo.Text) + "'," + Convert.ToDouble(this.mIntPer.Text).ToString() + "," + this.CmpKey.ToString() + "," + this.DaysPerMonth.ToString() + ")";
+            str = "INSERT INTO pawnextension (PawnExtension_PawnKey,PawnExtension_DocNo,PawnExtension_Date,PawnExtension_DueDate,PawnExtension_AmtPaid,PawnExtension_AmtGiven,PawnExtension_SeviceCharge,PawnExtension_Interest,PawnExtension_IniFee,PawnExtension_ClientKey,PawnExtension_Month, PawnExtension_Year,PawnExtension_Status,PawnExtension_No,PawnExtension_SalesKey,PawnExtension_MPay,PawnExtension_WsKey,PawnExtension_CashAmtGiven,PawnExtension_CashAmtGiven1,PawnExtension_MPay1,PawnExtension_PostType,PawnExtension_PawnDocNo,PawnExtension_IntPer,PawnExtension_CmpKey,PawnExtension_DaysPerMonth) VALUES (" + PawnCommon.PPN.PawnGoods_Key.ToString() + ",'" + SqlText(this.mExtNo.Text) + "','" + zFulldueDt + "','" + zFulldueNext + "'," + Convert.ToDouble(this.mAmtPaid.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(this.mAmtGiven.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(this.mSetvCharge.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(this.mInterest.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(this.mIniFee.Text).ToString(CultureInfo.InvariantCulture) + "," + this.ClientKey.ToString() + "," + GeneralLedger.GlCommon.GLP.CurAccountMonth.ToString() + "," + GeneralLedger.GlCommon.GLP.CurAccountYear.ToString() + ",0," + Convert.ToInt32(this.mExtSeqNo.Text).ToString() + "," + Common.PRG.CurUserKey.ToString() + "," + mMPay.ToString() + "," + Common.PRG.WorkStationKey.ToString() + "," + amtPaid.ToString(CultureInfo.InvariantCulture) + "," + num7.ToString(CultureInfo.InvariantCulture) + "," + mMPay1.ToString() + "," + this.PostType.ToString() + ",'" + SqlText(this.mDocNo.Text) + "'," + Convert.ToDouble(this.mIntPer.Text).ToString(CultureInfo.InvariantCulture) + "," + this.CmpKey.ToString() + "," + this.DaysPerMonth.ToString(CultureInfo.InvariantCulture) + ")";
 
             // A key of 0 means the insert failed; nothing is posted and the pledge status is not
             // touched.
@@ -1973,6 +1993,8 @@ namespace AccountsManagement.Gold
                         {
                             this.OverAmt = Convert.ToDouble(this.mAmtPaid.Text) + this.OverAmt;
                         }
+                        this.GroupExtNo = i;
+                        this.DoRedeemPawn(i, i + 1);
                         this.TotalOver--;
                       
                         if (PawnCommon.PWN.PawnPrnExt == 2)
@@ -1980,6 +2002,7 @@ namespace AccountsManagement.Gold
                             PosPrinter.Print(14, PawnCommon.PPN.PawnGoods_Number, CmpKey, RgnKey, BrnKey);
                         }
                     }
+                    this.GroupExtNo = 0;
                     // The group row is closed (status 1) only once every pledge in it has been
                     // counted down.
                     if (this.TotalOver == 0)
@@ -2041,24 +2064,24 @@ namespace AccountsManagement.Gold
                     this.bPrint.Enabled = true;
                     return;
                 }
-                if (PawnCommon.GetPawnRedeemKey(this.mExtNo.Text) > 0L)
+                if ((this.GroupExtNo == 0) && (Common.GLD.PadInvNo == 1))
+                {
+                    this.mExtNo.Text = this.mCmp.Text + this.mExtNo.Text;
+                }
+                if ((this.GroupExtNo == 0) && (Common.GLD.PadInvNo == 2))
+                {
+                    this.mExtNo.Text = this.mRgn.Text + this.mExtNo.Text;
+                }
+                if ((this.GroupExtNo == 0) && (Common.GLD.PadInvNo == 3))
+                {
+                    this.mExtNo.Text = this.mBrn.Text + this.mExtNo.Text;
+                }
+                if ((this.GroupExtNo == 0) && (PawnCommon.GetPawnRedeemKey(this.mExtNo.Text) > 0L))
                 {
                     Common.mMessageBox("The Redeem Number exists please use another number.", "", 0);
                     this.mExtNo.Text = "";
                     this.bPrint.Enabled = true;
                     return;
-                }
-                if (Common.GLD.PadInvNo == 1)
-                {
-                    this.mExtNo.Text = this.mCmp.Text + this.mExtNo.Text;
-                }
-                if (Common.GLD.PadInvNo == 2)
-                {
-                    this.mExtNo.Text = this.mRgn.Text + this.mExtNo.Text;
-                }
-                if (Common.GLD.PadInvNo == 3)
-                {
-                    this.mExtNo.Text = this.mBrn.Text + this.mExtNo.Text;
                 }
             }
             if (PawnCommon.PWN.PawnAutoDocNo == 2L)
@@ -2069,24 +2092,24 @@ namespace AccountsManagement.Gold
                     this.bPrint.Enabled = true;
                     return;
                 }
-                if (PawnCommon.GetPawnRedeemKey(this.mExtNo.Text) > 0L)
+                if ((this.GroupExtNo == 0) && (Common.GLD.PadInvNo == 1))
+                {
+                    this.mExtNo.Text = this.mCmp.Text + this.mExtNo.Text;
+                }
+                if ((this.GroupExtNo == 0) && (Common.GLD.PadInvNo == 2))
+                {
+                    this.mExtNo.Text = this.mRgn.Text + this.mExtNo.Text;
+                }
+                if ((this.GroupExtNo == 0) && (Common.GLD.PadInvNo == 3))
+                {
+                    this.mExtNo.Text = this.mBrn.Text + this.mExtNo.Text;
+                }
+                if ((this.GroupExtNo == 0) && (PawnCommon.GetPawnRedeemKey(this.mExtNo.Text) > 0L))
                 {
                     Common.mMessageBox("The Redeem Number exists please use another number.", "", 0);
                     this.mExtNo.Text = "";
                     this.bPrint.Enabled = true;
                     return;
-                }
-                if (Common.GLD.PadInvNo == 1)
-                {
-                    this.mExtNo.Text = this.mCmp.Text + this.mExtNo.Text;
-                }
-                if (Common.GLD.PadInvNo == 2)
-                {
-                    this.mExtNo.Text = this.mRgn.Text + this.mExtNo.Text;
-                }
-                if (Common.GLD.PadInvNo == 3)
-                {
-                    this.mExtNo.Text = this.mBrn.Text + this.mExtNo.Text;
                 }
             }
             if (PawnCommon.PWN.PawnAutoDocNo == 1L)
@@ -2142,7 +2165,7 @@ namespace AccountsManagement.Gold
             }
             num2 = this.mPayMethod.SelectedIndex;
             num3 = this.mPayMethodS.SelectedIndex;
-            str = "INSERT INTO  pawnredeem ( PawnRedeem_PawnKey, PawnRedeem_DocNo, PawnRedeem_Date, PawnRedeem_AmtPaid, PawnRedeem_SeviceCharge,PawnRedeem_IntPer,PawnRedeem_IniFee,PawnRedeem_ClientKey,PawnRedeem_Month,PawnRedeem_Year,PawnRedeem_No, PawnRedeem_SalesKey,PawnRedeem_MPay, PawnRedeem_WsKey, PawnRedeem_CashAmtGiven, PawnRedeem_CashAmtGiven1,PawnRedeem_MPay1,  PawnRedeem_DaysPerMonth,PawnRedeem_CmpKey,PawnRedeem_PostType,PawnRedeem_AmtGiven,PawnRedeem_Interest,PawnRedeem_PawnDocNo,PawnRedeem_PawnDate,PawnRedeem_PawnDueDate,PawnRedeem_Status) VALUES (" + PawnCommon.PPN.PawnGoods_Key.ToString() + ",'" + SqlText(this.mExtNo.Text) + "','" + str4 + "'," + Convert.ToDouble(this.mAmtPaid.Text).ToString() + "," + Convert.ToDouble(this.mSetvCharge.Text).ToString() + "," + Convert.ToDouble(this.mIntPer.Text).ToString() + "," + Convert.ToDouble(this.mIniFee.Text).ToString() + "," + this.ClientKey.ToString() + "," + GeneralLedger.GlCommon.GLP.CurAccountMonth.ToString() + "," + GeneralLedger.GlCommon.GLP.CurAccountYear.ToString() + "," + Convert.ToInt32(this.mExtSeqNo.Text).ToString() + "," + Common.PRG.CurUserKey.ToString() + "," + num2.ToString() + "," + Common.PRG.WorkStationKey.ToString() + "," + num4.ToString() + "," + num7.ToString() + "," + num3.ToString() + "," + this.DaysPerMonth.ToString() + "," + this.CmpKey.ToString() + "," + this.PostType.ToString() + "," + Convert.ToDouble(this.mAmtGiven.Text).ToString() + "," + Convert.ToDouble(this.mInterest.Text).ToString() + ",'" + SqlText(this.mDocNo.Text) + "','" + str2 + "','" + str3 + "',2)";
+            str = "INSERT INTO  pawnredeem ( PawnRedeem_PawnKey, PawnRedeem_DocNo, PawnRedeem_Date, PawnRedeem_AmtPaid, PawnRedeem_SeviceCharge,PawnRedeem_IntPer,PawnRedeem_IniFee,PawnRedeem_ClientKey,PawnRedeem_Month,PawnRedeem_Year,PawnRedeem_No, PawnRedeem_SalesKey,PawnRedeem_MPay, PawnRedeem_WsKey, PawnRedeem_CashAmtGiven, PawnRedeem_CashAmtGiven1,PawnRedeem_MPay1,  PawnRedeem_DaysPerMonth,PawnRedeem_CmpKey,PawnRedeem_PostType,PawnRedeem_AmtGiven,PawnRedeem_Interest,PawnRedeem_PawnDocNo,PawnRedeem_PawnDate,PawnRedeem_PawnDueDate,PawnRedeem_Status) VALUES (" + PawnCommon.PPN.PawnGoods_Key.ToString() + ",'" + SqlText(this.mExtNo.Text) + "','" + str4 + "'," + Convert.ToDouble(this.mAmtPaid.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(this.mSetvCharge.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(this.mIntPer.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(this.mIniFee.Text).ToString(CultureInfo.InvariantCulture) + "," + this.ClientKey.ToString() + "," + GeneralLedger.GlCommon.GLP.CurAccountMonth.ToString() + "," + GeneralLedger.GlCommon.GLP.CurAccountYear.ToString() + "," + Convert.ToInt32(this.mExtSeqNo.Text).ToString() + "," + Common.PRG.CurUserKey.ToString() + "," + num2.ToString() + "," + Common.PRG.WorkStationKey.ToString() + "," + num4.ToString(CultureInfo.InvariantCulture) + "," + num7.ToString(CultureInfo.InvariantCulture) + "," + num3.ToString() + "," + this.DaysPerMonth.ToString(CultureInfo.InvariantCulture) + "," + this.CmpKey.ToString() + "," + this.PostType.ToString() + "," + Convert.ToDouble(this.mAmtGiven.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(this.mInterest.Text).ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(this.mDocNo.Text) + "','" + str2 + "','" + str3 + "',2)";
 
             // Create the Redeem Docket. Return the CurPawnKey
             this.CurPawnKey = DbApi.WriteToDBIns(str, "pawnredeem");
@@ -2184,7 +2207,7 @@ namespace AccountsManagement.Gold
             // pledge item is marked status 2. Rows left empty are skipped.
             if (num5 > 0.0)
             {
-                str = "INSERT INTO pawnredeemdata (PawnRedeemData_PawnKey,PawnRedeemData_BinKey,PawnRedeemData_ItemCode,PawnRedeemData_Desc,PawnRedeemData_Qty,PawnRedeemData_GivenAmt,PawnRedeemData_Int,PawnRedeemData_Desc1,PawnRedeemData_Desc2,PawnRedeemData_Desc3,PawnRedeemData_Desc4,PawnRedeemData_Desc5,PawnRedeemData_DateDone,PawnRedeemData_Pos) VALUES (" + this.CurPawnKey.ToString() + ",1,'" + SqlText(this.mItemNo1.Text) + "','" + SqlText(this.mDesc1.Text) + "',1," + num5.ToString() + "," + Convert.ToDouble(this.mIntDue1.Text).ToString() + ",'" + SqlText(this.m9K1.Text) + "','" + SqlText(this.m14K1.Text) + "','" + SqlText(this.m18K1.Text) + "','" + SqlText(this.m22K1.Text) + "','" + SqlText(this.mDia1.Text) + "','" + str4 + "',1)";
+                str = "INSERT INTO pawnredeemdata (PawnRedeemData_PawnKey,PawnRedeemData_BinKey,PawnRedeemData_ItemCode,PawnRedeemData_Desc,PawnRedeemData_Qty,PawnRedeemData_GivenAmt,PawnRedeemData_Int,PawnRedeemData_Desc1,PawnRedeemData_Desc2,PawnRedeemData_Desc3,PawnRedeemData_Desc4,PawnRedeemData_Desc5,PawnRedeemData_DateDone,PawnRedeemData_Pos) VALUES (" + this.CurPawnKey.ToString() + ",1,'" + SqlText(this.mItemNo1.Text) + "','" + SqlText(this.mDesc1.Text) + "',1," + num5.ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(this.mIntDue1.Text).ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(this.m9K1.Text) + "','" + SqlText(this.m14K1.Text) + "','" + SqlText(this.m18K1.Text) + "','" + SqlText(this.m22K1.Text) + "','" + SqlText(this.mDia1.Text) + "','" + str4 + "',1)";
                 if (DbApi.WriteToDBUp(str) == -1L)
                 {
                     this.bPrint.Enabled = true;
@@ -2203,7 +2226,7 @@ namespace AccountsManagement.Gold
             }
             if (num5 > 0.0)
             {
-                str = "INSERT INTO pawnredeemdata (PawnRedeemData_PawnKey,PawnRedeemData_BinKey,PawnRedeemData_ItemCode,PawnRedeemData_Desc,PawnRedeemData_Qty,PawnRedeemData_GivenAmt,PawnRedeemData_Int,PawnRedeemData_Desc1,PawnRedeemData_Desc2,PawnRedeemData_Desc3,PawnRedeemData_Desc4,PawnRedeemData_Desc5,PawnRedeemData_DateDone,PawnRedeemData_Pos) VALUES (" + this.CurPawnKey.ToString() + ",1,'" + SqlText(this.mItemNo2.Text) + "','" + SqlText(this.mDesc2.Text) + "',1," + num5.ToString() + "," + Convert.ToDouble(this.mIntDue2.Text).ToString() + ",'" + SqlText(this.m9K2.Text) + "','" + SqlText(this.m14K2.Text) + "','" + SqlText(this.m18K2.Text) + "','" + SqlText(this.m22K2.Text) + "','" + SqlText(this.mDia2.Text) + "','" + str4 + "',2)";
+                str = "INSERT INTO pawnredeemdata (PawnRedeemData_PawnKey,PawnRedeemData_BinKey,PawnRedeemData_ItemCode,PawnRedeemData_Desc,PawnRedeemData_Qty,PawnRedeemData_GivenAmt,PawnRedeemData_Int,PawnRedeemData_Desc1,PawnRedeemData_Desc2,PawnRedeemData_Desc3,PawnRedeemData_Desc4,PawnRedeemData_Desc5,PawnRedeemData_DateDone,PawnRedeemData_Pos) VALUES (" + this.CurPawnKey.ToString() + ",1,'" + SqlText(this.mItemNo2.Text) + "','" + SqlText(this.mDesc2.Text) + "',1," + num5.ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(this.mIntDue2.Text).ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(this.m9K2.Text) + "','" + SqlText(this.m14K2.Text) + "','" + SqlText(this.m18K2.Text) + "','" + SqlText(this.m22K2.Text) + "','" + SqlText(this.mDia2.Text) + "','" + str4 + "',2)";
                 if (DbApi.WriteToDBUp(str) == -1L)
                 {
                     this.bPrint.Enabled = true;
@@ -2222,7 +2245,7 @@ namespace AccountsManagement.Gold
             }
             if (num5 > 0.0)
             {
-                str = "INSERT INTO pawnredeemdata (PawnRedeemData_PawnKey,PawnRedeemData_BinKey,PawnRedeemData_ItemCode,PawnRedeemData_Desc,PawnRedeemData_Qty,PawnRedeemData_GivenAmt,PawnRedeemData_Int,PawnRedeemData_Desc1,PawnRedeemData_Desc2,PawnRedeemData_Desc3,PawnRedeemData_Desc4,PawnRedeemData_Desc5,PawnRedeemData_DateDone,PawnRedeemData_Pos) VALUES (" + this.CurPawnKey.ToString() + ",1,'" + SqlText(this.mItemNo3.Text) + "','" + SqlText(this.mDesc3.Text) + "',1," + num5.ToString() + "," + Convert.ToDouble(this.mIntDue3.Text).ToString() + ",'" + SqlText(this.m9K3.Text) + "','" + SqlText(this.m14K3.Text) + "','" + SqlText(this.m18K3.Text) + "','" + SqlText(this.m22K3.Text) + "','" + SqlText(this.mDia3.Text) + "','" + str4 + "',3)";
+                str = "INSERT INTO pawnredeemdata (PawnRedeemData_PawnKey,PawnRedeemData_BinKey,PawnRedeemData_ItemCode,PawnRedeemData_Desc,PawnRedeemData_Qty,PawnRedeemData_GivenAmt,PawnRedeemData_Int,PawnRedeemData_Desc1,PawnRedeemData_Desc2,PawnRedeemData_Desc3,PawnRedeemData_Desc4,PawnRedeemData_Desc5,PawnRedeemData_DateDone,PawnRedeemData_Pos) VALUES (" + this.CurPawnKey.ToString() + ",1,'" + SqlText(this.mItemNo3.Text) + "','" + SqlText(this.mDesc3.Text) + "',1," + num5.ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(this.mIntDue3.Text).ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(this.m9K3.Text) + "','" + SqlText(this.m14K3.Text) + "','" + SqlText(this.m18K3.Text) + "','" + SqlText(this.m22K3.Text) + "','" + SqlText(this.mDia3.Text) + "','" + str4 + "',3)";
                 if (DbApi.WriteToDBUp(str) == -1L)
                 {
                     this.bPrint.Enabled = true;
@@ -2241,7 +2264,7 @@ namespace AccountsManagement.Gold
             }
             if (num5 > 0.0)
             {
-                str = "INSERT INTO pawnredeemdata (PawnRedeemData_PawnKey,PawnRedeemData_BinKey,PawnRedeemData_ItemCode,PawnRedeemData_Desc,PawnRedeemData_Qty,PawnRedeemData_GivenAmt,PawnRedeemData_Int,PawnRedeemData_Desc1,PawnRedeemData_Desc2,PawnRedeemData_Desc3,PawnRedeemData_Desc4,PawnRedeemData_Desc5,PawnRedeemData_DateDone,PawnRedeemData_Pos) VALUES (" + this.CurPawnKey.ToString() + ",1,'" + SqlText(this.mItemNo4.Text) + "','" + SqlText(this.mDesc4.Text) + "',1," + num5.ToString() + "," + Convert.ToDouble(this.mIntDue4.Text).ToString() + ",'" + SqlText(this.m9K4.Text) + "','" + SqlText(this.m14K4.Text) + "','" + SqlText(this.m18K4.Text) + "','" + SqlText(this.m22K4.Text) + "','" + SqlText(this.mDia4.Text) + "','" + str4 + "',4)";
+                str = "INSERT INTO pawnredeemdata (PawnRedeemData_PawnKey,PawnRedeemData_BinKey,PawnRedeemData_ItemCode,PawnRedeemData_Desc,PawnRedeemData_Qty,PawnRedeemData_GivenAmt,PawnRedeemData_Int,PawnRedeemData_Desc1,PawnRedeemData_Desc2,PawnRedeemData_Desc3,PawnRedeemData_Desc4,PawnRedeemData_Desc5,PawnRedeemData_DateDone,PawnRedeemData_Pos) VALUES (" + this.CurPawnKey.ToString() + ",1,'" + SqlText(this.mItemNo4.Text) + "','" + SqlText(this.mDesc4.Text) + "',1," + num5.ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(this.mIntDue4.Text).ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(this.m9K4.Text) + "','" + SqlText(this.m14K4.Text) + "','" + SqlText(this.m18K4.Text) + "','" + SqlText(this.m22K4.Text) + "','" + SqlText(this.mDia4.Text) + "','" + str4 + "',4)";
                 if (DbApi.WriteToDBUp(str) == -1L)
                 {
                     this.bPrint.Enabled = true;
@@ -2260,7 +2283,7 @@ namespace AccountsManagement.Gold
             }
             if (num5 > 0.0)
             {
-                str = "INSERT INTO pawnredeemdata (PawnRedeemData_PawnKey,PawnRedeemData_BinKey,PawnRedeemData_ItemCode,PawnRedeemData_Desc,PawnRedeemData_Qty,PawnRedeemData_GivenAmt,PawnRedeemData_Int,PawnRedeemData_Desc1,PawnRedeemData_Desc2,PawnRedeemData_Desc3,PawnRedeemData_Desc4,PawnRedeemData_Desc5,PawnRedeemData_DateDone,PawnRedeemData_Pos) VALUES (" + this.CurPawnKey.ToString() + ",1,'" + SqlText(this.mItemNo5.Text) + "','" + SqlText(this.mDesc5.Text) + "',1," + num5.ToString() + "," + Convert.ToDouble(this.mIntDue5.Text).ToString() + ",'" + SqlText(this.m9K5.Text) + "','" + SqlText(this.m14K5.Text) + "','" + SqlText(this.m18K5.Text) + "','" + SqlText(this.m22K5.Text) + "','" + SqlText(this.mDia5.Text) + "','" + str4 + "',5)";
+                str = "INSERT INTO pawnredeemdata (PawnRedeemData_PawnKey,PawnRedeemData_BinKey,PawnRedeemData_ItemCode,PawnRedeemData_Desc,PawnRedeemData_Qty,PawnRedeemData_GivenAmt,PawnRedeemData_Int,PawnRedeemData_Desc1,PawnRedeemData_Desc2,PawnRedeemData_Desc3,PawnRedeemData_Desc4,PawnRedeemData_Desc5,PawnRedeemData_DateDone,PawnRedeemData_Pos) VALUES (" + this.CurPawnKey.ToString() + ",1,'" + SqlText(this.mItemNo5.Text) + "','" + SqlText(this.mDesc5.Text) + "',1," + num5.ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(this.mIntDue5.Text).ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(this.m9K5.Text) + "','" + SqlText(this.m14K5.Text) + "','" + SqlText(this.m18K5.Text) + "','" + SqlText(this.m22K5.Text) + "','" + SqlText(this.mDia5.Text) + "','" + str4 + "',5)";
                 if (DbApi.WriteToDBUp(str) == -1L)
                 {
                     this.bPrint.Enabled = true;
