@@ -7,6 +7,7 @@ using MySql.Data.MySqlClient;
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace AccountsManagement.Gold
@@ -565,6 +566,11 @@ private double Amt5;
                 return;
             }
 
+            if ((PawnCommon.PWN.PawnAutoDocNo == 0 || PawnCommon.PWN.PawnAutoDocNo == 2) && PawnCommon.GetPawnKey(this.mDocNo.Text) == 0)
+            {
+                return;
+            }
+
             this.LoadDocNo();
         }
         private void LoadDocNo()
@@ -845,6 +851,13 @@ private double Amt5;
                     this.bPrint.Enabled = true;
                     return;
                 }
+                double totGiven;
+                if (!double.TryParse(this.mTotGiven.Text, out totGiven) || totGiven <= 0)
+                {
+                    Common.mMessageBox("Please enter at least one item.", "", 0);
+                    this.bPrint.Enabled = true;
+                    return;
+                }
                 // A total above PawnMaxPledge is split across several pledges, and each of those
                 // is printed inside DoOverPledge. A maximum of zero turns splitting off.
                 if (Convert.ToDouble(this.mTotGiven.Text) > PawnCommon.PWN.PawnMaxPledge && PawnCommon.PWN.PawnMaxPledge > 0)
@@ -1053,7 +1066,7 @@ private double Amt5;
                     PawnCommon.PWN.PawnDefDept = StockCommon.GetDeptName(Common.GLD.DefDeptKey);
                 }
 
-                string sql = "INSERT INTO pawngoods (PawnGoods_Number,PawnGoods_Date,PawnGoods_DueDate,PawnGoods_DeptKey,PawnGoods_ClientKey,PawnGoods_GivenAmount,PawnGoods_DueAmount,PawnGoods_Interest,PawnGoods_Month,PawnGoods_Year,PawnGoods_SeviceCharge,PawnGoods_StaffKey,PawnGoods_WsKey,PawnGoods_IniFee,PawnGoods_CmpKey,PawnGoods_RgnKey,PawnGoods_BrnKey,PawnGoods_MPay,PawnGoods_PostType,PawnGoods_IntPer, PawnGoods_DaysPerMonth) VALUES ('" + EscapeSql(this.mDocNo.Text) + "','" + text + "','" + text2 + "',1," + this.ClientKey.ToString() + "," + Convert.ToDouble(this.mTotGiven.Text).ToString() + "," + Convert.ToDouble(this.mTotDue1.Text).ToString() + "," + Convert.ToDouble(this.mTotInt.Text).ToString() + "," + GlCommon.GLP.CurAccountMonth.ToString() + "," + GlCommon.GLP.CurAccountYear.ToString() + "," + Convert.ToDouble(this.mSetvCharge.Text).ToString() + "," + Common.PRG.CurUserKey.ToString() + "," + Common.PRG.WorkStationKey.ToString() + "," + Convert.ToDouble(this.mIniFee.Text).ToString() + "," + this.CmpKey.ToString() + "," + this.RgnKey.ToString() + "," + this.BrnKey.ToString() + "," + this.mPayMethod.SelectedIndex.ToString() + "," + this.PostType.ToString() + "," + Convert.ToDouble(this.mIntPer.Text).ToString() + "," + PawnCommon.PWN.PawnDaysPerMonth.ToString() + ")";
+                string sql = "INSERT INTO pawngoods (PawnGoods_Number,PawnGoods_Date,PawnGoods_DueDate,PawnGoods_DeptKey,PawnGoods_ClientKey,PawnGoods_GivenAmount,PawnGoods_DueAmount,PawnGoods_Interest,PawnGoods_Month,PawnGoods_Year,PawnGoods_SeviceCharge,PawnGoods_StaffKey,PawnGoods_WsKey,PawnGoods_IniFee,PawnGoods_CmpKey,PawnGoods_RgnKey,PawnGoods_BrnKey,PawnGoods_MPay,PawnGoods_PostType,PawnGoods_IntPer, PawnGoods_DaysPerMonth) VALUES ('" + EscapeSql(this.mDocNo.Text) + "','" + text + "','" + text2 + "',1," + this.ClientKey.ToString() + "," + Convert.ToDouble(this.mTotGiven.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(this.mTotDue1.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(this.mTotInt.Text).ToString(CultureInfo.InvariantCulture) + "," + GlCommon.GLP.CurAccountMonth.ToString() + "," + GlCommon.GLP.CurAccountYear.ToString() + "," + Convert.ToDouble(this.mSetvCharge.Text).ToString(CultureInfo.InvariantCulture) + "," + Common.PRG.CurUserKey.ToString() + "," + Common.PRG.WorkStationKey.ToString() + "," + Convert.ToDouble(this.mIniFee.Text).ToString(CultureInfo.InvariantCulture) + "," + this.CmpKey.ToString() + "," + this.RgnKey.ToString() + "," + this.BrnKey.ToString() + "," + this.mPayMethod.SelectedIndex.ToString() + "," + this.PostType.ToString() + "," + Convert.ToDouble(this.mIntPer.Text).ToString(CultureInfo.InvariantCulture) + "," + PawnCommon.PWN.PawnDaysPerMonth.ToString(CultureInfo.InvariantCulture) + ")";
                 // A key of 0 means the header insert failed. Nothing else is written or posted,
                 // and the docket is not printed.
                 this.CurPawnKey = DbApi.WriteToDBIns(sql, "pawngoods");
@@ -1120,7 +1133,7 @@ private double Amt5;
                         {
                             sql = "UPDATE pawnovermax SET PawnOverMax_P10Key=" + this.CurPawnKey.ToString() + " WHERE PawnOverMax_UKey = " + this.CurOverKey.ToString();
                         }
-                        if (DbApi.WriteToDBUp(sql) == -1)
+                        if (nodocs <= 10 && DbApi.WriteToDBUp(sql) == -1)
                         {
                             return;
                         }
@@ -1137,7 +1150,7 @@ private double Amt5;
                     this.mDia1.Text = Common.ClearNonPrn(this.mDia1.Text, 0);
                     // Only this first item row is written with bin key 111. Rows 2 to 5 are
                     // written with 1.
-                    sql = "INSERT INTO pawngoodsdata (PawnGoodsData_PawnKey,PawnGoodsData_BinKey,PawnGoodsData_ItemCode,PawnGoodsData_Desc,PawnGoodsData_Qty,PawnGoodsData_GivenAmt,PawnGoodsData_Int,PawnGoodsData_Desc1,PawnGoodsData_Desc2,PawnGoodsData_Desc3,PawnGoodsData_Desc4,PawnGoodsData_Desc5,PawnGoodsData_DueDate,PawnGoodsData_DateDone,PawnGoodsData_Pos) VALUES (" + this.CurPawnKey.ToString() + ",111,'" + EscapeSql(this.mItemNo1.Text) + "','" + EscapeSql(this.mDesc1.Text) + "',1," + Convert.ToDouble(this.mAmt1.Text).ToString() + "," + Convert.ToDouble(this.mIntDue1.Text).ToString() + ",'" + EscapeSql(this.m9K1.Text) + "','" + EscapeSql(this.m14K1.Text) + "','" + EscapeSql(this.m18K1.Text) + "','" + EscapeSql(this.m22K1.Text) + "','" + EscapeSql(this.mDia1.Text) + "','" + text2 + "','" + text + "',1)";
+                    sql = "INSERT INTO pawngoodsdata (PawnGoodsData_PawnKey,PawnGoodsData_BinKey,PawnGoodsData_ItemCode,PawnGoodsData_Desc,PawnGoodsData_Qty,PawnGoodsData_GivenAmt,PawnGoodsData_Int,PawnGoodsData_Desc1,PawnGoodsData_Desc2,PawnGoodsData_Desc3,PawnGoodsData_Desc4,PawnGoodsData_Desc5,PawnGoodsData_DueDate,PawnGoodsData_DateDone,PawnGoodsData_Pos) VALUES (" + this.CurPawnKey.ToString() + ",111,'" + EscapeSql(this.mItemNo1.Text) + "','" + EscapeSql(this.mDesc1.Text) + "',1," + Convert.ToDouble(this.mAmt1.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(this.mIntDue1.Text).ToString(CultureInfo.InvariantCulture) + ",'" + EscapeSql(this.m9K1.Text) + "','" + EscapeSql(this.m14K1.Text) + "','" + EscapeSql(this.m18K1.Text) + "','" + EscapeSql(this.m22K1.Text) + "','" + EscapeSql(this.mDia1.Text) + "','" + text2 + "','" + text + "',1)";
                     if (DbApi.WriteToDBUp(sql) == -1)
                     {
                         return;
@@ -1158,7 +1171,7 @@ private double Amt5;
                     this.m18K2.Text = Common.ClearNonPrn(this.m18K2.Text, 0);
                     this.m22K2.Text = Common.ClearNonPrn(this.m22K2.Text, 0);
                     this.mDia2.Text = Common.ClearNonPrn(this.mDia2.Text, 0);
-                    sql = "INSERT INTO pawngoodsdata (PawnGoodsData_PawnKey,PawnGoodsData_BinKey,PawnGoodsData_ItemCode,PawnGoodsData_Desc,PawnGoodsData_Qty,PawnGoodsData_GivenAmt,PawnGoodsData_Int,PawnGoodsData_Desc1,PawnGoodsData_Desc2,PawnGoodsData_Desc3,PawnGoodsData_Desc4,PawnGoodsData_Desc5,PawnGoodsData_DueDate,PawnGoodsData_DateDone,PawnGoodsData_Pos) VALUES (" + this.CurPawnKey.ToString() + ",1,'" + EscapeSql(this.mItemNo2.Text) + "','" + EscapeSql(this.mDesc2.Text) + "',1," + Convert.ToDouble(this.mAmt2.Text).ToString() + "," + Convert.ToDouble(this.mIntDue2.Text).ToString() + ",'" + EscapeSql(this.m9K2.Text) + "','" + EscapeSql(this.m14K2.Text) + "','" + EscapeSql(this.m18K2.Text) + "','" + EscapeSql(this.m22K2.Text) + "','" + EscapeSql(this.mDia2.Text) + "','" + text2 + "','" + text + "',2)";
+                    sql = "INSERT INTO pawngoodsdata (PawnGoodsData_PawnKey,PawnGoodsData_BinKey,PawnGoodsData_ItemCode,PawnGoodsData_Desc,PawnGoodsData_Qty,PawnGoodsData_GivenAmt,PawnGoodsData_Int,PawnGoodsData_Desc1,PawnGoodsData_Desc2,PawnGoodsData_Desc3,PawnGoodsData_Desc4,PawnGoodsData_Desc5,PawnGoodsData_DueDate,PawnGoodsData_DateDone,PawnGoodsData_Pos) VALUES (" + this.CurPawnKey.ToString() + ",1,'" + EscapeSql(this.mItemNo2.Text) + "','" + EscapeSql(this.mDesc2.Text) + "',1," + Convert.ToDouble(this.mAmt2.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(this.mIntDue2.Text).ToString(CultureInfo.InvariantCulture) + ",'" + EscapeSql(this.m9K2.Text) + "','" + EscapeSql(this.m14K2.Text) + "','" + EscapeSql(this.m18K2.Text) + "','" + EscapeSql(this.m22K2.Text) + "','" + EscapeSql(this.mDia2.Text) + "','" + text2 + "','" + text + "',2)";
                     if (DbApi.WriteToDBUp(sql) == -1)
                     {
                         return;
@@ -1177,7 +1190,7 @@ private double Amt5;
                     this.m18K3.Text = Common.ClearNonPrn(this.m18K3.Text, 0);
                     this.m22K3.Text = Common.ClearNonPrn(this.m22K3.Text, 0);
                     this.mDia3.Text = Common.ClearNonPrn(this.mDia3.Text, 0);
-                    sql = "INSERT INTO pawngoodsdata (PawnGoodsData_PawnKey,PawnGoodsData_BinKey,PawnGoodsData_ItemCode,PawnGoodsData_Desc,PawnGoodsData_Qty,PawnGoodsData_GivenAmt,PawnGoodsData_Int,PawnGoodsData_Desc1,PawnGoodsData_Desc2,PawnGoodsData_Desc3,PawnGoodsData_Desc4,PawnGoodsData_Desc5,PawnGoodsData_DueDate,PawnGoodsData_DateDone,PawnGoodsData_Pos) VALUES (" + this.CurPawnKey.ToString() + ",1,'" + EscapeSql(this.mItemNo3.Text) + "','" + EscapeSql(this.mDesc3.Text) + "',1," + Convert.ToDouble(this.mAmt3.Text).ToString() + "," + Convert.ToDouble(this.mIntDue3.Text).ToString() + ",'" + EscapeSql(this.m9K3.Text) + "','" + EscapeSql(this.m14K3.Text) + "','" + EscapeSql(this.m18K3.Text) + "','" + EscapeSql(this.m22K3.Text) + "','" + EscapeSql(this.mDia3.Text) + "','" + text2 + "','" + text + "',3)";
+                    sql = "INSERT INTO pawngoodsdata (PawnGoodsData_PawnKey,PawnGoodsData_BinKey,PawnGoodsData_ItemCode,PawnGoodsData_Desc,PawnGoodsData_Qty,PawnGoodsData_GivenAmt,PawnGoodsData_Int,PawnGoodsData_Desc1,PawnGoodsData_Desc2,PawnGoodsData_Desc3,PawnGoodsData_Desc4,PawnGoodsData_Desc5,PawnGoodsData_DueDate,PawnGoodsData_DateDone,PawnGoodsData_Pos) VALUES (" + this.CurPawnKey.ToString() + ",1,'" + EscapeSql(this.mItemNo3.Text) + "','" + EscapeSql(this.mDesc3.Text) + "',1," + Convert.ToDouble(this.mAmt3.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(this.mIntDue3.Text).ToString(CultureInfo.InvariantCulture) + ",'" + EscapeSql(this.m9K3.Text) + "','" + EscapeSql(this.m14K3.Text) + "','" + EscapeSql(this.m18K3.Text) + "','" + EscapeSql(this.m22K3.Text) + "','" + EscapeSql(this.mDia3.Text) + "','" + text2 + "','" + text + "',3)";
                     if (DbApi.WriteToDBUp(sql) == -1)
                     {
                         return;
@@ -1196,7 +1209,7 @@ private double Amt5;
                     this.m18K4.Text = Common.ClearNonPrn(this.m18K4.Text, 0);
                     this.m22K4.Text = Common.ClearNonPrn(this.m22K4.Text, 0);
                     this.mDia4.Text = Common.ClearNonPrn(this.mDia4.Text, 0);
-                    sql = "INSERT INTO pawngoodsdata (PawnGoodsData_PawnKey,PawnGoodsData_BinKey,PawnGoodsData_ItemCode,PawnGoodsData_Desc,PawnGoodsData_Qty,PawnGoodsData_GivenAmt,PawnGoodsData_Int,PawnGoodsData_Desc1,PawnGoodsData_Desc2,PawnGoodsData_Desc3,PawnGoodsData_Desc4,PawnGoodsData_Desc5,PawnGoodsData_DueDate,PawnGoodsData_DateDone,PawnGoodsData_Pos) VALUES (" + this.CurPawnKey.ToString() + ",1,'" + EscapeSql(this.mItemNo4.Text) + "','" + EscapeSql(this.mDesc4.Text) + "',1," + Convert.ToDouble(this.mAmt4.Text).ToString() + "," + Convert.ToDouble(this.mIntDue4.Text).ToString() + ",'" + EscapeSql(this.m9K4.Text) + "','" + EscapeSql(this.m14K4.Text) + "','" + EscapeSql(this.m18K4.Text) + "','" + EscapeSql(this.m22K4.Text) + "','" + EscapeSql(this.mDia4.Text) + "','" + text2 + "','" + text + "',4)";
+                    sql = "INSERT INTO pawngoodsdata (PawnGoodsData_PawnKey,PawnGoodsData_BinKey,PawnGoodsData_ItemCode,PawnGoodsData_Desc,PawnGoodsData_Qty,PawnGoodsData_GivenAmt,PawnGoodsData_Int,PawnGoodsData_Desc1,PawnGoodsData_Desc2,PawnGoodsData_Desc3,PawnGoodsData_Desc4,PawnGoodsData_Desc5,PawnGoodsData_DueDate,PawnGoodsData_DateDone,PawnGoodsData_Pos) VALUES (" + this.CurPawnKey.ToString() + ",1,'" + EscapeSql(this.mItemNo4.Text) + "','" + EscapeSql(this.mDesc4.Text) + "',1," + Convert.ToDouble(this.mAmt4.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(this.mIntDue4.Text).ToString(CultureInfo.InvariantCulture) + ",'" + EscapeSql(this.m9K4.Text) + "','" + EscapeSql(this.m14K4.Text) + "','" + EscapeSql(this.m18K4.Text) + "','" + EscapeSql(this.m22K4.Text) + "','" + EscapeSql(this.mDia4.Text) + "','" + text2 + "','" + text + "',4)";
                     if (DbApi.WriteToDBUp(sql) == -1)
                     {
                         return;
@@ -1215,7 +1228,7 @@ private double Amt5;
                     this.m18K5.Text = Common.ClearNonPrn(this.m18K5.Text, 0);
                     this.m22K5.Text = Common.ClearNonPrn(this.m22K5.Text, 0);
                     this.mDia5.Text = Common.ClearNonPrn(this.mDia5.Text, 0);
-                    sql = "INSERT INTO pawngoodsdata (PawnGoodsData_PawnKey,PawnGoodsData_BinKey,PawnGoodsData_ItemCode,PawnGoodsData_Desc,PawnGoodsData_Qty,PawnGoodsData_GivenAmt,PawnGoodsData_Int,PawnGoodsData_Desc1,PawnGoodsData_Desc2,PawnGoodsData_Desc3,PawnGoodsData_Desc4,PawnGoodsData_Desc5,PawnGoodsData_DueDate,PawnGoodsData_DateDone,PawnGoodsData_Pos) VALUES (" + this.CurPawnKey.ToString() + ",1,'" + EscapeSql(this.mItemNo5.Text) + "','" + EscapeSql(this.mDesc5.Text) + "',1," + Convert.ToDouble(this.mAmt5.Text).ToString() + "," + Convert.ToDouble(this.mIntDue5.Text).ToString() + ",'" + EscapeSql(this.m9K5.Text) + "','" + EscapeSql(this.m14K5.Text) + "','" + EscapeSql(this.m18K5.Text) + "','" + EscapeSql(this.m22K5.Text) + "','" + EscapeSql(this.mDia5.Text) + "','" + text2 + "','" + text + "',5)";
+                    sql = "INSERT INTO pawngoodsdata (PawnGoodsData_PawnKey,PawnGoodsData_BinKey,PawnGoodsData_ItemCode,PawnGoodsData_Desc,PawnGoodsData_Qty,PawnGoodsData_GivenAmt,PawnGoodsData_Int,PawnGoodsData_Desc1,PawnGoodsData_Desc2,PawnGoodsData_Desc3,PawnGoodsData_Desc4,PawnGoodsData_Desc5,PawnGoodsData_DueDate,PawnGoodsData_DateDone,PawnGoodsData_Pos) VALUES (" + this.CurPawnKey.ToString() + ",1,'" + EscapeSql(this.mItemNo5.Text) + "','" + EscapeSql(this.mDesc5.Text) + "',1," + Convert.ToDouble(this.mAmt5.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(this.mIntDue5.Text).ToString(CultureInfo.InvariantCulture) + ",'" + EscapeSql(this.m9K5.Text) + "','" + EscapeSql(this.m14K5.Text) + "','" + EscapeSql(this.m18K5.Text) + "','" + EscapeSql(this.m22K5.Text) + "','" + EscapeSql(this.mDia5.Text) + "','" + text2 + "','" + text + "',5)";
                     if (DbApi.WriteToDBUp(sql) == -1)
                     {
                         return;
