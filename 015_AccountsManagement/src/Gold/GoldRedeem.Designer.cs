@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using AccountsManagement.GeneralLedger;
 using AccountsManagement.Pawn;
 using AccountsManagement.Client;
@@ -1022,11 +1023,13 @@ namespace AccountsManagement.Gold
 					Calc();
                     mTotDue.Text = (AccountsManagement.Pawn.PawnCommon.PPN.PawnGoods_GivenAmount + AccountsManagement.Pawn.PawnCommon.PPN.PawnGoods_IniFee + System.Convert.ToDouble(mIntDue1.Text) + System.Convert.ToDouble(mSetvCharge.Text)).ToString("#0.00");
                     mAmtPaid.Text = (AccountsManagement.Pawn.PawnCommon.PPN.PawnGoods_GivenAmount + AccountsManagement.Pawn.PawnCommon.PPN.PawnGoods_IniFee + System.Convert.ToDouble(mIntDue1.Text) + System.Convert.ToDouble(mSetvCharge.Text)).ToString("#0.00");
+                    GroupRedNo = loop;
                     DoRedeem(overamount, OverKeyPos[loop]);
 					PosPrinter.Print(15, AccountsManagement.Pawn.PawnCommon.PPN.PawnGoods_Number, CmpKey, RgnKey, BrnKey);
 					TotalOver--;
                 }
-				if (TotalOver == 1)
+				GroupRedNo = 0;
+				if (TotalOver == 0)
 				{
 					DbApi.WriteToDBUp("UPDATE pawnovermax SET PawnOverMax_Status=1 WHERE PawnOverMax_UKey = " + overamount.ToString());
 				}
@@ -1037,7 +1040,13 @@ namespace AccountsManagement.Gold
 			}
 			if (RePrint != 1)
 			{
+				CurPawnKey = 0;
 				DoRedeem(0, 0);
+				if (CurPawnKey == 0)
+				{
+					bPrint.Enabled = true;
+					return;
+				}
 			}
 			PosPrinter.Print(15, mDocNo.Text, CmpKey, RgnKey, BrnKey);
 			Clear(0);
@@ -1132,6 +1141,9 @@ namespace AccountsManagement.Gold
 			return MySql.Data.MySqlClient.MySqlHelper.EscapeString(value);
 		}
 
+		// Index of the pledge in the over-max group being redeemed: the later ones share the first one's typed number.
+		private int GroupRedNo;
+
 		private void DoRedeem(int Overkey, int Pos)
 		{
 			int mon;
@@ -1166,23 +1178,23 @@ namespace AccountsManagement.Gold
 					Common.mMessageBox("Please Enter the Redeem Number", "", 0);
 					return;
 				}
-				if (AccountsManagement.Pawn.PawnCommon.GetPawnRedeemKey(mRedNo.Text) > 0)
+				if ((GroupRedNo == 0) && (Common.GLD.PadInvNo == 1))
+				{
+					mRedNo.Text = mCmp.Text + mRedNo.Text;
+				}
+				if ((GroupRedNo == 0) && (Common.GLD.PadInvNo == 2))
+				{
+					mRedNo.Text = mRgn.Text + mRedNo.Text;
+				}
+				if ((GroupRedNo == 0) && (Common.GLD.PadInvNo == 3))
+				{
+					mRedNo.Text = mBrn.Text + mRedNo.Text;
+				}
+				if ((GroupRedNo == 0) && (AccountsManagement.Pawn.PawnCommon.GetPawnRedeemKey(mRedNo.Text) > 0))
 				{
 					Common.mMessageBox("The Redeem Number exists please use another number.", "", 0);
 					mRedNo.Text = "";
 					return;
-				}
-				if (Common.GLD.PadInvNo == 1)
-				{
-					mRedNo.Text = mCmp.Text + mRedNo.Text;
-				}
-				if (Common.GLD.PadInvNo == 2)
-				{
-					mRedNo.Text = mRgn.Text + mRedNo.Text;
-				}
-				if (Common.GLD.PadInvNo == 3)
-				{
-					mRedNo.Text = mBrn.Text + mRedNo.Text;
 				}
 			}
 			if (AccountsManagement.Pawn.PawnCommon.PWN.PawnAutoDocNo == 2)
@@ -1192,23 +1204,23 @@ namespace AccountsManagement.Gold
 					Common.mMessageBox("Please Enter the Redeem Number", "", 0);
 					return;
 				}
-				if (AccountsManagement.Pawn.PawnCommon.GetPawnRedeemKey(mRedNo.Text) > 0)
+				if ((GroupRedNo == 0) && (Common.GLD.PadInvNo == 1))
+				{
+					mRedNo.Text = mCmp.Text + mRedNo.Text;
+				}
+				if ((GroupRedNo == 0) && (Common.GLD.PadInvNo == 2))
+				{
+					mRedNo.Text = mRgn.Text + mRedNo.Text;
+				}
+				if ((GroupRedNo == 0) && (Common.GLD.PadInvNo == 3))
+				{
+					mRedNo.Text = mBrn.Text + mRedNo.Text;
+				}
+				if ((GroupRedNo == 0) && (AccountsManagement.Pawn.PawnCommon.GetPawnRedeemKey(mRedNo.Text) > 0))
 				{
 					Common.mMessageBox("The Redeem Number exists please use another number.", "", 0);
 					mRedNo.Text = "";
 					return;
-				}
-				if (Common.GLD.PadInvNo == 1)
-				{
-					mRedNo.Text = mCmp.Text + mRedNo.Text;
-				}
-				if (Common.GLD.PadInvNo == 2)
-				{
-					mRedNo.Text = mRgn.Text + mRedNo.Text;
-				}
-				if (Common.GLD.PadInvNo == 3)
-				{
-					mRedNo.Text = mBrn.Text + mRedNo.Text;
 				}
 			}
 			if (AccountsManagement.Pawn.PawnCommon.PWN.PawnAutoDocNo == 1)
@@ -1268,11 +1280,11 @@ namespace AccountsManagement.Gold
 			mPayS = mPayMethodS.SelectedIndex;
 			wskey = Common.PRG.WorkStationKey;
 			txt = "INSERT INTO  pawnredeem ( PawnRedeem_PawnKey, PawnRedeem_DocNo, PawnRedeem_Date, PawnRedeem_AmtPaid, PawnRedeem_SeviceCharge,PawnRedeem_IntPer,"+ "PawnRedeem_IniFee,PawnRedeem_ClientKey,PawnRedeem_Month,PawnRedeem_Year,PawnRedeem_No, PawnRedeem_SalesKey,PawnRedeem_MPay, PawnRedeem_WsKey, PawnRedeem_CashAmtGiven, "+ "PawnRedeem_CashAmtGiven1,PawnRedeem_MPay1,  PawnRedeem_DaysPerMonth,PawnRedeem_CmpKey,PawnRedeem_PostType,PawnRedeem_AmtGiven,PawnRedeem_Interest,PawnRedeem_PawnDocNo,PawnRedeem_PawnDate,PawnRedeem_PawnDueDate)"+" VALUES ("+ AccountsManagement.Pawn.PawnCommon.PPN.PawnGoods_Key.ToString() + ",'"
-				+ SqlText(mRedNo.Text) + "','" + datet + "'," + System.Convert.ToDouble(mAmtPaid.Text).ToString() + ","
-				+ System.Convert.ToDouble(mSetvCharge.Text).ToString() + "," + System.Convert.ToDouble(mIntPer.Text).ToString() + ","
-				+ System.Convert.ToDouble(mIniFee.Text).ToString() + "," + ClientKey.ToString() + "," + mon.ToString() + ","
-				+ year.ToString() + ",0," + Common.PRG.CurUserKey.ToString() + "," + mPay.ToString() + "," + wskey.ToString() + "," + amt.ToString() + "," + splitPay.ToString() + "," + mPayS.ToString() + "," + DaysPerMonth.ToString() + "," + CmpKey.ToString() + "," + PostType.ToString()+ "," + 
-                System.Convert.ToDouble(mAmtGiven.Text).ToString() + "," + System.Convert.ToDouble(mInterest.Text).ToString() + ",'" + SqlText(mDocNo.Text) + "','" + sdate + "','" + odate + "')";
+				+ SqlText(mRedNo.Text) + "','" + datet + "'," + System.Convert.ToDouble(mAmtPaid.Text).ToString(CultureInfo.InvariantCulture) + ","
+				+ System.Convert.ToDouble(mSetvCharge.Text).ToString(CultureInfo.InvariantCulture) + "," + System.Convert.ToDouble(mIntPer.Text).ToString(CultureInfo.InvariantCulture) + ","
+				+ System.Convert.ToDouble(mIniFee.Text).ToString(CultureInfo.InvariantCulture) + "," + ClientKey.ToString() + "," + mon.ToString() + ","
+				+ year.ToString() + ",0," + Common.PRG.CurUserKey.ToString() + "," + mPay.ToString() + "," + wskey.ToString() + "," + amt.ToString(CultureInfo.InvariantCulture) + "," + splitPay.ToString(CultureInfo.InvariantCulture) + "," + mPayS.ToString() + "," + DaysPerMonth.ToString(CultureInfo.InvariantCulture) + "," + CmpKey.ToString() + "," + PostType.ToString()+ "," + 
+                System.Convert.ToDouble(mAmtGiven.Text).ToString(CultureInfo.InvariantCulture) + "," + System.Convert.ToDouble(mInterest.Text).ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(mDocNo.Text) + "','" + sdate + "','" + odate + "')";
 			CurPawnKey = DbApi.WriteToDBIns(txt, "pawnredeem");
 			if (CurPawnKey == 0)
 				return;
@@ -1284,7 +1296,7 @@ namespace AccountsManagement.Gold
             GlCommon.CreditCbTransaction(PostType, CurPawnKey, Common.PRG.GlobalDate, mDocNo.Text, System.Convert.ToDouble(mAmtPaid.Text), System.Convert.ToDouble(mAmtGiven.Text), SvrVat, SvrChg - SvrVat, System.Convert.ToDouble(mIniFee.Text), 0, mon, year, CmpKey, RgnKey, BrnKey, 0, ClientKey, 4, 3, System.Convert.ToDouble(mInterest.Text),3);
             if (mRed1.Checked == true)
 			{
-                txt = "INSERT INTO pawnredeemdata (PawnRedeemData_PawnKey,PawnRedeemData_BinKey,PawnRedeemData_ItemCode,PawnRedeemData_Desc,PawnRedeemData_Qty,PawnRedeemData_GivenAmt,PawnRedeemData_Int,PawnRedeemData_Desc1,PawnRedeemData_Desc2,PawnRedeemData_Desc3,PawnRedeemData_Desc4,PawnRedeemData_Desc5,PawnRedeemData_DateDone,PawnRedeemData_Pos) VALUES (" + CurPawnKey.ToString() + "," + 1 + ",'" + SqlText(mItemNo1.Text) + "','" + SqlText(mDesc1.Text) + "',1," + System.Convert.ToDouble(mAmt1.Text).ToString() + "," + System.Convert.ToDouble(mIntDue1.Text).ToString() + ",'" + SqlText(m9K1.Text) + "','" + SqlText(m14K1.Text) + "','" + SqlText(m18K1.Text) + "','" + SqlText(m22K1.Text) + "','" + SqlText(mDia1.Text) + "','" + datet + "',1)";
+                txt = "INSERT INTO pawnredeemdata (PawnRedeemData_PawnKey,PawnRedeemData_BinKey,PawnRedeemData_ItemCode,PawnRedeemData_Desc,PawnRedeemData_Qty,PawnRedeemData_GivenAmt,PawnRedeemData_Int,PawnRedeemData_Desc1,PawnRedeemData_Desc2,PawnRedeemData_Desc3,PawnRedeemData_Desc4,PawnRedeemData_Desc5,PawnRedeemData_DateDone,PawnRedeemData_Pos) VALUES (" + CurPawnKey.ToString() + "," + 1 + ",'" + SqlText(mItemNo1.Text) + "','" + SqlText(mDesc1.Text) + "',1," + System.Convert.ToDouble(mAmt1.Text).ToString(CultureInfo.InvariantCulture) + "," + System.Convert.ToDouble(mIntDue1.Text).ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(m9K1.Text) + "','" + SqlText(m14K1.Text) + "','" + SqlText(m18K1.Text) + "','" + SqlText(m22K1.Text) + "','" + SqlText(mDia1.Text) + "','" + datet + "',1)";
 				if (DbApi.WriteToDBUp(txt) == -1)
 					return;
 				txt = "UPDATE pawngoodsdata SET PawnGoodsData_Status=2 WHERE PawnGoodsData_Key = " + Item1Key.ToString();
@@ -1295,7 +1307,7 @@ namespace AccountsManagement.Gold
 
 			if (mRed2.Checked == true)
 			{
-                txt = "INSERT INTO pawnredeemdata (PawnRedeemData_PawnKey,PawnRedeemData_BinKey,PawnRedeemData_ItemCode,PawnRedeemData_Desc,PawnRedeemData_Qty,PawnRedeemData_GivenAmt,PawnRedeemData_Int,PawnRedeemData_Desc1,PawnRedeemData_Desc2,PawnRedeemData_Desc3,PawnRedeemData_Desc4,PawnRedeemData_Desc5,PawnRedeemData_DateDone,PawnRedeemData_Pos) VALUES (" + CurPawnKey.ToString() + "," + 1 + ",'" + SqlText(mItemNo2.Text) + "','" + SqlText(mDesc2.Text) + "',1," + System.Convert.ToDouble(mAmt2.Text).ToString() + "," + System.Convert.ToDouble(mIntDue2.Text).ToString() + ",'" + SqlText(m9K2.Text) + "','" + SqlText(m14K2.Text) + "','" + SqlText(m18K2.Text) + "','" + SqlText(m22K2.Text) + "','" + SqlText(mDia2.Text) + "','" + datet + "',2)";
+                txt = "INSERT INTO pawnredeemdata (PawnRedeemData_PawnKey,PawnRedeemData_BinKey,PawnRedeemData_ItemCode,PawnRedeemData_Desc,PawnRedeemData_Qty,PawnRedeemData_GivenAmt,PawnRedeemData_Int,PawnRedeemData_Desc1,PawnRedeemData_Desc2,PawnRedeemData_Desc3,PawnRedeemData_Desc4,PawnRedeemData_Desc5,PawnRedeemData_DateDone,PawnRedeemData_Pos) VALUES (" + CurPawnKey.ToString() + "," + 1 + ",'" + SqlText(mItemNo2.Text) + "','" + SqlText(mDesc2.Text) + "',1," + System.Convert.ToDouble(mAmt2.Text).ToString(CultureInfo.InvariantCulture) + "," + System.Convert.ToDouble(mIntDue2.Text).ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(m9K2.Text) + "','" + SqlText(m14K2.Text) + "','" + SqlText(m18K2.Text) + "','" + SqlText(m22K2.Text) + "','" + SqlText(mDia2.Text) + "','" + datet + "',2)";
 				if (DbApi.WriteToDBUp(txt) == -1)
 					return;
 				txt = "UPDATE pawngoodsdata SET PawnGoodsData_Status=2 WHERE PawnGoodsData_Key = " + Item2Key.ToString();
@@ -1306,7 +1318,7 @@ namespace AccountsManagement.Gold
 
 			if (mRed3.Checked == true)
 			{
-                txt = "INSERT INTO pawnredeemdata (PawnRedeemData_PawnKey,PawnRedeemData_BinKey,PawnRedeemData_ItemCode,PawnRedeemData_Desc,PawnRedeemData_Qty,PawnRedeemData_GivenAmt,PawnRedeemData_Int,PawnRedeemData_Desc1,PawnRedeemData_Desc2,PawnRedeemData_Desc3,PawnRedeemData_Desc4,PawnRedeemData_Desc5,PawnRedeemData_DateDone,PawnRedeemData_Pos) VALUES (" + CurPawnKey.ToString() + "," + 1 + ",'" + SqlText(mItemNo3.Text) + "','" + SqlText(mDesc3.Text) + "',1," + System.Convert.ToDouble(mAmt3.Text).ToString() + "," + System.Convert.ToDouble(mIntDue3.Text).ToString() + ",'" + SqlText(m9K3.Text) + "','" + SqlText(m14K3.Text) + "','" + SqlText(m18K3.Text) + "','" + SqlText(m22K3.Text) + "','" + SqlText(mDia3.Text) + "','" + datet + "',3)";
+                txt = "INSERT INTO pawnredeemdata (PawnRedeemData_PawnKey,PawnRedeemData_BinKey,PawnRedeemData_ItemCode,PawnRedeemData_Desc,PawnRedeemData_Qty,PawnRedeemData_GivenAmt,PawnRedeemData_Int,PawnRedeemData_Desc1,PawnRedeemData_Desc2,PawnRedeemData_Desc3,PawnRedeemData_Desc4,PawnRedeemData_Desc5,PawnRedeemData_DateDone,PawnRedeemData_Pos) VALUES (" + CurPawnKey.ToString() + "," + 1 + ",'" + SqlText(mItemNo3.Text) + "','" + SqlText(mDesc3.Text) + "',1," + System.Convert.ToDouble(mAmt3.Text).ToString(CultureInfo.InvariantCulture) + "," + System.Convert.ToDouble(mIntDue3.Text).ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(m9K3.Text) + "','" + SqlText(m14K3.Text) + "','" + SqlText(m18K3.Text) + "','" + SqlText(m22K3.Text) + "','" + SqlText(mDia3.Text) + "','" + datet + "',3)";
 				if (DbApi.WriteToDBUp(txt) == -1)
 					return;
 				txt = "UPDATE pawngoodsdata SET PawnGoodsData_Status=2 WHERE PawnGoodsData_Key = " + Item3Key.ToString();
@@ -1317,7 +1329,7 @@ namespace AccountsManagement.Gold
 
 			if (mRed4.Checked == true)
 			{
-                txt = "INSERT INTO pawnredeemdata (PawnRedeemData_PawnKey,PawnRedeemData_BinKey,PawnRedeemData_ItemCode,PawnRedeemData_Desc,PawnRedeemData_Qty,PawnRedeemData_GivenAmt,PawnRedeemData_Int,PawnRedeemData_Desc1,PawnRedeemData_Desc2,PawnRedeemData_Desc3,PawnRedeemData_Desc4,PawnRedeemData_Desc5,PawnRedeemData_DateDone,PawnRedeemData_Pos) VALUES (" + CurPawnKey.ToString() + "," + 1 + ",'" + SqlText(mItemNo4.Text) + "','" + SqlText(mDesc4.Text) + "',1," + System.Convert.ToDouble(mAmt4.Text).ToString() + "," + System.Convert.ToDouble(mIntDue4.Text).ToString() + ",'" + SqlText(m9K4.Text) + "','" + SqlText(m14K4.Text) + "','" + SqlText(m18K4.Text) + "','" + SqlText(m22K4.Text) + "','" + SqlText(mDia4.Text) + "','" + datet + "',4)";
+                txt = "INSERT INTO pawnredeemdata (PawnRedeemData_PawnKey,PawnRedeemData_BinKey,PawnRedeemData_ItemCode,PawnRedeemData_Desc,PawnRedeemData_Qty,PawnRedeemData_GivenAmt,PawnRedeemData_Int,PawnRedeemData_Desc1,PawnRedeemData_Desc2,PawnRedeemData_Desc3,PawnRedeemData_Desc4,PawnRedeemData_Desc5,PawnRedeemData_DateDone,PawnRedeemData_Pos) VALUES (" + CurPawnKey.ToString() + "," + 1 + ",'" + SqlText(mItemNo4.Text) + "','" + SqlText(mDesc4.Text) + "',1," + System.Convert.ToDouble(mAmt4.Text).ToString(CultureInfo.InvariantCulture) + "," + System.Convert.ToDouble(mIntDue4.Text).ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(m9K4.Text) + "','" + SqlText(m14K4.Text) + "','" + SqlText(m18K4.Text) + "','" + SqlText(m22K4.Text) + "','" + SqlText(mDia4.Text) + "','" + datet + "',4)";
 				if (DbApi.WriteToDBUp(txt) == -1)
 					return;
 				txt = "UPDATE pawngoodsdata SET PawnGoodsData_Status=2 WHERE PawnGoodsData_Key = " + Item4Key.ToString();
@@ -1328,7 +1340,7 @@ namespace AccountsManagement.Gold
 
 			if (mRed5.Checked == true)
 			{
-                txt = "INSERT INTO pawnredeemdata (PawnRedeemData_PawnKey,PawnRedeemData_BinKey,PawnRedeemData_ItemCode,PawnRedeemData_Desc,PawnRedeemData_Qty,PawnRedeemData_GivenAmt,PawnRedeemData_Int,PawnRedeemData_Desc1,PawnRedeemData_Desc2,PawnRedeemData_Desc3,PawnRedeemData_Desc4,PawnRedeemData_Desc5,PawnRedeemData_DateDone,PawnRedeemData_Pos) VALUES (" + CurPawnKey.ToString() + "," + 1 + ",'" + SqlText(mItemNo5.Text) + "','" + SqlText(mDesc5.Text) + "',1," + System.Convert.ToDouble(mAmt5.Text).ToString() + "," + System.Convert.ToDouble(mIntDue5.Text).ToString() + ",'" + SqlText(m9K5.Text) + "','" + SqlText(m14K5.Text) + "','" + SqlText(m18K5.Text) + "','" + SqlText(m22K5.Text) + "','" + SqlText(mDia5.Text) + "','" + datet + "',5)";
+                txt = "INSERT INTO pawnredeemdata (PawnRedeemData_PawnKey,PawnRedeemData_BinKey,PawnRedeemData_ItemCode,PawnRedeemData_Desc,PawnRedeemData_Qty,PawnRedeemData_GivenAmt,PawnRedeemData_Int,PawnRedeemData_Desc1,PawnRedeemData_Desc2,PawnRedeemData_Desc3,PawnRedeemData_Desc4,PawnRedeemData_Desc5,PawnRedeemData_DateDone,PawnRedeemData_Pos) VALUES (" + CurPawnKey.ToString() + "," + 1 + ",'" + SqlText(mItemNo5.Text) + "','" + SqlText(mDesc5.Text) + "',1," + System.Convert.ToDouble(mAmt5.Text).ToString(CultureInfo.InvariantCulture) + "," + System.Convert.ToDouble(mIntDue5.Text).ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(m9K5.Text) + "','" + SqlText(m14K5.Text) + "','" + SqlText(m18K5.Text) + "','" + SqlText(m22K5.Text) + "','" + SqlText(mDia5.Text) + "','" + datet + "',5)";
 				if (DbApi.WriteToDBUp(txt) == -1)
 					return;
 				txt = "UPDATE pawngoodsdata SET PawnGoodsData_Status=2 WHERE PawnGoodsData_Key = " + Item5Key.ToString();
