@@ -334,6 +334,7 @@ namespace AccountsManagement.Gold
     {
       ComboBox CB=sender as ComboBox;
 
+      if (CB.SelectedValue == null) return;
       String SK=CB.SelectedValue.ToString();
       RgnKey=Convert.ToInt32(SK);
     }
