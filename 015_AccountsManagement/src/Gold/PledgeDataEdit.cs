@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using AccountsManagement.GeneralLedger;
@@ -484,8 +485,11 @@ namespace AccountsManagement.Gold
 		{
 			// The key is stored before the LoadFlg check, so CmpKey is current even during
 			// construction.
-			string key = ((ComboBox)sender).SelectedValue.ToString();
-			CmpKey=Convert.ToInt32(key);
+			if (((ComboBox)sender).SelectedValue != null)
+			{
+				string key = ((ComboBox)sender).SelectedValue.ToString();
+				CmpKey=Convert.ToInt32(key);
+			}
 
             if (LoadFlg == 1)
             {
@@ -648,8 +652,11 @@ namespace AccountsManagement.Gold
 
         private void mRgn_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            string key = ((ComboBox)sender).SelectedValue.ToString();
-            RgnKey = Convert.ToInt32(key);
+            if (((ComboBox)sender).SelectedValue != null)
+            {
+                string key = ((ComboBox)sender).SelectedValue.ToString();
+                RgnKey = Convert.ToInt32(key);
+            }
 
             if (LoadFlg == 1)
             {
@@ -727,8 +734,10 @@ namespace AccountsManagement.Gold
                 PWN.PawnDaysPerMonth = PPN.PawnGoods_DaysPerMonth;
 
                 // Each item goes to the row that matches its stored position, 1 to 5. Items at any
-                // other position are not shown. A row with no matching item keeps whatever text it
-                // had before, so clear the rows before loading.
+                // other position are not shown. The rows and their keys are cleared first, so a row
+                // with no matching item stays empty.
+                ClearDesc();
+                pd1k = pd2k = pd3k = pd4k = pd5k = 0;
                 foreach (PawnData pd in PPD)
                 {
 
@@ -927,6 +936,7 @@ namespace AccountsManagement.Gold
 
         private void bPrint_Click(object sender, System.EventArgs e)
 		{
+            if (mTotGiven.Text == "") return;
             // The same two date strings are written to the pledge header and to every item row, so
             // all of them keep matching dates.
             string transdate = MyTime.GetStringFullDateCurTime(mDate.Value);
@@ -943,20 +953,20 @@ namespace AccountsManagement.Gold
             // their old values.
             retval=DbApi.WriteToDBUp("UPDATE pawngoods SET PawnGoods_Date='" + transdate + "'" + 
                                     ",PawnGoods_DueDate='" + duedate + "'" + 
-                                    ",PawnGoods_GivenAmount=" + Convert.ToDouble(mTotGiven.Text).ToString() + "" + 
-                                    ",PawnGoods_DueAmount=" + Convert.ToDouble(mTotDue1.Text).ToString() + "" +
-                                    ",PawnGoods_Interest=" + Convert.ToDouble(mTotInt.Text).ToString() + "" +
-                                    ",PawnGoods_SeviceCharge=" + Convert.ToDouble(mSetvCharge.Text).ToString() + "" +
-                                    ",PawnGoods_IniFee=" + Convert.ToDouble(mIniFee.Text).ToString() + "" +
+                                    ",PawnGoods_GivenAmount=" + Convert.ToDouble(mTotGiven.Text).ToString(CultureInfo.InvariantCulture) + "" + 
+                                    ",PawnGoods_DueAmount=" + Convert.ToDouble(mTotDue1.Text).ToString(CultureInfo.InvariantCulture) + "" +
+                                    ",PawnGoods_Interest=" + Convert.ToDouble(mTotInt.Text).ToString(CultureInfo.InvariantCulture) + "" +
+                                    ",PawnGoods_SeviceCharge=" + Convert.ToDouble(mSetvCharge.Text).ToString(CultureInfo.InvariantCulture) + "" +
+                                    ",PawnGoods_IniFee=" + Convert.ToDouble(mIniFee.Text).ToString(CultureInfo.InvariantCulture) + "" +
                                     " WHERE PawnGoods_UKey=" + PPN.PawnGoods_Key.ToString());
 			if(retval==-1)return;
 
             // The cash book and ledger rows are found only by their reference text, which must
             // equal the docket number. Every row with that reference gets the same amount, so a
             // docket shared by several entries sets all of them to the total given.
-            retval = DbApi.WriteToDBUp("UPDATE cbtransactions SET CbTransactions_Amount=" + Convert.ToDouble(mTotGiven.Text).ToString() + " WHERE CbTransactions_Reference='" + SqlText(mDocNo.Text) + "'");
+            retval = DbApi.WriteToDBUp("UPDATE cbtransactions SET CbTransactions_Amount=" + Convert.ToDouble(mTotGiven.Text).ToString(CultureInfo.InvariantCulture) + " WHERE CbTransactions_Reference='" + SqlText(mDocNo.Text) + "'");
             if (retval == -1) return;
-            retval = DbApi.WriteToDBUp("UPDATE gltransactions SET GlTransactions_Amount=" + Convert.ToDouble(mTotGiven.Text).ToString() + " WHERE GlTransactions_Reference='" + SqlText(mDocNo.Text) + "'");
+            retval = DbApi.WriteToDBUp("UPDATE gltransactions SET GlTransactions_Amount=" + Convert.ToDouble(mTotGiven.Text).ToString(CultureInfo.InvariantCulture) + " WHERE GlTransactions_Reference='" + SqlText(mDocNo.Text) + "'");
             if (retval == -1) return;
 
 
@@ -967,8 +977,8 @@ namespace AccountsManagement.Gold
             if (mAmt1.Text != "")
             {
                 retval = DbApi.WriteToDBUp("UPDATE pawngoodsdata SET PawnGoodsData_Desc='" + SqlText(mDesc1.Text) + "'" +
-                                        ",PawnGoodsData_GivenAmt=" + Convert.ToDouble(mAmt1.Text).ToString() + "" +
-                                        ",PawnGoodsData_Int=" + Convert.ToDouble(mIntDue1.Text).ToString() + "" +
+                                        ",PawnGoodsData_GivenAmt=" + Convert.ToDouble(mAmt1.Text).ToString(CultureInfo.InvariantCulture) + "" +
+                                        ",PawnGoodsData_Int=" + Convert.ToDouble(mIntDue1.Text).ToString(CultureInfo.InvariantCulture) + "" +
                                         ",PawnGoodsData_Desc1='" + SqlText(m9K1.Text) + "'" +
                                         ",PawnGoodsData_Desc2='" + SqlText(m14K1.Text) + "'" +
                                         ",PawnGoodsData_Desc3='" + SqlText(m18K1.Text) + "'" +
@@ -984,8 +994,8 @@ namespace AccountsManagement.Gold
             if (mAmt2.Text != "")
             {
                 retval = DbApi.WriteToDBUp("UPDATE pawngoodsdata SET PawnGoodsData_Desc='" + SqlText(mDesc2.Text) + "'" +
-                                        ",PawnGoodsData_GivenAmt=" + Convert.ToDouble(mAmt2.Text).ToString() + "" +
-                                        ",PawnGoodsData_Int=" + Convert.ToDouble(mIntDue2.Text).ToString() + "" +
+                                        ",PawnGoodsData_GivenAmt=" + Convert.ToDouble(mAmt2.Text).ToString(CultureInfo.InvariantCulture) + "" +
+                                        ",PawnGoodsData_Int=" + Convert.ToDouble(mIntDue2.Text).ToString(CultureInfo.InvariantCulture) + "" +
                                         ",PawnGoodsData_Desc1='" + SqlText(m9K2.Text) + "'" +
                                         ",PawnGoodsData_Desc2='" + SqlText(m14K2.Text) + "'" +
                                         ",PawnGoodsData_Desc3='" + SqlText(m18K2.Text) + "'" +
@@ -1002,8 +1012,8 @@ namespace AccountsManagement.Gold
             if (mAmt3.Text != "")
             {
                 retval = DbApi.WriteToDBUp("UPDATE pawngoodsdata SET PawnGoodsData_Desc='" + SqlText(mDesc3.Text) + "'" +
-                                        ",PawnGoodsData_GivenAmt=" + Convert.ToDouble(mAmt3.Text).ToString() + "" +
-                                        ",PawnGoodsData_Int=" + Convert.ToDouble(mIntDue3.Text).ToString() + "" +
+                                        ",PawnGoodsData_GivenAmt=" + Convert.ToDouble(mAmt3.Text).ToString(CultureInfo.InvariantCulture) + "" +
+                                        ",PawnGoodsData_Int=" + Convert.ToDouble(mIntDue3.Text).ToString(CultureInfo.InvariantCulture) + "" +
                                         ",PawnGoodsData_Desc1='" + SqlText(m9K3.Text) + "'" +
                                         ",PawnGoodsData_Desc2='" + SqlText(m14K3.Text) + "'" +
                                         ",PawnGoodsData_Desc3='" + SqlText(m18K3.Text) + "'" +
@@ -1021,8 +1031,8 @@ namespace AccountsManagement.Gold
             if (mAmt4.Text != "")
             {
                 retval = DbApi.WriteToDBUp("UPDATE pawngoodsdata SET PawnGoodsData_Desc='" + SqlText(mDesc4.Text) + "'" +
-                                        ",PawnGoodsData_GivenAmt=" + Convert.ToDouble(mAmt4.Text).ToString() + "" +
-                                        ",PawnGoodsData_Int=" + Convert.ToDouble(mIntDue4.Text).ToString() + "" +
+                                        ",PawnGoodsData_GivenAmt=" + Convert.ToDouble(mAmt4.Text).ToString(CultureInfo.InvariantCulture) + "" +
+                                        ",PawnGoodsData_Int=" + Convert.ToDouble(mIntDue4.Text).ToString(CultureInfo.InvariantCulture) + "" +
                                         ",PawnGoodsData_Desc1='" + SqlText(m9K4.Text) + "'" +
                                         ",PawnGoodsData_Desc2='" + SqlText(m14K4.Text) + "'" +
                                         ",PawnGoodsData_Desc3='" + SqlText(m18K4.Text) + "'" +
@@ -1040,8 +1050,8 @@ namespace AccountsManagement.Gold
             if (mAmt5.Text != "")
             {
                  DbApi.WriteToDBUp("UPDATE pawngoodsdata SET PawnGoodsData_Desc='" + SqlText(mDesc5.Text) + "'" +
-                                        ",PawnGoodsData_GivenAmt=" + Convert.ToDouble(mAmt5.Text).ToString() + "" +
-                                        ",PawnGoodsData_Int=" + Convert.ToDouble(mIntDue5.Text).ToString() + "" +
+                                        ",PawnGoodsData_GivenAmt=" + Convert.ToDouble(mAmt5.Text).ToString(CultureInfo.InvariantCulture) + "" +
+                                        ",PawnGoodsData_Int=" + Convert.ToDouble(mIntDue5.Text).ToString(CultureInfo.InvariantCulture) + "" +
                                         ",PawnGoodsData_Desc1='" + SqlText(m9K5.Text) + "'" +
                                         ",PawnGoodsData_Desc2='" + SqlText(m14K5.Text) + "'" +
                                         ",PawnGoodsData_Desc3='" + SqlText(m18K5.Text) + "'" +
