@@ -138,10 +138,12 @@ namespace AccountsManagement.Hospitality {
 
 
         private void mCmp_SelectedIndexChanged(object sender, System.EventArgs e) {
-            // SelectedValue is not null-checked here, unlike in mBrn. A combo with no selection
-            // would throw at this line.
-            string myVal = (sender as ComboBox).SelectedValue.ToString();
-            CmpKey = Convert.ToInt32(myVal);
+            // SelectedValue can be null here, for example when no company prefix matches. In that
+            // case CmpKey keeps its previous value.
+            if((sender as ComboBox).SelectedValue != null) {
+                string myVal = (sender as ComboBox).SelectedValue.ToString();
+                CmpKey = Convert.ToInt32(myVal);
+            }
 
             if(LoadFlg == 1)
                 return;
@@ -227,8 +229,10 @@ namespace AccountsManagement.Hospitality {
         }
 
         private void mRgn_SelectedIndexChanged(object sender, System.EventArgs e) {
-            string myVal = (sender as ComboBox).SelectedValue.ToString();
-            RgnKey = Convert.ToInt32(myVal);
+            if((sender as ComboBox).SelectedValue != null) {
+                string myVal = (sender as ComboBox).SelectedValue.ToString();
+                RgnKey = Convert.ToInt32(myVal);
+            }
 
             if(LoadFlg == 1)
                 return;
