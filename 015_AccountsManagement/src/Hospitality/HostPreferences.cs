@@ -14,6 +14,7 @@ namespace AccountsManagement.Hospitality
         /// </summary>
         int LoadFlg;
         int BrnKey;
+        bool SwitchingBrn;
         public HostPreferences()
         {
             InitializeComponent();
@@ -43,13 +44,21 @@ namespace AccountsManagement.Hospitality
         /// <summary>
         /// Once loading is done, the grid for the previous branch is saved before BrnKey moves to
         /// the new branch. Doing it in that order means the edits go to the branch they were made
-        /// for. UpdateGrid also closes the form once its save succeeds.
+        /// for. Here UpdateGrid saves without closing the form, so the new branch can be edited.
         /// </summary>
         private void mBrn_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (LoadFlg == 0)
             {
-                UpdateGrid();
+                SwitchingBrn = true;
+                try
+                {
+                    UpdateGrid();
+                }
+                finally
+                {
+                    SwitchingBrn = false;
+                }
             }
             var comboBox = sender as ComboBox;
             if (comboBox.SelectedValue != null)
@@ -164,7 +173,10 @@ namespace AccountsManagement.Hospitality
             // This call uses mode 2 with RevNo, where LoadPreGrid uses mode 0 with 0 to read the
             // current value.
             DbApi.GetNextNumberMysql("ReservationNo", 2, RevNo, Common.PRG.CurCmpKey, BrnKey);
-            this.Close();
+            if (!SwitchingBrn)
+            {
+                this.Close();
+            }
         }
         /// <summary>
         /// Fills the grid on its first draw with LoadFlg set to 1, so building the rows does not
