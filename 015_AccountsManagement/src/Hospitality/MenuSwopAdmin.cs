@@ -55,14 +55,14 @@ namespace AccountsManagement.Hospitality
         }
 
         /// <summary>
-        /// Text that does not parse as an invariant-culture number is written as 0, so "12.50"
-        /// becomes 12.50 but "12,50" or an empty field becomes 0. This keeps the value a bare
-        /// number in the SQL.
+        /// Text is read in the current culture, as LoadData shows it, so "12,50" under a
+        /// comma-decimal culture becomes 12.50; text that does not parse, or an empty field,
+        /// becomes 0. This keeps the value a bare number in the SQL.
         /// </summary>
         private static string SqlNumber(string value)
         {
             decimal d;
-            if (!decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out d))
+            if (!decimal.TryParse(value, NumberStyles.Number, CultureInfo.CurrentCulture, out d))
                 d = 0;
             return d.ToString(CultureInfo.InvariantCulture);
         }
