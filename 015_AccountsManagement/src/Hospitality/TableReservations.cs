@@ -164,8 +164,8 @@ namespace AccountsManagement.Hospitality
 				txt = "Table " + d.ToString();
 				mTables.Items.Add(txt);
 			}
-			// Throws if the restaurant has no tables, because the list is then empty.
-			mTables.SelectedIndex = 0;
+			// Left unselected if the restaurant has no tables, because the list is then empty.
+			if (mTables.Items.Count > 0) mTables.SelectedIndex = 0;
 			// Rows run from an hour before opening to an hour after closing in 30-minute steps;
 			// e.g. open 12:00, close 14:00 gives 11:00 to 15:00, nine rows.
 			for (DateTime tim = Start.AddHours(-1); tim <= End.AddHours(1); tim = tim.AddMinutes(30))
@@ -231,6 +231,7 @@ namespace AccountsManagement.Hospitality
 		}
 		private void mRgn_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			if ((sender as System.Windows.Forms.ComboBox).SelectedValue == null) return;
 			var val = (sender as System.Windows.Forms.ComboBox).SelectedValue.ToString();
 			RgnKey = Convert.ToInt32(val);
 
@@ -284,6 +285,7 @@ namespace AccountsManagement.Hospitality
                 // Deletion marks the row with status 9 instead of removing it; if the write fails
                 // the grid row is kept.
                 if (DbApi.WriteToDBUp("UPDATE hosttableres SET HostTableRes_Status=9 WHERE HostTableRes_UKey=" + key.ToString()) == -1) return;
+                HostCommon.LoadTabelReservations(CmpKey);
 			}
 			mGrid1.set_CellText(Sel, (short)1, "");
 			mGrid1.set_CellText(Sel, (short)2, "");
