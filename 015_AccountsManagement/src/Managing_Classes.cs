@@ -532,7 +532,7 @@ namespace AccountsManagement
         public InvoiceData() { }
         /// <summary>
         /// The arguments run key, invoice key, stock key, then code before name, which is the
-        /// reverse of the order of the properties below. SerNoKey is left at zero by this
+        /// reverse of the order of the properties below. SerNoKey is set from sernokey by this
         /// constructor.
         /// </summary>
         public InvoiceData(int key, int invkey,int stkey ,  
@@ -554,7 +554,7 @@ namespace AccountsManagement
             this.StDataKey=stdatakey;
             this.StQty = stqty;
             this.PawnStock = pawnst;
-            this.StDataKey = stdatakey;
+            this.SerNoKey = sernokey;
             this.StockKey = stkey;
             this.Total = total;
             this.Status = stat;
