@@ -385,9 +385,9 @@ namespace AccountsManagement {
             short Week_count;
             int daysInMonth = DateTime.DaysInMonth(tm.Year, tm.Month);
             DateTime dt = new DateTime(tm.Year, tm.Month, 1);
-            // Leading weekdays (Sunday = 0) plus the month length, divided by 7 and rounded.
-            // Example: a 31-day month starting on Wednesday gives (3+31)/7 = 4.86, rounded to 5.
-            Week_count = Convert.ToInt16(Math.Round(Convert.ToDouble(((Convert.ToDouble(dt.DayOfWeek) + daysInMonth) / 7.0)), 0));
+            // Leading weekdays (Sunday = 0) plus the month length, divided by 7 and rounded up.
+            // Example: a 31-day month starting on Wednesday gives (3+31)/7 = 4.86, rounded up to 5.
+            Week_count = Convert.ToInt16(Math.Ceiling(Convert.ToDouble(((Convert.ToDouble(dt.DayOfWeek) + daysInMonth) / 7.0))));
             return Week_count;
         }
 
