@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using System.Collections.Generic;
+using System.Globalization;
 
 using AccountsManagement.Client;
 using AccountsManagement.Stock;
@@ -28,9 +29,8 @@ namespace AccountsManagement.MyUtils
         static private String PosTrans_DateOpen;
 
         /// <summary>
-        /// This is static and is only ever appended to. Each button press calls LoadOldStaff again,
-        /// so duplicate entries build up for the lifetime of the process. GetNewSalesmanKey still
-        /// resolves a key, because every duplicate carries the same name.
+        /// This is static. Each button press calls LoadOldStaff again, which clears it and refills
+        /// it from the currently selected database.
         /// </summary>
         public static List<Staff> OSTF = new List<Staff>();
 
@@ -330,7 +330,7 @@ namespace AccountsManagement.MyUtils
                         // This adds to the quantity rather than replacing it. Running the import
                         // twice for the same branch therefore doubles the quantity.
                         QryStr = "UPDATE stockdata "
-                        + "SET StockData_Qty=StockData_Qty+" + AccountsManagement.Stock.StockCommon.STC.Qty.ToString()
+                        + "SET StockData_Qty=StockData_Qty+" + AccountsManagement.Stock.StockCommon.STC.Qty.ToString(CultureInfo.InvariantCulture)
                         + " WHERE StockData_UKey=" + Key.ToString();
 
                         Results = DbApi.WriteToDBUp(QryStr);
@@ -461,13 +461,13 @@ namespace AccountsManagement.MyUtils
                 + 111 + ","
                 + 0 + ","
                 + 2 + ","
-                + PosTrans_SubTotal.ToString("#0.00") + ","
-                + PosTrans_Total.ToString("#0.00") + ","
-                + PosTrans_Discount.ToString("#0.00") + ","
-                + PosTrans_Vat.ToString("#0.00") + ","
+                + PosTrans_SubTotal.ToString("#0.00", CultureInfo.InvariantCulture) + ","
+                + PosTrans_Total.ToString("#0.00", CultureInfo.InvariantCulture) + ","
+                + PosTrans_Discount.ToString("#0.00", CultureInfo.InvariantCulture) + ","
+                + PosTrans_Vat.ToString("#0.00", CultureInfo.InvariantCulture) + ","
                 + "0.00" + ","
-                + PosTrans_CashGiven.ToString("#0.00") + ","
-                + PosTrans_Change.ToString("#0.00") + ","
+                + PosTrans_CashGiven.ToString("#0.00", CultureInfo.InvariantCulture) + ","
+                + PosTrans_Change.ToString("#0.00", CultureInfo.InvariantCulture) + ","
                 + PosTrans_Type.ToString() + ","
                 + Common.PRG.CurCmpKey.ToString() + ","
                 + Common.PRG.CurRgnKey.ToString() + ","
@@ -481,7 +481,7 @@ namespace AccountsManagement.MyUtils
             // The total becomes the sum of Qty times Price over the lines with status 0. For
             // example, lines of 2 x 10.00 and 1 x 5.50 give 25.5, even if the old header held a
             // different figure.
-            QryStr = "UPDATE postrans SET PosTrans_SubTotal=" + Total.ToString() + ",PosTrans_Total=" + Total.ToString() + " WHERE PosTrans_UKey=" + CurRec.ToString();
+            QryStr = "UPDATE postrans SET PosTrans_SubTotal=" + Total.ToString(CultureInfo.InvariantCulture) + ",PosTrans_Total=" + Total.ToString(CultureInfo.InvariantCulture) + " WHERE PosTrans_UKey=" + CurRec.ToString();
 
             int Results = DbApi.WriteToDBUp(QryStr);
 
@@ -538,13 +538,13 @@ namespace AccountsManagement.MyUtils
                     + MySqlHelper.EscapeString(StkCode) + "','" 
                     + MySqlHelper.EscapeString(StkName) + "'," 
                     + StkKey.ToString() + ","
-                    + Qty.ToString() + "," 
-                    + Price.ToString() + "," 
+                    + Qty.ToString(CultureInfo.InvariantCulture) + "," 
+                    + Price.ToString(CultureInfo.InvariantCulture) + "," 
                     + 0 + "," 
                     + 0 + "," 
                     + Pos.ToString() + "," 
                     + PosTrans_SalesPersonKey.ToString() + "," 
-                    + Cost.ToString("#0.00") + "," 
+                    + Cost.ToString("#0.00", CultureInfo.InvariantCulture) + "," 
                     + Common.POS.StationKey.ToString() + ",'"
                     + DateTime + "')";
 
@@ -580,6 +580,8 @@ namespace AccountsManagement.MyUtils
             DataTable tmpDataTable = new DataTable();
 
             QryStr = "SELECT Staff_Key,Staff_Name FROM staff";
+
+            OSTF.Clear();
 
 
             tmpDataTable = GetSqlResult(QryStr);
@@ -774,8 +776,8 @@ namespace AccountsManagement.MyUtils
                 + "Invoice','IN',"
                 + 111 + ","
                 + 111 + ","
-                + PosTrans_SubTotal.ToString() + ","
-                + PosTrans_Total.ToString() + ","
+                + PosTrans_SubTotal.ToString(CultureInfo.InvariantCulture) + ","
+                + PosTrans_Total.ToString(CultureInfo.InvariantCulture) + ","
                 + GetNewSalesmanKey(PosTrans_SalesPersonKey,1).ToString() + ","
                 + 0 + ","
                 + 1 + ","
@@ -791,7 +793,7 @@ namespace AccountsManagement.MyUtils
 
             Total = LoadSalesData(CurRec, oldkey);
                        
-            QryStr = "UPDATE sales SET Sales_SubTotal="+Total.ToString()+",Sales_Total="+Total.ToString()+" WHERE Sales_UKey ="+CurRec.ToString();
+            QryStr = "UPDATE sales SET Sales_SubTotal="+Total.ToString(CultureInfo.InvariantCulture)+",Sales_Total="+Total.ToString(CultureInfo.InvariantCulture)+" WHERE Sales_UKey ="+CurRec.ToString();
             Results = DbApi.WriteToDBUp(QryStr);
             if (Results == 0) return 0;
 
@@ -800,7 +802,7 @@ namespace AccountsManagement.MyUtils
                 + "Payment','PM',"
                 + 111 + ","
                 + 1 + ","
-                + PosTrans_Total.ToString() + ",";
+                + PosTrans_Total.ToString(CultureInfo.InvariantCulture) + ",";
             QryStr += Common.PRG.CurCmpKey.ToString() + ")";
 
             CurRec = DbApi.WriteToDBIns(QryStr, "salespayment");
@@ -853,12 +855,12 @@ namespace AccountsManagement.MyUtils
                     "VALUES ('"
                     + MySqlHelper.EscapeString(StkCode) + "','"
                     + MySqlHelper.EscapeString(StkName) + "',"
-                    + Qty.ToString() + ","
-                    + OrdQty.ToString() + ","
-                    + Price.ToString() + ","
-                    + Cost.ToString() + ","
+                    + Qty.ToString(CultureInfo.InvariantCulture) + ","
+                    + OrdQty.ToString(CultureInfo.InvariantCulture) + ","
+                    + Price.ToString(CultureInfo.InvariantCulture) + ","
+                    + Cost.ToString(CultureInfo.InvariantCulture) + ","
                     + CurRec.ToString() + ","
-                    + (Qty * Price).ToString() + ")";
+                    + (Qty * Price).ToString(CultureInfo.InvariantCulture) + ")";
 
                 int Results = DbApi.WriteToDBUp(QryStr);
                 if (Results == 0) return 0;
@@ -1217,9 +1219,9 @@ namespace AccountsManagement.MyUtils
                         + 111 + ",'"
                         + MySqlHelper.EscapeString(BankAccNo) + "','"
                         + MySqlHelper.EscapeString(BankBranch) + "',"
-                        + Discount.ToString() + ","
-                        + InterstRate.ToString() + ","
-                        + CreditLmt.ToString() + ","
+                        + Discount.ToString(CultureInfo.InvariantCulture) + ","
+                        + InterstRate.ToString(CultureInfo.InvariantCulture) + ","
+                        + CreditLmt.ToString(CultureInfo.InvariantCulture) + ","
                         + Terms.ToString() + ","
                         + AccType.ToString() + ","
                         + SellPrice.ToString() + ","
