@@ -196,6 +196,8 @@ namespace AccountsManagement.PDFUtils
 
   
         private static XUnitPt[] tabs = new XUnitPt[45];
+        // tabcol[n] is the grid column printed between tabs[n-1] and tabs[n].
+        private static short[] tabcol = new short[45];
        
         /// <summary>
         /// Advances the shared y by 15 for text, 5 for a rule or 10 for type 3. When fewer than 25
@@ -570,7 +572,7 @@ namespace AccountsManagement.PDFUtils
             
             for (i = 0; i < tabCount; i++)
             {
-                 cStr = mGrid1.get_ColumnText(i);
+                 cStr = mGrid1.get_ColumnText(tabcol[i]);
                 if (i == 0)
                 {
                     PdfUtils.WriteLine(grfx, 3, cStr, PdfUtils.fontnormal, XBrushes.Black, x, y, tabs[i] - x, font, pdfdocument, 0);
@@ -590,25 +592,25 @@ namespace AccountsManagement.PDFUtils
                     // Data types 0 and 7 are written as text, 1 as a number with two decimals, and
                     // 3 as a dd/MM/yyyy date. Any other type keeps cStr from the previous cell and
                     // draws nothing.
-                    iType = mGrid1.get_ColumnDataType(i);
+                    iType = mGrid1.get_ColumnDataType(tabcol[i]);
                     if (iType == 0 || iType == 7)
                     {
-                        cStr = mGrid1.get_CellText(j, i);
+                        cStr = mGrid1.get_CellText(j, tabcol[i]);
                     }
                     if (iType == 1)
                     {
-                        iValue = mGrid1.get_CellValue(j, i);
+                        iValue = mGrid1.get_CellValue(j, tabcol[i]);
                         cStr = iValue.ToString("#0.00");
                     }
                     if (iType == 3)
                     {
-                        cStr = mGrid1.get_CellDate(j, i).ToString("dd/MM/yyyy");
+                        cStr = mGrid1.get_CellDate(j, tabcol[i]).ToString("dd/MM/yyyy");
                     }
                     if (iType == 0 || iType == 3 || iType == 7)
                     {
                         if (i == 0)
                         {
-                            PdfUtils.WriteLine(grfx, 4, cStr, PdfUtils.fontnormal, XBrushes.Black, x +5, y, tabs[i], font, pdfdocument, 0);
+                            PdfUtils.WriteLine(grfx, 4, cStr, PdfUtils.fontnormal, XBrushes.Black, x +5, y, tabs[i] - x, font, pdfdocument, 0);
                         }
                         else
                         {
@@ -621,7 +623,7 @@ namespace AccountsManagement.PDFUtils
                     {
                         if (i == 0)
                         {
-                            PdfUtils.WriteLine(grfx, 2, cStr, PdfUtils.fontnormal, XBrushes.Black, x, y, tabs[i] - 5, font, pdfdocument, 0);
+                            PdfUtils.WriteLine(grfx, 2, cStr, PdfUtils.fontnormal, XBrushes.Black, x, y, tabs[i] - x - 5, font, pdfdocument, 0);
                         }
                         else
                         {
@@ -649,7 +651,7 @@ namespace AccountsManagement.PDFUtils
                     DrawLine(grfx, pen, x, by, (XUnitPt)gridwidth, by);
                     for (i = 0; i < tabCount; i++)
                     {
-                        cStr =mGrid1.get_ColumnText(i);
+                        cStr =mGrid1.get_ColumnText(tabcol[i]);
                         if (i == 0)
                         {
                             PdfUtils.WriteLine(grfx, 3, cStr, PdfUtils.fontnormal, XBrushes.Black, x, y, tabs[i] - x, font, pdfdocument, 0);
@@ -681,7 +683,9 @@ namespace AccountsManagement.PDFUtils
             XUnitPt colwidth;
             XUnitPt ww = 0;
             XUnitPt sumww = 0;
+            XUnitPt span;
             short i;
+            short n = 0;
 
             iCount = sGrid1.ColumnCount();
             for (i = 0; i < iCount; i++)
@@ -693,25 +697,28 @@ namespace AccountsManagement.PDFUtils
                     tabCount++;
                 }
             }
-            // The loop reads column indexes 0..tabCount-1, which are not the same columns that
-            // were counted when narrow columns come before wider ones. In that case some entries
-            // of tabs[] are left at zero.
-            for (i = 0; i < tabCount; i++)
+            span = pagewidth - ix;
+            // The loop reads every column and fills tabs[] in order, one entry per counted
+            // column, so narrow columns before wider ones leave no gaps; tabcol[] keeps each
+            // entry's grid column.
+            for (i = 0; i < iCount; i++)
             {
                 colwidth= sGrid1.get_ColumnWidth(i);
                 if (colwidth > 16)
                 {
                     ww = colwidth * 100 / sumww;
-                    colwidth = (pagewidth - ix) * ww / 100;
+                    colwidth = span * ww / 100;
 
-                    tabs[i] = colwidth + ix;
+                    tabs[n] = colwidth + ix;
+                    tabcol[n] = i;
                     ix += colwidth;
                     // The last tab is pinned to the right edge, so rounding in the percentage
                     // shares never leaves a gap or an overrun at the table's border.
-                    if (i == tabCount - 1)
+                    if (n == tabCount - 1)
                     {
-                        tabs[i] = pagewidth ;
+                        tabs[n] = pagewidth ;
                     }
+                    n++;
                 }
             }
             return tabCount;
