@@ -241,7 +241,8 @@ namespace AccountsManagement.POS
             if (PosStaffKey > 0)
             {
                 SetSales();
-                SalesKey = PosStaffKey;
+                if (GLD.CashFloatUser != 0)
+                    SalesKey = PosStaffKey;
             }
         }
 
