@@ -248,7 +248,7 @@ namespace AccountsManagement.POS
 
             mStr = "SELECT PosTrans_TerminalID,PosTrans_BatchID,PosTrans_DateOpen," +
               "Staff_Name,Staff_Surname,COALESCE(SUM(PosTransData_Price),0) AS PRC,COALESCE(SUM(PosTransData_Qty),0) AS QTY,"+
-              "COALESCE(SUM(PosTransData_Price*PosTransData_Qty),0) AS TOT,PosTransData_Date " +
+              "COALESCE(SUM(PosTransData_Price*PosTransData_Qty),0) AS TOT,MAX(PosTransData_Date) AS PosTransData_Date " +
               "FROM postrans,postransdata,staff " +
               "WHERE PosTransData_TransKey=PosTrans_UKey AND Staff_UKey=PosTrans_SalesPersonKey " +
               "AND PosTransData_Status = 9 AND PosTrans_SalesPersonKey = " + SalesKey + " " +
