@@ -70,6 +70,10 @@ namespace AccountsManagement.POS
     private void bOK_Click(object sender, EventArgs e)
     {
             int index = mGrid1.Selected;
+            if (index < 0)
+            {
+                return;
+            }
             Code = mGrid1.get_CellText(index, 0);
             this.Name = mGrid1.get_CellText(index, 1);
             Cost = mGrid1.get_CellValue(index, 2);
