@@ -52,6 +52,7 @@ namespace AccountsManagement.POS
             // name, 2 quantity, 3 calculated cost, 4 key, 5 stock data key, 6 cost price, 7 size,
             // 8 weight.
             int i = mGrid1.Selected;
+            if (i < 0) return;
             Code = mGrid1.get_CellText(i, 0);
             SName = mGrid1.get_CellText(i, 1);
             Qty = mGrid1.get_CellValue(i, 2);
@@ -162,9 +163,10 @@ namespace AccountsManagement.POS
 
             // Tab switches the search column between code (0) and name (1). Only these two values
             // are ever set. The old column goes back to white before the new one is tinted.
-            // Returning here keeps Tab from moving focus off the grid.
+            // Marking Tab as an input key keeps it from moving focus off the grid.
             if (e.KeyCode == Keys.Tab)
             {
+                e.IsInputKey = true;
                 if (SearchTab == 0)
                 {
                     mGrid1.set_ColumnBackColor(SearchTab, Convert.ToUInt32(bTemp));
