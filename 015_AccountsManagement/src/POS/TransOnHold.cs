@@ -193,6 +193,7 @@ namespace AccountsManagement.POS
             string str;
             int count = 0;
 
+            mSalesPer.ClearList();
             foreach (Staff sf in Common.STF)
             {
                 if (sf.Cashier == 1 && sf.BranchKey == BrnKey)
