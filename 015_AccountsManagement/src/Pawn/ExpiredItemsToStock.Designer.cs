@@ -216,13 +216,15 @@ namespace AccountsManagement.Pawn
                         "PawnAllocStock_Desc,PawnAllocStock_Desc1,PawnAllocStock_DocNo,PawnAllocStock_Cost," +
                         "PawnAllocStock_Sell,PawnAllocStock_CmpKey,PawnAllocStock_RgnKey,PawnAllocStock_BrnKey," +
                         "PawnAllocStock_StaffKey)" +
-                        " VALUES (" + ItemKey + ",'" + EscapeSql(code) + "','" + EscapeSql(desc) + "','" + EscapeSql(desc1) + "','" + DocNo + "'," + Cost + "," + Sell + "," + CmpKey + "," + RgnKey + "," + BrnKey +
+                        " VALUES (" + ItemKey + ",'" + EscapeSql(code) + "','" + EscapeSql(desc) + "','" + EscapeSql(desc1) + "','" + DocNo + "'," + Cost.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + Sell.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + CmpKey + "," + RgnKey + "," + BrnKey +
                         "," + Common.PRG.CurUserKey + ")", "pawnallocstock");
 
                     if (ReturnKey == 0)
                     {
                         return;
                     }
+
+                    mGrid1.set_CellValue(i, 8, 0);
 
                     GlCommon.CreditGlTransaction(PostType, ReturnKey, Common.PRG.GlobalDate, DocNo.ToString(),
                         0.0, Cost, 0.0, 0.0, 0.0, 0.0, GlCommon.GLP.CurAccountMonth, GlCommon.GLP.CurAccountYear,
@@ -359,9 +361,14 @@ namespace AccountsManagement.Pawn
 
         private void mCmp_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            string value = (sender as ComboBox).SelectedValue.ToString();
+            var cb0 = sender as ComboBox;
 
-            CmpKey = System.Convert.ToInt32(value);
+            if (cb0.SelectedValue != null)
+            {
+                string value = cb0.SelectedValue.ToString();
+
+                CmpKey = System.Convert.ToInt32(value);
+            }
 
             if (LoadFlg == 1) return;
 
@@ -370,9 +377,14 @@ namespace AccountsManagement.Pawn
 
         private void mRgn_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            string value = (sender as ComboBox).SelectedValue.ToString();
+            var cb0 = sender as ComboBox;
 
-            RgnKey = System.Convert.ToInt32(value);
+            if (cb0.SelectedValue != null)
+            {
+                string value = cb0.SelectedValue.ToString();
+
+                RgnKey = System.Convert.ToInt32(value);
+            }
 
             if (LoadFlg == 1) return;
 
