@@ -142,8 +142,8 @@ namespace AccountsManagement.Pawn
             DataTable PawnTbl = new DataTable();
             // An aggregate without GROUP BY always returns exactly one row, even when no loans
             // match.
-            var PawnGoodsTbl = LoadDbResultsDt("SELECT SUM(PawnGoods_SeviceCharge) AS PawnGoods_SeviceCharge,SUM(PawnGoods_GivenAmount) AS PawnGoods_GivenAmount,SUM(PawnGoods_DueAmount) AS PawnGoods_DueAmount," +
-                "SUM(PawnGoods_Interest) AS PawnGoods_Interest,SUM(PawnGoods_IniFee) AS PawnGoods_IniFee FROM pawngoods WHERE PawnGoods_Status !=9 AND PawnGoods_UKey IN (" + SqlKeyList(Keys) + ")");
+            var PawnGoodsTbl = LoadDbResultsDt("SELECT COALESCE(SUM(PawnGoods_SeviceCharge),0) AS PawnGoods_SeviceCharge,COALESCE(SUM(PawnGoods_GivenAmount),0) AS PawnGoods_GivenAmount,COALESCE(SUM(PawnGoods_DueAmount),0) AS PawnGoods_DueAmount," +
+                "COALESCE(SUM(PawnGoods_Interest),0) AS PawnGoods_Interest,COALESCE(SUM(PawnGoods_IniFee),0) AS PawnGoods_IniFee FROM pawngoods WHERE PawnGoods_Status !=9 AND PawnGoods_UKey IN (" + SqlKeyList(Keys) + ")");
             foreach (DataRow Pawn in PawnGoodsTbl.Rows)
             {
                 PPN.PawnGoods_SeviceCharge = Convert.ToDouble(Pawn["PawnGoods_SeviceCharge"]);
@@ -208,7 +208,7 @@ namespace AccountsManagement.Pawn
             double GA = 0,In=0;
             int Key =0;
             DataTable PawnTbl = new DataTable();
-            var PawnGoodsTbl = LoadDbResultsDt("SELECT PawnGoodsData_Key,SUM(PawnGoodsData_GivenAmt) AS PawnGoodsData_GivenAmt,SUM(PawnGoodsData_Int) AS PawnGoodsData_Int FROM pawngoodsdata WHERE PawnGoodsData_PawnKey IN (" + SqlKeyList(Keys) + ")");
+            var PawnGoodsTbl = LoadDbResultsDt("SELECT COALESCE(MAX(PawnGoodsData_Key),0) AS PawnGoodsData_Key,COALESCE(SUM(PawnGoodsData_GivenAmt),0) AS PawnGoodsData_GivenAmt,COALESCE(SUM(PawnGoodsData_Int),0) AS PawnGoodsData_Int FROM pawngoodsdata WHERE PawnGoodsData_PawnKey IN (" + SqlKeyList(Keys) + ")");
             foreach (DataRow dg in PawnGoodsTbl.Rows)
             {
                 GA = Convert.ToDouble(dg["PawnGoodsData_GivenAmt"]);
