@@ -504,7 +504,7 @@ namespace AccountsManagement.Pawn
                     return;
                 }
 
-                if (mTotal.Text == "")
+                if (mTotal.Text == "" || Convert.ToDouble(mTotal.Text) == 0)
                 {
                     Common.mMessageBox("Please select an Item to credit.", "", 0);
                     return;
@@ -563,7 +563,7 @@ namespace AccountsManagement.Pawn
                 MySqlHelper.EscapeString(mCrNo.Text) + "'," +
                 ClientKey + "," +
                 PawnCommon.PPN.PawnGoods_Key + "," +
-                Convert.ToDouble(mTotal.Text) + ",'" +
+                Convert.ToDouble(mTotal.Text).ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'" +
                 mDate + "'," +
                 GlCommon.GLP.CurAccountMonth + "," +
                 GlCommon.GLP.CurAccountYear + "," +
@@ -613,7 +613,7 @@ namespace AccountsManagement.Pawn
                         MySqlHelper.EscapeString(tNum ?? "") + "','" +
                         MySqlHelper.EscapeString(tCde ?? "") + "','" +
                         MySqlHelper.EscapeString(tDesc ?? "") + "'," +
-                        tVal + ",'" +
+                        tVal.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'" +
                         MyTime.GetStringFullDateCurTime(PDate) + "')";
 
                         Vo = DbApi.WriteToDBUp(S1);
@@ -661,10 +661,17 @@ namespace AccountsManagement.Pawn
         }
 
         /// <summary>
-        /// Clears RePrint, the button text or the disabled controls.
+        /// Clears RePrint, the button text and the disabled controls.
         /// </summary>
         private void Clear()
         {
+            RePrint = 0;
+            bPrint.Text = "Print";
+            mCrNo.Enabled = true;
+            mTotal.Enabled = true;
+            mGlPost.Enabled = true;
+            mDate.Enabled = true;
+            mGrid1.Enabled = true;
             mGrid1.ClearItems();
             mCrNo.Text = "";
             mTotal.Text = "";
@@ -742,6 +749,7 @@ namespace AccountsManagement.Pawn
         private void mCmp_SelectedIndexChanged(object sender, EventArgs e)
         {
             ComboBox BtyCombo = sender as ComboBox;
+            if (BtyCombo.SelectedValue == null) return;
             string TyKey = BtyCombo.SelectedValue.ToString();
 
             CmpKey = Convert.ToInt32(TyKey);
@@ -777,9 +785,12 @@ namespace AccountsManagement.Pawn
         private void mRgn_SelectedIndexChanged(object sender, EventArgs e)
         {
             ComboBox BtyCombo = sender as ComboBox;
-            string TyKey = BtyCombo.SelectedValue.ToString();
+            if (BtyCombo.SelectedValue != null)
+            {
+                string TyKey = BtyCombo.SelectedValue.ToString();
 
-            RgnKey = Convert.ToInt32(TyKey);
+                RgnKey = Convert.ToInt32(TyKey);
+            }
 
             if (LoadFlg == 1)
             {
@@ -833,8 +844,8 @@ namespace AccountsManagement.Pawn
         }
 
         /// <summary>
-        /// Sums column 4 over ticked rows. With no rows or no ticks the total is "0.00", which is
-        /// not empty, so the empty-total check in bPrint does not catch it.
+        /// Sums column 4 over ticked rows. With no rows or no ticks the total is "0.00", which
+        /// bPrint refuses along with an empty total.
         /// </summary>
         private void Calc()
         {
