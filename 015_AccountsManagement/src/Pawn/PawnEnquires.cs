@@ -199,14 +199,19 @@ namespace AccountsManagement.Pawn
         {
             // Not guarded by LoadFlg. CmpKey is set whenever the company changes, but the client
             // list is not reloaded.
+            if ((sender as ComboBox).SelectedValue == null) return;
             string val = (sender as ComboBox).SelectedValue.ToString();
             this.CmpKey = Convert.ToInt32(val);
         }
 
         private void mRgn_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string val = (sender as ComboBox).SelectedValue.ToString();
-            this.RgnKey = Convert.ToInt32(val);
+            ComboBox cmb = (sender as ComboBox);
+            if (cmb.SelectedValue != null)
+            {
+                string val = cmb.SelectedValue.ToString();
+                this.RgnKey = Convert.ToInt32(val);
+            }
             if (this.LoadFlg == 1) return;
             this.LoadClients();
         }
