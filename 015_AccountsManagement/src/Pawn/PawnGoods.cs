@@ -7,6 +7,7 @@ using AccountsManagement.GeneralLedger;
 using AccountsManagement.Camara;
 using AccountsManagement.Client;
 using System.IO;
+using System.Globalization;
 using MySql.Data.MySqlClient;
 
 namespace AccountsManagement.Pawn
@@ -274,6 +275,9 @@ namespace AccountsManagement.Pawn
             // Returning CurPawnKey and RePrint to 0 puts bPrint back into save mode.
             CurPawnKey = 0;
             RePrint = 0;
+            ClientKey = 0;
+            photosz = 0;
+            SvPic1 = SvPic2 = SvPic3 = SvPic4 = SvPic5 = 0;
             mItemNo1.Text = "";
             mDesc1.Text = "";
             mSerNo1.Text = "";
@@ -1132,7 +1136,7 @@ namespace AccountsManagement.Pawn
                 // Only the docket number is escaped because it is the only free text in the
                 // header. Every other value is a number converted from the form's text boxes, or a
                 // key held by the form.
-                elsql = "INSERT INTO pawngoods (PawnGoods_Number,PawnGoods_Date,PawnGoods_DueDate,PawnGoods_DeptKey,PawnGoods_ClientKey,PawnGoods_GivenAmount,PawnGoods_DueAmount,PawnGoods_Interest,PawnGoods_Month,PawnGoods_Year,PawnGoods_SeviceCharge,PawnGoods_StaffKey,PawnGoods_WsKey,PawnGoods_IniFee,PawnGoods_CmpKey,PawnGoods_RgnKey,PawnGoods_BrnKey,PawnGoods_MPay,PawnGoods_PostType,PawnGoods_IntPer, PawnGoods_DaysPerMonth) VALUES ('" + MySqlHelper.EscapeString(mDocNo.Text) + "','" + StrDate + "','" + StrDate1 + "',1," + ClientKey.ToString() + "," + Convert.ToDouble(mTotGiven.Text).ToString() + "," + Convert.ToDouble(mTotDue1.Text).ToString() + "," + Convert.ToDouble(mTotInt.Text).ToString() + "," + GlCommon.GLP.CurAccountMonth.ToString() + "," + GlCommon.GLP.CurAccountYear.ToString() + "," + Convert.ToDouble(mSetvCharge.Text).ToString() + "," + Common.PRG.CurUserKey.ToString() + "," + Common.PRG.WorkStationKey.ToString() + "," + Convert.ToDouble(mIniFee.Text).ToString() + "," + CmpKey.ToString() + "," + RgnKey.ToString() + "," + BrnKey.ToString() + "," + paymeth.ToString() + "," + PostType.ToString() + "," + Convert.ToDouble(mIntPer.Text).ToString() + "," + PawnCommon.PWN.PawnDaysPerMonth.ToString() + ")";
+                elsql = "INSERT INTO pawngoods (PawnGoods_Number,PawnGoods_Date,PawnGoods_DueDate,PawnGoods_DeptKey,PawnGoods_ClientKey,PawnGoods_GivenAmount,PawnGoods_DueAmount,PawnGoods_Interest,PawnGoods_Month,PawnGoods_Year,PawnGoods_SeviceCharge,PawnGoods_StaffKey,PawnGoods_WsKey,PawnGoods_IniFee,PawnGoods_CmpKey,PawnGoods_RgnKey,PawnGoods_BrnKey,PawnGoods_MPay,PawnGoods_PostType,PawnGoods_IntPer, PawnGoods_DaysPerMonth) VALUES ('" + MySqlHelper.EscapeString(mDocNo.Text) + "','" + StrDate + "','" + StrDate1 + "',1," + ClientKey.ToString() + "," + Convert.ToDouble(mTotGiven.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(mTotDue1.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(mTotInt.Text).ToString(CultureInfo.InvariantCulture) + "," + GlCommon.GLP.CurAccountMonth.ToString() + "," + GlCommon.GLP.CurAccountYear.ToString() + "," + Convert.ToDouble(mSetvCharge.Text).ToString(CultureInfo.InvariantCulture) + "," + Common.PRG.CurUserKey.ToString() + "," + Common.PRG.WorkStationKey.ToString() + "," + Convert.ToDouble(mIniFee.Text).ToString(CultureInfo.InvariantCulture) + "," + CmpKey.ToString() + "," + RgnKey.ToString() + "," + BrnKey.ToString() + "," + paymeth.ToString() + "," + PostType.ToString() + "," + Convert.ToDouble(mIntPer.Text).ToString(CultureInfo.InvariantCulture) + "," + PawnCommon.PWN.PawnDaysPerMonth.ToString(CultureInfo.InvariantCulture) + ")";
                 // A returned key of 0 means the header insert failed. Stopping here means no
                 // ledger posting or item row is written against a missing docket.
                 CurPawnKey = DbApi.WriteToDBIns(elsql, "pawngoods");
@@ -1152,7 +1156,7 @@ namespace AccountsManagement.Pawn
                 {
                     // Every item row carries the docket's due date (StrDate1) as its own due date
                     // and the docket date (StrDate) as its done date.
-                    elsql = "INSERT INTO pawngoodsdata (PawnGoodsData_PawnKey,PawnGoodsData_BinKey,PawnGoodsData_ItemCode,PawnGoodsData_Desc,PawnGoodsData_Qty,PawnGoodsData_GivenAmt,PawnGoodsData_Int,PawnGoodsData_Desc1,PawnGoodsData_DueDate,PawnGoodsData_DateDone,PawnGoodsData_Pos) VALUES (" + CurPawnKey.ToString()+ ",1,'" + MySqlHelper.EscapeString(mItemNo1.Text) + "','" + MySqlHelper.EscapeString(mDesc1.Text) + "',1," + Convert.ToDouble(mAmt1.Text).ToString() + "," + Convert.ToDouble(mIntDue1.Text).ToString() + ",'" + MySqlHelper.EscapeString(mSerNo1.Text) + "','" + StrDate1 + "','" + StrDate + "',1)";
+                    elsql = "INSERT INTO pawngoodsdata (PawnGoodsData_PawnKey,PawnGoodsData_BinKey,PawnGoodsData_ItemCode,PawnGoodsData_Desc,PawnGoodsData_Qty,PawnGoodsData_GivenAmt,PawnGoodsData_Int,PawnGoodsData_Desc1,PawnGoodsData_DueDate,PawnGoodsData_DateDone,PawnGoodsData_Pos) VALUES (" + CurPawnKey.ToString()+ ",1,'" + MySqlHelper.EscapeString(mItemNo1.Text) + "','" + MySqlHelper.EscapeString(mDesc1.Text) + "',1," + Convert.ToDouble(mAmt1.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(mIntDue1.Text).ToString(CultureInfo.InvariantCulture) + ",'" + MySqlHelper.EscapeString(mSerNo1.Text) + "','" + StrDate1 + "','" + StrDate + "',1)";
                     if (DbApi.WriteToDBUp(elsql) == -1)
                     { 
                         return;
@@ -1168,7 +1172,7 @@ namespace AccountsManagement.Pawn
 
                 if (mAmt2.Text != "")
                 {
-                    elsql = "INSERT INTO pawngoodsdata (PawnGoodsData_PawnKey,PawnGoodsData_BinKey,PawnGoodsData_ItemCode,PawnGoodsData_Desc,PawnGoodsData_Qty,PawnGoodsData_GivenAmt,PawnGoodsData_Int,PawnGoodsData_Desc1,PawnGoodsData_DueDate,PawnGoodsData_DateDone,PawnGoodsData_Pos) VALUES (" + CurPawnKey.ToString() + ",1,'" + MySqlHelper.EscapeString(mItemNo2.Text) + "','" + MySqlHelper.EscapeString(mDesc2.Text) + "',1," + Convert.ToDouble(mAmt2.Text).ToString()+ "," + Convert.ToDouble(mIntDue2.Text).ToString() + ",'" + MySqlHelper.EscapeString(mSerNo2.Text) + "','" + StrDate1 + "','" + StrDate + "',2)";
+                    elsql = "INSERT INTO pawngoodsdata (PawnGoodsData_PawnKey,PawnGoodsData_BinKey,PawnGoodsData_ItemCode,PawnGoodsData_Desc,PawnGoodsData_Qty,PawnGoodsData_GivenAmt,PawnGoodsData_Int,PawnGoodsData_Desc1,PawnGoodsData_DueDate,PawnGoodsData_DateDone,PawnGoodsData_Pos) VALUES (" + CurPawnKey.ToString() + ",1,'" + MySqlHelper.EscapeString(mItemNo2.Text) + "','" + MySqlHelper.EscapeString(mDesc2.Text) + "',1," + Convert.ToDouble(mAmt2.Text).ToString(CultureInfo.InvariantCulture)+ "," + Convert.ToDouble(mIntDue2.Text).ToString(CultureInfo.InvariantCulture) + ",'" + MySqlHelper.EscapeString(mSerNo2.Text) + "','" + StrDate1 + "','" + StrDate + "',2)";
                     if (DbApi.WriteToDBUp(elsql) == -1)
                     { 
                         return;
@@ -1182,7 +1186,7 @@ namespace AccountsManagement.Pawn
 
                 if (mAmt3.Text != "")
                 {
-                    elsql = "INSERT INTO pawngoodsdata (PawnGoodsData_PawnKey,PawnGoodsData_BinKey,PawnGoodsData_ItemCode,PawnGoodsData_Desc,PawnGoodsData_Qty,PawnGoodsData_GivenAmt,PawnGoodsData_Int,PawnGoodsData_Desc1,PawnGoodsData_DueDate,PawnGoodsData_DateDone,PawnGoodsData_Pos) VALUES (" + CurPawnKey.ToString() + ",1,'" + MySqlHelper.EscapeString(mItemNo3.Text) + "','" + MySqlHelper.EscapeString(mDesc3.Text) + "',1," + Convert.ToDouble(mAmt3.Text).ToString() + "," + Convert.ToDouble(mIntDue3.Text).ToString() + ",'" + MySqlHelper.EscapeString(mSerNo3.Text) + "','" + StrDate1 + "','" + StrDate + "',3)";    
+                    elsql = "INSERT INTO pawngoodsdata (PawnGoodsData_PawnKey,PawnGoodsData_BinKey,PawnGoodsData_ItemCode,PawnGoodsData_Desc,PawnGoodsData_Qty,PawnGoodsData_GivenAmt,PawnGoodsData_Int,PawnGoodsData_Desc1,PawnGoodsData_DueDate,PawnGoodsData_DateDone,PawnGoodsData_Pos) VALUES (" + CurPawnKey.ToString() + ",1,'" + MySqlHelper.EscapeString(mItemNo3.Text) + "','" + MySqlHelper.EscapeString(mDesc3.Text) + "',1," + Convert.ToDouble(mAmt3.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(mIntDue3.Text).ToString(CultureInfo.InvariantCulture) + ",'" + MySqlHelper.EscapeString(mSerNo3.Text) + "','" + StrDate1 + "','" + StrDate + "',3)";    
                     if (DbApi.WriteToDBUp(elsql) == -1)
                     { 
                         return;
@@ -1196,7 +1200,7 @@ namespace AccountsManagement.Pawn
 
                 if (mAmt4.Text != "")
                 {
-                    elsql = "INSERT INTO pawngoodsdata (PawnGoodsData_PawnKey,PawnGoodsData_BinKey,PawnGoodsData_ItemCode,PawnGoodsData_Desc,PawnGoodsData_Qty,PawnGoodsData_GivenAmt,PawnGoodsData_Int,PawnGoodsData_Desc1,PawnGoodsData_DueDate,PawnGoodsData_DateDone,PawnGoodsData_Pos) VALUES (" + CurPawnKey.ToString() + ",1,'" + MySqlHelper.EscapeString(mItemNo4.Text) + "','" + MySqlHelper.EscapeString(mDesc4.Text) + "',1," + Convert.ToDouble(mAmt4.Text).ToString() + "," + Convert.ToDouble(mIntDue4.Text).ToString() + ",'" + MySqlHelper.EscapeString(mSerNo4.Text) + "','" + StrDate1 + "','" + StrDate + "',4)";   
+                    elsql = "INSERT INTO pawngoodsdata (PawnGoodsData_PawnKey,PawnGoodsData_BinKey,PawnGoodsData_ItemCode,PawnGoodsData_Desc,PawnGoodsData_Qty,PawnGoodsData_GivenAmt,PawnGoodsData_Int,PawnGoodsData_Desc1,PawnGoodsData_DueDate,PawnGoodsData_DateDone,PawnGoodsData_Pos) VALUES (" + CurPawnKey.ToString() + ",1,'" + MySqlHelper.EscapeString(mItemNo4.Text) + "','" + MySqlHelper.EscapeString(mDesc4.Text) + "',1," + Convert.ToDouble(mAmt4.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(mIntDue4.Text).ToString(CultureInfo.InvariantCulture) + ",'" + MySqlHelper.EscapeString(mSerNo4.Text) + "','" + StrDate1 + "','" + StrDate + "',4)";   
                     if (DbApi.WriteToDBUp(elsql) == -1)
                     { 
                         return;
@@ -1210,7 +1214,7 @@ namespace AccountsManagement.Pawn
 
                 if (mAmt5.Text != "")
                 {
-                    elsql = "INSERT INTO pawngoodsdata (PawnGoodsData_PawnKey,PawnGoodsData_BinKey,PawnGoodsData_ItemCode,PawnGoodsData_Desc,PawnGoodsData_Qty,PawnGoodsData_GivenAmt,PawnGoodsData_Int,PawnGoodsData_Desc1,PawnGoodsData_DueDate,PawnGoodsData_DateDone,PawnGoodsData_Pos) VALUES (" + CurPawnKey.ToString() + ",1,'" + MySqlHelper.EscapeString(mItemNo5.Text) + "','" + MySqlHelper.EscapeString(mDesc5.Text) + "',1," + Convert.ToDouble(mAmt5.Text).ToString() + "," + Convert.ToDouble(mIntDue5.Text).ToString() + ",'" + MySqlHelper.EscapeString(mSerNo5.Text) + "','" + StrDate1 + "','" + StrDate + "',5)";   
+                    elsql = "INSERT INTO pawngoodsdata (PawnGoodsData_PawnKey,PawnGoodsData_BinKey,PawnGoodsData_ItemCode,PawnGoodsData_Desc,PawnGoodsData_Qty,PawnGoodsData_GivenAmt,PawnGoodsData_Int,PawnGoodsData_Desc1,PawnGoodsData_DueDate,PawnGoodsData_DateDone,PawnGoodsData_Pos) VALUES (" + CurPawnKey.ToString() + ",1,'" + MySqlHelper.EscapeString(mItemNo5.Text) + "','" + MySqlHelper.EscapeString(mDesc5.Text) + "',1," + Convert.ToDouble(mAmt5.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(mIntDue5.Text).ToString(CultureInfo.InvariantCulture) + ",'" + MySqlHelper.EscapeString(mSerNo5.Text) + "','" + StrDate1 + "','" + StrDate + "',5)";   
                     if (DbApi.WriteToDBUp(elsql) == -1)
                     { 
                         return;
@@ -1435,6 +1439,7 @@ namespace AccountsManagement.Pawn
         /// </summary>
         private void mCmp_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if ((sender as ComboBox).SelectedValue == null) return;
             string comboValue = (sender as ComboBox).SelectedValue.ToString();
             CmpKey = Convert.ToInt32(comboValue);
             if (LoadFlg == 1)
@@ -1447,6 +1452,7 @@ namespace AccountsManagement.Pawn
 
         private void mRgn_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if ((sender as ComboBox).SelectedValue == null) return;
             string comboValue = (sender as ComboBox).SelectedValue.ToString();
             RgnKey = Convert.ToInt32(comboValue);
             if (LoadFlg == 1)
