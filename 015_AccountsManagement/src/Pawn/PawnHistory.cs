@@ -130,7 +130,7 @@ public class PawnHistory : Form
 	void mCmp_SelectedIndexChanged(object sender, System.EventArgs e)
 	{
 		ComboBox l=(ComboBox)sender;
-		// SelectedValue is read without a null check here, unlike the branch handler below.
+		if (l.SelectedValue == null) return;
 		string s = l.SelectedValue.ToString();
 		this.CmpKey=Convert.ToInt32(s);
 		if (LoadFlg == 1) return;
@@ -141,6 +141,7 @@ public class PawnHistory : Form
 	void mRgn_SelectedIndexChanged(object sender, System.EventArgs e)
 	{
 		ComboBox l=(ComboBox)sender;
+		if (l.SelectedValue == null) return;
 		string s = l.SelectedValue.ToString();
 		this.RgnKey=Convert.ToInt32(s);
 		if (LoadFlg == 1) return;
@@ -304,6 +305,7 @@ public class PawnHistory : Form
 	{
 		int rn;
         int pk = 0;
+        int lpk = 0;
         string rs,ln;
         int sts;
 		int prgrs=1;
@@ -353,9 +355,10 @@ public class PawnHistory : Form
 			// Follow-up rows for an extension, redemption or credit are added straight after the
 			// pledge row, so they sit under it in the grid; moving these calls after the loop
 			// would lose that grouping.
-			if (sts == 1) LoadPawnExt(pk);
-            if (sts == 2) { LoadPawnRedeem(pk); red += 1; }
-            if (sts == 3) { LoadPawnCrd(pk); som += 1; }
+			if (sts == 1 && pk != lpk) LoadPawnExt(pk);
+            if (sts == 2) { if (pk != lpk) LoadPawnRedeem(pk); red += 1; }
+            if (sts == 3) { if (pk != lpk) LoadPawnCrd(pk); som += 1; }
+            lpk = pk;
         }
         // Redeem rate is redeemed pledges over pledges not credited, as a whole percent. Example:
         // 10 pledges, 2 credited, 4 redeemed gives 4 / (10 - 2) * 100 = 50. The tot - som > 0 test
