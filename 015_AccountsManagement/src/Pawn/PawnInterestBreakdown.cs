@@ -135,6 +135,7 @@ namespace AccountsManagement.Pawn
         private void mRgn_SelectedIndexChanged(object sender, EventArgs e)
         {
             ComboBox box = (ComboBox)sender;
+            if (box.SelectedValue == null) return;
             string s = box.SelectedValue.ToString();
             RgnKey = Convert.ToInt32(s);
             if (LoadFlg == 1)
@@ -149,6 +150,7 @@ namespace AccountsManagement.Pawn
         private void mCmp_SelectedIndexChanged(object sender, EventArgs e)
         {
             ComboBox box = (ComboBox)sender;
+            if (box.SelectedValue == null) return;
             string s = box.SelectedValue.ToString();
             CmpKey = Convert.ToInt32(s);
             if (LoadFlg == 1)
@@ -377,6 +379,8 @@ namespace AccountsManagement.Pawn
                     if (pawnData.PawnData_PawnKey == PawnCommon.PPN.PawnGoods_Key)
                     {
                         Amt = pawnData.PawnData_GivenAmt;
+                        dt = PawnCommon.PPN.PawnGoods_Date;
+                        dt2 = dt.AddDays(1);
                         for (i2 = 0; i2 < i1; i2++)
                         {
                             ii = mGrid1.AddItem(MyTime.GetStringShortDispDate(dt));
@@ -434,6 +438,8 @@ namespace AccountsManagement.Pawn
                     if (pawnData.PawnData_PawnKey == PawnCommon.PPN.PawnGoods_Key)
                     {
                         Amt = pawnData.PawnData_GivenAmt;
+                        dt = PawnCommon.PPN.PawnGoods_Date.AddMonths(Expire);
+                        dt2 = dt.AddMonths(Expire + 1);
                         ii = mGrid1.AddItem(MyTime.GetStringShortDispDate(dt));
                         mGrid1.set_CellText(ii, 1, pawnData.PawnData_Desc);
                         mGrid1.set_CellValue(ii, 2, Amt);
@@ -476,6 +482,8 @@ namespace AccountsManagement.Pawn
                     if (pawnData.PawnData_PawnKey == PawnCommon.PPN.PawnGoods_Key)
                     {
                         Amt = pawnData.PawnData_GivenAmt;
+                        dt = PawnCommon.PPN.PawnGoods_Date;
+                        dt2 = dt.AddMonths(1);
                         for (i2 = 0; i2 < i1; i2++)
                         {
                             ii = mGrid1.AddItem(MyTime.GetStringShortDispDate(dt));
