@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Compression;
+using System.Globalization;
 using MySql.Data.MySqlClient;
 using System.IO.Ports;
 
@@ -142,6 +143,17 @@ namespace AccountsManagement.Pawn
 			// The cell being edited must be committed first, or get_CellText returns the value it
 			// had before the edit.
 			mGrid1.CommitEdit();																// Save edit
+
+			// Rows 0-10 are numeric; nothing is copied into PWN unless all of them parse.
+			for (int r = 0; r <= 10; r++)
+			{
+				double v;
+				if (!double.TryParse(mGrid1.get_CellText(r, 1), out v))
+				{
+					Common.mMessageBox("Please enter a number for " + mGrid1.get_CellText(r, 0) + ".", "", 0);
+					return;
+				}
+			}
 
 			string Amt = mGrid1.get_CellText(0, 1);				// Mark up
 			PawnCommon.PWN.PawnMarkup = Convert.ToDouble(Amt);
@@ -365,18 +377,18 @@ namespace AccountsManagement.Pawn
 
 			// Update  pawn pref
 			int Resp = DbApi.WriteToDBUp("UPDATE pawnpref SET "
-									+ "PawnPref_PawnMarkup=" + PawnCommon.PWN.PawnMarkup.ToString()
-									+ ",PawnPref_PawnMarkup2=" + PawnCommon.PWN.PawnMarkup2.ToString()
+									+ "PawnPref_PawnMarkup=" + PawnCommon.PWN.PawnMarkup.ToString(CultureInfo.InvariantCulture)
+									+ ",PawnPref_PawnMarkup2=" + PawnCommon.PWN.PawnMarkup2.ToString(CultureInfo.InvariantCulture)
 									+ ",PawnPref_DailyCashShowCoin=" + PawnCommon.PWN.PawnDailyCashShowCoin.ToString()
-									+ ",PawnPref_PawnSeviceCharge=" + PawnCommon.PWN.PawnSeviceCharge.ToString()
-									+ ",PawnPref_PawnSeviceChargeLess=" + PawnCommon.PWN.PawnSeviceChargeLess.ToString()
-									+ ",PawnPref_PawnSeviceChargePer=" + PawnCommon.PWN.PawnSeviceChargePer.ToString()
-									+ ",PawnPref_PawnIniPer=" + PawnCommon.PWN.PawnIniPer.ToString()
-									+ ",PawnPref_MaxPledge=" + PawnCommon.PWN.PawnMaxPledge.ToString()
-									+ ",PawnPref_PawnIniPerAbove=" + PawnCommon.PWN.PawnIniPerAbove.ToString()
-									+ ",PawnPref_PawnIniAboveAmt=" + PawnCommon.PWN.PawnIniAboveAmt.ToString()
-									+ ",PawnPref_PawnMaxIniFee=" + PawnCommon.PWN.PawnMaxIniFee.ToString()
-									+ ",PawnPref_PawnDaysPerMonth=" + PawnCommon.PWN.PawnDaysPerMonth.ToString()
+									+ ",PawnPref_PawnSeviceCharge=" + PawnCommon.PWN.PawnSeviceCharge.ToString(CultureInfo.InvariantCulture)
+									+ ",PawnPref_PawnSeviceChargeLess=" + PawnCommon.PWN.PawnSeviceChargeLess.ToString(CultureInfo.InvariantCulture)
+									+ ",PawnPref_PawnSeviceChargePer=" + PawnCommon.PWN.PawnSeviceChargePer.ToString(CultureInfo.InvariantCulture)
+									+ ",PawnPref_PawnIniPer=" + PawnCommon.PWN.PawnIniPer.ToString(CultureInfo.InvariantCulture)
+									+ ",PawnPref_MaxPledge=" + PawnCommon.PWN.PawnMaxPledge.ToString(CultureInfo.InvariantCulture)
+									+ ",PawnPref_PawnIniPerAbove=" + PawnCommon.PWN.PawnIniPerAbove.ToString(CultureInfo.InvariantCulture)
+									+ ",PawnPref_PawnIniAboveAmt=" + PawnCommon.PWN.PawnIniAboveAmt.ToString(CultureInfo.InvariantCulture)
+									+ ",PawnPref_PawnMaxIniFee=" + PawnCommon.PWN.PawnMaxIniFee.ToString(CultureInfo.InvariantCulture)
+									+ ",PawnPref_PawnDaysPerMonth=" + PawnCommon.PWN.PawnDaysPerMonth.ToString(CultureInfo.InvariantCulture)
 									+ ",PawnPref_PawnDefDept='" + (PawnCommon.PWN.PawnDefDept ?? "").Replace("'", "''") + "'"
 									+ ",PawnPref_PawnAutoDocNo=" + PawnCommon.PWN.PawnAutoDocNo.ToString()
 									+ ",PawnPref_PawnManDates=" + PawnCommon.PWN.PawnManDates.ToString()
