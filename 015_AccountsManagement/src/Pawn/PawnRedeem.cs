@@ -1,5 +1,6 @@
 namespace AccountsManagement.Pawn {
 	using System;
+	using System.Globalization;
 	using System.Drawing;
 	using System.ComponentModel;
 	using System.Windows.Forms;
@@ -542,10 +543,10 @@ namespace AccountsManagement.Pawn {
 					+ PawnCommon.PPN.PawnGoods_Key.ToString()	+ ",'"
 					+ MySqlHelper.EscapeString(mRedNo.Text) + "','"
 					+ receqdate + "',"
-					+ Convert.ToDouble(mAmtPaid.Text).ToString() +","
-					+ Convert.ToDouble(mSetvCharge.Text).ToString() + ","
-					+ Convert.ToDouble(mIntPer.Text).ToString() + ","
-					+ Convert.ToDouble(mIniFee.Text).ToString() + ","
+					+ Convert.ToDouble(mAmtPaid.Text).ToString(CultureInfo.InvariantCulture) +","
+					+ Convert.ToDouble(mSetvCharge.Text).ToString(CultureInfo.InvariantCulture) + ","
+					+ Convert.ToDouble(mIntPer.Text).ToString(CultureInfo.InvariantCulture) + ","
+					+ Convert.ToDouble(mIniFee.Text).ToString(CultureInfo.InvariantCulture) + ","
 					+ ClientKey.ToString() + ","
 					+ AccountsManagement.GeneralLedger.GlCommon.GLP.CurAccountMonth.ToString()	+ ","
 					+ AccountsManagement.GeneralLedger.GlCommon.GLP.CurAccountYear.ToString() + "," 
@@ -553,14 +554,14 @@ namespace AccountsManagement.Pawn {
 					+ Common.PRG.CurUserKey.ToString() + ","
 					+ pm.ToString() + ","
 					+ Common.PRG.WorkStationKey.ToString() + ","
-					+ amtpaid.ToString() + ","
-					+ pos.ToString() + ","
+					+ amtpaid.ToString(CultureInfo.InvariantCulture) + ","
+					+ pos.ToString(CultureInfo.InvariantCulture) + ","
 					+ pm1.ToString() + ","
-					+ DaysPerMonth.ToString() + ","
+					+ DaysPerMonth.ToString(CultureInfo.InvariantCulture) + ","
 					+ CmpKey.ToString() + ","
 					+ PostType.ToString() + ","
-					+ Convert.ToDouble(mAmtGiven.Text).ToString() + ","
-					+ Convert.ToDouble(mInterest.Text).ToString() + ",'"
+					+ Convert.ToDouble(mAmtGiven.Text).ToString(CultureInfo.InvariantCulture) + ","
+					+ Convert.ToDouble(mInterest.Text).ToString(CultureInfo.InvariantCulture) + ",'"
 		            + MySqlHelper.EscapeString(mDocNo.Text) + "','"
 	                + pawndate + "','"
 	                + duedate
@@ -634,8 +635,8 @@ namespace AccountsManagement.Pawn {
 						+ MySqlHelper.EscapeString(mItemNo1.Text) + "','"
 						+ MySqlHelper.EscapeString(mDesc1.Text) + "',"
 						+ "1,"
-						+ Convert.ToDouble(mAmt1.Text).ToString() + ","
-						+ Convert.ToDouble(mIntDue1.Text).ToString() + ",'"
+						+ Convert.ToDouble(mAmt1.Text).ToString(CultureInfo.InvariantCulture) + ","
+						+ Convert.ToDouble(mIntDue1.Text).ToString(CultureInfo.InvariantCulture) + ",'"
 						+ MySqlHelper.EscapeString(mSerNo1.Text) + "','"
 						+ receqdate + "',1)";
 					if(DbApi.WriteToDBUp(mys) == -1) return;
@@ -659,8 +660,8 @@ namespace AccountsManagement.Pawn {
 						+ MySqlHelper.EscapeString(mItemNo2.Text) + "','"
 						+ MySqlHelper.EscapeString(mDesc2.Text) + "',"
 						+ "1,"
-						+ Convert.ToDouble(mAmt2.Text).ToString() + ","
-						+ Convert.ToDouble(mIntDue2.Text).ToString() + ",'"
+						+ Convert.ToDouble(mAmt2.Text).ToString(CultureInfo.InvariantCulture) + ","
+						+ Convert.ToDouble(mIntDue2.Text).ToString(CultureInfo.InvariantCulture) + ",'"
 						+ MySqlHelper.EscapeString(mSerNo2.Text) + "','"
 						+ receqdate + "',2)";
 					if(DbApi.WriteToDBUp(mys) == -1) return;
@@ -684,8 +685,8 @@ namespace AccountsManagement.Pawn {
 						+ MySqlHelper.EscapeString(mItemNo3.Text) + "','"
 						+ MySqlHelper.EscapeString(mDesc3.Text) + "',"
 						+ "1,"
-						+ Convert.ToDouble(mAmt3.Text).ToString() + ","
-						+ Convert.ToDouble(mIntDue3.Text).ToString() + ",'"
+						+ Convert.ToDouble(mAmt3.Text).ToString(CultureInfo.InvariantCulture) + ","
+						+ Convert.ToDouble(mIntDue3.Text).ToString(CultureInfo.InvariantCulture) + ",'"
 						+ MySqlHelper.EscapeString(mSerNo3.Text) + "','"
 						+ receqdate + "',3)";
 					if(DbApi.WriteToDBUp(mys) == -1) return;
@@ -709,8 +710,8 @@ namespace AccountsManagement.Pawn {
 						+ MySqlHelper.EscapeString(mItemNo4.Text) + "','"
 						+ MySqlHelper.EscapeString(mDesc4.Text) + "',"
 						+ "1,"
-						+ Convert.ToDouble(mAmt4.Text).ToString() + ","
-						+ Convert.ToDouble(mIntDue4.Text).ToString() + ",'"
+						+ Convert.ToDouble(mAmt4.Text).ToString(CultureInfo.InvariantCulture) + ","
+						+ Convert.ToDouble(mIntDue4.Text).ToString(CultureInfo.InvariantCulture) + ",'"
 						+ MySqlHelper.EscapeString(mSerNo4.Text) + "','"
 						+ receqdate + "',4)";
 					if(DbApi.WriteToDBUp(mys) == -1) return;
@@ -734,8 +735,8 @@ namespace AccountsManagement.Pawn {
 						+ MySqlHelper.EscapeString(mItemNo5.Text) + "','"
 						+ MySqlHelper.EscapeString(mDesc5.Text) + "',"
 						+ "1,"
-						+ Convert.ToDouble(mAmt5.Text).ToString() + ","
-						+ Convert.ToDouble(mIntDue5.Text).ToString() + ",'"
+						+ Convert.ToDouble(mAmt5.Text).ToString(CultureInfo.InvariantCulture) + ","
+						+ Convert.ToDouble(mIntDue5.Text).ToString(CultureInfo.InvariantCulture) + ",'"
 						+ MySqlHelper.EscapeString(mSerNo5.Text) + "','"
 						+ receqdate + "',5)";
 					if(DbApi.WriteToDBUp(mys) == -1) return;
@@ -867,7 +868,9 @@ namespace AccountsManagement.Pawn {
 					}
 				}
 				Calc();
+				LoadFlg = 1;
 				mAmtPaid.Focus();
+				LoadFlg = 0;
 			}
 		}
 		/// <summary>
@@ -893,9 +896,9 @@ namespace AccountsManagement.Pawn {
 			Calc();
 		}
 		private void PawnRedeem_Load(object sender, System.EventArgs e) {
-			// A docket number of "0" means the form was opened empty.
+			// A redeem number of "0" means the form was opened empty.
 			if(DocNo != "0") {
-				mDocNo.Text = DocNo;
+				mRedNo.Text = DocNo;
 				LoadDocNo();
 			}
 		}
@@ -1095,6 +1098,7 @@ namespace AccountsManagement.Pawn {
 		}
 		private void mCmp_SelectedIndexChanged(object sender, System.EventArgs e) {
 			var cb = (sender as ComboBox);
+			if(cb.SelectedValue == null) return;
 			string myg = cb.SelectedValue.ToString();
 			CmpKey = Convert.ToInt32(myg);
 			if(LoadFlg == 1) return;
@@ -1103,6 +1107,7 @@ namespace AccountsManagement.Pawn {
 
 		private void mRgn_SelectedIndexChanged(object sender, System.EventArgs e) {
 			var cb = (sender as ComboBox);
+			if(cb.SelectedValue == null) return;
 			string myg = cb.SelectedValue.ToString();
 			RgnKey = Convert.ToInt32(myg);
 			if(LoadFlg == 1) return;
