@@ -122,6 +122,7 @@ namespace AccountsManagement.Pawn.Reports {
         }
 
         private void mRgn_SelectedIndexChanged(object sender, EventArgs e) {
+            if ((sender as ComboBox).SelectedValue == null) return;
             string value = (sender as ComboBox).SelectedValue.ToString();
             this.RgnKey = Convert.ToInt32(value);
             if (this.LoadFlg == 1) {
@@ -134,8 +135,6 @@ namespace AccountsManagement.Pawn.Reports {
 
         private void mBrn_SelectedIndexChanged(object sender, EventArgs e) {
             ComboBox obj = sender as ComboBox;
-            // Only this handler checks for a null SelectedValue. The other two convert it
-            // directly.
             if (obj.SelectedValue != null) {
                 string value = obj.SelectedValue.ToString();
                 this.BrnKey = Convert.ToInt32(value);
@@ -147,6 +146,7 @@ namespace AccountsManagement.Pawn.Reports {
         }
 
         private void mCmp_SelectedIndexChanged(object sender, EventArgs e) {
+            if ((sender as ComboBox).SelectedValue == null) return;
             string value = (sender as ComboBox).SelectedValue.ToString();
             this.CmpKey = Convert.ToInt32(value);
             if (this.LoadFlg == 1) {
@@ -200,13 +200,13 @@ namespace AccountsManagement.Pawn.Reports {
             if (SalesKey == -1) {
                 return;
             }
-            for (int i = 0; i < TotalNos; i++) {
+            for (int i = 0; i < TotalNos && i < this.TotN - 1; i++) {
                 if (this.mGrid1.get_ItemSelect(i) == true) {
                     ItemKey = (int)this.mGrid1.get_CellValue(i, 16);
                     // Each selected item gets a batch line with its description (col 4), pawn date
                     // (col 10) and given amount (col 12). On the first failed write the method
                     // returns, so rows already written stay and the grid is not reloaded.
-                    if (DbApi.WriteToDBUp("INSERT INTO pledgesalesdata (PledgeSalesData_SalesKey,PledgeSalesData_Desc,PledgeSalesData_PledgeKey,PledgeSalesData_Date,PledgeSalesData_GivenAmt,PledgeSalesData_Status) VALUES (" + SalesKey.ToString() + ",'" + MySqlHelper.EscapeString(this.mGrid1.get_CellText(i, 4)) + "'," + ItemKey.ToString() + ",'" + MyTime.GetStringFullDate(this.mGrid1.get_CellDate(i, 10)) + "'," + this.mGrid1.get_CellValue(i, 12).ToString() + ",0)") == -1) {
+                    if (DbApi.WriteToDBUp("INSERT INTO pledgesalesdata (PledgeSalesData_SalesKey,PledgeSalesData_Desc,PledgeSalesData_PledgeKey,PledgeSalesData_Date,PledgeSalesData_GivenAmt,PledgeSalesData_Status) VALUES (" + SalesKey.ToString() + ",'" + MySqlHelper.EscapeString(this.mGrid1.get_CellText(i, 4)) + "'," + ItemKey.ToString() + ",'" + MyTime.GetStringFullDate(this.mGrid1.get_CellDate(i, 10)) + "'," + this.mGrid1.get_CellValue(i, 12).ToString(System.Globalization.CultureInfo.InvariantCulture) + ",0)") == -1) {
                         return;
                     }
                     // Status 5 is what LoadList excludes, so marked items drop out of the next
