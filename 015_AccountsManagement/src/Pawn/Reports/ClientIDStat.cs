@@ -35,9 +35,14 @@ namespace AccountsManagement.Pawn.Reports {
                         continue;
                     }
                     // Characters 7 to 10 decide: 5000 and up counts as male, and 4999 or below as
-                    // female. Non-numeric text there throws FormatException.
+                    // female. Non-numeric text there counts as no ID.
                     Id = Indv.IDNumber.Substring(6, 4);
-                    if (Convert.ToInt32(Id) > 4999) {
+                    int IdNum;
+                    if (!int.TryParse(Id, out IdNum)) {
+                        NoneCount += 1;
+                        continue;
+                    }
+                    if (IdNum > 4999) {
                         MaleNos += 1;
                     } else {
                         FemCount += 1;
