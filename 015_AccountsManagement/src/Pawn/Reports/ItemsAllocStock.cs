@@ -92,7 +92,8 @@ namespace AccountsManagement.Pawn.Reports
             mRgn.DataSource = Common.RGN;
             if (Common.PRG.CurRgnPre != null)
             {
-                this.mRgn.SelectedIndex = mRgn.FindString(Common.PRG.CurRgnPre);
+                int rgnIdx = mRgn.FindString(Common.PRG.CurRgnPre);
+                this.mRgn.SelectedIndex = rgnIdx == -1 ? 0 : rgnIdx;
             }
             #endregion
 
@@ -148,6 +149,7 @@ namespace AccountsManagement.Pawn.Reports
 
         private void mCmp_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if ((sender as ComboBox).SelectedValue == null) return;
             string SelVal = (sender as ComboBox).SelectedValue.ToString();
             CmpKey = Convert.ToInt32(SelVal);
             if (LoadFlg == 0)
