@@ -126,6 +126,7 @@ namespace AccountsManagement.Pawn.Reports
 
         private void mRgn_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (((ComboBox)sender).SelectedValue == null) return;
             String mKey = ((ComboBox)sender).SelectedValue.ToString(); RgnKey = Convert.ToInt32(mKey);
             // Selecting a data source and setting SelectedIndex in the constructor raises this
             // event while LoadFlg is 1; the key is still recorded so the first List uses the
@@ -149,6 +150,7 @@ namespace AccountsManagement.Pawn.Reports
 
         private void mCmp_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (((ComboBox)sender).SelectedValue == null) return;
             String mKey = ((ComboBox)sender).SelectedValue.ToString(); CmpKey = Convert.ToInt32(mKey);
             if (LoadFlg == 1) return;
             mGrid1.ClearItems();
