@@ -100,7 +100,7 @@ namespace AccountsManagement.Pawn.Reports
 			this.mRgn.DataSource = Common.RGN;
 			if (Common.PRG.CurRgnPre != null)
 			{
-				this.mRgn.SelectedIndex = this.mRgn.FindString(Common.PRG.CurRgnPre);
+				this.mRgn.SelectedIndex = Math.Max(0, this.mRgn.FindString(Common.PRG.CurRgnPre));
 			}
 
 			//Load Branch
@@ -156,6 +156,7 @@ namespace AccountsManagement.Pawn.Reports
 		private void mCmp_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			ComboBox cb = sender as ComboBox;
+			if (cb.SelectedValue == null) return;
 			var k = cb.SelectedValue.ToString();
 			this.CmpKey = Convert.ToInt32(k);
 			if (this.LoadFlg == 1) return;
@@ -249,6 +250,7 @@ namespace AccountsManagement.Pawn.Reports
 			foreach (DataRow rw in rs.Rows)
 			{
 				rw1 = this.mGrid1.AddItem(rw["PawnGoods_Number"].ToString());
+				rns = null;
 
 				// AddItem returns the new row index starting at 0, so row n+1 rows in matches the
 				// meter range set from the row count.
@@ -358,7 +360,7 @@ namespace AccountsManagement.Pawn.Reports
 						this.mGrid1.set_CellText(rw1, 10, rns);
 						this.mGrid1.set_CellStyle(rw1, 10, 4);
 					}
-					else
+					else if (rns == null)
 					{
 						rns = "Sold";
 						this.mGrid1.set_CellText(rw1, 10, rns);
