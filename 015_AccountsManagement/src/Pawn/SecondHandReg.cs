@@ -148,6 +148,8 @@ namespace AccountsManagement.Pawn
 
         private void mRgn_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (((ComboBox)sender).SelectedValue == null)
+                return;
             string s = ((ComboBox)sender).SelectedValue.ToString();
             RgnKey = Convert.ToInt32(s);
             if (LoadFlg == 1)
@@ -159,6 +161,8 @@ namespace AccountsManagement.Pawn
 
         private void mCmp_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (((ComboBox)sender).SelectedValue == null)
+                return;
             string s = ((ComboBox)sender).SelectedValue.ToString();
             CmpKey = Convert.ToInt32(s);
             if (LoadFlg == 1)
