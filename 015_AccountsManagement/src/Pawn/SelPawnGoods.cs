@@ -116,6 +116,8 @@ namespace AccountsManagement.Pawn
 		void button1_Click(object sender, EventArgs e)
 		{
 			int r = mGrid1.Selected;
+			if(r < 0)
+				return;
 			DocketNo = mGrid1.get_CellText(r,0);
 			DataKey = (int)mGrid1.get_CellValue(r,5);
 			PawnKey = (int)mGrid1.get_CellValue(r,6);
