@@ -97,8 +97,11 @@ namespace AccountsManagement.Payroll
 
         private void mRgn_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string strn = (((sender as ComboBox)).SelectedValue).ToString();
-            RgnKey = Convert.ToInt32(strn);
+            if (((sender as ComboBox)).SelectedValue != null)
+            {
+                string strn = (((sender as ComboBox)).SelectedValue).ToString();
+                RgnKey = Convert.ToInt32(strn);
+            }
             if (LoadFlg == 1) { return; }
             LoadClients();
         }
@@ -244,8 +247,11 @@ namespace AccountsManagement.Payroll
 
         private void mCmp_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string strn = (((sender as ComboBox)).SelectedValue).ToString();
-            CmpKey = Convert.ToInt32(strn);
+            if (((sender as ComboBox)).SelectedValue != null)
+            {
+                string strn = (((sender as ComboBox)).SelectedValue).ToString();
+                CmpKey = Convert.ToInt32(strn);
+            }
             if (LoadFlg == 1) { return; }
             LoadClients();
         }
