@@ -129,10 +129,10 @@ namespace AccountsManagement.Payroll
                 if (dbr.ClientKey == PayrollCommon.Wage_ClientKey)
                 {
                     // Shows the value with three decimals, so 8 appears as "8.000".
-                    mHourDay.Text = dbr.HourperDay.ToString("#0.000");
-                    mDayWeek.Text = dbr.DaysperWeek.ToString("#0.000");
-                    mDayMonth.Text = dbr.DaysperMonth.ToString("#0.000");
-                    mHoursOT.Text = dbr.HoursBeforeOT.ToString("#0.000");
+                    mHourDay.Text = dbr.HourperDay.ToString("#0.000", CultureInfo.InvariantCulture);
+                    mDayWeek.Text = dbr.DaysperWeek.ToString("#0.000", CultureInfo.InvariantCulture);
+                    mDayMonth.Text = dbr.DaysperMonth.ToString("#0.000", CultureInfo.InvariantCulture);
+                    mHoursOT.Text = dbr.HoursBeforeOT.ToString("#0.000", CultureInfo.InvariantCulture);
                     // DaysWorked holds one character per weekday, Sunday first, and '1' means the
                     // day is worked. A string shorter than seven characters throws here.
                     if (dbr.DaysWorked[0] == '1') { mSun.Checked = true; }
