@@ -1,5 +1,6 @@
 using CTGRIDLib;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace AccountsManagement.Payroll
@@ -158,14 +159,14 @@ namespace AccountsManagement.Payroll
                 // row that Append leaves at the bottom of each grid.
                 if (mKey > 0)
                 {
-                    mErn = DbApi.WriteToDBUp("UPDATE PREarnings SET PREarnings_Code='" + SqlText(mStrCode) + "',PREarnings_Name='" + SqlText(mStrName) + "',PREarnings_SarsCode='" + SqlText(mStrSarsCode) + "',PREarnings_GLCode='" + SqlText(mStrGLCode) + "',PREarnings_NonVat=" + mNVat.ToString() + ",PREarnings_Calc=" + GetCalc(mStrCalc) + ",PREarnings_InvMarkup =" + mMarkUp.ToString() + ",PREarnings_SkipInv=" + mSkipInv.ToString() + ",PREarnings_ClientKey = " + PayrollCommon.Wage_ClientKey + " WHERE PREarnings_UKey=" + mKey.ToString());
+                    mErn = DbApi.WriteToDBUp("UPDATE PREarnings SET PREarnings_Code='" + SqlText(mStrCode) + "',PREarnings_Name='" + SqlText(mStrName) + "',PREarnings_SarsCode='" + SqlText(mStrSarsCode) + "',PREarnings_GLCode='" + SqlText(mStrGLCode) + "',PREarnings_NonVat=" + mNVat.ToString() + ",PREarnings_Calc=" + GetCalc(mStrCalc) + ",PREarnings_InvMarkup =" + mMarkUp.ToString(CultureInfo.InvariantCulture) + ",PREarnings_SkipInv=" + mSkipInv.ToString() + ",PREarnings_ClientKey = " + PayrollCommon.Wage_ClientKey + " WHERE PREarnings_UKey=" + mKey.ToString());
                     if (mErn == -1) return mErn;
                 }
                 else if (mStrCode != "")
                 {
                     // New rows are stamped with the selected payroll client and the profile's
                     // company, region and branch keys. Updates rewrite only the client key.
-                    mErn = DbApi.WriteToDBIns("INSERT INTO PREarnings (PREarnings_Code,PREarnings_Name,PREarnings_SarsCode,PREarnings_GLCode,PREarnings_NonVat,PREarnings_Calc,PREarnings_InvMarkup,PREarnings_SkipInv,PREarnings_ClientKey, PREarnings_CmpKey,PREarnings_RgnKey,PREarnings_BrnKey) VALUES ('" + SqlText(mStrCode) + "','" + SqlText(mStrName) + "','" + SqlText(mStrSarsCode) + "','" + SqlText(mStrGLCode) + "'," + mNVat.ToString() + "," + GetCalc(mStrCalc) + "," + mMarkUp.ToString() + "," + mSkipInv.ToString() + "," + PayrollCommon.Wage_ClientKey.ToString() + "," + Profile.CmpKey.ToString() + "," + Profile.RgnKey.ToString() + "," + Profile.BrnKey.ToString() + ")", "PREarnings");
+                    mErn = DbApi.WriteToDBIns("INSERT INTO PREarnings (PREarnings_Code,PREarnings_Name,PREarnings_SarsCode,PREarnings_GLCode,PREarnings_NonVat,PREarnings_Calc,PREarnings_InvMarkup,PREarnings_SkipInv,PREarnings_ClientKey, PREarnings_CmpKey,PREarnings_RgnKey,PREarnings_BrnKey) VALUES ('" + SqlText(mStrCode) + "','" + SqlText(mStrName) + "','" + SqlText(mStrSarsCode) + "','" + SqlText(mStrGLCode) + "'," + mNVat.ToString() + "," + GetCalc(mStrCalc) + "," + mMarkUp.ToString(CultureInfo.InvariantCulture) + "," + mSkipInv.ToString() + "," + PayrollCommon.Wage_ClientKey.ToString() + "," + Profile.CmpKey.ToString() + "," + Profile.RgnKey.ToString() + "," + Profile.BrnKey.ToString() + ")", "PREarnings");
                     if (mErn == -1) return mErn;
                 }
             }
@@ -216,12 +217,12 @@ namespace AccountsManagement.Payroll
                 int mKey = (int)mLeaveG.get_CellValue(mdd, 5);
                 if (mKey > 0)
                 {
-                    mLev = DbApi.WriteToDBUp("UPDATE PRLevTypes SET PRLevTypes_Code='" + SqlText(mStrCode) + "',PRLevTypes_Name='" + SqlText(mStrName) + "',PRLevTypes_DaysAlloc=" + mAlloc.ToString() + ",PRLevTypes_DaysCycle=" + mCycle.ToString() + ",PRLevTypes_DaysAccum=" + mAccum.ToString() + ",PRLevTypes_ClientKey = " + PayrollCommon.Wage_ClientKey + " WHERE PRLevTypes_UKey =" + mKey.ToString());
+                    mLev = DbApi.WriteToDBUp("UPDATE PRLevTypes SET PRLevTypes_Code='" + SqlText(mStrCode) + "',PRLevTypes_Name='" + SqlText(mStrName) + "',PRLevTypes_DaysAlloc=" + mAlloc.ToString(CultureInfo.InvariantCulture) + ",PRLevTypes_DaysCycle=" + mCycle.ToString(CultureInfo.InvariantCulture) + ",PRLevTypes_DaysAccum=" + mAccum.ToString(CultureInfo.InvariantCulture) + ",PRLevTypes_ClientKey = " + PayrollCommon.Wage_ClientKey + " WHERE PRLevTypes_UKey =" + mKey.ToString());
                     if (mLev == -1) return mLev;
                 }
                 else if (mStrCode != "")
                 {
-                    mLev = DbApi.WriteToDBIns("INSERT INTO PRLevTypes (PRLevTypes_Code,PRLevTypes_Name,PRLevTypes_DaysAlloc,PRLevTypes_DaysCycle,PRLevTypes_DaysAccum,PRLevTypes_ClientKey,PRLevTypes_CmpKey,PRLevTypes_RgnKey,PRLevTypes_BrnKey) VALUES ('" + SqlText(mStrCode) + "','" + SqlText(mStrName) + "'," + mAlloc.ToString() + "," + mCycle.ToString() + "," + mAccum.ToString() + "," + PayrollCommon.Wage_ClientKey.ToString() + "," + Profile.CmpKey.ToString() + "," + Profile.RgnKey.ToString() + "," + Profile.BrnKey.ToString() + ")", "PRLevTypes");
+                    mLev = DbApi.WriteToDBIns("INSERT INTO PRLevTypes (PRLevTypes_Code,PRLevTypes_Name,PRLevTypes_DaysAlloc,PRLevTypes_DaysCycle,PRLevTypes_DaysAccum,PRLevTypes_ClientKey,PRLevTypes_CmpKey,PRLevTypes_RgnKey,PRLevTypes_BrnKey) VALUES ('" + SqlText(mStrCode) + "','" + SqlText(mStrName) + "'," + mAlloc.ToString(CultureInfo.InvariantCulture) + "," + mCycle.ToString(CultureInfo.InvariantCulture) + "," + mAccum.ToString(CultureInfo.InvariantCulture) + "," + PayrollCommon.Wage_ClientKey.ToString() + "," + Profile.CmpKey.ToString() + "," + Profile.RgnKey.ToString() + "," + Profile.BrnKey.ToString() + ")", "PRLevTypes");
                     if (mLev == -1) return mLev;
                 }
             }
@@ -244,12 +245,12 @@ namespace AccountsManagement.Payroll
                 int mKey = (int)mRate.get_CellValue(mdd, 5);
                 if (mKey > 0)
                 {
-                    mRte = DbApi.WriteToDBUp("UPDATE PRWageRates SET PRWageRates_Code='" + SqlText(mStrCode) + "',PRWageRates_Name='" + SqlText(mStrName) + "',PRWageRates_Calc=" + mCalc.ToString() + ",PRWageRates_Rate=" + mRateValue.ToString() + ",PRWageRates_SarsCode='" + SqlText(mStrSarsCode) + "',PRWageRates_ClientKey = " + PayrollCommon.Wage_ClientKey + " WHERE PRWageRates_UKey =" + mKey.ToString());
+                    mRte = DbApi.WriteToDBUp("UPDATE PRWageRates SET PRWageRates_Code='" + SqlText(mStrCode) + "',PRWageRates_Name='" + SqlText(mStrName) + "',PRWageRates_Calc=" + mCalc.ToString() + ",PRWageRates_Rate=" + mRateValue.ToString(CultureInfo.InvariantCulture) + ",PRWageRates_SarsCode='" + SqlText(mStrSarsCode) + "',PRWageRates_ClientKey = " + PayrollCommon.Wage_ClientKey + " WHERE PRWageRates_UKey =" + mKey.ToString());
                     if (mRte == -1) return mRte;
                 }
                 else if (mStrCode != "")
                 {
-                    mRte = DbApi.WriteToDBIns("INSERT INTO PRWageRates (PRWageRates_Code,PRWageRates_Name,PRWageRates_Calc,PRWageRates_Rate,PRWageRates_SarsCode,PRWageRates_ClientKey,PRWageRates_CmpKey,PRWageRates_RgnKey,PRWageRates_BrnKey) VALUES ('" + SqlText(mStrCode) + "','" + SqlText(mStrName) + "'," + mCalc.ToString() + "," + mRateValue.ToString() + ",'" + SqlText(mStrSarsCode) + "'," + PayrollCommon.Wage_ClientKey.ToString() + "," + Profile.CmpKey.ToString() + "," + Profile.RgnKey.ToString() + "," + Profile.BrnKey.ToString() + ")", "PRWageRates");
+                    mRte = DbApi.WriteToDBIns("INSERT INTO PRWageRates (PRWageRates_Code,PRWageRates_Name,PRWageRates_Calc,PRWageRates_Rate,PRWageRates_SarsCode,PRWageRates_ClientKey,PRWageRates_CmpKey,PRWageRates_RgnKey,PRWageRates_BrnKey) VALUES ('" + SqlText(mStrCode) + "','" + SqlText(mStrName) + "'," + mCalc.ToString() + "," + mRateValue.ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(mStrSarsCode) + "'," + PayrollCommon.Wage_ClientKey.ToString() + "," + Profile.CmpKey.ToString() + "," + Profile.RgnKey.ToString() + "," + Profile.BrnKey.ToString() + ")", "PRWageRates");
                     if (mRte == -1) return mRte;
                 }
             }
@@ -267,14 +268,14 @@ namespace AccountsManagement.Payroll
         }
 
         /// <summary>
-        /// Returns the Calc of the first wage rate whose code matches the given text. It returns 0
+        /// Returns the Key of the first wage rate whose code matches the given text. It returns 0
         /// when none matches, so a blank or unknown cell is saved as 0.
         /// </summary>
         private int GetCalc(string Code)
         {
             foreach(WageRates mwr in PayrollCommon.WRT)
             {
-                if (mwr.Code == Code) return mwr.Calc;
+                if (mwr.Code == Code) return mwr.Key;
             }
             return 0;
         }
