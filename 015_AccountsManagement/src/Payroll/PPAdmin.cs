@@ -237,8 +237,11 @@ namespace AccountsManagement.Payroll
         {
             ComboBox r = (sender as ComboBox);
 
-            string s = r.SelectedValue.ToString();
-            RgnKey = Convert.ToInt32(s);
+            if (r.SelectedValue != null)
+            {
+                string s = r.SelectedValue.ToString();
+                RgnKey = Convert.ToInt32(s);
+            }
             // The key is stored even during construction, but the list is only rebuilt after the
             // form has loaded.
             if (LoadFlg == 1) return;
