@@ -207,8 +207,11 @@ namespace AccountsManagement.Payroll
         {
             ComboBox r = (sender as ComboBox);
 
-            string s = r.SelectedValue.ToString();
-            RgnKey = Convert.ToInt32(s);
+            if (r.SelectedValue != null)
+            {
+                string s = r.SelectedValue.ToString();
+                RgnKey = Convert.ToInt32(s);
+            }
             if (LoadFlg == 1) return;
         }
 
@@ -228,8 +231,11 @@ namespace AccountsManagement.Payroll
         {
             ComboBox r = (sender as ComboBox);
 
-            string s = r.SelectedValue.ToString();
-            CmpKey = Convert.ToInt32(s);
+            if (r.SelectedValue != null)
+            {
+                string s = r.SelectedValue.ToString();
+                CmpKey = Convert.ToInt32(s);
+            }
             if (LoadFlg == 1) return;
         }
     }
