@@ -364,7 +364,7 @@ namespace AccountsManagement
                 g.DrawString("Amount Due", drawFont, Brushes.Black, ly1 + 10, ly2 + 120);
             }
             g.DrawString("Page No.", drawFont, Brushes.Black, ly1 + 10, ly2 + 156);
-            pagnoy = ly2 + lx2 - 24;
+            pagnoy = ly2 + 156;
 
             ly1 = e.MarginBounds.Left + 10;
             ly2 += 118;
