@@ -504,6 +504,7 @@ namespace AccountsManagement
             if(Common.GLB.CompLogoSize > 0) PrintImage(Common.GLB.CompLogoName, prn);
             prn.ExpandedMode(ESC_POS_USB_NET.Enums.PrinterModeState.On);
             prn.AlignCenter();
+            prn.BoldMode(Convert.ToString(GLB.CompName));
             prn.ExpandedMode(ESC_POS_USB_NET.Enums.PrinterModeState.Off);
             desc = GLB.CompAdd1;
             // Address parts of one character or less are skipped, so an empty line adds no extra
