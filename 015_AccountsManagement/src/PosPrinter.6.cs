@@ -170,6 +170,7 @@ namespace AccountsManagement
             printer.NewLines(3);
             printer.Append("End of Test :)");
             printer.Separator('-');
+            printer.PrintDocument();
         }
 
         public static void PrintSysLaybuyStat(string ClKey, int Cmp, int Rgn, int Brn)
