@@ -113,6 +113,7 @@ namespace AccountsManagement
             GPrinter.Separator('-');
             GPrinter.AlignLeft();
             GPrinter.CondensedMode(ESC_POS_USB_NET.Enums.PrinterModeState.On);
+            line = "";
             GPrinter.Append(line);
 
             line = "for the amount of R " + Pawn.PawnCommon.PPN.PawnGoods_GivenAmount.ToString("#0.00");
@@ -597,15 +598,15 @@ namespace AccountsManagement
                 TopMargin = printGrid(GPR.Grid1, g, LeftMargin, TopMargin, MarginWidth, HeaderGap, PageMiddle, GPR.Title);
                 // A 60-unit gap separates each grid from the next.
                 TopMargin += (60);
-                // HasMorePages is reset after every grid, so only the value set after the last
-                // grid decides whether PrintPage is raised again.
+                // HasMorePages stays false: every page would start again from the first grid,
+                // so all grids go on this one page.
                 if (TopMargin > MarginHeight)
                 {
                     e.HasMorePages = false;
                 }
                 else
                 {
-                    e.HasMorePages = true;
+                    e.HasMorePages = false;
                 }
             }
         }
