@@ -69,25 +69,25 @@ namespace AccountsManagement
                 {
                     s = sGrid1.get_ColumnText(k);
                     stringSize = g.MeasureString(s, b2);
-                    if (k == 0)
+                    if (j == 0)
                     {
-                        CxCol = tabs[k] - x;
+                        CxCol = tabs[j] - x;
                     }
                     else
                     {
-                        CxCol = tabs[k] - tabs[k - 1];
+                        CxCol = tabs[j] - tabs[j - 1];
                     }
                     // CxCol is reused here: first as the tab span of the column, then as the left
                     // margin that centres the heading inside that span.
                     CxCol = (CxCol - (int)stringSize.Width) / 2;
 
-                    if (k == 0)
+                    if (j == 0)
                     {
                         g.DrawString(s, b2, Brushes.Black, x + CxCol, y);
                     }
                     else
                     {
-                        g.DrawString(s, b2, Brushes.Black, tabs[k - 1] + CxCol, y);
+                        g.DrawString(s, b2, Brushes.Black, tabs[j - 1] + CxCol, y);
                     }
                     j += 1;
                 }
@@ -477,11 +477,11 @@ namespace AccountsManagement
                     td = Convert.ToDouble(s1);
                     // The stored price is the line total, so the unit price is worked out as total
                     // divided by quantity. For example, 30.00 over 3 gives 10.
-                    tp = td / tq;
+                    tp = (tq != 0) ? td / tq : 0;
                     // The field widths 14, 26, 9, 7 and 10 are meant to sit under the Code,
                     // Description, Price, Qty and Total heading printed in RetailReceipt. Change
                     // both together.
-                    s1 = string.Format("{0,-14}", s2) + string.Format("{0,-26}", s3) + string.Format("{0,9}", tp.ToString()) + string.Format("{0,7}", tq) + string.Format("{0,10}", td);  
+                    s1 = string.Format("{0,-14}", s2) + string.Format("{0,-26}", s3) + string.Format("{0,9}", tp.ToString("#0.00")) + string.Format("{0,7}", tq) + string.Format("{0,10}", td);  
                     // Each line is printed with condensed mode off, then it is switched back on.
                     // This leaves the mode the same way RetailReceipt set it before the call.
                     prn.CondensedMode(PrinterModeState.Off);
