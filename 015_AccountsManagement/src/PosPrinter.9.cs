@@ -46,21 +46,20 @@ namespace AccountsManagement
             int mid = (e.MarginBounds.Width) / 2 + 20;
             int lMar = e.MarginBounds.Left + 10;
             int tMar = e.MarginBounds.Top + 10;
-            // Right edge for right-aligned text and full-width rules. It is a width, not a
-            // coordinate, so it sits 10 units left of the margin width measured from zero. The
-            // Left margin offset is not added.
-            int endX = e.MarginBounds.Width - 10;
+            // Right edge for right-aligned text and full-width rules. It sits 10 units left of the
+            // right margin.
+            int endX = e.MarginBounds.Right - 10;
             int[] ColTab = new int[5];
 
-            // Six equal column stops across the usable width, e.g. endX = 600 gives 100, 200, 300,
-            // 400 and 520. The last stop gets 20 extra so the registration text clears the third
-            // branch column.
-            x = endX / 6;
-            ColTab[0] = x;
-            ColTab[1] = x * 2;
-            ColTab[2] = x * 3;
-            ColTab[3] = x * 4;
-            ColTab[4] = x * 5 + 20;
+            // Six equal column stops across the usable width from the left margin, e.g. a width of
+            // 600 from a zero left margin gives 100, 200, 300, 400 and 520. The last stop gets 20
+            // extra so the registration text clears the third branch column.
+            x = (endX - e.MarginBounds.Left) / 6;
+            ColTab[0] = e.MarginBounds.Left + x;
+            ColTab[1] = e.MarginBounds.Left + x * 2;
+            ColTab[2] = e.MarginBounds.Left + x * 3;
+            ColTab[3] = e.MarginBounds.Left + x * 4;
+            ColTab[4] = e.MarginBounds.Left + x * 5 + 20;
 
             fo = new Font("Times New Roman", 10, FontStyle.Bold);
             // Line advance is the font height plus 4. It is recomputed after every font change, so
@@ -188,13 +187,9 @@ namespace AccountsManagement
             str = "Terms of this Small Agreement:";
             g.DrawString(str, fo, Brushes.Black, lMar, tMar);
 
-            // Saves the top of the security box so the fee rows below start at a fixed offset.
-            // They do not move with the item list.
+            // Saves the top of the security box so its height can be set once the items are
+            // printed.
             int cury = tMar;
-            // The box is always two lines tall, the heading plus one item. With two or more
-            // matching items, the extra lines are drawn below the box and overlap the fee rows
-            // that begin at cury + 2y.
-            g.DrawRectangle(Pens.Black, ColTab[1], tMar, endX - ColTab[1], y * 2);
             str = "Description of Security ";
             stringSize = TextRenderer.MeasureText(str, fo);
             g.DrawString(str, fo, Brushes.Black, ColTab[1] + 10, tMar);
@@ -233,15 +228,14 @@ namespace AccountsManagement
                     str = " Value of Security : " + ppd.PawnData_GivenAmt;
                     // The value column starts half a column past the fourth stop, e.g. 400 + 100/2
                     // = 450 with x = 100.
-                    g.DrawString(str, fo, Brushes.Black, ColTab[3] + (ColTab[0]) / 2, tMar);
+                    g.DrawString(str, fo, Brushes.Black, ColTab[3] + (ColTab[1] - ColTab[0]) / 2, tMar);
                     tMar += y;
                 }
             }
-            // Returns to the saved box top and steps two lines past it, so the fee section begins
-            // just under the two-line box whatever the number of items printed.
-            tMar = cury;
-            tMar += y;
-            tMar += y;
+            // The box is at least two lines tall, the heading plus one item, and grows with the
+            // items printed. The fee section begins just under it.
+            tMar = cury + System.Math.Max(tMar - cury, y * 2);
+            g.DrawRectangle(Pens.Black, ColTab[1], cury, endX - ColTab[1], tMar - cury);
             str = "Brightvale Financial Services will charge:";
             g.DrawString(str, fo, Brushes.Black, lMar, tMar);
             tMar += y;
