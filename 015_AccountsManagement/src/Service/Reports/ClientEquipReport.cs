@@ -159,6 +159,7 @@ namespace AccountsManagement.Service.Reports
         private void LoadClients()
         {
             ((Control)this.mCList).Text = "All Clients";
+            ClientKey = 0;
             // The grid is cleared too, because rows already listed may not match the new client
             // set.
             mGrid1.ClearItems();
@@ -221,6 +222,7 @@ namespace AccountsManagement.Service.Reports
 
         private void mRgn_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if ((sender as ComboBox).SelectedValue == null) return;
             string p = (sender as ComboBox).SelectedValue.ToString();
             RgnKey = Convert.ToInt32(p);
             if (LoadFlg == 1) return;
