@@ -204,6 +204,7 @@ namespace AccountsManagement.Service.Reports {
         /// </summary>
         private void LoadClients() {
             mCList.Text = "All Clients";
+            ClientKey = 0;
             mGrid1.ClearItems();
             mCList.ClearList();
 
