@@ -21,6 +21,7 @@ namespace AccountsManagement.Service
         private void bOK_Click(object sender, EventArgs e)
         {
             int intSelIndex = mGrid1.Selected;
+            if (intSelIndex < 0) return;
 
             Code = mGrid1.get_CellText(intSelIndex, 0);
             SvrKey = Convert.ToInt32(mGrid1.get_CellValue(intSelIndex, 1));
