@@ -115,7 +115,7 @@ namespace AccountsManagement.Service
                 mYear.Items.Add(Convert.ToString(i));
             }
             // This selects the account year, not CurYear, so the year handler may reset CurYear
-            // and reload. That handler does not check LoadFlg.
+            // before LoadFlg is cleared; the grid's first draw then loads that year.
             mYear.Text = Convert.ToString(GLP.CurAccountYear);
             LoadFlg = 0;
         }
@@ -231,6 +231,7 @@ namespace AccountsManagement.Service
         {
             // Changing the year reloads the grid, so each row shows that year's cost and cost key.
             CurYear = Convert.ToInt32(mYear.Text);
+            if (LoadFlg == 1) return;
             LoadData();
         }
 
@@ -265,6 +266,7 @@ namespace AccountsManagement.Service
                 desc = mGrid1.get_CellText(r, 2);
                 desc = Common.ClearNonPrn(desc, 1);
                 string freq = mGrid1.get_CellText(r, 3);
+                fr = 0;
                 if (freq == "Per Month")
                 {
                     fr = 0;
@@ -286,14 +288,14 @@ namespace AccountsManagement.Service
                     // used for its cost row.
                     if (UKey > 0)
                     {
-                        if (DbApi.WriteToDBUp("UPDATE servoffered SET ServOffered_Code='" + SqlText(code) + "',ServOffered_Name= '" + SqlText(name) + "',ServOffered_Freq=" + fr.ToString() + ",ServOffered_Type=" + pr.ToString() + ",ServOffered_Desc= '" + SqlText(desc) + "',ServOffered_Cost = " + cost.ToString() + " WHERE ServOffered_UKey =" + UKey.ToString()) == -1)
+                        if (DbApi.WriteToDBUp("UPDATE servoffered SET ServOffered_Code='" + SqlText(code) + "',ServOffered_Name= '" + SqlText(name) + "',ServOffered_Freq=" + fr.ToString() + ",ServOffered_Type=" + pr.ToString() + ",ServOffered_Desc= '" + SqlText(desc) + "',ServOffered_Cost = " + cost.ToString(System.Globalization.CultureInfo.InvariantCulture) + " WHERE ServOffered_UKey =" + UKey.ToString()) == -1)
                         {
                             return;
                         }
                     }
                     else
                     {
-                        UKey = DbApi.WriteToDBIns("INSERT INTO servoffered (ServOffered_Code,ServOffered_Name,ServOffered_Desc,ServOffered_Freq,ServOffered_Type,ServOffered_Cost,ServOffered_CmpKey,ServOffered_RgnKey,ServOffered_BrnKey) VALUES ('" + SqlText(code) + "','" + SqlText(name) + "','" + SqlText(desc) + "'," + fr.ToString() + "," + pr.ToString() + "," + cost.ToString() + "," + CmpKey.ToString() + "," + RgnKey.ToString() + "," + BrnKey.ToString() + ")", "servoffered");
+                        UKey = DbApi.WriteToDBIns("INSERT INTO servoffered (ServOffered_Code,ServOffered_Name,ServOffered_Desc,ServOffered_Freq,ServOffered_Type,ServOffered_Cost,ServOffered_CmpKey,ServOffered_RgnKey,ServOffered_BrnKey) VALUES ('" + SqlText(code) + "','" + SqlText(name) + "','" + SqlText(desc) + "'," + fr.ToString() + "," + pr.ToString() + "," + cost.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + CmpKey.ToString() + "," + RgnKey.ToString() + "," + BrnKey.ToString() + ")", "servoffered");
                         // On the first failed write, saving stops and the form stays open. Rows
                         // already saved remain written.
                         if (UKey == -1) return;
@@ -303,14 +305,14 @@ namespace AccountsManagement.Service
                     // replaced.
                     if (Key == 0)
                     {
-                        if (DbApi.WriteToDBUp("INSERT INTO servofferedcost (ServOfferedCost_SoKey,ServOfferedCost_Cost,ServOfferedCost_Year) VALUES (" + UKey + "," + cost + "," + CurYear + ")") == -1)
+                        if (DbApi.WriteToDBUp("INSERT INTO servofferedcost (ServOfferedCost_SoKey,ServOfferedCost_Cost,ServOfferedCost_Year) VALUES (" + UKey + "," + cost.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + CurYear + ")") == -1)
                         {
                             return;
                         }
                     }
                     else
                     {
-                        if (DbApi.WriteToDBUp("UPDATE servofferedcost SET ServOfferedCost_Cost = " + cost.ToString() + " WHERE ServOfferedCost_Key =" + Key.ToString()) == -1)
+                        if (DbApi.WriteToDBUp("UPDATE servofferedcost SET ServOfferedCost_Cost = " + cost.ToString(System.Globalization.CultureInfo.InvariantCulture) + " WHERE ServOfferedCost_Key =" + Key.ToString()) == -1)
                         {
                             return;
                         }
