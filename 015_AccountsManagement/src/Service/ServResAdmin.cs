@@ -16,9 +16,9 @@ namespace AccountsManagement.Service
     {
         private System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
         /// <summary>
-        /// Static, so the keys and the load flag are shared by every open instance of this form.
+        /// The keys belong to each instance; the load flag is static and shared by every open instance of this form.
         /// </summary>
-        private static int cmpkey, rgnkey, brnkey;
+        private int cmpkey, rgnkey, brnkey;
         private static int LoadFlg;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ComboBox mBrn;
@@ -205,8 +205,8 @@ namespace AccountsManagement.Service
         {
             t.Stop();
             
-            // Column 1 gets the two type choices; Update and LoadRes match on the exact text
-            // "Labour" and "Equipment", so all three places must change together.
+            // Combo list 1, bound to column 2, gets the two type choices; Update and LoadRes match
+            // on the exact text "Labour" and "Equipment", so all three places must change together.
             mGrid1.AddComboItem(1, "Labour"); mGrid1.AddComboItem(1, "Equipment");
 
             // Column 4 holds the ServRes_UKey of each row; width 0 hides it but Update and Delete
@@ -240,8 +240,8 @@ namespace AccountsManagement.Service
                 servresukey = (int)mGrid1.get_CellValue(i, 4);
 
                 string restypevalue = mGrid1.get_CellText(i, 2);
-                // restype is declared outside the loop, so a row whose type is neither text keeps
-                // the type of the row before it, or 0 for the first row.
+                // A row whose type is neither text is saved as Labour (0).
+                restype = 0;
                 if (restypevalue == "Labour") { restype = 0; }
                 if (restypevalue == "Equipment") { restype = 1; }
 
@@ -257,7 +257,7 @@ namespace AccountsManagement.Service
                     {
                         // Text values pass through EscapeString; the cost and keys are numbers
                         // written straight into the SQL.
-                        if (DbApi.WriteToDBUp("UPDATE servres SET ServRes_Code='" + MySqlHelper.EscapeString(reskeyvalue ?? "") + "',ServRes_Desc='" + MySqlHelper.EscapeString(resvalue ?? "") + "',ServRes_Cost=" + costvalue + ",ServRes_Type=" + restype + " WHERE ServRes_UKey=" + servresukey) == -1)
+                        if (DbApi.WriteToDBUp("UPDATE servres SET ServRes_Code='" + MySqlHelper.EscapeString(reskeyvalue ?? "") + "',ServRes_Desc='" + MySqlHelper.EscapeString(resvalue ?? "") + "',ServRes_Cost=" + costvalue.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",ServRes_Type=" + restype + " WHERE ServRes_UKey=" + servresukey) == -1)
                         {
                             // Returns on the first failing write: earlier rows stay saved and the
                             // grid is not reloaded.
@@ -268,7 +268,7 @@ namespace AccountsManagement.Service
                     {
                         // New rows take the company, region and branch currently selected in the
                         // combos.
-                        if (DbApi.WriteToDBIns("INSERT INTO servres (ServRes_Code,ServRes_Desc,ServRes_Cost,ServRes_Type,ServRes_CmpKey,ServRes_RgnKey,ServRes_BrnKey) VALUES ('" + MySqlHelper.EscapeString(reskeyvalue ?? "") + "','" + MySqlHelper.EscapeString(resvalue ?? "") + "'," + costvalue + "," + restype + "," + cmpkey + "," + rgnkey + "," + brnkey + ")", "servres") == -1)
+                        if (DbApi.WriteToDBIns("INSERT INTO servres (ServRes_Code,ServRes_Desc,ServRes_Cost,ServRes_Type,ServRes_CmpKey,ServRes_RgnKey,ServRes_BrnKey) VALUES ('" + MySqlHelper.EscapeString(reskeyvalue ?? "") + "','" + MySqlHelper.EscapeString(resvalue ?? "") + "'," + costvalue.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + restype + "," + cmpkey + "," + rgnkey + "," + brnkey + ")", "servres") == -1)
                         {
                             return;
                         }
