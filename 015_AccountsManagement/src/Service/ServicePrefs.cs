@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
@@ -53,7 +54,7 @@ namespace AccountsManagement.Service
             // A -1 result means the update failed, so the document number is left unchanged and
             // the form stays open.
             if (DbApi.WriteToDBUp(" UPDATE servpref SET ServPref_SeviceMarkup="
-                + ServiceCommon.SVP.Markup + ",ServPref_ServiceHourRate=" + ServiceCommon.SVP.HourRate + ",ServPref_ServiceDefDept='" + SqlText(ServiceCommon.SVP.DefDept) + "',ServPref_ServicePrefix='" + SqlText(ServiceCommon.SVP.Prefix) + "',ServPref_ServiceAutoDocNo=" + ServiceCommon.SVP.AutoDocNo + ",ServPref_ServiceManDates=" + ServiceCommon.SVP.ManDates + " WHERE ServPref_CmpKey ="
+                + ServiceCommon.SVP.Markup.ToString(CultureInfo.InvariantCulture) + ",ServPref_ServiceHourRate=" + ServiceCommon.SVP.HourRate.ToString(CultureInfo.InvariantCulture) + ",ServPref_ServiceDefDept='" + SqlText(ServiceCommon.SVP.DefDept) + "',ServPref_ServicePrefix='" + SqlText(ServiceCommon.SVP.Prefix) + "',ServPref_ServiceAutoDocNo=" + ServiceCommon.SVP.AutoDocNo + ",ServPref_ServiceManDates=" + ServiceCommon.SVP.ManDates + " WHERE ServPref_CmpKey ="
                 + Common.PRG.CurCmpKey) == -1)
                 return;
             // Mode 2 writes DocNo as the counter, while mode 0 in timer_Tick only reads it.
