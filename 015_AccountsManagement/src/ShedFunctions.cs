@@ -15,12 +15,12 @@ namespace AccountsManagement
         }
 
         /// <summary>
-        /// The funkey argument is not stored here, so FuncKey and MemberKey stay 0 after this
-        /// constructor unless set afterwards.
+        /// MemberKey stays 0 after this constructor unless set afterwards.
         /// </summary>
         public ShedFunctions(int funkey, int compkey, int BranchKey, int RegionKey,
             int Key, string memname, string funcname, double cost, int Status, int day, int month, int year)
         {
+            this.FuncKey = funkey;
             this.MemName = memname;
             this.FuncName = funcname;
             this.CmpKey = compkey;
