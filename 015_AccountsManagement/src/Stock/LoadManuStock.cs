@@ -1,6 +1,7 @@
 using AccountsManagement.CommFunctions;
 using AccountsManagement.GeneralLedger;
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using static AccountsManagement.GeneralLedger.GlCommon;
 
@@ -193,6 +194,11 @@ namespace AccountsManagement.Stock
                 Common.mMessageBox("Please enter the amount to insert.", "", 0);
                 return;
             }
+            if (CurStKey == 0)
+            {
+                Common.mMessageBox("Item not found", "", 0);
+                return;
+            }
 
             string date;
             double qty;
@@ -244,7 +250,7 @@ namespace AccountsManagement.Stock
             return DbApi.WriteToDBUp("UPDATE stockdata SET " +
                 "StockData_DateLastPurchased ='" + date + "'," +
                 "StockData_LastModified ='" + date + "'," +
-                "StockData_Qty = " + qty.ToString() + " " +
+                "StockData_Qty = " + qty.ToString(CultureInfo.InvariantCulture) + " " +
                 "WHERE StockData_StockKey=" + key.ToString() +
                 " AND StockData_CmpKey=" + CmpKey.ToString() +
                 " AND StockData_RgnKey=" + RgnKey.ToString() +
