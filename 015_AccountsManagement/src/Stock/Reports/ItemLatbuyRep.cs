@@ -97,8 +97,11 @@ namespace AccountsManagement.Stock.Reports
         private void mRgn_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             ComboBox stmp = (ComboBox)sender;
-            string s2 = stmp.SelectedValue.ToString();
-            RgnKey = Convert.ToInt32(s2);
+            if (stmp.SelectedValue != null)
+            {
+                string s2 = stmp.SelectedValue.ToString();
+                RgnKey = Convert.ToInt32(s2);
+            }
             if (LoadFlg == 1) { return; }
             mGrid1.ClearItems();
         }
@@ -135,6 +138,7 @@ namespace AccountsManagement.Stock.Reports
                         + " ORDER BY LayBuy_Number");
             // Progress runs from 0 to the row count. It assumes AddItem returns indexes counting
             // up from 0, so if the grid was not empty, the value could pass MaxValue.
+            mGrid1.ClearItems();
             mProgress.MaxValue = dt.Rows.Count;
             int ix;
             foreach (DataRow row in dt.Rows)
