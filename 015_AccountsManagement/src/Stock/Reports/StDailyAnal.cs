@@ -79,7 +79,11 @@ namespace AccountsManagement.Stock.Reports
             mRgn.DisplayMember = "Prefix";
             mRgn.DataSource = Common.RGN;
             if (Common.PRG.CurRgnPre != null)
-                mRgn.SelectedIndex = mRgn.FindString(Common.PRG.CurRgnPre);
+            {
+                // An unmatched prefix keeps the row selected by binding, so RgnKey is still set.
+                int rgnIdx = mRgn.FindString(Common.PRG.CurRgnPre);
+                if (rgnIdx != -1) mRgn.SelectedIndex = rgnIdx;
+            }
 
             mBrn.ValueMember = "Key";
             DispResolution.SetComboDisp(mBrn);
