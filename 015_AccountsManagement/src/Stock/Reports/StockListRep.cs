@@ -91,14 +91,15 @@ namespace AccountsManagement.Stock.Reports
 
         private void mComp_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Unlike mBrn, this handler does not check for null, so it relies on a selected value
-            // being present.
+            // Like mBrn, this handler skips a null selected value so that Convert does not fail.
+            if ((sender as ComboBox).SelectedValue == null) return;
             string valData = (sender as ComboBox).SelectedValue.ToString();
             CmpKey = Convert.ToInt32(valData);
         }
 
         private void mRgn_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if ((sender as ComboBox).SelectedValue == null) return;
             string valData = (sender as ComboBox).SelectedValue.ToString();
             RgnKey = Convert.ToInt32(valData);
         }
