@@ -46,6 +46,7 @@ namespace AccountsManagement.Stock.Reports
         public StockReorderList()
         {
             InitializeComponent();
+            SupKey = 0;
             SyteNix.SetTextCol(mSupplier);
             SyteNix.SetGridCol(mGrid1);
             SyteNix.SetProgress(mProgress);
