@@ -1,6 +1,7 @@
 #region << Program Notes, Modifications & Usings >>
 #endregion
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -419,8 +420,13 @@ namespace AccountsManagement.Stock
             string docNo = mDocNo.Text.Replace("\\", "\\\\").Replace("'", "''");
             objDataTable = DbApi.LoadDbResultsDt("SELECT StockRequest_Date,StockRequest_CmpKey,StockRequest_RgnKey,StockRequest_BrnKey,StockRequest_DCmpKey,StockRequest_DRgnKey,StockRequest_DBrnKey,StockRequest_UKey FROM stockrequest " +
                                                 " WHERE StockRequest_DocNo='" + docNo + "'");
-            // If no row matches, CurRec keeps its old value, and the detail query below then loads
-            // the lines of that earlier request.
+            // If no row matches, CurRec is cleared and the form is left unsaved with an empty list.
+            if (objDataTable.Rows.Count == 0)
+            {
+                CurRec = 0;
+                StReqSaved = 0;
+                return;
+            }
             foreach (DataRow rw in objDataTable.Rows)
             {
                 mDate.Value = Convert.ToDateTime(rw["StockRequest_Date"]);
@@ -624,7 +630,7 @@ namespace AccountsManagement.Stock
                     if (qty > 0)
                     {
                         if (DbApi.WriteToDBUp("INSERT INTO stockreqdata (StockReqData_RequestKey,StockReqData_StockKey,StockReqData_Qty,StockReqData_Status) VALUES (" +
-                                              CurRec.ToString() + "," + stKey.ToString() + "," + qty.ToString() + ",0)") == -1)
+                                              CurRec.ToString() + "," + stKey.ToString() + "," + qty.ToString(CultureInfo.InvariantCulture) + ",0)") == -1)
                             return -1;
                     }
                 }
