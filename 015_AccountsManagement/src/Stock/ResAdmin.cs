@@ -9,13 +9,12 @@ namespace AccountsManagement.Stock
     public partial class ResAdmin : Form
     {
         /// <summary>
-        /// The selected company, region and branch keys are static, so every open ResAdmin shares
-        /// them and the last selection made in any instance decides which rows load and where
-        /// inserts go.
+        /// The selected company, region and branch keys belong to each ResAdmin window, and the
+        /// selection made in that window decides which rows it loads and where its inserts go.
         /// </summary>
-        static int cmpkey;
-        static int rgnkey;
-        static int brnkey;
+        int cmpkey;
+        int rgnkey;
+        int brnkey;
         /// <summary>
         /// While this is 1 the combo change handlers only record their key and skip LoadRes,
         /// because the grid is not ready during construction.
@@ -116,13 +115,13 @@ namespace AccountsManagement.Stock
                 {
                     // A -1 result stops the whole save, leaving earlier rows written and the grid
                     // not reloaded.
-                    if (DbApi.WriteToDBUp("UPDATE manufactres SET ManufactRes_Code='" + scode + "',ManufactRes_Desc='" + sdesc + "',ManufactRes_Cost=" + rcost.ToString() + ",ManufactRes_Type=" + restype.ToString() +
+                    if (DbApi.WriteToDBUp("UPDATE manufactres SET ManufactRes_Code='" + scode + "',ManufactRes_Desc='" + sdesc + "',ManufactRes_Cost=" + rcost.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",ManufactRes_Type=" + restype.ToString() +
                                         " WHERE ManufactRes_UKey=" + ic.ToString()) == -1) return;
                 }
                 else
                 {
                     if (DbApi.WriteToDBIns("INSERT INTO manufactres (ManufactRes_Code,ManufactRes_Desc,ManufactRes_Cost,ManufactRes_Type,ManufactRes_CmpKey,ManufactRes_RgnKey,ManufactRes_BrnKey) " +
-                                            "VALUES ('" + scode + "','" + sdesc + "'," + rcost.ToString() + "," + restype.ToString() + "," + cmpkey.ToString() + "," + rgnkey.ToString() + "," + brnkey.ToString() + ")", "manufactres") == -1) return;
+                                            "VALUES ('" + scode + "','" + sdesc + "'," + rcost.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + restype.ToString() + "," + cmpkey.ToString() + "," + rgnkey.ToString() + "," + brnkey.ToString() + ")", "manufactres") == -1) return;
                 }
             }
             // Reload so newly inserted rows get their keys and a second Update does not insert
