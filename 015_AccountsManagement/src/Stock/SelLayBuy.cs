@@ -60,8 +60,8 @@ namespace AccountsManagement.Stock {
             // The highlighted column shows which column type-ahead searches.
             int brncol = 0x00AEF9FF;
             mGrid1.set_ColumnBackColor(0, Convert.ToUInt32(brncol));
-            // The first row is preselected so OK works without a click; with no rows, OK reads row
-            // 0 anyway.
+            // The first row is preselected so OK works without a click; with no rows, OK returns
+            // nothing chosen.
             mGrid1.Selected = 0;
             mGrid1.VertScrollPos = 0;
             mGrid1.Focus();
@@ -153,8 +153,10 @@ namespace AccountsManagement.Stock {
 
         private void bOK_Click(object sender, EventArgs e) {
             int i = mGrid1.Selected;
-            DockNo = mGrid1.get_CellText(i, 0);
-            LbKey = (int)mGrid1.get_CellValue(i, 5);
+            if (i >= 0 && i < mGrid1.ItemCount()) {
+                DockNo = mGrid1.get_CellText(i, 0);
+                LbKey = (int)mGrid1.get_CellValue(i, 5);
+            }
             this.Close();
         }
 
