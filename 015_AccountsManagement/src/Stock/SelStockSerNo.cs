@@ -70,6 +70,7 @@ namespace AccountsManagement.Stock
         private void bOK_Click(object sender, EventArgs e)
         {
             int i = mGrid1.Selected;
+            if (i < 0 || i >= mGrid1.ItemCount()) { Close(); return; }
             SerNo = mGrid1.get_CellText(i, 0);
             ImeiNo = mGrid1.get_CellText(i, 1);
             SrKey = (int)mGrid1.get_CellValue(i, 2);
