@@ -634,7 +634,7 @@ public class StockAdmin : Form
         double atmark = 0;
         if (this.mRetMarkup.Text != "")
         {
-            rtmark = Convert.ToDouble(this.mRetMarkup.Text);
+            double.TryParse(this.mRetMarkup.Text, out rtmark);
         }
         if (rtmark == 0 && Common.GLD.DefRetailMarkup > 0)
         {
@@ -642,7 +642,7 @@ public class StockAdmin : Form
         }
         if (this.mWholeMarkup.Text != "")
         {
-            whmark = Convert.ToDouble(this.mWholeMarkup.Text);
+            double.TryParse(this.mWholeMarkup.Text, out whmark);
         }
         if (whmark == 0 && Common.GLD.DefWholesaleMarkup > 0)
         {
@@ -650,7 +650,7 @@ public class StockAdmin : Form
         }
         if (this.mAltMarkup.Text != "")
         {
-            atmark = Convert.ToDouble(this.mAltMarkup.Text);
+            double.TryParse(this.mAltMarkup.Text, out atmark);
         }
         if (atmark == 0 && Common.GLD.DefAltMarkup > 0)
         {
@@ -658,7 +658,7 @@ public class StockAdmin : Form
         }
         if (this.mUnitCost.Text != "")
         {
-            unprice = Convert.ToDouble(this.mUnitCost.Text);
+            double.TryParse(this.mUnitCost.Text, out unprice);
         }
         if (defcalc == 0 || unprice == 0)
         {
@@ -728,7 +728,7 @@ public class StockAdmin : Form
             }
 
             // Each SelectedIndex assignment raises mBin_SelectedIndexChanged, which sets binkey.
-            // If no bin matches, binkey ends up as the key of the last bin in the list.
+            // If no bin matches, the first bin is selected below and binkey takes its key.
             var nolines = this.mBin.Items.Count;
             var loop = 0;
             while (loop < nolines)
@@ -743,7 +743,7 @@ public class StockAdmin : Form
                 loop++;
             }
 
-            if (binkey == 0)
+            if (loop == nolines)
             {
                 this.mBin.SelectedIndex = 0;
             }
