@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -313,7 +314,7 @@ namespace AccountsManagement.Stock
 				return;
 			}
 			MyTime.GetStringFullDateCurTime(Common.PRG.GlobalDate);
-			if (mDocNo.Text == "")
+			if (mDocNo.Text == "" || CurRec == 0)
 			{
 				int nextNumberMysql = DbApi.GetNextNumberMysql("StockXfer", 1,0, Common.PRG.CurCmpKey,Common.PRG.CurBrnKey);
 				mDocNo.Text = nextNumberMysql.ToString();
@@ -353,7 +354,7 @@ namespace AccountsManagement.Stock
 				}
 				// The source stock is reduced before the line is marked as posted. A failed update
 				// stops the whole run, and rows already handled stay posted.
-				if (DbApi.WriteToDBUp("UPDATE stockdata SET StockData_Qty = (StockData_Qty - " + num2 + ") WHERE StockData_UKey=" + num7) == -1)
+				if (DbApi.WriteToDBUp("UPDATE stockdata SET StockData_Qty = (StockData_Qty - " + num2.ToString(CultureInfo.InvariantCulture) + ") WHERE StockData_UKey=" + num7) == -1)
 				{
 					return;
 				}
@@ -363,7 +364,7 @@ namespace AccountsManagement.Stock
 				int stockDataKey = StockCommon.GetStockDataKey(num6, DCmpKey, DRgnKey, DBrnKey);
 				if (stockDataKey > 0)
 				{
-					if (DbApi.WriteToDBUp("UPDATE stockdata SET StockData_Qty = (StockData_Qty + " + num2 + ") WHERE StockData_UKey=" + stockDataKey) == -1)
+					if (DbApi.WriteToDBUp("UPDATE stockdata SET StockData_Qty = (StockData_Qty + " + num2.ToString(CultureInfo.InvariantCulture) + ") WHERE StockData_UKey=" + stockDataKey) == -1)
 					{
 						return;
 					}
@@ -379,10 +380,11 @@ namespace AccountsManagement.Stock
 					// supplies that company's default department. It has to be switched back and
 					// reloaded straight after, or the rest of the screen would work under the
 					// destination's preferences.
+					int curCmpKey = Common.PRG.CurCmpKey;
 					Common.PRG.CurCmpKey = DCmpKey;
 					Common.LoadPrgPrefs();
 					StockCommon.InsertStockData(DCmpKey, DRgnKey, DBrnKey, Common.GLD.DefDeptKey, StockCommon.GetFirstBinKey(), 1);
-					Common.PRG.CurCmpKey = SCmpKey;
+					Common.PRG.CurCmpKey = curCmpKey;
 					Common.LoadPrgPrefs();
 				}
 				// The totals use cost price times quantity: num8 is gross, num9 is VAT and num10
@@ -419,7 +421,7 @@ namespace AccountsManagement.Stock
 				Common.mMessageBox("Please load stock first.", "", 0);
 				return;
 			}
-			if (mDocNo.Text == "")
+			if (mDocNo.Text == "" || CurRec == 0)
 			{
 				int nextNumberMysql = DbApi.GetNextNumberMysql("StockXfer", 1, 0 , Common.PRG.CurCmpKey, Common.PRG.CurBrnKey);
 				mDocNo.Text = nextNumberMysql.ToString();
@@ -434,11 +436,11 @@ namespace AccountsManagement.Stock
 			for (int i = 0; i < num; i++)
 			{
 				double num2 = (double)mGrid1.get_CellValue(i, 3);
-				if (!(num2 > 0.0))
+				int num3 = (int)mGrid1.get_CellValue(i, 4);
+				if (!(num2 > 0.0) && !(num2 == 0.0 && num3 > 0))
 				{
 					continue;
 				}
-				int num3 = (int)mGrid1.get_CellValue(i, 4);
 				num2 = (double)mGrid1.get_CellValue(i, 3);
 				int stkey = (int)mGrid1.get_CellValue(i, 5);
 				int stdkey = (int)mGrid1.get_CellValue(i, 6);
@@ -464,7 +466,7 @@ namespace AccountsManagement.Stock
 			string text = MyTime.GetStringFullDateCurTime(Common.PRG.GlobalDate);
 			if (key == 0 && amt > 0.0)
 			{
-				num = DbApi.WriteToDBIns("INSERT INTO stocktransdata (StockTransData_TransKey,StockTransData_StockKey,StockTransData_StockDataKey,StockTransData_Qty,StockTransData_Status,StockTransData_CmpKey) VALUES (" + CurRec + "," + stkey + "," + stdkey + "," + amt + "," + stat + "," + SCmpKey + ")", "stocktransdata");
+				num = DbApi.WriteToDBIns("INSERT INTO stocktransdata (StockTransData_TransKey,StockTransData_StockKey,StockTransData_StockDataKey,StockTransData_Qty,StockTransData_Status,StockTransData_CmpKey) VALUES (" + CurRec + "," + stkey + "," + stdkey + "," + amt.ToString(CultureInfo.InvariantCulture) + "," + stat + "," + SCmpKey + ")", "stocktransdata");
 				if (num == 0)
 				{
 					return num;
@@ -480,7 +482,7 @@ namespace AccountsManagement.Stock
 					num = DbApi.WriteToDBUp("UPDATE stocktransdata SET StockTransData_Status = 9,StockTransData_Date='" + text + "' WHERE StockTransData_UKey=" + key);
 					return num;
 				}
-				num = DbApi.WriteToDBUp("UPDATE stocktransdata SET StockTransData_Status =" + stat + ",StockTransData_Qty = " + amt + ",StockTransData_Date='" + text + "' WHERE StockTransData_UKey=" + key);
+				num = DbApi.WriteToDBUp("UPDATE stocktransdata SET StockTransData_Status =" + stat + ",StockTransData_Qty = " + amt.ToString(CultureInfo.InvariantCulture) + ",StockTransData_Date='" + text + "' WHERE StockTransData_UKey=" + key);
 				return num;
 			}
 			return num;
@@ -537,6 +539,8 @@ namespace AccountsManagement.Stock
 		{
 			int curCmpKey = 0;
 			int key = 0;
+			SCMP.Clear();
+			DCMP.Clear();
 			new System.Data.DataTable();
 			System.Data.DataTable dataTable = DbApi.LoadDbResultsDt("SELECT Company,GLCompany_UKey,GLCompany_Status,GLCompany_Name,GLCompany_Prefix,GLCompany_RgnName,GLCompany_RgnPrefix,GLCompany_RgnKey,GLCompany_BrnName,GLCompany_BrnPrefix,GLCompany_BrnKey,GLCompany_Level FROM glcompany WHERE GLCompany_Status IN (0,1)");
 			foreach (System.Data.DataRow row in dataTable.Rows)
@@ -737,6 +741,7 @@ namespace AccountsManagement.Stock
 			// restored first, the location's stock is relisted, and the saved quantities are then
 			// laid over it.
 			dataTable = DbApi.LoadDbResultsDt("SELECT StockTrans_UKey,StockTrans_CmpKey,StockTrans_RgnKey,StockTrans_BrnKey,StockTrans_DCmpKey,StockTrans_DRgnKey,StockTrans_DBrnKey,StockTrans_Status FROM stocktrans WHERE StockTrans_Status !=9 AND StockTrans_DocNo = '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(DocNo) + "'");
+			CurRec = 0;
 			mProgress.MaxValue = dataTable.Rows.Count;
 			foreach (System.Data.DataRow row in dataTable.Rows)
 			{
