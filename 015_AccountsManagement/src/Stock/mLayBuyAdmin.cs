@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
@@ -325,11 +326,11 @@ namespace AccountsManagement.Stock
             string strSql;
 
             strSql = "INSERT INTO laybuy (LayBuy_Number,Laybuy_ClientKey,Laybuy_Date,Laybuy_Total,Laybuy_Status,Laybuy_MarkupAmount,Laybuy_UseMarkup,Laybuy_Periods,Laybuy_CmpKey,Laybuy_RgnKey,Laybuy_BrnKey,Laybuy_Code,Laybuy_Desc1,Laybuy_Desc2,Laybuy_Desc3,Laybuy_StockKey,Laybuy_Cost,Laybuy_Sell,Laybuy_Month,Laybuy_Year,Laybuy_PostType) " +
-                "VALUES ('" + laybuy.ToString() + "'," + ClientKey.ToString() + ",'" + nowD + "'," + ritem.ToString() + ",0," +
-                Common.GLD.LayByMarkup.ToString() + "," + Common.GLD.UseLayByMarkup.ToString() + "," + Common.GLD.LayByPeriods.ToString() + "," +
+                "VALUES ('" + laybuy.ToString() + "'," + ClientKey.ToString() + ",'" + nowD + "'," + ritem.ToString(CultureInfo.InvariantCulture) + ",0," +
+                Common.GLD.LayByMarkup.ToString(CultureInfo.InvariantCulture) + "," + Common.GLD.UseLayByMarkup.ToString() + "," + Common.GLD.LayByPeriods.ToString() + "," +
                 CmpKey.ToString() + "," + RgnKey.ToString() + "," + BrnKey.ToString() + ",'" + SqlText(StockCommon.STC.Code) + "','" +
                 SqlText(StockCommon.STC.Name) + "','" + SqlText(StockCommon.STC.UserDesc1) + "','" + SqlText(StockCommon.STC.UserDesc2) + "'," + StockCommon.STC.Key.ToString() + "," +
-                StockCommon.STC.CostPrice.ToString() + "," + ritem.ToString() + "," + AccountsManagement.GeneralLedger.GlCommon.GLP.CurAccountMonth.ToString() + "," + AccountsManagement.GeneralLedger.GlCommon.GLP.CurAccountYear.ToString() +
+                StockCommon.STC.CostPrice.ToString(CultureInfo.InvariantCulture) + "," + ritem.ToString(CultureInfo.InvariantCulture) + "," + AccountsManagement.GeneralLedger.GlCommon.GLP.CurAccountMonth.ToString() + "," + AccountsManagement.GeneralLedger.GlCommon.GLP.CurAccountYear.ToString() +
                 "," + PostType.ToString() + ")";
 
             // WriteToDBIns returns the new row key, and zero means the insert failed. The key is
@@ -345,9 +346,11 @@ namespace AccountsManagement.Stock
             mItems.set_CellValue(igrd, 4, (double)ritem);
             mItems.set_CellValue(igrd, 5, StockCommon.STC.Key);
             mItems.set_CellValue(igrd, 6, CurRec);
-            // Only TotalAmt is set here. StCode and ItemPrice are still unset until a row is
+            // Only TotalAmt is set here. StCode and ItemPrice are cleared and stay unset until a row is
             // clicked, so payment and credit stay blocked for a new item until it is selected.
             TotalAmt = ritem;
+            StCode = null;
+            ItemPrice = 0;
             mItems.set_CellValue(igrd, 7, (double)ritem);
 
             mItems.set_CellValue(igrd, 8, StockCommon.STC.CostPrice);
@@ -469,14 +472,14 @@ namespace AccountsManagement.Stock
             {
                 TotalAmt = TotalAmt + Convert.ToDecimal(mForm.Valueamt);
                 string strsql = "INSERT INTO laybuypayments (LaybuyPayments_Date,LaybuyPayments_LaybuyKey,LaybuyPayments_DebCrd,LaybuyPayments_Amount,LaybuyPayments_PayMethod,LaybuyPayments_SalesKey) " +
-                    "VALUES ('" + nowD + "'," + CurRec.ToString() + ",1," + mForm.Valueamt.ToString() + "," + mForm.Method.ToString() + ",111)";
+                    "VALUES ('" + nowD + "'," + CurRec.ToString() + ",1," + mForm.Valueamt.ToString(CultureInfo.InvariantCulture) + "," + mForm.Method.ToString() + ",111)";
                 // The credit row is written before the total update and the postings, and a
                 // failure on either write returns early. The form's TotalAmt has already been
                 // raised by the credit amount at that point.
                 if (DbApi.WriteToDBUp(strsql) == -1) { return; }
                 // The laybuy row's stored total is overwritten with the in-memory balance, which
                 // includes any surcharge from LoadPayments.
-                if (DbApi.WriteToDBUp("UPDATE laybuy SET Laybuy_Total = " + TotalAmt.ToString() + " WHERE Laybuy_UKey=" + CurRec.ToString()) == -1) { return; }
+                if (DbApi.WriteToDBUp("UPDATE laybuy SET Laybuy_Total = " + TotalAmt.ToString(CultureInfo.InvariantCulture) + " WHERE Laybuy_UKey=" + CurRec.ToString()) == -1) { return; }
                 GlCommon.CreditGlTransaction(13, CurRec,Common.PRG.GlobalDate, "", 0, 0, 0, 0, 0, (double)mForm.Valueamt, AccountsManagement.GeneralLedger.GlCommon.GLP.CurAccountMonth,
                     AccountsManagement.GeneralLedger.GlCommon.GLP.CurAccountYear, CmpKey, RgnKey, BrnKey, 0, ClientKey, 1, 2, 4, 0, 10);
                 GlCommon.CreditCbTransaction(13, CurRec, Common.PRG.GlobalDate, "", 0, 0, 0, 0, 0, (double)mForm.Valueamt, AccountsManagement.GeneralLedger.GlCommon.GLP.CurAccountMonth, AccountsManagement.GeneralLedger.GlCommon.GLP.CurAccountYear, CmpKey, RgnKey,
@@ -610,17 +613,17 @@ namespace AccountsManagement.Stock
                 }
 
                 strSql = "INSERT INTO LaybuyPayments (LaybuyPayments_Date,LaybuyPayments_LaybuyKey,LaybuyPayments_DebCrd,LaybuyPayments_Amount,LaybuyPayments_PayMethod,LaybuyPayments_SalesKey,LaybuyPayments_MarkUp) " +
-                    "VALUES ('" + nowD + "'," + CurRec.ToString() + ",0," + mForm.Valueamt.ToString() + "," + mForm.Method.ToString() + ",111," + Common.GLD.LayByMarkup.ToString() + ")";
+                    "VALUES ('" + nowD + "'," + CurRec.ToString() + ",0," + mForm.Valueamt.ToString(CultureInfo.InvariantCulture) + "," + mForm.Method.ToString() + ",111," + Common.GLD.LayByMarkup.ToString(CultureInfo.InvariantCulture) + ")";
                 // Each write stops the handler on -1. A failure after the payment row is written
                 // leaves that row in place with no total update or ledger posting. TotalAmt has
                 // already been changed in memory.
                 if (DbApi.WriteToDBUp(strSql) == -1) { return; }
 
-                strSql = "UPDATE laybuy SET Laybuy_Total = " + TotalAmt.ToString() + " WHERE LayBuy_UKey=" + CurRec.ToString();
+                strSql = "UPDATE laybuy SET Laybuy_Total = " + TotalAmt.ToString(CultureInfo.InvariantCulture) + " WHERE LayBuy_UKey=" + CurRec.ToString();
                 // A balance of exactly zero marks the lay-by as paid off (status 1). LoadLayby
                 // lists only status 0, so the item drops out of the list once it is settled.
                 if (TotalAmt == 0)
-                    strSql = "UPDATE laybuy SET Laybuy_Status=1, Laybuy_Total = " + TotalAmt.ToString() + " WHERE LayBuy_UKey=" + CurRec.ToString();
+                    strSql = "UPDATE laybuy SET Laybuy_Status=1, Laybuy_Total = " + TotalAmt.ToString(CultureInfo.InvariantCulture) + " WHERE LayBuy_UKey=" + CurRec.ToString();
                 if (DbApi.WriteToDBUp(strSql) == -1) { return; }
 
                 GlCommon.CreditGlTransaction(14, CurRec, Common.PRG.GlobalDate, "", 0, 0, 0, 0, 0, (double)mForm.Valueamt, AccountsManagement.GeneralLedger.GlCommon.GLP.CurAccountMonth, AccountsManagement.GeneralLedger.GlCommon.GLP.CurAccountYear,
