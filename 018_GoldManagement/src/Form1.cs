@@ -195,6 +195,7 @@ namespace Gold_Management
             Ca.bClose.Visible = false;
             Cn.bClose.Visible = false;
             Gc.bClose.Visible = false;
+            Op.bClose.Visible = false;
             // menu
             if (SetMenu(113) == 0)
                 bDailyCashControl.Enabled = false;
