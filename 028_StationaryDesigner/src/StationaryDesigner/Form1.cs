@@ -558,7 +558,7 @@ namespace StationaryDesigner
             // The selection position is taken as the cell's Start minus one. The selection covers
             // the first row from cell (1,1) to cell (1, Cols).
             TxtCnt.Selection.Start = Table.Cells.GetItem(1, 1).Start - 1;
-            TxtCnt.Selection.Length = (Table.Cells.GetItem(1, dlg.Cols).Start - 1) + Table.Cells.GetItem(1, dlg.Cols).Length;
+            TxtCnt.Selection.Length = (Table.Cells.GetItem(1, dlg.Cols).Start - 1) + Table.Cells.GetItem(1, dlg.Cols).Length - TxtCnt.Selection.Start;
 
             // The first row is made bold and left-aligned as a header row. Setting Length to 0
             // afterwards collapses the selection so later typing is not formatted as the header.
