@@ -50,6 +50,7 @@ namespace StationaryDesigner
             this.ManTb.Size = new System.Drawing.Size(75, 23);
             this.ManTb.TabIndex = 7;
             this.ManTb.Text = "OK";
+            this.ManTb.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.ManTb.UseVisualStyleBackColor = true;
             // 
             // axctButton1
