@@ -226,6 +226,7 @@ namespace AccountsManagement.Service
         private void bOK_Click(object sender, EventArgs e)
         {
             int intSelIndex = mGrid1.Selected;
+            if (intSelIndex < 0) return;
 
             Code = mGrid1.get_CellText(intSelIndex, 0);
             Desc = mGrid1.get_CellText(intSelIndex, 1);
