@@ -103,9 +103,11 @@ namespace Tests.Slips1
             Exec("INSERT INTO salescredit (SalesCredit_UKey,SalesCredit_Number,SalesCredit_Date,SalesCredit_CmpKey,SalesCredit_RgnKey,SalesCredit_BrnKey,SalesCredit_Transaction,SalesCredit_Total) VALUES (121,'7','2026-03-10',11,11,111,0,115)");
             Exec("INSERT INTO crnotedata (CrnoteData_InvKey,CrnoteData_StockCode,CrnoteData_Qty,CrnoteData_Price,CrnoteData_Total) VALUES (121,'CREDITED',1,100,100)");
             PosPrinter.StaType = 6; PosPrinter.PrnControls_PrnName = "slips1";
+            AccountsManagement.Pawn.PawnCommon.PPN.PawnGoods_BrnKey = 111;   // the branch Receipt1 heads with
 
             string slip = Printed("slips1", () => PosPrinter.Receipt1("7", 11, 11, 111));
 
+            Assert.Contains("Shop", slip);   // the company name heads the slip
             Assert.Contains("CREDIT NOTE", slip);
             Assert.Contains("CREDITED", slip);
             Assert.DoesNotContain("SOLDITEM", slip);

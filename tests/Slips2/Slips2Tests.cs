@@ -386,6 +386,20 @@ namespace Tests.Slips2
         }
 
         [Fact]
+        public void ServicesOfferedKeepEachRowsFrequencyAndCentsUnderACommaCulture()
+        {
+            var f = Open(new ServOffered());
+            var g = Grid(f);
+            g.set_CellText(0, 0, "MONTHLY"); g.set_CellText(0, 3, "Per Usage"); g.set_CellValue(0, 4, 12.5);
+            g.set_CellValue(g.AddItem("CALLOUT"), 4, 3);   // no frequency picked
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");   // decimal comma
+            try { MessageBoxes.Answer(() => Run(f, "bUpdare_Click")); } finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; f.Close(); }
+
+            Assert.Equal("MONTHLY,1,12.5 | CALLOUT,0,3", Rows("SELECT ServOffered_Code,ServOffered_Freq,ServOffered_Cost FROM servoffered ORDER BY ServOffered_Key"));
+        }
+
+        [Fact]
         public void ScheduleServiceSavesAServiceForTheContract()
         {
             Exec("INSERT INTO clientsservcont (ClientsServCont_UKey,ClientsServCont_ClientKey,ClientsServCont_CmpKey,ClientsServCont_RgnKey,ClientsServCont_BrnKey) VALUES (13,7,1,2,3)");
