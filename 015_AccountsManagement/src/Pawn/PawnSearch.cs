@@ -113,7 +113,7 @@ namespace AccountsManagement.Pawn
 
         private void mCmp_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // SelectedValue is assumed to be set; only the branch handler guards against null.
+            if ((sender as ComboBox).SelectedValue == null) return;
             var v = (sender as ComboBox).SelectedValue.ToString();
             CmpKey = Convert.ToInt32(v);
             if (LoadFlg == 1) return;
@@ -122,6 +122,7 @@ namespace AccountsManagement.Pawn
 
         private void mRgn_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if ((sender as ComboBox).SelectedValue == null) return;
             var v = (sender as ComboBox).SelectedValue.ToString();
             RgnKey = Convert.ToInt32(v);
             if (LoadFlg == 1) return;
