@@ -162,6 +162,7 @@ namespace Tests.Pawn
             g.set_CellValue(0, 8, 1);
 
             MessageBoxes.Answer(() => Click(f, "bAllocate_Click"));
+            MessageBoxes.Answer(() => Click(f, "bAllocate_Click"));  // pressed again: the allocated row is no longer ticked
             f.Close();
 
             Assert.Equal("X1 - 1,Ring,", Rows("SELECT Stock_Code,Stock_Name,Stock_UserDesc3 FROM stock WHERE Stock_Code='X1 - 1'"));
@@ -262,11 +263,18 @@ namespace Tests.Pawn
             Click(f, "mAmt1_Leave");
 
             MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
+            Click(f, "bNew_Click");  // then another new client's pledge on the same screen
+            foreach (var (box, text) in new[] { ("mIDNumber", "9002025009081"), ("mName", "Olga Other"), ("mAccNo", "P010"), ("mDocNo", "N10"), ("mDesc1", "Ring"), ("mAmt1", "300") })
+                ((TextBox)Get(f, box)).Text = text;
+            Click(f, "mAmt1_Leave");
+            MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
 
             Assert.Equal("500", Rows("SELECT PawnGoods_GivenAmount FROM pawngoods WHERE PawnGoods_Number='N9'"));
             f.Close();
             PawnCommon.LoadPawnGoods("N9", 1, 0, 0);
             Assert.Equal("Nina New", PawnCommon.PPN.PawnGoods_Name);
+            PawnCommon.LoadPawnGoods("N10", 1, 0, 0);
+            Assert.Equal("Olga Other", PawnCommon.PPN.PawnGoods_Name);
         }
 
         [Fact]
