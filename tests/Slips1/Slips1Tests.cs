@@ -156,6 +156,17 @@ namespace Tests.Slips1
         }
 
         [Fact]
+        public void MonthEndCarriesEachBranchsYearToDateToItsOwnRow()
+        {
+            Exec("INSERT INTO glaccountbalance (GlAccountBalance_AccountKey,GlAccountBalance_Month,GlAccountBalance_Year,GlAccountBalance_Balance,GlAccountBalance_YTDBalance,GlAccountBalance_Budget,GlAccountBalance_CmpKey,GlAccountBalance_RgnKey,GlAccountBalance_BrnKey)"
+                + " VALUES (1195,3,2026,100,500,0,11,11,111),(1195,3,2026,20,50,0,11,11,112),(1195,4,2026,0,0,0,11,11,111),(1195,4,2026,0,0,0,11,11,112)");
+
+            Assert.Equal(0, MonthEndClosure.UpdateGlYTD());
+
+            Assert.Equal("111:600|112:70", string.Join("|", Enumerable.Range(111, 2).Select(b => b + ":" + Convert.ToDouble(Scalar("SELECT GlAccountBalance_YTDBalance FROM glaccountbalance WHERE GlAccountBalance_AccountKey=1195 AND GlAccountBalance_Month=4 AND GlAccountBalance_BrnKey=" + b)))));
+        }
+
+        [Fact]
         public void CashUpAndCashFloatTakeTheBranchWhereItsComboIsHidden()
         {
             GlCommon.GLP.PrgUsage = 0;
