@@ -252,10 +252,13 @@ namespace AccountsManagement.Stock
 		{
 			int i = mGrid1.Selected;
 
-			StockCode = mGrid1.get_CellText(i, 0);
-			StockName = mGrid1.get_CellText(i, 1);
-			Price = mGrid1.get_CellValue(i, 3);
-			StKey = (int)mGrid1.get_CellValue(i, 4);
+			if (i >= 0 && i < mGrid1.ItemCount())
+			{
+				StockCode = mGrid1.get_CellText(i, 0);
+				StockName = mGrid1.get_CellText(i, 1);
+				Price = mGrid1.get_CellValue(i, 3);
+				StKey = (int)mGrid1.get_CellValue(i, 4);
+			}
 
 			StockCommon.LoadDept(0);
 			Close();
