@@ -294,6 +294,44 @@ namespace Tests.Pawn
         }
 
         [Fact]
+        public void EditedPledgeLeavesTheItemsOfTheDocketLoadedBefore()
+        {
+            Pledge(182, "E3", null, "E3 - 1=0", "E3 - 2=0", "E3 - 3=0");
+            Pledge(183, "E2", null, "E2 - 1=0", "E2 - 2=0");
+            Exec("UPDATE pawngoodsdata SET PawnGoodsData_Pos=RIGHT(PawnGoodsData_ItemCode,1) WHERE PawnGoodsData_PawnKey IN (182,183)");
+            var f = Open(new PledgeDataEdit(), 300);
+            foreach (string no in new[] { "E3", "E2" })
+            {
+                ((TextBox)Get(f, "mDocNo")).Text = no;
+                MessageBoxes.Answer(() => Click(f, "mDocNo_Leave"));
+            }
+            Click(f, "bPrint_Click");
+            f.Close();
+
+            Assert.Equal("1980", Rows("SELECT YEAR(PawnGoodsData_DueDate) FROM pawngoodsdata WHERE PawnGoodsData_ItemCode='E3 - 3'"));  // E3's third item as stored
+        }
+
+        /// <summary>A pledge split over the maximum (O1, O2) extended at once: each extension takes its own share of the payment.</summary>
+        [Fact]
+        public void GoldExtensionOfASplitPledgeSharesThePayment()
+        {
+            Pledge(150, "O1", null, "O1 - 1=0");
+            Pledge(151, "O2", null, "O2 - 1=0");
+            Exec("UPDATE pawngoods SET PawnGoods_Interest=20 WHERE PawnGoods_UKey IN (150,151)");
+            Exec("INSERT INTO pawnovermax (PawnOverMax_UKey,PawnOverMax_P1Key,PawnOverMax_P2Key,PawnOverMax_CmpKey) VALUES (150,150,151,1)");
+            PawnCommon.PWN.PawnAutoDocNo = 0; PawnCommon.PWN.PawnPrnExt = 0;
+            var f = Open(new GoldExt("0"), 300);
+            ((TextBox)Get(f, "mDocNo")).Text = "O1";
+            MessageBoxes.Answer(() => Click(f, "mDocNo_Leave"));
+            ((TextBox)Get(f, "mExtNo")).Text = "OX1";
+            ((TextBox)Get(f, "mAmtPaid")).Text = "100";
+            MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
+            f.Close();
+
+            Assert.Equal("150,OX1,20|151,OX1,80", Rows("SELECT PawnExtension_PawnKey,PawnExtension_DocNo,PawnExtension_AmtPaid FROM pawnextension WHERE PawnExtension_PawnKey IN (150,151) ORDER BY 1"));
+        }
+
+        [Fact]
         public void SecondHandRegisterShowsEachPurchasedItemsCost()
         {
             Exec("INSERT INTO clientdata (ClientData_ClientKey) VALUES (7)");
