@@ -169,8 +169,12 @@ namespace AccountsManagement.Club
         private void bOK_Click(object sender, System.EventArgs e)
         {
             int X;
-            // Selected is -1 after a failed search. The cell reads then use that index as given.
+            // Selected is -1 after a failed search.
             X = mGrid1.Selected;
+            if (X < 0 || X >= mGrid1.ItemCount())
+            {
+                return;
+            }
             Code = mGrid1.get_CellText(X, 0);
             Description = mGrid1.get_CellText(X, 1);
             Cost = mGrid1.get_CellValue(X, 2);
