@@ -443,6 +443,20 @@ namespace Tests.Slips1
         }
 
         [Fact]
+        public void SavingAnotherStaffMembersRightsLeavesTheUsersOwn()
+        {
+            var own = Common.Level;
+            var sa = Open(new AccountsManagement.Administration.StaffAdmin());
+            Get<TextBox>(sa, "mName").Text = "Otto";
+            Get<TextBox>(sa, "mPassword").Text = Get<TextBox>(sa, "mConPw").Text = "0tto";
+
+            Click(sa, "bUpdate_Click");
+
+            Assert.Same(own, Common.Level);
+            sa.Close();
+        }
+
+        [Fact]
         public void LoadPaymentsReceiptLowersTheClientsBalance()
         {
             Exec("INSERT INTO clientbalance (ClientBalance_ClientKey,ClientBalance_Month,ClientBalance_Year,ClientBalance_Current) VALUES (220,3,2026,230)");

@@ -106,6 +106,21 @@ namespace Tests.Slips2
         }
 
         [Fact]
+        public void ClubFunctionCostIsSavedUnderACommaDecimalCulture()
+        {
+            var t = System.Threading.Thread.CurrentThread; var culture = t.CurrentCulture;
+            t.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var f = new FunctionAdmin();
+                int r = Grid(f).AddItem("DANCE"); Grid(f).set_CellValue(r, 2, 12.5);
+                MessageBoxes.Answer(() => Run(f, "bUpdare_Click", null, EventArgs.Empty));
+            }
+            finally { t.CurrentCulture = culture; }
+            Assert.Equal("12.5", Rows("SELECT ClubFunctions_Cost FROM clubfunctions WHERE ClubFunctions_Code='DANCE'"));
+        }
+
+        [Fact]
         public void ClubInvoiceTakesTheItemOffStockAndPostsItsProfitAndLedgerLines()
         {
             Exec("INSERT INTO member (Member_UKey,Member_AccountNo,Member_Name,Member_CmpKey,Member_RgnKey,Member_BrnKey) VALUES (52,'M2','Club Buyer',1,2,3)");
