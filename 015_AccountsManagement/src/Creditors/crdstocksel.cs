@@ -259,12 +259,14 @@ namespace AccountsManagement.Creditors
         }
 
         /// <summary>
-        /// Returns whichever row is currently selected, whether chosen by clicking or by search.
+        /// Returns whichever row is currently selected, whether chosen by clicking or by search;
+        /// with none selected (-1 after a failed search) OK does nothing.
         /// </summary>
         private void bOK_Click(object sender, EventArgs e)
         {
             int row;
             row = mGrid1.Selected;
+            if (row < 0) return;
             StockCode = mGrid1.get_CellText(row, 0);
             StockName = mGrid1.get_CellText(row, 1);
             StockQty = mGrid1.get_CellValue(row, 2);
