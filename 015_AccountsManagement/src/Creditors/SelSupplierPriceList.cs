@@ -51,6 +51,7 @@ namespace AccountsManagement.Creditors
         private void bOK_Click(object sender, EventArgs e)
         {
             int Rw = mGrid1.Selected;
+            if (Rw < 0) return;
 
             // Only the supplier code is returned; the hidden key columns are filled but never read
             // back.
