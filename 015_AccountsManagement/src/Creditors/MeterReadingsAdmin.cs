@@ -339,10 +339,9 @@ public class MeterReadingsAdmin : Form
 	{
 		int result = 0;
 		new DataTable();
-		// Month and year are tested separately, so a purchase from an earlier year counts only
-		// when its month is also below the current month; for example with current period month 3
-		// of year 2, a purchase in month 5 of year 1 is left out.
-		string commandText = "SELECT  COALESCE(SUM(PurchaseData_Qty),0) AS RD FROM purchases,purchasedata WHERE PurchaseData_PurKey = Purchases_UKey AND Purchases_Status !=9 AND Purchases_Month<" + GlCommon.GLP.CurAccountMonth.ToString() + " AND Purchases_Year<=" + GlCommon.GLP.CurAccountYear + " AND PurchaseData_StockKey = " + CurStock;
+		// Every purchase before the current period counts: any earlier year, or an earlier month
+		// of the current year, as CreditorCommon.GetPrevReading counts the readings.
+		string commandText = "SELECT  COALESCE(SUM(PurchaseData_Qty),0) AS RD FROM purchases,purchasedata WHERE PurchaseData_PurKey = Purchases_UKey AND Purchases_Status !=9 AND (Purchases_Year<" + GlCommon.GLP.CurAccountYear + " OR (Purchases_Year=" + GlCommon.GLP.CurAccountYear + " AND Purchases_Month<" + GlCommon.GLP.CurAccountMonth.ToString() + ")) AND PurchaseData_StockKey = " + CurStock;
 		foreach (DataRow row in DbApi.LoadDbResultsDt(commandText).Rows)
 		{
 			result = Convert.ToInt32(row["RD"]);
