@@ -229,7 +229,7 @@ namespace AccountsManagement.Debtors
             }
 
             string query = "SELECT Sales_Number,Sales_Date,Sales_Total,Sales_UKey,Sales_Status,Sales_Month,Sales_Year FROM sales " +
-                                "WHERE Sales_Month <= " + CurMonth.ToString() + " AND Sales_Year<= " + CurYear.ToString() + " AND Sales_ClientKey=" + ClientKey.ToString() +
+                                "WHERE (Sales_Year < " + CurYear.ToString() + " OR (Sales_Year = " + CurYear.ToString() + " AND Sales_Month <= " + CurMonth.ToString() + ")) AND Sales_ClientKey=" + ClientKey.ToString() +
                                 " AND Sales_Transaction=" + mTransType.ToString() + " ORDER BY CAST(Sales_Number AS UNSIGNED)";
             // Brought-forward accounts list only the chosen month's invoices, since earlier ones
             // are already in the opening balance. Open-item accounts list every invoice up to the
@@ -246,7 +246,7 @@ namespace AccountsManagement.Debtors
                 // Purchase columns are aliased to the sales names so the same row-reading loop
                 // serves both tables.
                 query = "SELECT Purchases_Number AS Sales_Number,Purchases_Date AS Sales_Date,Purchases_Total AS Sales_Total,Purchases_UKey AS Sales_UKey,Purchases_Status AS Sales_Status,Purchases_Month AS Sales_Month,Purchases_Year AS Sales_Year FROM purchases " +
-                                "WHERE Purchases_Month <= " + CurMonth.ToString() + " AND Purchases_Year<= " + CurYear.ToString() + " AND Purchases_ClientKey=" + ClientKey.ToString() +
+                                "WHERE (Purchases_Year < " + CurYear.ToString() + " OR (Purchases_Year = " + CurYear.ToString() + " AND Purchases_Month <= " + CurMonth.ToString() + ")) AND Purchases_ClientKey=" + ClientKey.ToString() +
                                 " ORDER BY CAST(Purchases_Number AS UNSIGNED)";
                 if (how == 1)
                 {
