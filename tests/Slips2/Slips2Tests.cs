@@ -286,6 +286,38 @@ namespace Tests.Slips2
         }
 
         [Fact]
+        public void GrvReprintAfterSavePrintsTheSavedNumber()
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (9,'S009','Reprint Supplies',1,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (9); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (9)");
+            Exec("INSERT INTO curnumbers (CurNumbers_Name,CurNumbers_No,CurNumbers_CmpKey,CurNumbers_BrnKey) VALUES ('GrvNo',500,1,3)");
+            Common.LoadClients();
+            var grv = Open(new GrvAdmin("0"));
+            Pick(grv, "mSupplier", "Reprint Supplies", "mSupplier_SelectEvent");
+            var g = Grid(grv);
+            g.set_CellText(0, 0, "WASHER"); g.set_CellValue(0, 4, 2); g.set_CellValue(0, 5, 3);
+            Run(grv, "Calc");
+
+            MessageBoxes.Answer(() => Click(grv, "bUpdate_Click"));
+            string saved = Get<TextBox>(grv, "mGrvNo").Text;
+            MessageBoxes.Answer(() => Click(grv, "bUpdate_Click"));   // Re-Print
+            grv.Close();
+
+            Assert.Equal(saved, Get<TextBox>(grv, "mGrvNo").Text);
+            Assert.Equal(saved, Rows("SELECT Purchases_Number FROM purchases WHERE Purchases_ClientKey=9"));
+        }
+
+        [Fact]
+        public void CreditorPaymentWithCentsIsSavedUnderACommaCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try { MessageBoxes.Answer(() => CreditorCommon.InsertPayment(12.5, 20, new DateTime(2026, 3, 10), 60, 0, 0, 9, "G60", 1, 2, 3, 0)); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+
+            Assert.Equal("12.5", Rows("SELECT PurchasePayment_Total FROM purchasepayment WHERE PurchasePayment_PurKey=60"));
+        }
+
+        [Fact]
         public void BackOrderReportListsAGrvsBackOrder()
         {
             Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (8,'S008','A Supplier',1,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (8)");
