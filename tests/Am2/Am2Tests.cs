@@ -59,5 +59,14 @@ namespace Tests.Am2
             // 15 Jan to 20 Feb is one month and five days, so two months at 10% of 1000.
             Assert.Equal(200, PawnCalculations.GetInterestDue(new DateTime(2026, 1, 15), new DateTime(2026, 2, 20), 1000, 10), 6);
         }
+
+        [Fact]
+        public void PrefsGiveTheWholesaleAndAltMarkupsTheirOwnColumns()
+        {
+            Exec("INSERT INTO pref (Pref_CmpKey,Pref_DefWholesaleMarkup,Pref_DefAltMarkup) VALUES (1,20,35)");
+            Common.LoadPrgPrefs();
+            Assert.Equal(20, Common.GLD.DefWholesaleMarkup);
+            Assert.Equal(35, Common.GLD.DefAltMarkup);
+        }
     }
 }

@@ -376,5 +376,17 @@ namespace Tests.Pawn
             // docket, its status, an item's status: G1 and its items stay open, G2 and its item are redeemed
             Assert.Equal("0,0,0|0,0,0|1,2,2", Rows("SELECT PawnGoods_UKey-140,PawnGoods_Status,PawnGoodsData_Status FROM pawngoods,pawngoodsdata WHERE PawnGoodsData_PawnKey=PawnGoods_UKey AND PawnGoods_UKey IN (140,141) ORDER BY 1,2,3"));
         }
+
+        [Fact]
+        public void APledgesSecondPhotoIsKeptBesideItsFirst()
+        {
+            string png = System.IO.Path.GetTempFileName();
+            using (var bmp = new System.Drawing.Bitmap(8, 8)) bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            DbApi.WriteItemBlob(png, Common.ConStr, 150, "Ring", 1);
+            DbApi.WriteItemBlob(png, Common.ConStr, 150, "Chain", 2);
+
+            Assert.Equal("1,Ring|2,Chain", Rows("SELECT ItemPhoto_Pos,ItemPhoto_Desc FROM itemphoto WHERE ItemPhoto_ItemKey=150 ORDER BY 1"));
+            Assert.NotNull(DbApi.LoadItemBlob(150, 2));
+        }
     }
 }
