@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 namespace AccountsManagement.Gold
@@ -1261,9 +1262,9 @@ namespace AccountsManagement.Gold
 					ClientKey.ToString() + "," +
 					AccountsManagement.GeneralLedger.GlCommon.GLP.CurAccountMonth.ToString() + "," +
 					AccountsManagement.GeneralLedger.GlCommon.GLP.CurAccountYear.ToString() + "," +
-					Convert.ToDouble(mSubTot.Text) + "," +
-					Convert.ToDouble(mTot.Text) + "," +
-					Convert.ToDouble(mVat.Text) + "," +
+					Convert.ToDouble(mSubTot.Text).ToString(CultureInfo.InvariantCulture) + "," +
+					Convert.ToDouble(mTot.Text).ToString(CultureInfo.InvariantCulture) + "," +
+					Convert.ToDouble(mVat.Text).ToString(CultureInfo.InvariantCulture) + "," +
 					PostType.ToString() + "," +
 					mVatInd.SelectedIndex.ToString() + "," +
 					"0," +
@@ -1303,7 +1304,7 @@ namespace AccountsManagement.Gold
 						CurPawnKey.ToString() + ",'" +
 						MySqlHelper.EscapeString(mItemNo1.Text) + "','" +
 						MySqlHelper.EscapeString(mDesc1.Text) + "'," +
-						Convert.ToDouble(mAmt1.Text).ToString() + ",'" +
+						Convert.ToDouble(mAmt1.Text).ToString(CultureInfo.InvariantCulture) + ",'" +
 						MySqlHelper.EscapeString(m9K1.Text) + "','" +
 						MySqlHelper.EscapeString(m14K1.Text) + "','" +
 						MySqlHelper.EscapeString(m18K1.Text) + "','" +
@@ -1329,7 +1330,7 @@ namespace AccountsManagement.Gold
 						CurPawnKey.ToString() + ",'" +
 						MySqlHelper.EscapeString(mItemNo2.Text) + "','" +
 						MySqlHelper.EscapeString(mDesc2.Text) + "'," +
-						Convert.ToDouble(mAmt2.Text).ToString() + ",'" +
+						Convert.ToDouble(mAmt2.Text).ToString(CultureInfo.InvariantCulture) + ",'" +
 						MySqlHelper.EscapeString(m9K2.Text) + "','" +
 						MySqlHelper.EscapeString(m14K2.Text) + "','" +
 						MySqlHelper.EscapeString(m18K2.Text) + "','" +
@@ -1352,7 +1353,7 @@ namespace AccountsManagement.Gold
 						CurPawnKey.ToString() + ",'" +
 						MySqlHelper.EscapeString(mItemNo3.Text) + "','" +
 						MySqlHelper.EscapeString(mDesc3.Text) + "'," +
-						Convert.ToDouble(mAmt3.Text).ToString() + ",'" +
+						Convert.ToDouble(mAmt3.Text).ToString(CultureInfo.InvariantCulture) + ",'" +
 						MySqlHelper.EscapeString(m9K3.Text) + "','" +
 						MySqlHelper.EscapeString(m14K3.Text) + "','" +
 						MySqlHelper.EscapeString(m18K3.Text) + "','" +
@@ -1375,7 +1376,7 @@ namespace AccountsManagement.Gold
 						CurPawnKey.ToString() + ",'" +
 						MySqlHelper.EscapeString(mItemNo4.Text) + "','" +
 						MySqlHelper.EscapeString(mDesc4.Text) + "'," +
-						Convert.ToDouble(mAmt4.Text).ToString() + ",'" +
+						Convert.ToDouble(mAmt4.Text).ToString(CultureInfo.InvariantCulture) + ",'" +
 						MySqlHelper.EscapeString(m9K4.Text) + "','" +
 						MySqlHelper.EscapeString(m14K4.Text) + "','" +
 						MySqlHelper.EscapeString(m18K4.Text) + "','" +
@@ -1398,7 +1399,7 @@ namespace AccountsManagement.Gold
 						CurPawnKey.ToString() + ",'" +
 						MySqlHelper.EscapeString(mItemNo5.Text) + "','" +
 						MySqlHelper.EscapeString(mDesc5.Text) + "'," +
-						Convert.ToDouble(mAmt5.Text).ToString() + ",'" +
+						Convert.ToDouble(mAmt5.Text).ToString(CultureInfo.InvariantCulture) + ",'" +
 						MySqlHelper.EscapeString(m9K5.Text) + "','" +
 						MySqlHelper.EscapeString(m14K5.Text) + "','" +
 						MySqlHelper.EscapeString(m18K5.Text) + "','" +
