@@ -1,4 +1,4 @@
-using System;using System.Collections.Generic;using System.ComponentModel;using System.Data;using System.Drawing;
+using System;using System.Collections.Generic;using System.ComponentModel;using System.Data;using System.Drawing;using System.Globalization;
 using System.Linq;using System.Text;using System.Windows.Forms;using static AccountsManagement.Common;
 using AccountsManagement.GeneralLedger;using AccountsManagement.Stock;using AccountsManagement.Client;
 using System.IO;using MySql.Data.MySqlClient;
@@ -267,7 +267,7 @@ namespace AccountsManagement.Creditors
                         {
                             sql = "INSERT INTO purchasecreditdata (PurchaseCreditData_StockCode,PurchaseCreditData_StockName,PurchaseCreditData_PurKey,PurchaseCreditData_StockKey,";
                             sql += "PurchaseCreditData_Qty,PurchaseCreditData_Price,PurchaseCreditData_Total,PurchaseCreditData_StockDataKey,PurchaseCreditData_Cost) VALUES ('";
-                            sql += MySqlHelper.EscapeString(code) + "','" + MySqlHelper.EscapeString(desc) + "'," + CurRec.ToString() + "," + key.ToString() + "," + qty + "," + up + "," + lp + "," + keyd + "," + pancost.ToString() + ")";
+                            sql += MySqlHelper.EscapeString(code) + "','" + MySqlHelper.EscapeString(desc) + "'," + CurRec.ToString() + "," + key.ToString() + "," + qty.ToString(CultureInfo.InvariantCulture) + "," + up.ToString(CultureInfo.InvariantCulture) + "," + lp.ToString(CultureInfo.InvariantCulture) + "," + keyd + "," + pancost.ToString(CultureInfo.InvariantCulture) + ")";
                             if (DbApi.WriteToDBUp(sql) == -1) return;
 
                             sql = "UPDATE purchasedata SET PurchaseData_Status=2 WHERE PurchaseData_PurKey=" + InvKey.ToString() + " AND PurchaseData_StockKey=" + keyd;
@@ -288,7 +288,7 @@ namespace AccountsManagement.Creditors
                             }
                             else
                             {
-                                sql = "UPDATE stockdata SET StockData_Qty=StockData_Qty-" + qty + " WHERE StockData_UKey=" + keyd;
+                                sql = "UPDATE stockdata SET StockData_Qty=StockData_Qty-" + qty.ToString(CultureInfo.InvariantCulture) + " WHERE StockData_UKey=" + keyd;
                                 if (DbApi.WriteToDBUp(sql) == -1) return;
                             }
                         }
