@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
 using AccountsManagement.GeneralLedger;
@@ -255,7 +256,7 @@ public class LoadOperAccounts : Form
 			num6 = GlCommon.GetPayPostingKey(num5);
 			if (num4 == 0)
 			{
-				num4 = DbApi.WriteToDBIns("INSERT INTO purchases (Purchases_Number,Purchases_Date,Purchases_ShortCode,Purchases_ClientKey,Purchases_Month,Purchases_Year,Purchases_ClInvNo,Purchases_InvDate,Purchases_InvTotal,Purchases_SubTotal,Purchases_Total,Purchases_Vat,Purchases_PostType,Purchases_VatInd,Purchases_Status,Purchases_CmpKey,Purchases_RgnKey,Purchases_BrnKey,Purchases_PurType) VALUES ('" + text + "','" + text4 + "','OR'," + num3 + "," + (mMonth.SelectedIndex + 1) + "," + Convert.ToInt32(mYear.Text) + ",'" + MySqlHelper.EscapeString(text2 ?? "") + "','" + text3 + "'," + cellValue + "," + num2 + "," + cellValue + "," + num + "," + num5 + ",0,0," + CmpKey + "," + RgnKey + "," + BrnKey + ",1)", "purchases");
+				num4 = DbApi.WriteToDBIns("INSERT INTO purchases (Purchases_Number,Purchases_Date,Purchases_ShortCode,Purchases_ClientKey,Purchases_Month,Purchases_Year,Purchases_ClInvNo,Purchases_InvDate,Purchases_InvTotal,Purchases_SubTotal,Purchases_Total,Purchases_Vat,Purchases_PostType,Purchases_VatInd,Purchases_Status,Purchases_CmpKey,Purchases_RgnKey,Purchases_BrnKey,Purchases_PurType) VALUES ('" + text + "','" + text4 + "','OR'," + num3 + "," + (mMonth.SelectedIndex + 1) + "," + Convert.ToInt32(mYear.Text) + ",'" + MySqlHelper.EscapeString(text2 ?? "") + "','" + text3 + "'," + cellValue.ToString(CultureInfo.InvariantCulture) + "," + num2.ToString(CultureInfo.InvariantCulture) + "," + cellValue.ToString(CultureInfo.InvariantCulture) + "," + num.ToString(CultureInfo.InvariantCulture) + "," + num5 + ",0,0," + CmpKey + "," + RgnKey + "," + BrnKey + ",1)", "purchases");
 				if (num4 == 0)
 				{
 					break;
@@ -263,7 +264,7 @@ public class LoadOperAccounts : Form
 				GlCommon.CreditGlTransaction(num5, num4, Common.PRG.GlobalDate, text, cellValue, num2, num, 0.0, 0.0, 0.0, GlCommon.GLP.CurAccountMonth, GlCommon.GLP.CurAccountYear, CmpKey, RgnKey, BrnKey, 0, num3, 0, 1, 4, 0.0, 6);
 				GlCommon.CreditCbTransaction(num5, num4, Common.PRG.GlobalDate, text, cellValue, num2, num, 0.0, 0.0, 0.0, GlCommon.GLP.CurAccountMonth, GlCommon.GLP.CurAccountYear, CmpKey, RgnKey, BrnKey, 0, num3, 1, 4, 0.0, 6);
 				CreditorCommon.InsertPayment(cellValue4, cellValue3, Common.PRG.GlobalDate, num4, 0, 3, num3, text, CmpKey, RgnKey, BrnKey, num6);
-				string cmd = "INSERT INTO purchasedata (PurchaseData_StockCode,PurchaseData_StockName,PurchaseData_PurKey,PurchaseData_StockKey,PurchaseData_Qty,PurchaseData_Price,PurchaseData_Total,PurchaseData_Sell,PurchaseData_VatInd,PurchaseData_Discount,PurchaseData_UserDesc1, PurchaseData_UserDesc2,PurchaseData_StockBackorder,PurchaseData_StockQty,PurchaseData_RetailCalc,PurchaseData_StockDataKey,PurchaseData_Status) VALUES ('',''," + num4 + ",0,1," + num2 + "," + num7 + ",0,0,0,'','',0,0," + Common.GLD.DefRetailCalc + ",0,0)";
+				string cmd = "INSERT INTO purchasedata (PurchaseData_StockCode,PurchaseData_StockName,PurchaseData_PurKey,PurchaseData_StockKey,PurchaseData_Qty,PurchaseData_Price,PurchaseData_Total,PurchaseData_Sell,PurchaseData_VatInd,PurchaseData_Discount,PurchaseData_UserDesc1, PurchaseData_UserDesc2,PurchaseData_StockBackorder,PurchaseData_StockQty,PurchaseData_RetailCalc,PurchaseData_StockDataKey,PurchaseData_Status) VALUES ('',''," + num4 + ",0,1," + num2.ToString(CultureInfo.InvariantCulture) + "," + num7 + ",0,0,0,'','',0,0," + Common.GLD.DefRetailCalc + ",0,0)";
 				if (DbApi.WriteToDBUp(cmd) == -1)
 				{
 					break;
