@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using AccountsManagement.Client;
 using AccountsManagement.Stock;
@@ -444,14 +445,14 @@ namespace AccountsManagement.Creditors
 					if (Cost > 0)
 					{
 						InsertString = "INSERT INTO purchaseorderitems (PurchaseOrderItems_POKey,PurchaseOrderItems_StockKey,PurchaseOrderItems_SupplyKey,PurchaseOrderItems_StockCode,PurchaseOrderItems_SupplyCode,PurchaseOrderItems_Name,PurchaseOrderItems_OurName,PurchaseOrderItems_Qty,PurchaseOrderItems_CostPrice,PurchaseOrderItems_QtySupl) VALUES (" +
-						CurRec.ToString() + "," + StkKey.ToString() + "," + ClientKey.ToString() + ",'" + Esc(OurCode) + "','" + Esc(StkCde) + "','" + Esc(SupName) + "','" + Esc(OurName) + "'," + Qty.ToString() + "," + Cost.ToString() + ",0)";
+						CurRec.ToString() + "," + StkKey.ToString() + "," + ClientKey.ToString() + ",'" + Esc(OurCode) + "','" + Esc(StkCde) + "','" + Esc(SupName) + "','" + Esc(OurName) + "'," + Qty.ToString(CultureInfo.InvariantCulture) + "," + Cost.ToString(CultureInfo.InvariantCulture) + ",0)";
 						if (DbApi.WriteToDBUp(InsertString) == -1)
 						{
 							return;
 						}
 						// This sets the stock item's purchase-order quantity to the quantity on
 						// this line.
-						InsertString = "UPDATE stockdata SET StockData_QtyPurchaseOrder=" + Qty.ToString() + " WHERE StockData_UKey=" + StkKey.ToString();
+						InsertString = "UPDATE stockdata SET StockData_QtyPurchaseOrder=" + Qty.ToString(CultureInfo.InvariantCulture) + " WHERE StockData_UKey=" + StkKey.ToString();
 						if (DbApi.WriteToDBUp(InsertString) == -1)
 						{
 							return;
