@@ -5,6 +5,7 @@ using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 
 namespace AccountsManagement.Debtors
 {
@@ -462,8 +463,8 @@ namespace AccountsManagement.Debtors
             res = DbApi.WriteToDBIns("INSERT INTO sales (Sales_Number,Sales_Date,Sales_Description,Sales_ClientKey,Sales_SubTotal," +
                 "Sales_Total,Sales_Vat,Sales_VatInd,Sales_Discount,Sales_OrderNo,Sales_SalesKey,Sales_StockCost,Sales_PostType," +
                 "Sales_Month,Sales_Year,Sales_ShortCode,Sales_DAdd1,Sales_DAdd2,Sales_DAdd3,Sales_DPCode,Sales_Reference," +
-                "Sales_Msg,Sales_Deposit,Sales_WsKey,Sales_CmpKey,Sales_RgnKey, Sales_BrnKey,Sales_PayMeth,Sales_Transaction) VALUES ('" + Esc(invno) + "','" + curtime + "','Invoice'," + ClientKey + "," + Subtot.ToString("#0.00") + "," + Total.ToString("#0.00") + "," + Vat.ToString("#0.00") + ",1,0,''," + SalesKey + "," + Cost.ToString("#0.00") + ",2," +
-                GlCommon.GLP.CurAccountMonth + "," + GlCommon.GLP.CurAccountYear + ",'IN','','','','','',''," + deposit + "," +
+                "Sales_Msg,Sales_Deposit,Sales_WsKey,Sales_CmpKey,Sales_RgnKey, Sales_BrnKey,Sales_PayMeth,Sales_Transaction) VALUES ('" + Esc(invno) + "','" + curtime + "','Invoice'," + ClientKey + "," + Subtot.ToString("#0.00", CultureInfo.InvariantCulture) + "," + Total.ToString("#0.00", CultureInfo.InvariantCulture) + "," + Vat.ToString("#0.00", CultureInfo.InvariantCulture) + ",1,0,''," + SalesKey + "," + Cost.ToString("#0.00", CultureInfo.InvariantCulture) + ",2," +
+                GlCommon.GLP.CurAccountMonth + "," + GlCommon.GLP.CurAccountYear + ",'IN','','','','','',''," + deposit.ToString(CultureInfo.InvariantCulture) + "," +
                 Common.PRG.WorkStationKey + "," + CmpKey + "," + RgnKey + "," + BrnKey + ",3,"+ Typ.ToString() +")", Convert.ToString("sales"));
             // WriteToDBIns returns the new row key. 0 means the insert failed and nothing further
             // is posted.
@@ -487,7 +488,7 @@ namespace AccountsManagement.Debtors
             if (DbApi.WriteToDBUp("INSERT INTO invoicedata (InvoiceData_StockCode,InvoiceData_StockName,InvoiceData_InvKey," +
                 "InvoiceData_StockKey,InvoiceData_Qty,InvoiceData_BackOrd,InvoiceData_Price,InvoiceData_Total,InvoiceData_Cost," +
                 "InvoiceData_FixDesc1,InvoiceData_FixDesc2,InvoiceData_StockQty,InvoiceData_PawnStock,InvoiceData_StockDataKey," +
-                "InvoiceData_SerNoKey) VALUES ('" + Esc(Code) + "','" + Esc(StockCommon.STC.Name) + "'," + res + "," + StockCommon.STC.Key + ",1,0," + StockCommon.STC.RetailPrice + "," + StockCommon.STC.RetailPrice + "," + Cost + ",'" +
+                "InvoiceData_SerNoKey) VALUES ('" + Esc(Code) + "','" + Esc(StockCommon.STC.Name) + "'," + res + "," + StockCommon.STC.Key + ",1,0," + StockCommon.STC.RetailPrice.ToString(CultureInfo.InvariantCulture) + "," + StockCommon.STC.RetailPrice.ToString(CultureInfo.InvariantCulture) + "," + Cost.ToString(CultureInfo.InvariantCulture) + ",'" +
                 Esc(StockCommon.STC.UserDesc1) + "','" + Esc(StockCommon.STC.UserDesc2) + "',1," + StockCommon.STC.PawnStock + "," +
                 StockCommon.STC.DataKey + ",0)") == -1)
                 return "";
@@ -506,7 +507,7 @@ namespace AccountsManagement.Debtors
             }
             else
             {
-                if (DbApi.WriteToDBUp("UPDATE stockdata SET StockData_Qty=" + stqty + " WHERE StockData_UKey=" + StockCommon.STC.DataKey) == -1)
+                if (DbApi.WriteToDBUp("UPDATE stockdata SET StockData_Qty=" + stqty.ToString(CultureInfo.InvariantCulture) + " WHERE StockData_UKey=" + StockCommon.STC.DataKey) == -1)
                     return "";
             }
             StockCommon.RemoveCostQty(1, StockCommon.STC.Key);
@@ -522,9 +523,9 @@ namespace AccountsManagement.Debtors
             int res = 0;
             string curtime = MyTime.GetStringFullDateCurTime(date);
             res = DbApi.WriteToDBIns("INSERT INTO salespayment (SalesPayment_Date,SalesPayment_ClientKey,SalesPayment_Total," +
-                "SalesPayment_SalesKey,SalesPayment_RepKey,SalesPayment_Month,SalesPayment_Year,SalesPayment_ShortCode,SalesPayment_PaidUpFlg,SalesPayment_PayMethod,SalesPayment_CashAmtGiven1,SalesPayment_PayMethod1,SalesPayment_CashAmtGiven,SalesPayment_CmpKey,SalesPayment_Transaction) VALUES ('" + curtime + "'," + ClientKey + "," + amt + "," +
-                invkey + "," + repkey + "," + GlCommon.GLP.CurAccountMonth + "," + GlCommon.GLP.CurAccountYear + ",'PM',1," + paymethod + "," + amt2 + "," + paymethod2 + "," +
-                tot + "," + Common.PRG.CurCmpKey + "," + Typ.ToString() + ")", Convert.ToString("salespayment"));
+                "SalesPayment_SalesKey,SalesPayment_RepKey,SalesPayment_Month,SalesPayment_Year,SalesPayment_ShortCode,SalesPayment_PaidUpFlg,SalesPayment_PayMethod,SalesPayment_CashAmtGiven1,SalesPayment_PayMethod1,SalesPayment_CashAmtGiven,SalesPayment_CmpKey,SalesPayment_Transaction) VALUES ('" + curtime + "'," + ClientKey + "," + amt.ToString(CultureInfo.InvariantCulture) + "," +
+                invkey + "," + repkey + "," + GlCommon.GLP.CurAccountMonth + "," + GlCommon.GLP.CurAccountYear + ",'PM',1," + paymethod + "," + amt2.ToString(CultureInfo.InvariantCulture) + "," + paymethod2 + "," +
+                tot.ToString(CultureInfo.InvariantCulture) + "," + Common.PRG.CurCmpKey + "," + Typ.ToString() + ")", Convert.ToString("salespayment"));
             if (res == 0)
                 return 0;
             // The posting type is the company key with the digit 8 appended. For example, CmpKey 2
@@ -672,7 +673,7 @@ namespace AccountsManagement.Debtors
             decimal dep = (decimal)depamt;
             decimal am = (decimal)amt;
             decimal amss = dep - am;
-            string sql = "UPDATE debtordepositsdata SET DebtorDepositsData_AmountAssigned=" + am + " WHERE DebtorDepositsData_Key = " + depkey.ToString();
+            string sql = "UPDATE debtordepositsdata SET DebtorDepositsData_AmountAssigned=" + am.ToString(CultureInfo.InvariantCulture) + " WHERE DebtorDepositsData_Key = " + depkey.ToString();
             if (amss == 0)
                 sql = "UPDATE debtordepositsdata SET DebtorDepositsData_AmountAssigned=DebtorDepositsData_Amount,DebtorDepositsData_Status=1 WHERE DebtorDepositsData_Key = " + depkey.ToString();
             return DbApi.WriteToDBUp(sql);
@@ -721,8 +722,8 @@ namespace AccountsManagement.Debtors
                         if (ageing == 4)
                             day120 += amt;
                     }
-                    res = DbApi.WriteToDBUp("UPDATE clientbalance SET ClientBalance_Current=" + current + ",ClientBalance_Day30=" + day30 + ",ClientBalance_Day60=" + day60
-                        + ",ClientBalance_Day90=" + day90 + ",ClientBalance_Day120=" + day120 + " WHERE ClientBalance_ClientKey=" + cl.Key + " AND ClientBalance_Month=" + GlCommon.GLP.CurAccountMonth + " AND ClientBalance_Year = " + GlCommon.GLP.CurAccountYear);
+                    res = DbApi.WriteToDBUp("UPDATE clientbalance SET ClientBalance_Current=" + current.ToString(CultureInfo.InvariantCulture) + ",ClientBalance_Day30=" + day30.ToString(CultureInfo.InvariantCulture) + ",ClientBalance_Day60=" + day60.ToString(CultureInfo.InvariantCulture)
+                        + ",ClientBalance_Day90=" + day90.ToString(CultureInfo.InvariantCulture) + ",ClientBalance_Day120=" + day120.ToString(CultureInfo.InvariantCulture) + " WHERE ClientBalance_ClientKey=" + cl.Key + " AND ClientBalance_Month=" + GlCommon.GLP.CurAccountMonth + " AND ClientBalance_Year = " + GlCommon.GLP.CurAccountYear);
                     if (res == -1)
                         return res;
                 }
