@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Drawing;
 using AccountsManagement.Client;
@@ -514,7 +515,7 @@ namespace AccountsManagement.Debtors
                             + "Sales_Deposit,Sales_WsKey,Sales_RgnKey, Sales_BrnKey,Sales_PayMeth,Sales_CmpKey,Sales_Transaction) "
                             + "VALUES ('" + SqlEsc(mInvNo.Text) + "','" + dt + "','Invoice'," + ClientKey.ToString() + ","
                             + mSubTot.Text + "," + mTot.Text + "," + mVat.Text + "," + mVatInd.SelectedIndex.ToString() + "," + mDisc.Text
-                            + ",'" + SqlEsc(mOrdNo.Text) + "'," + SalesKey.ToString() + "," + Cost.ToString()
+                            + ",'" + SqlEsc(mOrdNo.Text) + "'," + SalesKey.ToString() + "," + Cost.ToString(CultureInfo.InvariantCulture)
                             + "," + PostType.ToString() + "," + GlCommon.GLP.CurAccountMonth.ToString() + "," + GlCommon.GLP.CurAccountYear.ToString()
                             + ",'IN','" + SqlEsc(Dadd1) + "','" + SqlEsc(Dadd2) + "','" + SqlEsc(Dadd3) + "','" + SqlEsc(Dpcode) + "','" + SqlEsc(mRef.Text) + "','" + SqlEsc(mMess.Text) + "','" + SqlEsc(mDep.Text) + "'," + PRG.WorkStationKey.ToString() + "," + RgnKey.ToString() + "," + BrnKey.ToString() + "," + mPayMeth.SelectedIndex.ToString() + "," + CmpKey.ToString() + "," + st.ToString() + ")";
                  
@@ -571,8 +572,8 @@ namespace AccountsManagement.Debtors
                                         + ",InvoiceData_FixDesc1,InvoiceData_FixDesc2,InvoiceData_StockQty,InvoiceData_PawnStock"
                                         + ",InvoiceData_StockDataKey,InvoiceData_SerNoKey) "
                                         + "VALUES ('" + SqlEsc(mcode) + "','" + SqlEsc(mdesc) + "'," + CurRec.ToString() + "," + invitems.ToString() + ","
-                                        + qty.ToString() + "," + bord.ToString() + "," + price.ToString() + "," + gtot.ToString() + "," + cost.ToString() + ",'"
-                                        + SqlEsc(mud1) + "','" + SqlEsc(mud2) + "'," + val.ToString() + "," + mm.ToString() + ","
+                                        + qty.ToString(CultureInfo.InvariantCulture) + "," + bord.ToString(CultureInfo.InvariantCulture) + "," + price.ToString(CultureInfo.InvariantCulture) + "," + gtot.ToString(CultureInfo.InvariantCulture) + "," + cost.ToString(CultureInfo.InvariantCulture) + ",'"
+                                        + SqlEsc(mud1) + "','" + SqlEsc(mud2) + "'," + val.ToString(CultureInfo.InvariantCulture) + "," + mm.ToString() + ","
                                         + orderetry.ToString() + "," + sr.ToString() + ")";
                             if (DbApi.WriteToDBUp(sqlSelectString) == -1)
                             {
@@ -606,7 +607,7 @@ namespace AccountsManagement.Debtors
                                 }
                                 else
                                 {
-                                    sqlSelectString = "UPDATE stockdata SET StockData_Qty=" + val.ToString() + ",StockData_QtyBackOrder=" + bord.ToString() + " WHERE StockData_UKey=" + orderetry.ToString();
+                                    sqlSelectString = "UPDATE stockdata SET StockData_Qty=" + val.ToString(CultureInfo.InvariantCulture) + ",StockData_QtyBackOrder=" + bord.ToString(CultureInfo.InvariantCulture) + " WHERE StockData_UKey=" + orderetry.ToString();
                                     if (DbApi.WriteToDBUp(sqlSelectString) == -1)
                                     {
                                         return;
@@ -1301,10 +1302,10 @@ namespace AccountsManagement.Debtors
                            + "SalesPayment_Year,SalesPayment_ShortCode,SalesPayment_PaidUpFlg,SalesPayment_PayMethod,"
                            + "SalesPayment_CashAmtGiven1,SalesPayment_PayMethod1,SalesPayment_CashAmtGiven,"
                            + "SalesPayment_CmpKey,SalesPayment_Transaction,SalesPayment_PostType) "
-                           + "VALUES ('" + dte + "'," + ClientKey.ToString() + "," + amt.ToString() + ","
+                           + "VALUES ('" + dte + "'," + ClientKey.ToString() + "," + amt.ToString(CultureInfo.InvariantCulture) + ","
                            + invkey.ToString() + "," + repkey.ToString() + "," + GlCommon.GLP.CurAccountMonth.ToString()
                            + "," + GlCommon.GLP.CurAccountYear.ToString() + ",'PM',1," + paymethod.ToString() + ","
-                           + amt2.ToString() + "," + paymethod2.ToString() + "," + amt1.ToString() + "," + Common.PRG.CurCmpKey.ToString()
+                           + amt2.ToString(CultureInfo.InvariantCulture) + "," + paymethod2.ToString() + "," + amt1.ToString(CultureInfo.InvariantCulture) + "," + Common.PRG.CurCmpKey.ToString()
                            + "," + ClType.ToString() + ",118)";
                                  
             recno = DbApi.WriteToDBIns(sqlSelectString, "SalesPayment");
