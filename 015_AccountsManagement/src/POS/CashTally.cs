@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -559,11 +560,11 @@ namespace AccountsManagement.POS
             // of each note or coin, not as values, so the total has to be worked out again from
             // the counts.
             SQLCmd = "INSERT INTO dailycashup (DailyCashUp_Date,DailyCashUp_Iou,DailyCashUp_Mis,DailyCashUp_200,DailyCashUp_100,DailyCashUp_50,DailyCashUp_20,DailyCashUp_10,DailyCashUp_5,DailyCashUp_2,DailyCashUp_1,DailyCashUp_05,DailyCashUp_02,DailyCashUp_01,DailyCashUp_Float,DailyCashUp_DayTot,DailyCashUp_WorkStationKey,DailyCashUp_SalesKey,DailyCashUp_Status,DailyCashUp_CmpKey,DailyCashUp_RgnKey,DailyCashUp_BrnKey,DailyCashUp_StaffKey) VALUES " +
-        "('" + Dt + "'," + mGrid.get_CellValue(0, 1).ToString() + "," + mGrid.get_CellValue(1, 1).ToString() + "," +
-        mGrid.get_CellValue(2, 1).ToString() + "," + mGrid.get_CellValue(3, 1).ToString() + "," + mGrid.get_CellValue(4, 1).ToString() + "," + 
-        mGrid.get_CellValue(5, 1).ToString() + "," + mGrid.get_CellValue(6, 1).ToString() + "," + mGrid.get_CellValue(7, 1).ToString() + "," +
-        mGrid.get_CellValue(8, 1).ToString() + "," + mGrid.get_CellValue(9, 1).ToString() + "," + mGrid.get_CellValue(10, 1).ToString() + "," +
-        mGrid.get_CellValue(11, 1).ToString() + "," + mGrid.get_CellValue(12, 1).ToString() + "," + FloatAmt.ToString() + "," + Amt.ToString() + "," +
+        "('" + Dt + "'," + mGrid.get_CellValue(0, 1).ToString(CultureInfo.InvariantCulture) + "," + mGrid.get_CellValue(1, 1).ToString(CultureInfo.InvariantCulture) + "," +
+        mGrid.get_CellValue(2, 1).ToString(CultureInfo.InvariantCulture) + "," + mGrid.get_CellValue(3, 1).ToString(CultureInfo.InvariantCulture) + "," + mGrid.get_CellValue(4, 1).ToString(CultureInfo.InvariantCulture) + "," + 
+        mGrid.get_CellValue(5, 1).ToString(CultureInfo.InvariantCulture) + "," + mGrid.get_CellValue(6, 1).ToString(CultureInfo.InvariantCulture) + "," + mGrid.get_CellValue(7, 1).ToString(CultureInfo.InvariantCulture) + "," +
+        mGrid.get_CellValue(8, 1).ToString(CultureInfo.InvariantCulture) + "," + mGrid.get_CellValue(9, 1).ToString(CultureInfo.InvariantCulture) + "," + mGrid.get_CellValue(10, 1).ToString(CultureInfo.InvariantCulture) + "," +
+        mGrid.get_CellValue(11, 1).ToString(CultureInfo.InvariantCulture) + "," + mGrid.get_CellValue(12, 1).ToString(CultureInfo.InvariantCulture) + "," + FloatAmt.ToString(CultureInfo.InvariantCulture) + "," + Amt.ToString(CultureInfo.InvariantCulture) + "," +
         WSalesKey.ToString() + "," + UserKey.ToString() + ",0," + CmpKey.ToString() + "," +
         RgnKey.ToString() + "," + BrnKey.ToString() + "," + Common.PRG.CurUserKey.ToString() + ")";
             // The insert returns the new key. It returns 0 when nothing was written, and drawings
@@ -585,7 +586,7 @@ namespace AccountsManagement.POS
                     // backslash cannot escape the closing quote of the string in the SQL.
                     string SafeDesc = Tmp.Replace("\\", "\\\\").Replace("'", "''");
                     SQLCmd = "INSERT INTO dailycashupdraw (DailyCashUpDraw_Date,DailyCashUpDraw_Desc,DailyCashUpDraw_Amount,DailyCashUpDraw_WorkStationKey,DailyCashUpDraw_SalesKey,DailyCashUpDraw_Status,DailyCashUpDraw_CmpKey,DailyCashUpDraw_RgnKey,DailyCashUpDraw_BrnKey,DailyCashUpDraw_StaffKey) VALUES " +
-                            "('" + Dt + "','" + SafeDesc + "'," + mDrawings.get_CellValue(k, 1).ToString("#0.00") + "," + WSalesKey.ToString() + "," + UserKey.ToString() + ",0," + CmpKey.ToString() + "," +
+                            "('" + Dt + "','" + SafeDesc + "'," + mDrawings.get_CellValue(k, 1).ToString("#0.00", CultureInfo.InvariantCulture) + "," + WSalesKey.ToString() + "," + UserKey.ToString() + ",0," + CmpKey.ToString() + "," +
                     RgnKey.ToString() + "," + BrnKey.ToString() + "," + Common.PRG.CurUserKey.ToString() + ")";
                     if (DbApi.WriteToDBIns(SQLCmd, "dailycashupdraw") == -1)
                         return;
