@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using AccountsManagement.GeneralLedger;
 using AccountsManagement.Stock;
@@ -316,7 +317,7 @@ namespace AccountsManagement.POS
                     StockCommon.LoadStockItemKey(StockS, CmpKey, Common.PRG.CurRgnKey, Common.PRG.CurBrnKey);
                     if (StockW > 0 && size > 0)
                     {
-                        string sqlw = "UPDATE stockworking SET StockWorking_LastModified='" + Now + "',StockWorking_Qty = " + (qty + size).ToString() + ",StockWorking_CostPrice=" + origcost.ToString() + ",StockWorking_CalcQty=" + (origqty + CalQty(size)).ToString() + ",StockWorking_CalcCostPrice=" + cost.ToString() + " WHERE StockWorking_UKey=" + StockW.ToString();
+                        string sqlw = "UPDATE stockworking SET StockWorking_LastModified='" + Now + "',StockWorking_Qty = " + (qty + size).ToString(CultureInfo.InvariantCulture) + ",StockWorking_CostPrice=" + origcost.ToString(CultureInfo.InvariantCulture) + ",StockWorking_CalcQty=" + (origqty + CalQty(size)).ToString(CultureInfo.InvariantCulture) + ",StockWorking_CalcCostPrice=" + cost.ToString(CultureInfo.InvariantCulture) + " WHERE StockWorking_UKey=" + StockW.ToString();
                         Y = DbApi.WriteToDBUp(sqlw);
                         // A failed write stops the run. Rows already written stay written, and the
                         // grid is not reloaded.
@@ -327,7 +328,7 @@ namespace AccountsManagement.POS
                     {
                         if (size > 0)
                         {
-                            string sqlw = "INSERT INTO stockworking (StockWorking_Code,StockWorking_Name,StockWorking_UserDesc1,StockWorking_UserDesc2,StockWorking_BinName,StockWorking_BinKey,StockWorking_Qty,StockWorking_CalcQty,StockWorking_RetailPrice,StockWorking_WholesalePrice,StockWorking_AltPrice,StockWorking_CostPrice,StockWorking_CalcCostPrice,StockWorking_RetailCalc,StockWorking_RetailMarkup,StockWorking_WholesaleMarkup,StockWorking_AltMarkup,StockWorking_LastModified,StockWorking_RgnKey,StockWorking_BrnKey,StockWorking_CmpKey,StockWorking_Status,StockWorking_StockKey,StockWorking_StockDataKey) " + "VALUES " + "('" + SqlEsc(code) + "','" + SqlEsc(name) + "','" + SqlEsc(userdesc1) + "','','" + SqlEsc(bin) + "'," + StockCommon.STC.BinKey.ToString() + "," + (qty + size).ToString() + "," + (origqty + CalQty(size)).ToString() + "," + StockCommon.STC.RetailPrice.ToString() + "," + StockCommon.STC.WholesalePrice.ToString() + "," + StockCommon.STC.AltPrice.ToString() + "," + origcost.ToString() + "," + cost.ToString() + "," + StockCommon.STC.RetailCalc.ToString() + "," + StockCommon.STC.RetailMarkup.ToString() + "," + StockCommon.STC.WholesaleMarkup.ToString() + "," + StockCommon.STC.AltMarkup.ToString() + ",'" + Now + "'," + RgnKey.ToString() + "," + BrnKey.ToString() + "," + CmpKey.ToString() + ",0," + StockS.ToString() + "," + SK.ToString() + ")";
+                            string sqlw = "INSERT INTO stockworking (StockWorking_Code,StockWorking_Name,StockWorking_UserDesc1,StockWorking_UserDesc2,StockWorking_BinName,StockWorking_BinKey,StockWorking_Qty,StockWorking_CalcQty,StockWorking_RetailPrice,StockWorking_WholesalePrice,StockWorking_AltPrice,StockWorking_CostPrice,StockWorking_CalcCostPrice,StockWorking_RetailCalc,StockWorking_RetailMarkup,StockWorking_WholesaleMarkup,StockWorking_AltMarkup,StockWorking_LastModified,StockWorking_RgnKey,StockWorking_BrnKey,StockWorking_CmpKey,StockWorking_Status,StockWorking_StockKey,StockWorking_StockDataKey) " + "VALUES " + "('" + SqlEsc(code) + "','" + SqlEsc(name) + "','" + SqlEsc(userdesc1) + "','','" + SqlEsc(bin) + "'," + StockCommon.STC.BinKey.ToString() + "," + (qty + size).ToString(CultureInfo.InvariantCulture) + "," + (origqty + CalQty(size)).ToString(CultureInfo.InvariantCulture) + "," + StockCommon.STC.RetailPrice.ToString(CultureInfo.InvariantCulture) + "," + StockCommon.STC.WholesalePrice.ToString(CultureInfo.InvariantCulture) + "," + StockCommon.STC.AltPrice.ToString(CultureInfo.InvariantCulture) + "," + origcost.ToString(CultureInfo.InvariantCulture) + "," + cost.ToString(CultureInfo.InvariantCulture) + "," + StockCommon.STC.RetailCalc.ToString() + "," + StockCommon.STC.RetailMarkup.ToString(CultureInfo.InvariantCulture) + "," + StockCommon.STC.WholesaleMarkup.ToString(CultureInfo.InvariantCulture) + "," + StockCommon.STC.AltMarkup.ToString(CultureInfo.InvariantCulture) + ",'" + Now + "'," + RgnKey.ToString() + "," + BrnKey.ToString() + "," + CmpKey.ToString() + ",0," + StockS.ToString() + "," + SK.ToString() + ")";
                             Y = DbApi.WriteToDBIns(sqlw, "stockworking");
                             if (Y == -1)
                                 return;
@@ -338,7 +339,7 @@ namespace AccountsManagement.POS
                     {
                         // Store quantity becomes the value shown in column 8 minus the load. For
                         // example, 40 in store with 6 loaded gives 34.
-                        string sql = "UPDATE stockdata SET StockData_Qty= " + (origqty2 - size).ToString() + " WHERE StockData_UKey=" + SK.ToString();
+                        string sql = "UPDATE stockdata SET StockData_Qty= " + (origqty2 - size).ToString(CultureInfo.InvariantCulture) + " WHERE StockData_UKey=" + SK.ToString();
                         Y = DbApi.WriteToDBUp(sql);
                         if (Y == -1)
                             return;
