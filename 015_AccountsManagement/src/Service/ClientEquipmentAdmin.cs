@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using AccountsManagement.GeneralLedger;
@@ -488,8 +489,8 @@ namespace AccountsManagement.Service
 							model + "','" +
 							serno + "','" +
 							stnst + "'," +
-							PurPrice.ToString() + "," +
-							SalPrice.ToString() + "," +
+							PurPrice.ToString(CultureInfo.InvariantCulture) + "," +
+							SalPrice.ToString(CultureInfo.InvariantCulture) + "," +
 							CmpKey.ToString() + "," +
 							BrnKey.ToString() + "," +
 							RgnKey.ToString() + ")";
@@ -511,8 +512,8 @@ namespace AccountsManagement.Service
 							"ClientsEquip_Model = '" + model + "'," +
 							"ClientsEquip_SerialNo = '" + serno + "'," +
 							"ClientsEquip_DateInst = '" + stnst + "'," +
-							"ClientsEquip_PurchasePrice = " + PurPrice.ToString() + "," + 
-							"ClientsEquip_SalesPrice = " +SalPrice.ToString() + "," +
+							"ClientsEquip_PurchasePrice = " + PurPrice.ToString(CultureInfo.InvariantCulture) + "," + 
+							"ClientsEquip_SalesPrice = " +SalPrice.ToString(CultureInfo.InvariantCulture) + "," +
 							"ClientsEquip_CmpKey = " + CmpKey.ToString() + "," +
 							"ClientsEquip_BrnKey = " + BrnKey.ToString() + "," +
 							"ClientsEquip_RgnKey = " + RgnKey.ToString() + " " +
