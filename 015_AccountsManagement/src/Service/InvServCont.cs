@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 
@@ -315,7 +316,7 @@ namespace AccountsManagement.Service
             int DbNo = Convert.ToInt32(KK1);
 
             InvStr = "INSERT INTO sales (Sales_Number,Sales_Date,Sales_Description,Sales_ClientKey,Sales_SubTotal,Sales_Total,Sales_Vat,Sales_VatInd,Sales_Discount,Sales_OrderNo,Sales_StockCost,Sales_PostType,Sales_Month,Sales_Year,Sales_ShortCode,Sales_DAdd1,Sales_DAdd2,Sales_DAdd3,Sales_DPCode,Sales_Reference,Sales_Msg,Sales_Deposit,Sales_WsKey,Sales_RgnKey, Sales_BrnKey,Sales_PayMeth,Sales_CmpKey,Sales_Transaction,Sales_SalesKey) " +
-                     "VALUES ('" + K1 + "','" + StrUpDte + "','Service Invoice'," + ClientKey.ToString() + "," + SubTot.ToString() + "," + ServiceCommon.SVS.ContAmount.ToString() + "," + VatAmt.ToString() + ",0,0,''," + ServiceCommon.SVS.ContCost.ToString() + "," + DbNo.ToString() + "," +
+                     "VALUES ('" + K1 + "','" + StrUpDte + "','Service Invoice'," + ClientKey.ToString() + "," + SubTot.ToString(CultureInfo.InvariantCulture) + "," + ServiceCommon.SVS.ContAmount.ToString(CultureInfo.InvariantCulture) + "," + VatAmt.ToString(CultureInfo.InvariantCulture) + ",0,0,''," + ServiceCommon.SVS.ContCost.ToString(CultureInfo.InvariantCulture) + "," + DbNo.ToString() + "," +
                              (mMonth.SelectedIndex + 1).ToString() + "," + mYear.Text + ",'IN','','','','','','" + MySqlHelper.EscapeString(mMsg.Text) + "',0," + Common.PRG.WorkStationKey.ToString() + "," + RgnKey.ToString() + "," + BrnKey.ToString() + ",0," + CmpKey.ToString() + ",2,112)";
 
             int InvKey = DbApi.WriteToDBIns(InvStr, "sales");
@@ -336,8 +337,8 @@ namespace AccountsManagement.Service
                              "InvoiceData_Total,InvoiceData_Cost,InvoiceData_FixDesc1,InvoiceData_FixDesc2,InvoiceData_StockQty," +
                              "InvoiceData_PawnStock,InvoiceData_StockDataKey,InvoiceData_SerNoKey,InvoiceData_Status)" +
                 " VALUES ('" + ServiceCommon.SVS.Number + "','" + MySqlHelper.EscapeString(Description) + "'," +
-                    InvKey.ToString() + ",0,1,0," + SubTot.ToString() + "," +
-                    ServiceCommon.SVS.ContAmount.ToString() + "," + ServiceCommon.SVS.ContCost.ToString() + ",'','',0,0,0,0,1)";
+                    InvKey.ToString() + ",0,1,0," + SubTot.ToString(CultureInfo.InvariantCulture) + "," +
+                    ServiceCommon.SVS.ContAmount.ToString(CultureInfo.InvariantCulture) + "," + ServiceCommon.SVS.ContCost.ToString(CultureInfo.InvariantCulture) + ",'','',0,0,0,0,1)";
 
             int SdaKey = DbApi.WriteToDBUp(SdaSql);
             if (SdaKey == -1)
