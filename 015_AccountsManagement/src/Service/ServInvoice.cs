@@ -2,6 +2,7 @@ using ClosedXML.Excel;
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using AxCTGRIDLib;
@@ -497,7 +498,7 @@ namespace AccountsManagement.Service
                     "Sales_RgnKey, Sales_BrnKey,Sales_PayMeth,Sales_CmpKey,Sales_Transaction) " +
                     "VALUES ('" + SqlText(mInvNo.Text) + "','" + mydate + "','Invoice'," +
                     ClientKey.ToString() + "," + mSubTot.Text + "," + mTot.Text + "," +
-                    mVat.Text + "," + mVatInd.SelectedIndex.ToString() + "," + mDisc.Text + ",'" + SqlText(mOrdNo.Text) + "'," + SalesKey.ToString() + "," + Cost.ToString() + "," +
+                    mVat.Text + "," + mVatInd.SelectedIndex.ToString() + "," + mDisc.Text + ",'" + SqlText(mOrdNo.Text) + "'," + SalesKey.ToString() + "," + Cost.ToString(CultureInfo.InvariantCulture) + "," +
                     PostType.ToString() + "," + GeneralLedger.GlCommon.GLP.CurAccountMonth.ToString() + "," +
                     GeneralLedger.GlCommon.GLP.CurAccountYear.ToString() + ",'IN'" +
                     ",'" + SqlText(Dadd1) + "','" + SqlText(Dadd2) + "','" + SqlText(Dadd3) + "','" +
@@ -568,8 +569,8 @@ namespace AccountsManagement.Service
                             "InvoiceData_Qty,InvoiceData_BackOrd," +
                             "InvoiceData_Price," +
                             "InvoiceData_Total,InvoiceData_Cost,InvoiceData_FixDesc1,InvoiceData_FixDesc2,InvoiceData_StockQty,InvoiceData_PawnStock,InvoiceData_StockDataKey,InvoiceData_SerNoKey,InvoiceData_Status) " +
-                            "VALUES ('" + SqlText(SCode) + "','" + SqlText(SDesc) + "'," + CurRec.ToString() + "," + StKey.ToString() + "," + Qty.ToString() + "," + BackOrdQty.ToString() + "," +
-                            Pri.ToString() + "," + Tot.ToString() + "," + LineCost.ToString() + ",'" + SqlText(SDesc1) + "','" + SqlText(SDesc2) + "'," + S1Cost.ToString() + "," + PawnQty.ToString() + "," + DataKey.ToString() + "," + SerKey.ToString() + ",0)";
+                            "VALUES ('" + SqlText(SCode) + "','" + SqlText(SDesc) + "'," + CurRec.ToString() + "," + StKey.ToString() + "," + Qty.ToString(CultureInfo.InvariantCulture) + "," + BackOrdQty.ToString(CultureInfo.InvariantCulture) + "," +
+                            Pri.ToString(CultureInfo.InvariantCulture) + "," + Tot.ToString(CultureInfo.InvariantCulture) + "," + LineCost.ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(SDesc1) + "','" + SqlText(SDesc2) + "'," + S1Cost.ToString(CultureInfo.InvariantCulture) + "," + PawnQty.ToString() + "," + DataKey.ToString() + "," + SerKey.ToString() + ",0)";
                             if (DbApi.WriteToDBUp(sql) == -1) return;
                             StockCommon.UpdateStockMonths(DataKey, Common.PRG.GlobalDate, 0, 0, Qty, Tot, Tot-LineCost);
                             // The on-hand quantity is reduced by the quantity sold. Example: 5 on
@@ -587,7 +588,7 @@ namespace AccountsManagement.Service
                             else
                             {
                                 sql = "UPDATE stockdata SET " +
-                                    "StockData_Qty=" + S1Cost.ToString() + ",StockData_QtyBackOrder=" + BackOrdQty.ToString() + " WHERE StockData_UKey=" + DataKey.ToString();
+                                    "StockData_Qty=" + S1Cost.ToString(CultureInfo.InvariantCulture) + ",StockData_QtyBackOrder=" + BackOrdQty.ToString(CultureInfo.InvariantCulture) + " WHERE StockData_UKey=" + DataKey.ToString();
                                 if (DbApi.WriteToDBUp(sql) == -1) return;
                             }
                             // Cost layers are consumed only when something was actually supplied.
@@ -621,7 +622,7 @@ namespace AccountsManagement.Service
                                 "InvoiceData_Qty," +
                                 "InvoiceData_Price," +
                                 "InvoiceData_Total,InvoiceData_Cost,InvoiceData_Status) " +
-                                "VALUES ('" + SqlText(SCode) + "','" + SqlText(SDesc) + "'," + CurRec.ToString() + "," + StKey.ToString() + "," + Qty.ToString() + "," + Pri.ToString() + "," + Tot.ToString() + "," + S1Cost.ToString() + ",1)";
+                                "VALUES ('" + SqlText(SCode) + "','" + SqlText(SDesc) + "'," + CurRec.ToString() + "," + StKey.ToString() + "," + Qty.ToString(CultureInfo.InvariantCulture) + "," + Pri.ToString(CultureInfo.InvariantCulture) + "," + Tot.ToString(CultureInfo.InvariantCulture) + "," + S1Cost.ToString(CultureInfo.InvariantCulture) + ",1)";
                                 if (DbApi.WriteToDBUp(sql) == -1) return;                           
                         }
                     }
@@ -1394,11 +1395,11 @@ namespace AccountsManagement.Service
             "SalesPayment_Total,SalesPayment_SalesKey,SalesPayment_RepKey,SalesPayment_Month,SalesPayment_Year," +
             "SalesPayment_ShortCode,SalesPayment_PaidUpFlg,SalesPayment_PayMethod,SalesPayment_CashAmtGiven1," +
             "SalesPayment_PayMethod1,SalesPayment_CashAmtGiven,SalesPayment_CmpKey,SalesPayment_Transaction,SalesPayment_PostType) " +
-            "VALUES ('" + mydate + "'," + ClientKey.ToString() + "," + amt.ToString() + "," + invkey.ToString() + "," +
+            "VALUES ('" + mydate + "'," + ClientKey.ToString() + "," + amt.ToString(CultureInfo.InvariantCulture) + "," + invkey.ToString() + "," +
             repkey.ToString() + "," +
             GeneralLedger.GlCommon.GLP.CurAccountMonth.ToString() + "," + GeneralLedger.GlCommon.GLP.CurAccountYear.ToString() + ",'PM',1," +
-            paymethod.ToString() + "," + amt2.ToString() +
-            "," + paymethod2.ToString() + "," + cash.ToString() + "," + Common.PRG.CurCmpKey.ToString() + "," + ClType.ToString() + ",118)", "salespayment");
+            paymethod.ToString() + "," + amt2.ToString(CultureInfo.InvariantCulture) +
+            "," + paymethod2.ToString() + "," + cash.ToString(CultureInfo.InvariantCulture) + "," + Common.PRG.CurCmpKey.ToString() + "," + ClType.ToString() + ",118)", "salespayment");
             if (CurKey == 0) return 0;
             //Payment Gl Transaction
             DateTime dt = new DateTime(GeneralLedger.GlCommon.GLP.CurAccountYear, GeneralLedger.GlCommon.GLP.CurAccountMonth, 1);
