@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using AccountsManagement.Client;
@@ -866,22 +867,22 @@ namespace AccountsManagement.MyUtils
             // year totals are copied over.
             if (cbkey > 0)
             {
-                // The numbers are joined into the SQL text using the current culture's ToString.
-                // They are written exactly as that formatting produces them.
+                // The numbers are joined into the SQL text with the invariant culture, so a
+                // comma-decimal culture still writes a point.
                 if (DbApi.WriteToDBUp("UPDATE clientbalance SET " +
                                       "ClientBalance_Current=0," +
                                       "ClientBalance_MonthDiscount=0," +
                                       "ClientBalance_MonthDebits=0," +
                                       "ClientBalance_MonthCredit=0," +
                                       "ClientBalance_MonthProfit=0," +
-                                      "ClientBalance_Day30=" + tmpcur + "," +
-                                      "ClientBalance_Day60=" + tmp30 + "," +
-                                      "ClientBalance_Day90=" + tmp60 + "," +
-                                      "ClientBalance_Day120=" + tmp90 + "," +
-                                      "ClientBalance_YearDebits=" + ydeb + "," +
-                                      "ClientBalance_YearCredit=" + ycrd + "," +
-                                      "ClientBalance_YearProfit=" + yprf + "," +
-                                      "ClientBalance_YearDiscount=" + ydisc +
+                                      "ClientBalance_Day30=" + tmpcur.ToString(CultureInfo.InvariantCulture) + "," +
+                                      "ClientBalance_Day60=" + tmp30.ToString(CultureInfo.InvariantCulture) + "," +
+                                      "ClientBalance_Day90=" + tmp60.ToString(CultureInfo.InvariantCulture) + "," +
+                                      "ClientBalance_Day120=" + tmp90.ToString(CultureInfo.InvariantCulture) + "," +
+                                      "ClientBalance_YearDebits=" + ydeb.ToString(CultureInfo.InvariantCulture) + "," +
+                                      "ClientBalance_YearCredit=" + ycrd.ToString(CultureInfo.InvariantCulture) + "," +
+                                      "ClientBalance_YearProfit=" + yprf.ToString(CultureInfo.InvariantCulture) + "," +
+                                      "ClientBalance_YearDiscount=" + ydisc.ToString(CultureInfo.InvariantCulture) +
                                       " WHERE ClientBalance_ClientKey=" + ClKey + " AND ClientBalance_Month=" + mn + " AND ClientBalance_Year=" + yr) == -1)
                     return 1;
 
@@ -914,14 +915,14 @@ namespace AccountsManagement.MyUtils
                         "0," +
                         "0," +
                         "0," +
-                        "" + tmpcur + "," +
-                        "" + tmp30 + "," +
-                        "" + tmp60 + "," +
-                        "" + tmp90 + "," +
-                        "" + ydeb + "," +
-                        "" + ycrd + "," +
-                        "" + yprf + "," +
-                        "" + ydisc + "," +
+                        "" + tmpcur.ToString(CultureInfo.InvariantCulture) + "," +
+                        "" + tmp30.ToString(CultureInfo.InvariantCulture) + "," +
+                        "" + tmp60.ToString(CultureInfo.InvariantCulture) + "," +
+                        "" + tmp90.ToString(CultureInfo.InvariantCulture) + "," +
+                        "" + ydeb.ToString(CultureInfo.InvariantCulture) + "," +
+                        "" + ycrd.ToString(CultureInfo.InvariantCulture) + "," +
+                        "" + yprf.ToString(CultureInfo.InvariantCulture) + "," +
+                        "" + ydisc.ToString(CultureInfo.InvariantCulture) + "," +
                         "" + ClKey + "," +
                         "" + mn + "," +
                         "" + yr + "" +
