@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using AccountsManagement.GeneralLedger;
 using System.Drawing;
 using System.Windows.Forms;
@@ -1440,16 +1441,16 @@ namespace AccountsManagement.MyUtils
 			foreach (var value in GlCommon.DCC)
 			{
 				// Text values are escaped and nulls are written as empty strings. Amounts are
-				// joined into the SQL with the current culture's number format.
+				// joined into the SQL with the invariant culture's number format.
 				if (DbApi.WriteToDBUp("INSERT INTO dailycashupdata (DailyCashUpData_DailyKey,DailyCashUpData_DockNo,DailyCashUpData_StCode,DailyCashUpData_Desc,DailyCashUpData_Amount,DailyCashUpData_HowPaid,DailyCashUpData_SalesPerson,DailyCashUpData_Type,DailyCashUpData_Pos,DailyCashUpData_Date,DailyCashUpData_AmountGiven) VALUES (" +
-					CurRec + ",'" + MySqlHelper.EscapeString(value.DocketNo ?? "") + "','" + MySqlHelper.EscapeString(value.StockCode ?? "") + "','" + MySqlHelper.EscapeString(value.Description ?? "") + "'," + value.Amount + ",'" + MySqlHelper.EscapeString(value.HowPaid ?? "") + "','" + MySqlHelper.EscapeString(value.SalesPerson ?? "") + "'," + value.Type + ",0,'" + Tm + "'," + value.AmountGiven + ")") == -1)
+					CurRec + ",'" + MySqlHelper.EscapeString(value.DocketNo ?? "") + "','" + MySqlHelper.EscapeString(value.StockCode ?? "") + "','" + MySqlHelper.EscapeString(value.Description ?? "") + "'," + value.Amount.ToString(CultureInfo.InvariantCulture) + ",'" + MySqlHelper.EscapeString(value.HowPaid ?? "") + "','" + MySqlHelper.EscapeString(value.SalesPerson ?? "") + "'," + value.Type + ",0,'" + Tm + "'," + value.AmountGiven.ToString(CultureInfo.InvariantCulture) + ")") == -1)
 					return;
 			}
 
 			foreach (var value in GlCommon.DCT)
 			{
 				if (DbApi.WriteToDBUp("INSERT INTO dailycashuptotal (DailyCashUpTotal_DailyKey,DailyCashUpTotal_Type,DailyCashUpTotal_Cash,DailyCashUpTotal_Eft,DailyCashUpTotal_Card,DailyCashUpTotal_Acc,DailyCashUpTotal_Cheque,DailyCashUpTotal_NoEntries,DailyCashUpTotal_AmtGiven) VALUES (" +
-					CurRec + "," + value.Type + "," + value.TotCash + "," + value.TotEft + "," + value.TotCard + "," + value.TotAcc + "," + value.TotCheque + "," + value.NoEntries + "," + value.TotAmtG + ")") == -1)
+					CurRec + "," + value.Type + "," + value.TotCash.ToString(CultureInfo.InvariantCulture) + "," + value.TotEft.ToString(CultureInfo.InvariantCulture) + "," + value.TotCard.ToString(CultureInfo.InvariantCulture) + "," + value.TotAcc.ToString(CultureInfo.InvariantCulture) + "," + value.TotCheque.ToString(CultureInfo.InvariantCulture) + "," + value.NoEntries + "," + value.TotAmtG.ToString(CultureInfo.InvariantCulture) + ")") == -1)
 					return;
 			}
 		}
