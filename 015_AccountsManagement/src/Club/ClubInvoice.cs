@@ -5,6 +5,7 @@ using AccountsManagement.POS;
 using AccountsManagement.Stock;
 using MySql.Data.MySqlClient;
 using System;
+using System.Globalization;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -492,7 +493,7 @@ namespace AccountsManagement.Club
                     // from inserting the same sale again.
                     if (this.CurRec == 0)
                     {
-                        string SQLCmdStr = "INSERT INTO sales (Sales_Number,Sales_Date,Sales_Description,Sales_ClientKey,Sales_SubTotal,Sales_Total,Sales_Vat,Sales_VatInd," + "Sales_Discount,Sales_OrderNo,Sales_SalesKey,Sales_StockCost,Sales_PostType,Sales_Month,Sales_Year,Sales_ShortCode,Sales_DAdd1,Sales_DAdd2,Sales_DAdd3,Sales_DPCode," + "Sales_Reference,Sales_Msg,Sales_Deposit,Sales_WsKey,Sales_RgnKey, Sales_BrnKey,Sales_PayMeth,Sales_CmpKey,Sales_Transaction) VALUES ('" + MySqlHelper.EscapeString(this.mInvNo.Text) + "','" + GetStringFullDateCurTime + "','Invoice'," + this.ClientKey.ToString() + "," + Convert.ToDouble(this.mSubTot.Text).ToString("#0.00") + "," + Convert.ToDouble(this.mTot.Text).ToString("#0.00") + "," + Convert.ToDouble(this.mVat.Text).ToString("#0.00") + "," + this.mVatInd.SelectedIndex.ToString() + "," + Convert.ToDouble(this.mDisc.Text).ToString("#0.00") + ",'',0,0," + this.PostType.ToString() + "," + GlCommon.GLP.CurAccountMonth.ToString() + "," + GlCommon.GLP.CurAccountYear.ToString() + ",'IN','','','','','','" + MySqlHelper.EscapeString(this.mMess.Text) + "',0," + Common.PRG.WorkStationKey.ToString() + "," + this.RgnKey.ToString() + "," + this.BrnKey.ToString() + ",0," + this.CmpKey.ToString() + ",1)";
+                        string SQLCmdStr = "INSERT INTO sales (Sales_Number,Sales_Date,Sales_Description,Sales_ClientKey,Sales_SubTotal,Sales_Total,Sales_Vat,Sales_VatInd," + "Sales_Discount,Sales_OrderNo,Sales_SalesKey,Sales_StockCost,Sales_PostType,Sales_Month,Sales_Year,Sales_ShortCode,Sales_DAdd1,Sales_DAdd2,Sales_DAdd3,Sales_DPCode," + "Sales_Reference,Sales_Msg,Sales_Deposit,Sales_WsKey,Sales_RgnKey, Sales_BrnKey,Sales_PayMeth,Sales_CmpKey,Sales_Transaction) VALUES ('" + MySqlHelper.EscapeString(this.mInvNo.Text) + "','" + GetStringFullDateCurTime + "','Invoice'," + this.ClientKey.ToString() + "," + Convert.ToDouble(this.mSubTot.Text).ToString("#0.00", CultureInfo.InvariantCulture) + "," + Convert.ToDouble(this.mTot.Text).ToString("#0.00", CultureInfo.InvariantCulture) + "," + Convert.ToDouble(this.mVat.Text).ToString("#0.00", CultureInfo.InvariantCulture) + "," + this.mVatInd.SelectedIndex.ToString() + "," + Convert.ToDouble(this.mDisc.Text).ToString("#0.00", CultureInfo.InvariantCulture) + ",'',0,0," + this.PostType.ToString() + "," + GlCommon.GLP.CurAccountMonth.ToString() + "," + GlCommon.GLP.CurAccountYear.ToString() + ",'IN','','','','','','" + MySqlHelper.EscapeString(this.mMess.Text) + "',0," + Common.PRG.WorkStationKey.ToString() + "," + this.RgnKey.ToString() + "," + this.BrnKey.ToString() + ",0," + this.CmpKey.ToString() + ",1)";
                         this.CurRec = DbApi.WriteToDBIns(SQLCmdStr, "sales");
                         // A header insert that returns 0 aborts before any ledger, cashbook or
                         // line rows are written.
@@ -516,7 +517,7 @@ namespace AccountsManagement.Club
                             // off stock.
                             if (cellValue3 > 0.0)
                             {
-                                string SQLCmdStr3 = "INSERT INTO invoicedata (InvoiceData_StockCode,InvoiceData_StockName,InvoiceData_InvKey,InvoiceData_StockKey,InvoiceData_Qty," + "InvoiceData_BackOrd,InvoiceData_Price,InvoiceData_Total,InvoiceData_Cost,InvoiceData_FixDesc1,InvoiceData_FixDesc2,InvoiceData_StockQty,InvoiceData_PawnStock,InvoiceData_StockDataKey,InvoiceData_SerNoKey) VALUES (" + "'" + MySqlHelper.EscapeString(cellText1) + "','" + MySqlHelper.EscapeString(cellText2) + "'," + this.CurRec.ToString() + "," + num6.ToString() + "," + cellValue1.ToString() + "," + "0," + cellValue2.ToString() + "," + cellValue3.ToString() + "," + (cellValue1 * cellValue5).ToString() + ",'','',0,0,0,0)";
+                                string SQLCmdStr3 = "INSERT INTO invoicedata (InvoiceData_StockCode,InvoiceData_StockName,InvoiceData_InvKey,InvoiceData_StockKey,InvoiceData_Qty," + "InvoiceData_BackOrd,InvoiceData_Price,InvoiceData_Total,InvoiceData_Cost,InvoiceData_FixDesc1,InvoiceData_FixDesc2,InvoiceData_StockQty,InvoiceData_PawnStock,InvoiceData_StockDataKey,InvoiceData_SerNoKey) VALUES (" + "'" + MySqlHelper.EscapeString(cellText1) + "','" + MySqlHelper.EscapeString(cellText2) + "'," + this.CurRec.ToString() + "," + num6.ToString() + "," + cellValue1.ToString(CultureInfo.InvariantCulture) + "," + "0," + cellValue2.ToString(CultureInfo.InvariantCulture) + "," + cellValue3.ToString(CultureInfo.InvariantCulture) + "," + (cellValue1 * cellValue5).ToString(CultureInfo.InvariantCulture) + ",'','',0,0,0,0)";
                                 if (DbApi.WriteToDBUp(SQLCmdStr3) == -1)
                                     return;
                                 // Column 6 holds the stock on hand, copied when the item was
@@ -529,7 +530,7 @@ namespace AccountsManagement.Club
                                     // minus the quantity sold. For example, 10 on hand and 3 sold
                                     // gives 7, whatever the stock level is now.
                                     double num9 = cellValue4 - cellValue1;
-                                    string SQLCmdStr4 = "UPDATE stockdata SET StockData_Qty=" + num9.ToString() + "  WHERE StockData_UKey=" + num7.ToString();
+                                    string SQLCmdStr4 = "UPDATE stockdata SET StockData_Qty=" + num9.ToString(CultureInfo.InvariantCulture) + "  WHERE StockData_UKey=" + num7.ToString();
                                     if (DbApi.WriteToDBUp(SQLCmdStr4) == -1)
                                         return;
                                     if (cellValue1 > 0.0)
