@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -269,7 +270,7 @@ namespace AccountsManagement.Club
                 sSql = "INSERT INTO memberreccharge (MemberRecCharge_Number,MemberRecCharge_MemberKey,MemberRecCharge_Date," +
                 "MemberRecCharge_StartDate,MemberRecCharge_Desc,MemberRecCharge_Amount,MemberRecCharge_Freq," +
                 "MemberRecCharge_CmpKey,MemberRecCharge_BrnKey,MemberRecCharge_RgnKey,MemberRecCharge_Status) VALUES " +
-                "(" + Num.ToString() + "," + ClientKey.ToString() + ",'" + xdate + "','" + xdateS + "','" + SqlText(mDesc.Text) + "'," + Total.ToString() + ","
+                "(" + Num.ToString() + "," + ClientKey.ToString() + ",'" + xdate + "','" + xdateS + "','" + SqlText(mDesc.Text) + "'," + Total.ToString(CultureInfo.InvariantCulture) + ","
                 + xFreq.ToString() + "," + CmpKey.ToString() + "," + BrnKey.ToString() + "," + RgnKey.ToString() + ",0)";
                 // The new row's key becomes CurRec, so a second Update on the same screen takes
                 // the update path. A 0 result stops the save before any detail rows are written.
@@ -286,7 +287,7 @@ namespace AccountsManagement.Club
                     int xCatKey = (int)bGrid1.get_CellValue(i, 3);
                     Status = (int)bGrid1.get_CellValue(i, 4);
                     sSql = "INSERT INTO memberrecchdet (MemberRecChDet_RechKey,MemberRecChDet_Code,MemberRecChDet_Name,MemberRecChDet_Cost," +
-                    "MemberRecChDet_Status,MemberRecChDet_ClubKey) VALUES (" + CurRec.ToString() + ",'" + SqlText(Code) + "','" + SqlText(Desc) + "'," + Cost.ToString() + "," + Status.ToString() +
+                    "MemberRecChDet_Status,MemberRecChDet_ClubKey) VALUES (" + CurRec.ToString() + ",'" + SqlText(Code) + "','" + SqlText(Desc) + "'," + Cost.ToString(CultureInfo.InvariantCulture) + "," + Status.ToString() +
                     "," + xCatKey.ToString() + ")";
                     // Stops at the first failed row. Rows inserted before it stay stored.
                     if (DbApi.WriteToDBUp(sSql) == -1) return;
@@ -299,7 +300,7 @@ namespace AccountsManagement.Club
                 xdateS = MyTime.GetStringFullDateCurTime(mStartDate.Value);
                 xFreq = mFreq.SelectedIndex;
                 sSql = "UPDATE memberreccharge SET MemberRecCharge_Number=" + Num.ToString() + ",MemberRecCharge_MemberKey=" + ClientKey.ToString() + ",MemberRecCharge_Date='" + xdate +
-                    "',MemberRecCharge_StartDate='" + xdateS + "',MemberRecCharge_Desc='" + SqlText(mDesc.Text) + "',MemberRecCharge_Amount=" + Total.ToString() +
+                    "',MemberRecCharge_StartDate='" + xdateS + "',MemberRecCharge_Desc='" + SqlText(mDesc.Text) + "',MemberRecCharge_Amount=" + Total.ToString(CultureInfo.InvariantCulture) +
                     ",MemberRecCharge_Freq=" + xFreq.ToString() + " WHERE MemberRecCharge_UKey = " + CurRec.ToString();
 
                 if (DbApi.WriteToDBUp(sSql) == -1) return;
@@ -320,7 +321,7 @@ namespace AccountsManagement.Club
                     int xCatKey = (int)bGrid1.get_CellValue(i, 3);
                     Status = (int)bGrid1.get_CellValue(i, 4);
                     sSql = "INSERT INTO memberrecchdet (MemberRecChDet_RechKey,MemberRecChDet_Code,MemberRecChDet_Name,MemberRecChDet_Cost," +
-                        "MemberRecChDet_Status,MemberRecChDet_ClubKey) VALUES (" + CurRec.ToString() + ",'" + SqlText(Code) + "','" + SqlText(Desc) + "'," + Cost.ToString() + "," + Status.ToString() +
+                        "MemberRecChDet_Status,MemberRecChDet_ClubKey) VALUES (" + CurRec.ToString() + ",'" + SqlText(Code) + "','" + SqlText(Desc) + "'," + Cost.ToString(CultureInfo.InvariantCulture) + "," + Status.ToString() +
                         "," + xCatKey.ToString() + ")";
                     if (DbApi.WriteToDBUp(sSql) == -1) return;
                 }
