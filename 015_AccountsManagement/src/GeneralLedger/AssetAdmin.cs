@@ -645,14 +645,14 @@ namespace AccountsManagement.GeneralLedger
                             "," + this.BrnKey.ToString() +
                             "," + this.RgnKey.ToString() +
                             "," + this.CmpKey.ToString() +
-                            "," + this.ypur[i].ToString() +
+                            "," + this.ypur[i].ToString(System.Globalization.CultureInfo.InvariantCulture) +
                             "," + SqlNumber(this.mEstTradein.Text) +
-                            "," + this.ydep[i].ToString() +
+                            "," + this.ydep[i].ToString(System.Globalization.CultureInfo.InvariantCulture) +
                             "," + SqlNumber(this.mIniDep.Text) +
-                            "," + this.ydeprate[i].ToString() +
+                            "," + this.ydeprate[i].ToString(System.Globalization.CultureInfo.InvariantCulture) +
                             ",0" +
-                            "," + this.ytdep[i].ToString() +
-                            "," + this.epur[i].ToString() +
+                            "," + this.ytdep[i].ToString(System.Globalization.CultureInfo.InvariantCulture) +
+                            "," + this.epur[i].ToString(System.Globalization.CultureInfo.InvariantCulture) +
                             ")";
                     // Stops at the first failed insert. Rows already written stay in place.
                     if (DbApi.WriteToDBUp(iStr) == -1) return;
@@ -712,14 +712,14 @@ namespace AccountsManagement.GeneralLedger
                             "," + this.BrnKey.ToString() +
                             "," + this.RgnKey.ToString() +
                             "," + this.CmpKey.ToString() +
-                            "," + this.ypur[i].ToString() +
+                            "," + this.ypur[i].ToString(System.Globalization.CultureInfo.InvariantCulture) +
                             "," + SqlNumber(this.mEstTradein.Text) +
-                            "," + this.ydep[i].ToString() +
+                            "," + this.ydep[i].ToString(System.Globalization.CultureInfo.InvariantCulture) +
                             "," + SqlNumber(this.mIniDep.Text) +
-                            "," + this.ydeprate[i].ToString() +
+                            "," + this.ydeprate[i].ToString(System.Globalization.CultureInfo.InvariantCulture) +
                             ",0" +
-                            "," + this.ytdep[i].ToString() +
-                            "," + this.epur[i].ToString() +
+                            "," + this.ytdep[i].ToString(System.Globalization.CultureInfo.InvariantCulture) +
+                            "," + this.epur[i].ToString(System.Globalization.CultureInfo.InvariantCulture) +
                             ")";
                     if (DbApi.WriteToDBUp(iStr) == -1) return;
                 }
