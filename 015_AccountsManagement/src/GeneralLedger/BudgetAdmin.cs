@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Data;
 using System.Windows.Forms;
 
@@ -182,7 +183,7 @@ namespace AccountsManagement.GeneralLedger
                     }
                   
                     double budg = mGrid1.get_CellValue(i, j);
-                    if (DbApi.WriteToDBIns("INSERT INTO glaccountbalance (GlAccountBalance_AccountKey,GlAccountBalance_CmpKey,GlAccountBalance_RgnKey,GlAccountBalance_BrnKey,GlAccountBalance_Balance,GlAccountBalance_YTDBalance,GlAccountBalance_Budget, GlAccountBalance_Month,GlAccountBalance_Year) VALUES (" + acckey + "," + CmpKey + "," + RgnKey + "," + BrnKey + "," + curbal + "," + curytd + "," + budg + "," + (j - 1) + "," + Year + ")", "glaccountbalance") == -1)
+                    if (DbApi.WriteToDBIns("INSERT INTO glaccountbalance (GlAccountBalance_AccountKey,GlAccountBalance_CmpKey,GlAccountBalance_RgnKey,GlAccountBalance_BrnKey,GlAccountBalance_Balance,GlAccountBalance_YTDBalance,GlAccountBalance_Budget, GlAccountBalance_Month,GlAccountBalance_Year) VALUES (" + acckey + "," + CmpKey + "," + RgnKey + "," + BrnKey + "," + curbal.ToString(CultureInfo.InvariantCulture) + "," + curytd.ToString(CultureInfo.InvariantCulture) + "," + budg.ToString(CultureInfo.InvariantCulture) + "," + (j - 1) + "," + Year + ")", "glaccountbalance") == -1)
                     {
                         return;
                     }
