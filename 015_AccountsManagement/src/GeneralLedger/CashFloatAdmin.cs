@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -677,7 +678,7 @@ namespace AccountsManagement.GeneralLedger
                         if (DbApi.WriteToDBIns("INSERT INTO cashfloat (CashFloat_StaffKey,CashFloat_Date,CashFloat_StationNo" +
                             ",CashFloat_Amount,CashFloat_Desc,CashFloat_Status,CashFloat_CmpKey,CashFloat_RgnKey," +
                             "CashFloat_BrnKey) VALUES (" + CurStaffKey.ToString() + ",'" + DateStr + "'," + CurTerm.ToString() +
-                            "," + Amt.ToString() + ",'" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(Desc) + "'" + ",0" + "," + CmpKey.ToString() + "," + RgnKey.ToString() +
+                            "," + Amt.ToString(CultureInfo.InvariantCulture) + ",'" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(Desc) + "'" + ",0" + "," + CmpKey.ToString() + "," + RgnKey.ToString() +
                             "," + CurBrnKey.ToString() + ")", "cashfloat") == -1)
                             return;
 
@@ -694,7 +695,7 @@ namespace AccountsManagement.GeneralLedger
                     {
                         if (DbApi.WriteToDBUp("UPDATE cashfloat SET " +
                             "CashFloat_StaffKey=" + CurStaffKey.ToString() + ",CashFloat_Date='" + DateStr +
-                            "',CashFloat_Amount=" + Amt.ToString() + ",CashFloat_Desc='" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(Desc) +
+                            "',CashFloat_Amount=" + Amt.ToString(CultureInfo.InvariantCulture) + ",CashFloat_Desc='" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(Desc) +
                             "',CashFloat_Status=0" + ",CashFloat_CmpKey=" + CmpKey.ToString() + ",CashFloat_RgnKey=" + RgnKey.ToString() +
                             ",CashFloat_BrnKey=" + CurBrnKey.ToString() + " WHERE CashFloat_UKey=" + CurKey.ToString()) == -1)
                             return;
