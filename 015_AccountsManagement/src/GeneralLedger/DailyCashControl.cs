@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Data;
 using System.Drawing;
@@ -602,11 +603,11 @@ namespace AccountsManagement.GeneralLedger
                        "DailyCashUp_10,DailyCashUp_5,DailyCashUp_2,DailyCashUp_1,DailyCashUp_05,DailyCashUp_02,DailyCashUp_01,DailyCashUp_Reading1," +
                        "DailyCashUp_Reading2,DailyCashUp_Reading3,DailyCashUp_Reading4,DailyCashUp_Reading5,DailyCashUp_Reading6,DailyCashUp_OpFloat," +
                        "DailyCashUp_ClFloat,DailyCashUp_DayTot,DailyCashUp_ActBal,DailyCashUp_WorkStationKey,DailyCashUp_Status,DailyCashUp_CmpKey,DailyCashUp_RgnKey,DailyCashUp_BrnKey) " +
-                       "VALUES ('" + stDate + "'," + mtGrid.get_CellValue(0, 1).ToString() + "," + mtGrid.get_CellValue(1, 1).ToString() + "," + mtGrid.get_CellValue(2, 1).ToString() + "," +
-                             mtGrid.get_CellValue(3, 1).ToString() + "," + mtGrid.get_CellValue(4, 1).ToString() + "," + mtGrid.get_CellValue(5, 1).ToString() + "," +
-                             mtGrid.get_CellValue(6, 1).ToString() + "," + mtGrid.get_CellValue(7, 1).ToString() + "," + mtGrid.get_CellValue(8, 1).ToString() + "," +
-                             mtGrid.get_CellValue(9, 1).ToString() + "," + mtGrid.get_CellValue(10, 1).ToString() + "," + mtGrid.get_CellValue(11, 1).ToString() + "," +
-                             mtGrid.get_CellValue(12, 1).ToString() + ",0,0,0,0,0,0," + mOpenCash.Text + "," + mCloseCash.Text + "," + mDailyTot.Text + "," +
+                       "VALUES ('" + stDate + "'," + mtGrid.get_CellValue(0, 1).ToString(CultureInfo.InvariantCulture) + "," + mtGrid.get_CellValue(1, 1).ToString(CultureInfo.InvariantCulture) + "," + mtGrid.get_CellValue(2, 1).ToString(CultureInfo.InvariantCulture) + "," +
+                             mtGrid.get_CellValue(3, 1).ToString(CultureInfo.InvariantCulture) + "," + mtGrid.get_CellValue(4, 1).ToString(CultureInfo.InvariantCulture) + "," + mtGrid.get_CellValue(5, 1).ToString(CultureInfo.InvariantCulture) + "," +
+                             mtGrid.get_CellValue(6, 1).ToString(CultureInfo.InvariantCulture) + "," + mtGrid.get_CellValue(7, 1).ToString(CultureInfo.InvariantCulture) + "," + mtGrid.get_CellValue(8, 1).ToString(CultureInfo.InvariantCulture) + "," +
+                             mtGrid.get_CellValue(9, 1).ToString(CultureInfo.InvariantCulture) + "," + mtGrid.get_CellValue(10, 1).ToString(CultureInfo.InvariantCulture) + "," + mtGrid.get_CellValue(11, 1).ToString(CultureInfo.InvariantCulture) + "," +
+                             mtGrid.get_CellValue(12, 1).ToString(CultureInfo.InvariantCulture) + ",0,0,0,0,0,0," + mOpenCash.Text + "," + mCloseCash.Text + "," + mDailyTot.Text + "," +
                              mCashBal.Text + ",111,0," + CmpKey.ToString() + "," + RgnKey.ToString() + "," + BrnKey.ToString() + ")";
                 // The new key links the data and total rows written below. A result of 0 means the
                 // insert failed, and the method stops before writing child rows.
@@ -619,8 +620,8 @@ namespace AccountsManagement.GeneralLedger
                 {
                     semp = "INSERT INTO dailycashupdata (DailyCashUpData_DailyKey,DailyCashUpData_DockNo,DailyCashUpData_StCode,DailyCashUpData_Desc,DailyCashUpData_Amount,DailyCashUpData_HowPaid," +
                         "DailyCashUpData_SalesPerson,DailyCashUpData_Type,DailyCashUpData_Pos,DailyCashUpData_Date,DailyCashUpData_AmountGiven) VALUES (" +
-                        CurRec.ToString() + ",'" + SqlText(da.DocketNo) + "','" + SqlText(da.StockCode) + "','" + SqlText(da.Description) + "'," + da.Amount.ToString() + ",'" +
-                        SqlText(da.HowPaid) + "','" + SqlText(da.SalesPerson) + "'," + da.Type.ToString() + ",0,'" + stDate + "'," + da.AmountGiven.ToString() + ")";
+                        CurRec.ToString() + ",'" + SqlText(da.DocketNo) + "','" + SqlText(da.StockCode) + "','" + SqlText(da.Description) + "'," + da.Amount.ToString(CultureInfo.InvariantCulture) + ",'" +
+                        SqlText(da.HowPaid) + "','" + SqlText(da.SalesPerson) + "'," + da.Type.ToString() + ",0,'" + stDate + "'," + da.AmountGiven.ToString(CultureInfo.InvariantCulture) + ")";
                     if (DbApi.WriteToDBUp(semp) == -1)
                         return;
                 }
@@ -631,8 +632,8 @@ namespace AccountsManagement.GeneralLedger
                 {
                     semp = "INSERT INTO dailycashuptotal (DailyCashUpTotal_DailyKey,DailyCashUpTotal_Type,DailyCashUpTotal_Cash," +
                                   "DailyCashUpTotal_Eft,DailyCashUpTotal_Card,DailyCashUpTotal_Acc,DailyCashUpTotal_Cheque,DailyCashUpTotal_NoEntries,DailyCashUpTotal_AmtGiven) VALUES (" +
-                        CurRec.ToString() + "," + da.Type.ToString() + "," + da.TotCash.ToString() + "," + da.TotEft.ToString() + "," +
-                            da.TotCard.ToString() + "," + da.TotAcc.ToString() + "," + da.TotCheque.ToString() + "," + da.NoEntries.ToString() + "," + da.TotAmtG.ToString() + ")";
+                        CurRec.ToString() + "," + da.Type.ToString() + "," + da.TotCash.ToString(CultureInfo.InvariantCulture) + "," + da.TotEft.ToString(CultureInfo.InvariantCulture) + "," +
+                            da.TotCard.ToString(CultureInfo.InvariantCulture) + "," + da.TotAcc.ToString(CultureInfo.InvariantCulture) + "," + da.TotCheque.ToString(CultureInfo.InvariantCulture) + "," + da.NoEntries.ToString() + "," + da.TotAmtG.ToString(CultureInfo.InvariantCulture) + ")";
                     if (DbApi.WriteToDBUp(semp) == -1)
                         return;
                 }
