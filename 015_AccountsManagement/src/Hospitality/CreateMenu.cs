@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -323,7 +324,7 @@ namespace AccountsManagement.Hospitality
             double d;
             // Text that does not parse becomes 0, so the SQL always receives a number.
             double.TryParse(value, out d);
-            return d.ToString();
+            return d.ToString(CultureInfo.InvariantCulture);
         }
 
         private void bUpdate_Click(object sender, EventArgs e)
@@ -399,12 +400,12 @@ namespace AccountsManagement.Hospitality
                     if (Key == 0)
                     {
                         SQLCmd = "INSERT INTO posmenuitems (PosMenuItems_MenuKey,PosMenuItems_Code,PosMenuItems_Desc,PosMenuItems_Qty,PosMenuItems_Cost,PosMenuItems_StCost,PosMenuItems_StSize,PosMenuItems_StWeight,PosMenuItems_StKey,PosMenuItems_Status,PosMenuItems_StDataKey) VALUES (" +
-                            CurKey.ToString() + ",'" + SqlText(Code) + "','" + SqlText(Desc) + "'," + Qty.ToString() + "," + Cost.ToString() + "," + Cost.ToString() + "," + StSize.ToString() + "," + StWeight.ToString() + "," + StKey.ToString() + ",0," + StdKey.ToString() + ")";
+                            CurKey.ToString() + ",'" + SqlText(Code) + "','" + SqlText(Desc) + "'," + Qty.ToString(CultureInfo.InvariantCulture) + "," + Cost.ToString(CultureInfo.InvariantCulture) + "," + Cost.ToString(CultureInfo.InvariantCulture) + "," + StSize.ToString(CultureInfo.InvariantCulture) + "," + StWeight.ToString(CultureInfo.InvariantCulture) + "," + StKey.ToString() + ",0," + StdKey.ToString() + ")";
                     }
                     else
                     {
                         SQLCmd = "UPDATE posmenuitems SET PosMenuItems_MenuKey=" + CurKey.ToString() + ",PosMenuItems_Code='" + SqlText(Code) + "',PosMenuItems_Desc='" + SqlText(Desc) + "',PosMenuItems_Qty=" +
-                            Qty.ToString() + ",PosMenuItems_Cost=" + Cost.ToString() + ",PosMenuItems_StCost=" + Cost.ToString() + ",PosMenuItems_StSize=" + StSize.ToString() + ",PosMenuItems_StWeight=" + StWeight.ToString() + ",PosMenuItems_StKey=" + StKey.ToString() + ",PosMenuItems_Status=0,PosMenuItems_StDataKey=" +
+                            Qty.ToString(CultureInfo.InvariantCulture) + ",PosMenuItems_Cost=" + Cost.ToString(CultureInfo.InvariantCulture) + ",PosMenuItems_StCost=" + Cost.ToString(CultureInfo.InvariantCulture) + ",PosMenuItems_StSize=" + StSize.ToString(CultureInfo.InvariantCulture) + ",PosMenuItems_StWeight=" + StWeight.ToString(CultureInfo.InvariantCulture) + ",PosMenuItems_StKey=" + StKey.ToString() + ",PosMenuItems_Status=0,PosMenuItems_StDataKey=" +
                             StdKey.ToString() + " WHERE PosMenuItems_Key="+Key.ToString();
                     }
                     // A failed write stops the loop, so earlier rows stay saved and the form keeps
