@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -258,12 +259,12 @@ namespace AccountsManagement.Payroll
 
                 + "PRWageStats_UifGlCode='" + SqlText(mGlCode.Text) + "'"
                 + ",PRWageStats_PayeGlCode='" + SqlText(mPayeGlCode.Text) + "'"
-                + ",PRWageStats_UifPer=" + Convert.ToDouble(mUifPer.Text).ToString()
-                + ",PRWageStats_WeekCap=" + Convert.ToDouble(mUifWeek.Text).ToString()
-                + ",PRWageStats_MonthCap=" + Convert.ToDouble(mUifMonth.Text).ToString()
+                + ",PRWageStats_UifPer=" + Convert.ToDouble(mUifPer.Text).ToString(CultureInfo.InvariantCulture)
+                + ",PRWageStats_WeekCap=" + Convert.ToDouble(mUifWeek.Text).ToString(CultureInfo.InvariantCulture)
+                + ",PRWageStats_MonthCap=" + Convert.ToDouble(mUifMonth.Text).ToString(CultureInfo.InvariantCulture)
                 + ",PRWageStats_PayLevyCalc=" + mLevy.SelectedIndex.ToString()
-                + ",PRWageStats_PayLevyAmt=" + Convert.ToDouble(mLevyAmt.Text).ToString()
-                + ",PRWageStats_PayLevyMax=" + Convert.ToDouble(mLevyCap.Text).ToString()
+                + ",PRWageStats_PayLevyAmt=" + Convert.ToDouble(mLevyAmt.Text).ToString(CultureInfo.InvariantCulture)
+                + ",PRWageStats_PayLevyMax=" + Convert.ToDouble(mLevyCap.Text).ToString(CultureInfo.InvariantCulture)
                 + " WHERE PRWageStats_UKey =" + statkey.ToString());
                 return cs;
             }
@@ -288,12 +289,12 @@ namespace AccountsManagement.Payroll
                 + ") VALUES ('"
                 + SqlText(mGlCode.Text) + "','"
                 + SqlText(mPayeGlCode.Text) + "',"
-                + Convert.ToDouble(mUifPer.Text).ToString() + ","
-                + Convert.ToDouble(mUifWeek.Text).ToString() + ","
-                + Convert.ToDouble(mUifMonth.Text).ToString() + ","
+                + Convert.ToDouble(mUifPer.Text).ToString(CultureInfo.InvariantCulture) + ","
+                + Convert.ToDouble(mUifWeek.Text).ToString(CultureInfo.InvariantCulture) + ","
+                + Convert.ToDouble(mUifMonth.Text).ToString(CultureInfo.InvariantCulture) + ","
                 + mLevy.SelectedIndex.ToString() + ","
-                + Convert.ToDouble(mLevyAmt.Text).ToString() + ","
-                + Convert.ToDouble(mLevyCap.Text).ToString() + ","
+                + Convert.ToDouble(mLevyAmt.Text).ToString(CultureInfo.InvariantCulture) + ","
+                + Convert.ToDouble(mLevyCap.Text).ToString(CultureInfo.InvariantCulture) + ","
 
                 + PayrollCommon.Wage_ClientKey.ToString() + ","
                 + Profile.CmpKey.ToString() + ","
