@@ -418,7 +418,7 @@ namespace AccountsManagement.Stock
                 if (gcd != "" && xkey == 0)
                 {
 
-                    if (DbApi.WriteToDBUp("INSERT INTO manufactitems (ManufactItems_ManKey,ManufactItems_StockKey,ManufactItems_Qty,ManufactItems_CostPrice,ManufactItems_Weight, ManufactItems_MassType,ManufactItems_Size,ManufactItems_OrgCost) VALUES (" + CurRec.ToString() + "," + stkey.ToString() + "," + xnum.ToString() + "," + price.ToString() + "," + xweight.ToString() + "," + masstyp.ToString() + "," + xsize.ToString() + "," + ocost.ToString() + ");") == -1)
+                    if (DbApi.WriteToDBUp("INSERT INTO manufactitems (ManufactItems_ManKey,ManufactItems_StockKey,ManufactItems_Qty,ManufactItems_CostPrice,ManufactItems_Weight, ManufactItems_MassType,ManufactItems_Size,ManufactItems_OrgCost) VALUES (" + CurRec.ToString() + "," + stkey.ToString() + "," + xnum.ToString(CultureInfo.InvariantCulture) + "," + price.ToString(CultureInfo.InvariantCulture) + "," + xweight.ToString(CultureInfo.InvariantCulture) + "," + masstyp.ToString() + "," + xsize.ToString(CultureInfo.InvariantCulture) + "," + ocost.ToString(CultureInfo.InvariantCulture) + ");") == -1)
                         return;
                 }
                 else
@@ -426,7 +426,7 @@ namespace AccountsManagement.Stock
                     if (gcd != "" && xkey > 0)
                     {
 
-                        if (DbApi.WriteToDBUp("UPDATE manufactitems SET ManufactItems_StockKey=" + stkey.ToString() + ",ManufactItems_Qty=" + xnum.ToString() + ",ManufactItems_CostPrice=" + price.ToString() + ",ManufactItems_Weight=" + xweight.ToString() + ", ManufactItems_MassType=" + masstyp.ToString() + ",ManufactItems_Size=" + xsize.ToString() + ",ManufactItems_OrgCost=" + ocost.ToString() + " WHERE ManufactItems_Key=" + xkey.ToString() + " AND ManufactItems_ManKey=" + CurRec.ToString()) == -1)
+                        if (DbApi.WriteToDBUp("UPDATE manufactitems SET ManufactItems_StockKey=" + stkey.ToString() + ",ManufactItems_Qty=" + xnum.ToString(CultureInfo.InvariantCulture) + ",ManufactItems_CostPrice=" + price.ToString(CultureInfo.InvariantCulture) + ",ManufactItems_Weight=" + xweight.ToString(CultureInfo.InvariantCulture) + ", ManufactItems_MassType=" + masstyp.ToString() + ",ManufactItems_Size=" + xsize.ToString(CultureInfo.InvariantCulture) + ",ManufactItems_OrgCost=" + ocost.ToString(CultureInfo.InvariantCulture) + " WHERE ManufactItems_Key=" + xkey.ToString() + " AND ManufactItems_ManKey=" + CurRec.ToString()) == -1)
                             return;
                     }
                 }
@@ -457,13 +457,13 @@ namespace AccountsManagement.Stock
                 if (gcd != "" && xkey == 0)
                 {
 
-                    if (DbApi.WriteToDBUp("INSERT INTO manufactresitems (ManufactResItems_ManKey,ManufactResItems_ResKey,ManufactResItems_Hours,ManufactResItems_Task,ManufactResItems_Cost,ManufactResItems_Total) VALUES (" + CurRec.ToString() + "," + reskey.ToString() + "," + num.ToString() + ",'" + MySqlHelper.EscapeString(gcd) + "'," + price.ToString() + "," + total.ToString() + ");") == -1)
+                    if (DbApi.WriteToDBUp("INSERT INTO manufactresitems (ManufactResItems_ManKey,ManufactResItems_ResKey,ManufactResItems_Hours,ManufactResItems_Task,ManufactResItems_Cost,ManufactResItems_Total) VALUES (" + CurRec.ToString() + "," + reskey.ToString() + "," + num.ToString(CultureInfo.InvariantCulture) + ",'" + MySqlHelper.EscapeString(gcd) + "'," + price.ToString(CultureInfo.InvariantCulture) + "," + total.ToString(CultureInfo.InvariantCulture) + ");") == -1)
                         return;
                 }
                 else
                 {
                     if (gcd != "" && xkey > 0)
-                        if (DbApi.WriteToDBUp("UPDATE manufactresitems SET ManufactResItems_ResKey=" + reskey.ToString() + ",ManufactResItems_Hours=" + num.ToString() + ",ManufactResItems_Task='" + MySqlHelper.EscapeString(gcd) + "',ManufactResItems_Cost=" + price.ToString() + ",ManufactResItems_Total=" + total.ToString() + " WHERE ManufactResItems_ManKey=" + CurRec.ToString() + " AND ManufactResItems_Key=" + xkey.ToString()) == -1)
+                        if (DbApi.WriteToDBUp("UPDATE manufactresitems SET ManufactResItems_ResKey=" + reskey.ToString() + ",ManufactResItems_Hours=" + num.ToString(CultureInfo.InvariantCulture) + ",ManufactResItems_Task='" + MySqlHelper.EscapeString(gcd) + "',ManufactResItems_Cost=" + price.ToString(CultureInfo.InvariantCulture) + ",ManufactResItems_Total=" + total.ToString(CultureInfo.InvariantCulture) + " WHERE ManufactResItems_ManKey=" + CurRec.ToString() + " AND ManufactResItems_Key=" + xkey.ToString()) == -1)
                             return;
                 }
             }
