@@ -162,6 +162,7 @@ namespace Tests.Pawn
             g.set_CellValue(0, 8, 1);
 
             MessageBoxes.Answer(() => Click(f, "bAllocate_Click"));
+            MessageBoxes.Answer(() => Click(f, "bAllocate_Click"));  // pressed again: the allocated row is no longer ticked
             f.Close();
 
             Assert.Equal("X1 - 1,Ring,", Rows("SELECT Stock_Code,Stock_Name,Stock_UserDesc3 FROM stock WHERE Stock_Code='X1 - 1'"));
@@ -262,11 +263,18 @@ namespace Tests.Pawn
             Click(f, "mAmt1_Leave");
 
             MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
+            Click(f, "bNew_Click");  // then another new client's pledge on the same screen
+            foreach (var (box, text) in new[] { ("mIDNumber", "9002025009081"), ("mName", "Olga Other"), ("mAccNo", "P010"), ("mDocNo", "N10"), ("mDesc1", "Ring"), ("mAmt1", "300") })
+                ((TextBox)Get(f, box)).Text = text;
+            Click(f, "mAmt1_Leave");
+            MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
 
             Assert.Equal("500", Rows("SELECT PawnGoods_GivenAmount FROM pawngoods WHERE PawnGoods_Number='N9'"));
             f.Close();
             PawnCommon.LoadPawnGoods("N9", 1, 0, 0);
             Assert.Equal("Nina New", PawnCommon.PPN.PawnGoods_Name);
+            PawnCommon.LoadPawnGoods("N10", 1, 0, 0);
+            Assert.Equal("Olga Other", PawnCommon.PPN.PawnGoods_Name);
         }
 
         [Fact]
@@ -283,6 +291,44 @@ namespace Tests.Pawn
             f.Close();
 
             Assert.Equal("300,30,330", Rows("SELECT PawnGoods_GivenAmount,PawnGoods_Interest,PawnGoods_DueAmount FROM pawngoods WHERE PawnGoods_UKey=180"));
+        }
+
+        [Fact]
+        public void EditedPledgeLeavesTheItemsOfTheDocketLoadedBefore()
+        {
+            Pledge(182, "E3", null, "E3 - 1=0", "E3 - 2=0", "E3 - 3=0");
+            Pledge(183, "E2", null, "E2 - 1=0", "E2 - 2=0");
+            Exec("UPDATE pawngoodsdata SET PawnGoodsData_Pos=RIGHT(PawnGoodsData_ItemCode,1) WHERE PawnGoodsData_PawnKey IN (182,183)");
+            var f = Open(new PledgeDataEdit(), 300);
+            foreach (string no in new[] { "E3", "E2" })
+            {
+                ((TextBox)Get(f, "mDocNo")).Text = no;
+                MessageBoxes.Answer(() => Click(f, "mDocNo_Leave"));
+            }
+            Click(f, "bPrint_Click");
+            f.Close();
+
+            Assert.Equal("1980", Rows("SELECT YEAR(PawnGoodsData_DueDate) FROM pawngoodsdata WHERE PawnGoodsData_ItemCode='E3 - 3'"));  // E3's third item as stored
+        }
+
+        /// <summary>A pledge split over the maximum (O1, O2) extended at once: each extension takes its own share of the payment.</summary>
+        [Fact]
+        public void GoldExtensionOfASplitPledgeSharesThePayment()
+        {
+            Pledge(150, "O1", null, "O1 - 1=0");
+            Pledge(151, "O2", null, "O2 - 1=0");
+            Exec("UPDATE pawngoods SET PawnGoods_Interest=20 WHERE PawnGoods_UKey IN (150,151)");
+            Exec("INSERT INTO pawnovermax (PawnOverMax_UKey,PawnOverMax_P1Key,PawnOverMax_P2Key,PawnOverMax_CmpKey) VALUES (150,150,151,1)");
+            PawnCommon.PWN.PawnAutoDocNo = 0; PawnCommon.PWN.PawnPrnExt = 0;
+            var f = Open(new GoldExt("0"), 300);
+            ((TextBox)Get(f, "mDocNo")).Text = "O1";
+            MessageBoxes.Answer(() => Click(f, "mDocNo_Leave"));
+            ((TextBox)Get(f, "mExtNo")).Text = "OX1";
+            ((TextBox)Get(f, "mAmtPaid")).Text = "100";
+            MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
+            f.Close();
+
+            Assert.Equal("150,OX1,20|151,OX1,80", Rows("SELECT PawnExtension_PawnKey,PawnExtension_DocNo,PawnExtension_AmtPaid FROM pawnextension WHERE PawnExtension_PawnKey IN (150,151) ORDER BY 1"));
         }
 
         [Fact]
@@ -329,6 +375,18 @@ namespace Tests.Pawn
 
             // docket, its status, an item's status: G1 and its items stay open, G2 and its item are redeemed
             Assert.Equal("0,0,0|0,0,0|1,2,2", Rows("SELECT PawnGoods_UKey-140,PawnGoods_Status,PawnGoodsData_Status FROM pawngoods,pawngoodsdata WHERE PawnGoodsData_PawnKey=PawnGoods_UKey AND PawnGoods_UKey IN (140,141) ORDER BY 1,2,3"));
+        }
+
+        [Fact]
+        public void APledgesSecondPhotoIsKeptBesideItsFirst()
+        {
+            string png = System.IO.Path.GetTempFileName();
+            using (var bmp = new System.Drawing.Bitmap(8, 8)) bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            DbApi.WriteItemBlob(png, Common.ConStr, 150, "Ring", 1);
+            DbApi.WriteItemBlob(png, Common.ConStr, 150, "Chain", 2);
+
+            Assert.Equal("1,Ring|2,Chain", Rows("SELECT ItemPhoto_Pos,ItemPhoto_Desc FROM itemphoto WHERE ItemPhoto_ItemKey=150 ORDER BY 1"));
+            Assert.NotNull(DbApi.LoadItemBlob(150, 2));
         }
     }
 }

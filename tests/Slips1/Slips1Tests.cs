@@ -103,9 +103,11 @@ namespace Tests.Slips1
             Exec("INSERT INTO salescredit (SalesCredit_UKey,SalesCredit_Number,SalesCredit_Date,SalesCredit_CmpKey,SalesCredit_RgnKey,SalesCredit_BrnKey,SalesCredit_Transaction,SalesCredit_Total) VALUES (121,'7','2026-03-10',11,11,111,0,115)");
             Exec("INSERT INTO crnotedata (CrnoteData_InvKey,CrnoteData_StockCode,CrnoteData_Qty,CrnoteData_Price,CrnoteData_Total) VALUES (121,'CREDITED',1,100,100)");
             PosPrinter.StaType = 6; PosPrinter.PrnControls_PrnName = "slips1";
+            AccountsManagement.Pawn.PawnCommon.PPN.PawnGoods_BrnKey = 111;   // the branch Receipt1 heads with
 
             string slip = Printed("slips1", () => PosPrinter.Receipt1("7", 11, 11, 111));
 
+            Assert.Contains("Shop", slip);   // the company name heads the slip
             Assert.Contains("CREDIT NOTE", slip);
             Assert.Contains("CREDITED", slip);
             Assert.DoesNotContain("SOLDITEM", slip);
@@ -151,6 +153,17 @@ namespace Tests.Slips1
 
             Assert.Equal(4, Convert.ToInt32(Scalar("SELECT GLDefaults_CurrentAccMonth FROM gldefaults WHERE GLDefaults_CmpKey=11")));
             Assert.Equal(3, Convert.ToInt32(Scalar("SELECT GLDefaults_CurrentAccMonth FROM gldefaults WHERE GLDefaults_CmpKey=12")));
+        }
+
+        [Fact]
+        public void MonthEndCarriesEachBranchsYearToDateToItsOwnRow()
+        {
+            Exec("INSERT INTO glaccountbalance (GlAccountBalance_AccountKey,GlAccountBalance_Month,GlAccountBalance_Year,GlAccountBalance_Balance,GlAccountBalance_YTDBalance,GlAccountBalance_Budget,GlAccountBalance_CmpKey,GlAccountBalance_RgnKey,GlAccountBalance_BrnKey)"
+                + " VALUES (1195,3,2026,100,500,0,11,11,111),(1195,3,2026,20,50,0,11,11,112),(1195,4,2026,0,0,0,11,11,111),(1195,4,2026,0,0,0,11,11,112)");
+
+            Assert.Equal(0, MonthEndClosure.UpdateGlYTD());
+
+            Assert.Equal("111:600|112:70", string.Join("|", Enumerable.Range(111, 2).Select(b => b + ":" + Convert.ToDouble(Scalar("SELECT GlAccountBalance_YTDBalance FROM glaccountbalance WHERE GlAccountBalance_AccountKey=1195 AND GlAccountBalance_Month=4 AND GlAccountBalance_BrnKey=" + b)))));
         }
 
         [Fact]
@@ -427,6 +440,20 @@ namespace Tests.Slips1
 
             var list = Get<AxCTLISTLib.AxctList>(sa, "mList");
             Assert.Contains("Newt", Enumerable.Range(0, list.ListCount()).Select(i => list.get_CellText(i, 1)));
+        }
+
+        [Fact]
+        public void SavingAnotherStaffMembersRightsLeavesTheUsersOwn()
+        {
+            var own = Common.Level;
+            var sa = Open(new AccountsManagement.Administration.StaffAdmin());
+            Get<TextBox>(sa, "mName").Text = "Otto";
+            Get<TextBox>(sa, "mPassword").Text = Get<TextBox>(sa, "mConPw").Text = "0tto";
+
+            Click(sa, "bUpdate_Click");
+
+            Assert.Same(own, Common.Level);
+            sa.Close();
         }
 
         [Fact]

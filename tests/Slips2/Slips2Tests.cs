@@ -106,6 +106,21 @@ namespace Tests.Slips2
         }
 
         [Fact]
+        public void ClubFunctionCostIsSavedUnderACommaDecimalCulture()
+        {
+            var t = System.Threading.Thread.CurrentThread; var culture = t.CurrentCulture;
+            t.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var f = new FunctionAdmin();
+                int r = Grid(f).AddItem("DANCE"); Grid(f).set_CellValue(r, 2, 12.5);
+                MessageBoxes.Answer(() => Run(f, "bUpdare_Click", null, EventArgs.Empty));
+            }
+            finally { t.CurrentCulture = culture; }
+            Assert.Equal("12.5", Rows("SELECT ClubFunctions_Cost FROM clubfunctions WHERE ClubFunctions_Code='DANCE'"));
+        }
+
+        [Fact]
         public void ClubInvoiceTakesTheItemOffStockAndPostsItsProfitAndLedgerLines()
         {
             Exec("INSERT INTO member (Member_UKey,Member_AccountNo,Member_Name,Member_CmpKey,Member_RgnKey,Member_BrnKey) VALUES (52,'M2','Club Buyer',1,2,3)");
@@ -271,6 +286,38 @@ namespace Tests.Slips2
         }
 
         [Fact]
+        public void GrvReprintAfterSavePrintsTheSavedNumber()
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (9,'S009','Reprint Supplies',1,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (9); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (9)");
+            Exec("INSERT INTO curnumbers (CurNumbers_Name,CurNumbers_No,CurNumbers_CmpKey,CurNumbers_BrnKey) VALUES ('GrvNo',500,1,3)");
+            Common.LoadClients();
+            var grv = Open(new GrvAdmin("0"));
+            Pick(grv, "mSupplier", "Reprint Supplies", "mSupplier_SelectEvent");
+            var g = Grid(grv);
+            g.set_CellText(0, 0, "WASHER"); g.set_CellValue(0, 4, 2); g.set_CellValue(0, 5, 3);
+            Run(grv, "Calc");
+
+            MessageBoxes.Answer(() => Click(grv, "bUpdate_Click"));
+            string saved = Get<TextBox>(grv, "mGrvNo").Text;
+            MessageBoxes.Answer(() => Click(grv, "bUpdate_Click"));   // Re-Print
+            grv.Close();
+
+            Assert.Equal(saved, Get<TextBox>(grv, "mGrvNo").Text);
+            Assert.Equal(saved, Rows("SELECT Purchases_Number FROM purchases WHERE Purchases_ClientKey=9"));
+        }
+
+        [Fact]
+        public void CreditorPaymentWithCentsIsSavedUnderACommaCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try { MessageBoxes.Answer(() => CreditorCommon.InsertPayment(12.5, 20, new DateTime(2026, 3, 10), 60, 0, 0, 9, "G60", 1, 2, 3, 0)); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+
+            Assert.Equal("12.5", Rows("SELECT PurchasePayment_Total FROM purchasepayment WHERE PurchasePayment_PurKey=60"));
+        }
+
+        [Fact]
         public void BackOrderReportListsAGrvsBackOrder()
         {
             Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (8,'S008','A Supplier',1,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (8)");
@@ -383,6 +430,20 @@ namespace Tests.Slips2
             f.Close();
 
             Assert.Equal("2,8,3 | 2,0,4", Rows("SELECT DailyCashUp_WorkStationKey,DailyCashUp_Status,DailyCashUp_50 FROM dailycashup ORDER BY DailyCashUp_UKey"));
+        }
+
+        [Fact]
+        public void ServicesOfferedKeepEachRowsFrequencyAndCentsUnderACommaCulture()
+        {
+            var f = Open(new ServOffered());
+            var g = Grid(f);
+            g.set_CellText(0, 0, "MONTHLY"); g.set_CellText(0, 3, "Per Usage"); g.set_CellValue(0, 4, 12.5);
+            g.set_CellValue(g.AddItem("CALLOUT"), 4, 3);   // no frequency picked
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");   // decimal comma
+            try { MessageBoxes.Answer(() => Run(f, "bUpdare_Click")); } finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; f.Close(); }
+
+            Assert.Equal("MONTHLY,1,12.5 | CALLOUT,0,3", Rows("SELECT ServOffered_Code,ServOffered_Freq,ServOffered_Cost FROM servoffered ORDER BY ServOffered_Key"));
         }
 
         [Fact]
