@@ -8,38 +8,38 @@ namespace AxCTGRIDLib
     {
 
         /// <summary>
-        /// Each Raise method calls its single-letter delegate field only when it is non-null, so an
+        /// Each Raise method calls its delegate field only when it is non-null, so an
         /// event with no subscribers costs nothing and throws nothing.
         /// </summary>
         internal void RaiseOnClickEvent(object sender, EventArgs e)
         {
-            if (a != null)
+            if (onClickEvent != null)
             {
-                a(sender, e);
+                onClickEvent(sender, e);
             }
         }
 
         internal void RaiseOnDblClick(object sender, EventArgs e)
         {
-            if (b != null)
+            if (onDblClick != null)
             {
-                b(sender, e);
+                onDblClick(sender, e);
             }
         }
 
         internal void RaiseOnKeyDownEvent(object sender, _DctGridEvents_KeyDownEvent e)
         {
-            if (c != null)
+            if (onKeyDownEvent != null)
             {
-                c(sender, e);
+                onKeyDownEvent(sender, e);
             }
         }
 
         internal void RaiseOnKeyPressEvent(object sender, _DctGridEvents_KeyPressEvent e)
         {
-            if (d != null)
+            if (onKeyPressEvent != null)
             {
-                d(sender, e);
+                onKeyPressEvent(sender, e);
             }
         }
 
@@ -47,115 +47,115 @@ namespace AxCTGRIDLib
         {
             // Without this check, invoking a delegate with no subscribers would throw
             // NullReferenceException inside a COM callback.
-            if (f != null)
+            if (onKeyUpEvent != null)
             {
                 // All subscribers run in order on the same event object, so later handlers see
                 // values written by earlier ones.
-                f(sender, e);
+                onKeyUpEvent(sender, e);
             }
         }
 
         internal void RaiseOnMouseUpEvent(object sender, _DctGridEvents_MouseUpEvent e)
         {
-            if (i != null)
+            if (onMouseUpEvent != null)
             {
-                i(sender, e);
+                onMouseUpEvent(sender, e);
             }
         }
 
         internal void RaiseOnMouseMoveEvent(object sender, _DctGridEvents_MouseMoveEvent e)
         {
-            if (h != null)
+            if (onMouseMoveEvent != null)
             {
-                h(sender, e);
+                onMouseMoveEvent(sender, e);
             }
         }
 
         internal void RaiseOnMouseDownEvent(object sender, _DctGridEvents_MouseDownEvent e)
         {
-            if (g != null)
+            if (onMouseDownEvent != null)
             {
-                g(sender, e);
+                onMouseDownEvent(sender, e);
             }
         }
 
         internal void RaiseOnAfterCellEdit(object sender, _DctGridEvents_AfterCellEditEvent e)
         {
-            if (j != null)
+            if (onAfterCellEdit != null)
             {
-                j(sender, e);
+                onAfterCellEdit(sender, e);
             }
         }
 
         internal void RaiseOnAfterCellExit(object sender, _DctGridEvents_AfterCellExitEvent e)
         {
-            if (k != null)
+            if (onAfterCellExit != null)
             {
-                k(sender, e);
+                onAfterCellExit(sender, e);
             }
         }
 
         internal void RaiseOnAfterCellWrite(object sender, _DctGridEvents_AfterCellWriteEvent e)
         {
-            if (l != null)
+            if (onAfterCellWrite != null)
             {
-                l(sender, e);
+                onAfterCellWrite(sender, e);
             }
         }
 
         internal void RaiseOnBeforeCellEdit(object sender, _DctGridEvents_BeforeCellEditEvent e)
         {
-            if (m != null)
+            if (onBeforeCellEdit != null)
             {
-                m(sender, e);
+                onBeforeCellEdit(sender, e);
             }
         }
 
         internal void RaiseOnCellClick(object sender, _DctGridEvents_CellClickEvent e)
         {
-            if (n != null)
+            if (onCellClick != null)
             {
-                n(sender, e);
+                onCellClick(sender, e);
             }
         }
 
         internal void RaiseOnCellDblClick(object sender, _DctGridEvents_CellDblClickEvent e)
         {
-            if (o != null)
+            if (onCellDblClick != null)
             {
-                o(sender, e);
+                onCellDblClick(sender, e);
             }
         }
 
         internal void RaiseOnChange(object sender, _DctGridEvents_ChangeEvent e)
         {
-            if (p != null)
+            if (onChange != null)
             {
-                p(sender, e);
+                onChange(sender, e);
             }
         }
 
         internal void RaiseOnCheckClick(object sender, _DctGridEvents_CheckClickEvent e)
         {
-            if (q != null)
+            if (onCheckClick != null)
             {
-                q(sender, e);
+                onCheckClick(sender, e);
             }
         }
 
         internal void RaiseOnColumnResize(object sender, _DctGridEvents_ColumnResizeEvent e)
         {
-            if (r != null)
+            if (onColumnResize != null)
             {
-                r(sender, e);
+                onColumnResize(sender, e);
             }
         }
 
         internal void RaiseOnCtrlError(object sender, _DctGridEvents_CtrlErrorEvent e)
         {
-            if (s != null)
+            if (onCtrlError != null)
             {
-                s(sender, e);
+                onCtrlError(sender, e);
             }
         }
 
@@ -164,113 +164,113 @@ namespace AxCTGRIDLib
         /// </summary>
         internal void RaiseOnFirstDraw(object sender, System.EventArgs e)
         {
-            if (t != null)
+            if (onFirstDraw != null)
             {
-                t(sender, e);
+                onFirstDraw(sender, e);
             }
         }
 
         internal void RaiseOnHeaderClick(object sender, _DctGridEvents_HeaderClickEvent e)
         {
-            if (u != null)
+            if (onHeaderClick != null)
             {
-                u(sender, e);
+                onHeaderClick(sender, e);
             }
         }
 
         internal void RaiseOnHeaderDblClick(object sender, _DctGridEvents_HeaderDblClickEvent e)
         {
-            if (v != null)
+            if (onHeaderDblClick != null)
             {
-                v(sender, e);
+                onHeaderDblClick(sender, e);
             }
         }
 
         internal void RaiseOnRightClick(object sender, _DctGridEvents_RightClickEvent e)
         {
-            if (w != null)
+            if (onRightClick != null)
             {
-                w(sender, e);
+                onRightClick(sender, e);
             }
         }
 
         internal void RaiseOnEditComplete(object sender, _DctGridEvents_EditCompleteEvent e)
         {
-            if (z != null)
+            if (onEditComplete != null)
             {
-                z(sender, e);
+                onEditComplete(sender, e);
             }
         }
 
         internal void RaiseOnPreSort(object sender, _DctGridEvents_PreSortEvent e)
         {
-            if (aa != null)
+            if (onPreSort != null)
             {
-                aa(sender, e);
+                onPreSort(sender, e);
             }
         }
 
         internal void RaiseOnColumnSorted(object sender, _DctGridEvents_ColumnSortedEvent e)
         {
-            if (ab != null)
+            if (onColumnSorted != null)
             {
-                ab(sender, e);
+                onColumnSorted(sender, e);
             }
         }
 
         internal void RaiseOnNullEntry(object sender, _DctGridEvents_NullEntryEvent e)
         {
-            if (ac != null)
+            if (onNullEntry != null)
             {
-                ac(sender, e);
+                onNullEntry(sender, e);
             }
         }
 
         internal void RaiseOnSetTips(object sender, _DctGridEvents_SetTipsEvent e)
         {
-            if (ad != null)
+            if (onSetTips != null)
             {
-                ad(sender, e);
+                onSetTips(sender, e);
             }
         }
 
         internal void RaiseOnCellOver(object sender, _DctGridEvents_CellOverEvent e)
         {
-            if (ae != null)
+            if (onCellOver != null)
             {
-                ae(sender, e);
+                onCellOver(sender, e);
             }
         }
 
         internal void RaiseOnPrePrint(object sender, _DctGridEvents_PrePrintEvent e)
         {
-            if (af != null)
+            if (onPrePrint != null)
             {
-                af(sender, e);
+                onPrePrint(sender, e);
             }
         }
 
         internal void RaiseOnVirtAddItem(object sender, _DctGridEvents_VirtAddItemEvent e)
         {
-            if (ag != null)
+            if (onVirtAddItem != null)
             {
-                ag(sender, e);
+                onVirtAddItem(sender, e);
             }
         }
 
         internal void RaiseOnAppended(object sender, _DctGridEvents_AppendedEvent e)
         {
-            if (ah != null)
+            if (onAppended != null)
             {
-                ah(sender, e);
+                onAppended(sender, e);
             }
         }
 
         internal void RaiseOnDeleted(object sender, _DctGridEvents_DeletedEvent e)
         {
-            if (ai != null)
+            if (onDeleted != null)
             {
-                ai(sender, e);
+                onDeleted(sender, e);
             }
         }
 
@@ -280,25 +280,25 @@ namespace AxCTGRIDLib
         /// </summary>
         internal void RaiseOnCellKeyDown(object sender, _DctGridEvents_CellKeyDownEvent e)
         {
-            if (aj != null)
+            if (onCellKeyDown != null)
             {
-                aj(sender, e);
+                onCellKeyDown(sender, e);
             }
         }
 
         internal void RaiseOnCellKeyUp(object sender, _DctGridEvents_CellKeyUpEvent e)
         {
-            if (ak != null)
+            if (onCellKeyUp != null)
             {
-                ak(sender, e);
+                onCellKeyUp(sender, e);
             }
         }
 
         internal void RaiseOnCellKeyPress(object sender, _DctGridEvents_CellKeyPressEvent e)
         {
-            if (al != null)
+            if (onCellKeyPress != null)
             {
-                al(sender, e);
+                onCellKeyPress(sender, e);
             }
         }
 
@@ -307,25 +307,25 @@ namespace AxCTGRIDLib
         /// </summary>
         internal void RaiseOnDBError(object sender, _DctGridEvents_DBErrorEvent e)
         {
-            if (am != null)
+            if (onDBError != null)
             {
-                am(sender, e);
+                onDBError(sender, e);
             }
         }
 
         internal void RaiseOnComboItemSelected(object sender, _DctGridEvents_ComboItemSelectedEvent e)
         {
-            if (an != null)
+            if (onComboItemSelected != null)
             {
-                an(sender, e);
+                onComboItemSelected(sender, e);
             }
         }
 
         internal void RaiseOnBeforeChange(object sender, _DctGridEvents_BeforeChangeEvent e)
         {
-            if (ao != null)
+            if (onBeforeChange != null)
             {
-                ao(sender, e);
+                onBeforeChange(sender, e);
             }
         }
 

@@ -12,44 +12,44 @@ namespace AxCTGRIDLib
 	[DesignTimeVisible(true), DefaultEvent("CellClick"), AxHost.ClsidAttribute("{6f1c2a80-5d3e-4b7a-9c21-0e8b4d7f3a15}")]
 	public partial class AxctGrid : AxHost
 	{	
-		EventHandler a;
-		EventHandler b;
-		_DctGridEvents_KeyDownEventHandler c;
-		_DctGridEvents_KeyPressEventHandler d;
-		_DctGridEvents_KeyUpEventHandler f;
-		_DctGridEvents_MouseDownEventHandler g;
-		_DctGridEvents_MouseMoveEventHandler h;
-		_DctGridEvents_MouseUpEventHandler i;
-		_DctGridEvents_AfterCellEditEventHandler j;
-		_DctGridEvents_AfterCellExitEventHandler k;
-		_DctGridEvents_AfterCellWriteEventHandler l;
-		_DctGridEvents_BeforeCellEditEventHandler m;
-		_DctGridEvents_CellClickEventHandler n;
-		_DctGridEvents_CellDblClickEventHandler o;
-		_DctGridEvents_ChangeEventHandler p;
-		_DctGridEvents_CheckClickEventHandler q;
-		_DctGridEvents_ColumnResizeEventHandler r;
-		_DctGridEvents_CtrlErrorEventHandler s;
-		EventHandler t;
-		_DctGridEvents_HeaderClickEventHandler u;
-		_DctGridEvents_HeaderDblClickEventHandler v;
-		_DctGridEvents_RightClickEventHandler w;
-		_DctGridEvents_EditCompleteEventHandler z;
-		_DctGridEvents_PreSortEventHandler aa;
-		_DctGridEvents_ColumnSortedEventHandler ab;
-		_DctGridEvents_NullEntryEventHandler ac;
-		_DctGridEvents_SetTipsEventHandler ad;
-		_DctGridEvents_CellOverEventHandler ae;
-		_DctGridEvents_PrePrintEventHandler af;
-		_DctGridEvents_VirtAddItemEventHandler ag;
-		_DctGridEvents_AppendedEventHandler ah;
-		_DctGridEvents_DeletedEventHandler ai;
-		_DctGridEvents_CellKeyDownEventHandler aj;
-		_DctGridEvents_CellKeyUpEventHandler ak;
-		_DctGridEvents_CellKeyPressEventHandler al;
-		_DctGridEvents_DBErrorEventHandler am;
-		_DctGridEvents_ComboItemSelectedEventHandler an;
-		_DctGridEvents_BeforeChangeEventHandler ao;
+		EventHandler onClickEvent;
+		EventHandler onDblClick;
+		_DctGridEvents_KeyDownEventHandler onKeyDownEvent;
+		_DctGridEvents_KeyPressEventHandler onKeyPressEvent;
+		_DctGridEvents_KeyUpEventHandler onKeyUpEvent;
+		_DctGridEvents_MouseDownEventHandler onMouseDownEvent;
+		_DctGridEvents_MouseMoveEventHandler onMouseMoveEvent;
+		_DctGridEvents_MouseUpEventHandler onMouseUpEvent;
+		_DctGridEvents_AfterCellEditEventHandler onAfterCellEdit;
+		_DctGridEvents_AfterCellExitEventHandler onAfterCellExit;
+		_DctGridEvents_AfterCellWriteEventHandler onAfterCellWrite;
+		_DctGridEvents_BeforeCellEditEventHandler onBeforeCellEdit;
+		_DctGridEvents_CellClickEventHandler onCellClick;
+		_DctGridEvents_CellDblClickEventHandler onCellDblClick;
+		_DctGridEvents_ChangeEventHandler onChange;
+		_DctGridEvents_CheckClickEventHandler onCheckClick;
+		_DctGridEvents_ColumnResizeEventHandler onColumnResize;
+		_DctGridEvents_CtrlErrorEventHandler onCtrlError;
+		EventHandler onFirstDraw;
+		_DctGridEvents_HeaderClickEventHandler onHeaderClick;
+		_DctGridEvents_HeaderDblClickEventHandler onHeaderDblClick;
+		_DctGridEvents_RightClickEventHandler onRightClick;
+		_DctGridEvents_EditCompleteEventHandler onEditComplete;
+		_DctGridEvents_PreSortEventHandler onPreSort;
+		_DctGridEvents_ColumnSortedEventHandler onColumnSorted;
+		_DctGridEvents_NullEntryEventHandler onNullEntry;
+		_DctGridEvents_SetTipsEventHandler onSetTips;
+		_DctGridEvents_CellOverEventHandler onCellOver;
+		_DctGridEvents_PrePrintEventHandler onPrePrint;
+		_DctGridEvents_VirtAddItemEventHandler onVirtAddItem;
+		_DctGridEvents_AppendedEventHandler onAppended;
+		_DctGridEvents_DeletedEventHandler onDeleted;
+		_DctGridEvents_CellKeyDownEventHandler onCellKeyDown;
+		_DctGridEvents_CellKeyUpEventHandler onCellKeyUp;
+		_DctGridEvents_CellKeyPressEventHandler onCellKeyPress;
+		_DctGridEvents_DBErrorEventHandler onDBError;
+		_DctGridEvents_ComboItemSelectedEventHandler onComboItemSelected;
+		_DctGridEvents_BeforeChangeEventHandler onBeforeChange;
 
 		private CTGRIDLib._DctGrid ocx;
 		private AxctGridEventMulticaster eventMulticaster = null;
@@ -112,8 +112,8 @@ namespace AxCTGRIDLib
 			// Each event keeps its own backing field; two events must never share one, or their
 			// handlers would be mixed across events. The field named here must be the one read
 			// when the AfterCellEdit event is raised.
-			add { AddEventHandler(ref j, value); }
-			remove { RemoveEventHandler(ref j, value); }
+			add { AddEventHandler(ref onAfterCellEdit, value); }
+			remove { RemoveEventHandler(ref onAfterCellEdit, value); }
 		}
 
 		/// <summary>
@@ -121,8 +121,8 @@ namespace AxCTGRIDLib
 		/// </summary>
 		public event _DctGridEvents_AfterCellExitEventHandler AfterCellExit
 		{
-			add { AddEventHandler(ref k, value); }
-			remove { RemoveEventHandler(ref k, value); }
+			add { AddEventHandler(ref onAfterCellExit, value); }
+			remove { RemoveEventHandler(ref onAfterCellExit, value); }
 		}
 
 		/// <summary>
@@ -130,8 +130,8 @@ namespace AxCTGRIDLib
 		/// </summary>
 		public event _DctGridEvents_AfterCellWriteEventHandler AfterCellWrite
 		{
-			add { AddEventHandler(ref l, value); }
-			remove { RemoveEventHandler(ref l, value); }
+			add { AddEventHandler(ref onAfterCellWrite, value); }
+			remove { RemoveEventHandler(ref onAfterCellWrite, value); }
 		}
 
 		/// <summary>
@@ -139,8 +139,8 @@ namespace AxCTGRIDLib
 		/// </summary>
 		public event _DctGridEvents_BeforeCellEditEventHandler BeforeCellEdit
 		{
-			add { AddEventHandler(ref m, value); }
-			remove { RemoveEventHandler(ref m, value); }
+			add { AddEventHandler(ref onBeforeCellEdit, value); }
+			remove { RemoveEventHandler(ref onBeforeCellEdit, value); }
 		}
 
 		/// <summary>
@@ -148,8 +148,8 @@ namespace AxCTGRIDLib
 		/// </summary>
 		public event _DctGridEvents_CellClickEventHandler CellClick
 		{
-			add { AddEventHandler(ref n, value); }
-			remove { RemoveEventHandler(ref n, value); }
+			add { AddEventHandler(ref onCellClick, value); }
+			remove { RemoveEventHandler(ref onCellClick, value); }
 		}
 
 		/// <summary>
@@ -157,16 +157,16 @@ namespace AxCTGRIDLib
 		/// </summary>
 		public event _DctGridEvents_CellDblClickEventHandler CellDblClick
 		{
-			add { AddEventHandler(ref o, value); }
-			remove { RemoveEventHandler(ref o, value); }
+			add { AddEventHandler(ref onCellDblClick, value); }
+			remove { RemoveEventHandler(ref onCellDblClick, value); }
 		}
 		/// <summary>
 		/// Goes through the same thread-safe add and remove as the other events.
 		/// </summary>
 		public event _DctGridEvents_ChangeEventHandler Change
 		{
-			add { AddEventHandler(ref p, value); }
-			remove { RemoveEventHandler(ref p, value); }
+			add { AddEventHandler(ref onChange, value); }
+			remove { RemoveEventHandler(ref onChange, value); }
 		}
 
 		/// <summary>
@@ -174,8 +174,8 @@ namespace AxCTGRIDLib
 		/// </summary>
 		public event _DctGridEvents_CheckClickEventHandler CheckClick
 		{
-			add { AddEventHandler(ref q, value); }
-			remove { RemoveEventHandler(ref q, value); }
+			add { AddEventHandler(ref onCheckClick, value); }
+			remove { RemoveEventHandler(ref onCheckClick, value); }
 		}
 
 		/// <summary>
@@ -183,8 +183,8 @@ namespace AxCTGRIDLib
 		/// </summary>
 		public event _DctGridEvents_ColumnResizeEventHandler ColumnResize
 		{
-			add { AddEventHandler(ref r, value); }
-			remove { RemoveEventHandler(ref r, value); }
+			add { AddEventHandler(ref onColumnResize, value); }
+			remove { RemoveEventHandler(ref onColumnResize, value); }
 		}
 
 		/// <summary>
@@ -192,8 +192,8 @@ namespace AxCTGRIDLib
 		/// </summary>
 		public event _DctGridEvents_CtrlErrorEventHandler CtrlError
 		{
-			add { AddEventHandler(ref s, value); }
-			remove { RemoveEventHandler(ref s, value); }
+			add { AddEventHandler(ref onCtrlError, value); }
+			remove { RemoveEventHandler(ref onCtrlError, value); }
 		}
 
 		/// <summary>
@@ -203,8 +203,8 @@ namespace AxCTGRIDLib
 		{
 			// Plain EventHandler rather than a grid-specific delegate; it is stored and combined
 			// in the same way as the others.
-			add { AddEventHandler(ref t, value); }
-			remove { RemoveEventHandler(ref t, value); }
+			add { AddEventHandler(ref onFirstDraw, value); }
+			remove { RemoveEventHandler(ref onFirstDraw, value); }
 		}
 
 		/// <summary>
@@ -212,8 +212,8 @@ namespace AxCTGRIDLib
 		/// </summary>
 		public event _DctGridEvents_HeaderClickEventHandler HeaderClick
 		{
-			add { AddEventHandler(ref u, value); }
-			remove { RemoveEventHandler(ref u, value); }
+			add { AddEventHandler(ref onHeaderClick, value); }
+			remove { RemoveEventHandler(ref onHeaderClick, value); }
 		}
 
 		/// <summary>
@@ -221,8 +221,8 @@ namespace AxCTGRIDLib
 		/// </summary>
 		public event _DctGridEvents_HeaderDblClickEventHandler HeaderDblClick
 		{
-			add { AddEventHandler(ref v, value); }
-			remove { RemoveEventHandler(ref v, value); }
+			add { AddEventHandler(ref onHeaderDblClick, value); }
+			remove { RemoveEventHandler(ref onHeaderDblClick, value); }
 		}
 
 		/// <summary>
@@ -230,8 +230,8 @@ namespace AxCTGRIDLib
 		/// </summary>
 		public event _DctGridEvents_RightClickEventHandler RightClick
 		{
-			add { AddEventHandler(ref w, value); }
-			remove { RemoveEventHandler(ref w, value); }
+			add { AddEventHandler(ref onRightClick, value); }
+			remove { RemoveEventHandler(ref onRightClick, value); }
 		}
 
 		/// <summary>
@@ -239,8 +239,8 @@ namespace AxCTGRIDLib
 		/// </summary>
 		public event _DctGridEvents_EditCompleteEventHandler EditComplete
 		{
-			add { AddEventHandler(ref z, value); }
-			remove { RemoveEventHandler(ref z, value); }
+			add { AddEventHandler(ref onEditComplete, value); }
+			remove { RemoveEventHandler(ref onEditComplete, value); }
 		}
 
 		/// <summary>
@@ -248,8 +248,8 @@ namespace AxCTGRIDLib
 		/// </summary>
 		public event _DctGridEvents_PreSortEventHandler PreSort
 		{
-			add { AddEventHandler(ref aa, value); }
-			remove { RemoveEventHandler(ref aa, value); }
+			add { AddEventHandler(ref onPreSort, value); }
+			remove { RemoveEventHandler(ref onPreSort, value); }
 		}
 
 		/// <summary>
@@ -257,8 +257,8 @@ namespace AxCTGRIDLib
 		/// </summary>
 		public event _DctGridEvents_ColumnSortedEventHandler ColumnSorted
 		{
-			add { AddEventHandler(ref ab, value); }
-			remove { RemoveEventHandler(ref ab, value); }
+			add { AddEventHandler(ref onColumnSorted, value); }
+			remove { RemoveEventHandler(ref onColumnSorted, value); }
 		}
 
 		/// <summary>
@@ -266,8 +266,8 @@ namespace AxCTGRIDLib
 		/// </summary>
 		public event _DctGridEvents_NullEntryEventHandler NullEntry
 		{
-			add { AddEventHandler(ref ac, value); }
-			remove { RemoveEventHandler(ref ac, value); }
+			add { AddEventHandler(ref onNullEntry, value); }
+			remove { RemoveEventHandler(ref onNullEntry, value); }
 		}
 
 		/// <summary>
@@ -275,8 +275,8 @@ namespace AxCTGRIDLib
 		/// </summary>
 		public event _DctGridEvents_SetTipsEventHandler SetTips
 		{
-			add { AddEventHandler(ref ad, value); }
-			remove { RemoveEventHandler(ref ad, value); }
+			add { AddEventHandler(ref onSetTips, value); }
+			remove { RemoveEventHandler(ref onSetTips, value); }
 		}
 
 		/// <summary>
@@ -284,8 +284,8 @@ namespace AxCTGRIDLib
 		/// </summary>
 		public event _DctGridEvents_CellOverEventHandler CellOver
 		{
-			add { AddEventHandler(ref ae, value); }
-			remove { RemoveEventHandler(ref ae, value); }
+			add { AddEventHandler(ref onCellOver, value); }
+			remove { RemoveEventHandler(ref onCellOver, value); }
 		}
 
 		/// <summary>
@@ -293,8 +293,8 @@ namespace AxCTGRIDLib
 		/// </summary>
 		public event _DctGridEvents_PrePrintEventHandler PrePrint
 		{
-			add { AddEventHandler(ref af, value); }
-			remove { RemoveEventHandler(ref af, value); }
+			add { AddEventHandler(ref onPrePrint, value); }
+			remove { RemoveEventHandler(ref onPrePrint, value); }
 		}
 
 		/// <summary>
@@ -302,8 +302,8 @@ namespace AxCTGRIDLib
 		/// </summary>
 		public event _DctGridEvents_VirtAddItemEventHandler VirtAddItem
 		{
-			add { AddEventHandler(ref ag, value); }
-			remove { RemoveEventHandler(ref ag, value); }
+			add { AddEventHandler(ref onVirtAddItem, value); }
+			remove { RemoveEventHandler(ref onVirtAddItem, value); }
 		}
 
 		/// <summary>
@@ -311,8 +311,8 @@ namespace AxCTGRIDLib
 		/// </summary>
 		public event _DctGridEvents_AppendedEventHandler Appended
 		{
-			add { AddEventHandler(ref ah, value); }
-			remove { RemoveEventHandler(ref ah, value); }
+			add { AddEventHandler(ref onAppended, value); }
+			remove { RemoveEventHandler(ref onAppended, value); }
 		}
 
 		/// <summary>
@@ -320,8 +320,8 @@ namespace AxCTGRIDLib
 		/// </summary>
 		public event _DctGridEvents_DeletedEventHandler Deleted
 		{
-			add { AddEventHandler(ref ai, value); }
-			remove { RemoveEventHandler(ref ai, value); }
+			add { AddEventHandler(ref onDeleted, value); }
+			remove { RemoveEventHandler(ref onDeleted, value); }
 		}
 
 		/// <summary>
@@ -329,8 +329,8 @@ namespace AxCTGRIDLib
 		/// </summary>
 		public event _DctGridEvents_CellKeyDownEventHandler CellKeyDown
 		{
-			add { AddEventHandler(ref aj, value); }
-			remove { RemoveEventHandler(ref aj, value); }
+			add { AddEventHandler(ref onCellKeyDown, value); }
+			remove { RemoveEventHandler(ref onCellKeyDown, value); }
 		}
 
 		/// <summary>
@@ -339,14 +339,14 @@ namespace AxCTGRIDLib
 		/// </summary>
 		public event _DctGridEvents_CellKeyUpEventHandler CellKeyUp
 		{
-			add { AddEventHandler(ref ak, value); }
-			remove { RemoveEventHandler(ref ak, value); }
+			add { AddEventHandler(ref onCellKeyUp, value); }
+			remove { RemoveEventHandler(ref onCellKeyUp, value); }
 		}
 
 		public event _DctGridEvents_CellKeyPressEventHandler CellKeyPress
 		{
-			add { AddEventHandler(ref al, value); }
-			remove { RemoveEventHandler(ref al, value); }
+			add { AddEventHandler(ref onCellKeyPress, value); }
+			remove { RemoveEventHandler(ref onCellKeyPress, value); }
 		}
 
 		/// <summary>
@@ -354,68 +354,68 @@ namespace AxCTGRIDLib
 		/// </summary>
 		public event _DctGridEvents_DBErrorEventHandler DBError
 		{
-			add { AddEventHandler(ref am, value); }
-			remove { RemoveEventHandler(ref am, value); }
+			add { AddEventHandler(ref onDBError, value); }
+			remove { RemoveEventHandler(ref onDBError, value); }
 		}
 
 		public event EventHandler ClickEvent
 		{
-			add { AddEventHandler(ref a, value); }
-			remove { RemoveEventHandler(ref a, value); }
+			add { AddEventHandler(ref onClickEvent, value); }
+			remove { RemoveEventHandler(ref onClickEvent, value); }
 		}
 
 		public event EventHandler DblClick
 		{
-			add { AddEventHandler(ref b, value); }
-			remove { RemoveEventHandler(ref b, value); }
+			add { AddEventHandler(ref onDblClick, value); }
+			remove { RemoveEventHandler(ref onDblClick, value); }
 		}
 
 		public event _DctGridEvents_KeyDownEventHandler KeyDownEvent
 		{
-			add { AddEventHandler(ref c, value); }
-			remove { RemoveEventHandler(ref c, value); }
+			add { AddEventHandler(ref onKeyDownEvent, value); }
+			remove { RemoveEventHandler(ref onKeyDownEvent, value); }
 		}
 
 		public event _DctGridEvents_KeyPressEventHandler KeyPressEvent
 		{
-			add { AddEventHandler(ref d, value); }
-			remove { RemoveEventHandler(ref d, value); }
+			add { AddEventHandler(ref onKeyPressEvent, value); }
+			remove { RemoveEventHandler(ref onKeyPressEvent, value); }
 		}
 
 		public event _DctGridEvents_KeyUpEventHandler KeyUpEvent
 		{
-			add { AddEventHandler(ref f, value); }
-			remove { RemoveEventHandler(ref f, value); }
+			add { AddEventHandler(ref onKeyUpEvent, value); }
+			remove { RemoveEventHandler(ref onKeyUpEvent, value); }
 		}
 
 		public event _DctGridEvents_MouseDownEventHandler MouseDownEvent
 		{
-			add { AddEventHandler(ref g, value); }
-			remove { RemoveEventHandler(ref g, value); }
+			add { AddEventHandler(ref onMouseDownEvent, value); }
+			remove { RemoveEventHandler(ref onMouseDownEvent, value); }
 		}
 
 		public event _DctGridEvents_MouseMoveEventHandler MouseMoveEvent
 		{
-			add { AddEventHandler(ref h, value); }
-			remove { RemoveEventHandler(ref h, value); }
+			add { AddEventHandler(ref onMouseMoveEvent, value); }
+			remove { RemoveEventHandler(ref onMouseMoveEvent, value); }
 		}
 
 		public event _DctGridEvents_MouseUpEventHandler MouseUpEvent
 		{
-			add { AddEventHandler(ref i, value); }
-			remove { RemoveEventHandler(ref i, value); }
+			add { AddEventHandler(ref onMouseUpEvent, value); }
+			remove { RemoveEventHandler(ref onMouseUpEvent, value); }
 		}
 
 		public event _DctGridEvents_ComboItemSelectedEventHandler ComboItemSelected
 		{
-			add { AddEventHandler(ref an, value); }
-			remove { RemoveEventHandler(ref an, value); }
+			add { AddEventHandler(ref onComboItemSelected, value); }
+			remove { RemoveEventHandler(ref onComboItemSelected, value); }
 		}
 
 		public event _DctGridEvents_BeforeChangeEventHandler BeforeChange
 		{
-			add { AddEventHandler(ref ao, value); }
-			remove { RemoveEventHandler(ref ao, value); }
+			add { AddEventHandler(ref onBeforeChange, value); }
+			remove { RemoveEventHandler(ref onBeforeChange, value); }
 		}
 
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), DispId(1)]
