@@ -12,42 +12,42 @@ namespace AxCTSCHEDULELib
 
 		private AxHost.ConnectionPointCookie cookie;
 
-		private EventHandler a;
-		private EventHandler b;
-		private _DctScheduleEvents_KeyDownEventHandler c;
-		private _DctScheduleEvents_KeyPressEventHandler d;
-		private _DctScheduleEvents_MouseUpEventHandler f;
-		private _DctScheduleEvents_MouseDownEventHandler g;
-		private _DctScheduleEvents_MouseMoveEventHandler h;
-		private _DctScheduleEvents_KeyUpEventHandler i;
-		private _DctScheduleEvents_CtrlErrorEventHandler j;
-		private _DctScheduleEvents_BarRightClickEventHandler k;
-		private _DctScheduleEvents_BarLeftClickEventHandler l;
-		private _DctScheduleEvents_BarDblClickEventHandler m;
-		private _DctScheduleEvents_ItemSelectEventHandler n;
-		private _DctScheduleEvents_ListClickEventHandler o;
-		private _DctScheduleEvents_ListDblClickEventHandler p;
-		private _DctScheduleEvents_BarAddedEventHandler q;
-		private _DctScheduleEvents_BarDeletedEventHandler r;
-		private _DctScheduleEvents_BarSelectEventHandler s;
-		private _DctScheduleEvents_BarUnSelectEventHandler t;
-		private _DctScheduleEvents_BarPreSelectEventHandler u;
-		private _DctScheduleEvents_BarChangedEventHandler v;
-		private _DctScheduleEvents_BarSizingEventHandler w;
-		private _DctScheduleEvents_UndoChangedEventHandler z;
-		private _DctScheduleEvents_ScheduleOverEventHandler aa;
-		private _DctScheduleEvents_ScrollTrackEventHandler ab;
-		private _DctScheduleEvents_BarVertMoveEventHandler ac;
-		private _DctScheduleEvents_BarPreDropEventHandler ad;
-		private _DctScheduleEvents_PrePrintEventHandler ae;
-		private EventHandler af;
-		private _DctScheduleEvents_ScheduleClickEventHandler ag;
-		private _DctScheduleEvents_CheckClickEventHandler ah;
-		private _DctScheduleEvents_ListSizeEventHandler ai;
-		private _DctScheduleEvents_PreLoadEventHandler aj;
-		private _DctScheduleEvents_SetTipsEventHandler ak;
-		private _DctScheduleEvents_DropItemEventHandler al;
-		private _DctScheduleEvents_ValuePointEventHandler am;
+		private EventHandler onClickEvent;
+		private EventHandler onDblClick;
+		private _DctScheduleEvents_KeyDownEventHandler onKeyDownEvent;
+		private _DctScheduleEvents_KeyPressEventHandler onKeyPressEvent;
+		private _DctScheduleEvents_MouseUpEventHandler onMouseUpEvent;
+		private _DctScheduleEvents_MouseDownEventHandler onMouseDownEvent;
+		private _DctScheduleEvents_MouseMoveEventHandler onMouseMoveEvent;
+		private _DctScheduleEvents_KeyUpEventHandler onKeyUpEvent;
+		private _DctScheduleEvents_CtrlErrorEventHandler onCtrlError;
+		private _DctScheduleEvents_BarRightClickEventHandler onBarRightClick;
+		private _DctScheduleEvents_BarLeftClickEventHandler onBarLeftClick;
+		private _DctScheduleEvents_BarDblClickEventHandler onBarDblClick;
+		private _DctScheduleEvents_ItemSelectEventHandler onItemSelect;
+		private _DctScheduleEvents_ListClickEventHandler onListClick;
+		private _DctScheduleEvents_ListDblClickEventHandler onListDblClick;
+		private _DctScheduleEvents_BarAddedEventHandler onBarAdded;
+		private _DctScheduleEvents_BarDeletedEventHandler onBarDeleted;
+		private _DctScheduleEvents_BarSelectEventHandler onBarSelect;
+		private _DctScheduleEvents_BarUnSelectEventHandler onBarUnSelect;
+		private _DctScheduleEvents_BarPreSelectEventHandler onBarPreSelect;
+		private _DctScheduleEvents_BarChangedEventHandler onBarChanged;
+		private _DctScheduleEvents_BarSizingEventHandler onBarSizing;
+		private _DctScheduleEvents_UndoChangedEventHandler onUndoChanged;
+		private _DctScheduleEvents_ScheduleOverEventHandler onScheduleOver;
+		private _DctScheduleEvents_ScrollTrackEventHandler onScrollTrack;
+		private _DctScheduleEvents_BarVertMoveEventHandler onBarVertMove;
+		private _DctScheduleEvents_BarPreDropEventHandler onBarPreDrop;
+		private _DctScheduleEvents_PrePrintEventHandler onPrePrint;
+		private EventHandler onFirstDraw;
+		private _DctScheduleEvents_ScheduleClickEventHandler onScheduleClick;
+		private _DctScheduleEvents_CheckClickEventHandler onCheckClick;
+		private _DctScheduleEvents_ListSizeEventHandler onListSize;
+		private _DctScheduleEvents_PreLoadEventHandler onPreLoad;
+		private _DctScheduleEvents_SetTipsEventHandler onSetTips;
+		private _DctScheduleEvents_DropItemEventHandler onDropItem;
+		private _DctScheduleEvents_ValuePointEventHandler onValuePoint;
 
 		public AxctSchedule() : base("e5547788-da26-4a69-bbd3-b0af198e86e8")
 		{
@@ -55,68 +55,68 @@ namespace AxCTSCHEDULELib
 
 		public event _DctScheduleEvents_BarVertMoveEventHandler BarVertMove
 		{
-			add { ac += value; }
-			remove { ac -= value; }
+			add { onBarVertMove += value; }
+			remove { onBarVertMove -= value; }
 		}
 
 		public event _DctScheduleEvents_BarPreDropEventHandler BarPreDrop
 		{
-			add { ad += value; }
-			remove { ad -= value; }
+			add { onBarPreDrop += value; }
+			remove { onBarPreDrop -= value; }
 		}
 
 		public event _DctScheduleEvents_PrePrintEventHandler PrePrint
 		{
-			add { ae += value; }
-			remove { ae -= value; }
+			add { onPrePrint += value; }
+			remove { onPrePrint -= value; }
 		}
 
 		public event EventHandler FirstDraw
 		{
-			add { af += value; }
-			remove { af -= value; }
+			add { onFirstDraw += value; }
+			remove { onFirstDraw -= value; }
 		}
 
 		public event _DctScheduleEvents_ScheduleClickEventHandler ScheduleClick
 		{
-			add { ag += value; }
-			remove { ag -= value; }
+			add { onScheduleClick += value; }
+			remove { onScheduleClick -= value; }
 		}
 
 		public event _DctScheduleEvents_CheckClickEventHandler CheckClick
 		{
-			add { ah += value; }
-			remove { ah -= value; }
+			add { onCheckClick += value; }
+			remove { onCheckClick -= value; }
 		}
 
 		public event _DctScheduleEvents_ListSizeEventHandler ListSize
 		{
-			add { ai += value; }
-			remove { ai -= value; }
+			add { onListSize += value; }
+			remove { onListSize -= value; }
 		}
 
 		public event _DctScheduleEvents_PreLoadEventHandler PreLoad
 		{
-			add { aj += value; }
-			remove { aj -= value; }
+			add { onPreLoad += value; }
+			remove { onPreLoad -= value; }
 		}
 
 		public event _DctScheduleEvents_SetTipsEventHandler SetTips
 		{
-			add { ak += value; }
-			remove { ak -= value; }
+			add { onSetTips += value; }
+			remove { onSetTips -= value; }
 		}
 
 		public event _DctScheduleEvents_DropItemEventHandler DropItem
 		{
-			add { al += value; }
-			remove { al -= value; }
+			add { onDropItem += value; }
+			remove { onDropItem -= value; }
 		}
 
 		public event _DctScheduleEvents_ValuePointEventHandler ValuePoint
 		{
-			add { am += value; }
-			remove { am -= value; }
+			add { onValuePoint += value; }
+			remove { onValuePoint -= value; }
 		}
 
 
@@ -289,8 +289,8 @@ namespace AxCTSCHEDULELib
 		/// </summary>
 		public event EventHandler ClickEvent
 		{
-			add { a += value; }
-			remove { a -= value; }
+			add { onClickEvent += value; }
+			remove { onClickEvent -= value; }
 		}
 
 
@@ -301,8 +301,8 @@ namespace AxCTSCHEDULELib
 		/// </summary>
 		public event EventHandler DblClick
 		{
-			add { b += value; }
-			remove { b -= value; }
+			add { onDblClick += value; }
+			remove { onDblClick -= value; }
 		}
 
 
@@ -310,8 +310,8 @@ namespace AxCTSCHEDULELib
 
 		public event _DctScheduleEvents_KeyDownEventHandler KeyDownEvent
 		{
-			add { c += value; }
-			remove { c -= value; }
+			add { onKeyDownEvent += value; }
+			remove { onKeyDownEvent -= value; }
 		}
 
 
@@ -319,8 +319,8 @@ namespace AxCTSCHEDULELib
 
 		public event _DctScheduleEvents_KeyPressEventHandler KeyPressEvent
 		{
-			add { d += value; }
-			remove { d -= value; }
+			add { onKeyPressEvent += value; }
+			remove { onKeyPressEvent -= value; }
 		}
 
 
@@ -328,8 +328,8 @@ namespace AxCTSCHEDULELib
 
 		public event _DctScheduleEvents_MouseUpEventHandler MouseUpEvent
 		{
-			add { f += value; }
-			remove { f -= value; }
+			add { onMouseUpEvent += value; }
+			remove { onMouseUpEvent -= value; }
 		}
 
 
@@ -337,8 +337,8 @@ namespace AxCTSCHEDULELib
 
 		public event _DctScheduleEvents_MouseDownEventHandler MouseDownEvent
 		{
-			add { g += value; }
-			remove { g -= value; }
+			add { onMouseDownEvent += value; }
+			remove { onMouseDownEvent -= value; }
 		}
 
 
@@ -346,8 +346,8 @@ namespace AxCTSCHEDULELib
 
 		public event _DctScheduleEvents_MouseMoveEventHandler MouseMoveEvent
 		{
-			add { h += value; }
-			remove { h -= value; }
+			add { onMouseMoveEvent += value; }
+			remove { onMouseMoveEvent -= value; }
 		}
 
 
@@ -355,8 +355,8 @@ namespace AxCTSCHEDULELib
 
 		public event _DctScheduleEvents_KeyUpEventHandler KeyUpEvent
 		{
-			add { i += value; }
-			remove { i -= value; }
+			add { onKeyUpEvent += value; }
+			remove { onKeyUpEvent -= value; }
 		}
 
 
@@ -368,8 +368,8 @@ namespace AxCTSCHEDULELib
 		/// </summary>
 		public event _DctScheduleEvents_CtrlErrorEventHandler CtrlError
 		{
-			add { j += value; }
-			remove { j -= value; }
+			add { onCtrlError += value; }
+			remove { onCtrlError -= value; }
 		}
 
 
@@ -377,8 +377,8 @@ namespace AxCTSCHEDULELib
 
 		public event _DctScheduleEvents_BarRightClickEventHandler BarRightClick
 		{
-			add { k += value; }
-			remove { k -= value; }
+			add { onBarRightClick += value; }
+			remove { onBarRightClick -= value; }
 		}
 
 
@@ -386,8 +386,8 @@ namespace AxCTSCHEDULELib
 
 		public event _DctScheduleEvents_BarLeftClickEventHandler BarLeftClick
 		{
-			add { l += value; }
-			remove { l -= value; }
+			add { onBarLeftClick += value; }
+			remove { onBarLeftClick -= value; }
 		}
 
 
@@ -395,8 +395,8 @@ namespace AxCTSCHEDULELib
 
 		public event _DctScheduleEvents_BarDblClickEventHandler BarDblClick
 		{
-			add { m += value; }
-			remove { m -= value; }
+			add { onBarDblClick += value; }
+			remove { onBarDblClick -= value; }
 		}
 
 
@@ -404,8 +404,8 @@ namespace AxCTSCHEDULELib
 
 		public event _DctScheduleEvents_ItemSelectEventHandler ItemSelect
 		{
-			add { n += value; }
-			remove { n -= value; }
+			add { onItemSelect += value; }
+			remove { onItemSelect -= value; }
 		}
 
 
@@ -413,8 +413,8 @@ namespace AxCTSCHEDULELib
 
 		public event _DctScheduleEvents_ListClickEventHandler ListClick
 		{
-			add { o += value; }
-			remove { o -= value; }
+			add { onListClick += value; }
+			remove { onListClick -= value; }
 		}
 
 
@@ -422,8 +422,8 @@ namespace AxCTSCHEDULELib
 
 		public event _DctScheduleEvents_ListDblClickEventHandler ListDblClick
 		{
-			add { p += value; }
-			remove { p -= value; }
+			add { onListDblClick += value; }
+			remove { onListDblClick -= value; }
 		}
 
 
@@ -431,8 +431,8 @@ namespace AxCTSCHEDULELib
 
 		public event _DctScheduleEvents_BarAddedEventHandler BarAdded
 		{
-			add { q += value; }
-			remove { q -= value; }
+			add { onBarAdded += value; }
+			remove { onBarAdded -= value; }
 		}
 
 
@@ -440,8 +440,8 @@ namespace AxCTSCHEDULELib
 
 		public event _DctScheduleEvents_BarDeletedEventHandler BarDeleted
 		{
-			add { r += value; }
-			remove { r -= value; }
+			add { onBarDeleted += value; }
+			remove { onBarDeleted -= value; }
 		}
 
 
@@ -449,8 +449,8 @@ namespace AxCTSCHEDULELib
 
 		public event _DctScheduleEvents_BarSelectEventHandler BarSelect
 		{
-			add { s += value; }
-			remove { s -= value; }
+			add { onBarSelect += value; }
+			remove { onBarSelect -= value; }
 		}
 
 
@@ -458,8 +458,8 @@ namespace AxCTSCHEDULELib
 
 		public event _DctScheduleEvents_BarUnSelectEventHandler BarUnSelect
 		{
-			add { t += value; }
-			remove { t -= value; }
+			add { onBarUnSelect += value; }
+			remove { onBarUnSelect -= value; }
 		}
 
 
@@ -467,8 +467,8 @@ namespace AxCTSCHEDULELib
 
 		public event _DctScheduleEvents_BarPreSelectEventHandler BarPreSelect
 		{
-			add { u += value; }
-			remove { u -= value; }
+			add { onBarPreSelect += value; }
+			remove { onBarPreSelect -= value; }
 		}
 
 
@@ -476,8 +476,8 @@ namespace AxCTSCHEDULELib
 
 		public event _DctScheduleEvents_BarChangedEventHandler BarChanged
 		{
-			add { v += value; }
-			remove { v -= value; }
+			add { onBarChanged += value; }
+			remove { onBarChanged -= value; }
 		}
 
 
@@ -485,32 +485,26 @@ namespace AxCTSCHEDULELib
 
 		public event _DctScheduleEvents_BarSizingEventHandler BarSizing
 		{
-			add { w += value; }
-			remove { w -= value; }
+			add { onBarSizing += value; }
+			remove { onBarSizing -= value; }
 		}
 
 
 
 
-		/// <summary>
-		/// This accessor uses field z, not x or y. Keep it paired with z when changing it.
-		/// </summary>
 		public event _DctScheduleEvents_UndoChangedEventHandler UndoChanged
 		{
-			add { z += value; }
-			remove { z -= value; }
+			add { onUndoChanged += value; }
+			remove { onUndoChanged -= value; }
 		}
 
 
 
 
-		/// <summary>
-		/// From here on the fields continue as two-letter names: aa, then ab.
-		/// </summary>
 		public event _DctScheduleEvents_ScheduleOverEventHandler ScheduleOver
 		{
-			add { aa += value; }
-			remove { aa -= value; }
+			add { onScheduleOver += value; }
+			remove { onScheduleOver -= value; }
 		}
 
 
@@ -518,8 +512,8 @@ namespace AxCTSCHEDULELib
 
 		public event _DctScheduleEvents_ScrollTrackEventHandler ScrollTrack
 		{
-			add { ab += value; }
-			remove { ab -= value; }
+			add { onScrollTrack += value; }
+			remove { onScrollTrack -= value; }
 		}
 
 

@@ -184,8 +184,8 @@ namespace AxCTSCHEDULELib
 		/// </summary>
 		internal void RaiseOnClickEvent(object sender, EventArgs e)
 		{
-			if (a != null)
-				a(sender, e);
+			if (onClickEvent != null)
+				onClickEvent(sender, e);
 		}
 
 		/// <summary>
@@ -193,8 +193,8 @@ namespace AxCTSCHEDULELib
 		/// </summary>
 		internal void RaiseOnDblClick(object sender, EventArgs e)
 		{
-			if (b != null)
-				b(sender, e);
+			if (onDblClick != null)
+				onDblClick(sender, e);
 		}
 
 		/// <summary>
@@ -203,8 +203,8 @@ namespace AxCTSCHEDULELib
 		/// </summary>
 		internal void RaiseOnKeyDownEvent(object sender, _DctScheduleEvents_KeyDownEvent e)
 		{
-			if (c != null)
-				c(sender, e);
+			if (onKeyDownEvent != null)
+				onKeyDownEvent(sender, e);
 		}
 
 		/// <summary>
@@ -213,32 +213,32 @@ namespace AxCTSCHEDULELib
 		/// </summary>
 		internal void RaiseOnKeyPressEvent(object sender, _DctScheduleEvents_KeyPressEvent e)
 		{
-			if (d != null)
-				d(sender, e);
+			if (onKeyPressEvent != null)
+				onKeyPressEvent(sender, e);
 		}
 
 		internal void RaiseOnMouseUpEvent(object sender, _DctScheduleEvents_MouseUpEvent e)
 		{
-			if (f != null)
-				f(sender, e);
+			if (onMouseUpEvent != null)
+				onMouseUpEvent(sender, e);
 		}
 
 		internal void RaiseOnMouseDownEvent(object sender, _DctScheduleEvents_MouseDownEvent e)
 		{
-			if (g != null)
-				g(sender, e);
+			if (onMouseDownEvent != null)
+				onMouseDownEvent(sender, e);
 		}
 
 		internal void RaiseOnMouseMoveEvent(object sender, _DctScheduleEvents_MouseMoveEvent e)
 		{
-			if (h != null)
-				h(sender, e);
+			if (onMouseMoveEvent != null)
+				onMouseMoveEvent(sender, e);
 		}
 
 		internal void RaiseOnKeyUpEvent(object sender, _DctScheduleEvents_KeyUpEvent e)
 		{
-			if (i != null)
-				i(sender, e);
+			if (onKeyUpEvent != null)
+				onKeyUpEvent(sender, e);
 		}
 
 		/// <summary>
@@ -246,68 +246,68 @@ namespace AxCTSCHEDULELib
 		/// </summary>
 		internal void RaiseOnCtrlError(object sender, _DctScheduleEvents_CtrlErrorEvent e)
 		{
-			if (j != null)
-				j(sender, e);
+			if (onCtrlError != null)
+				onCtrlError(sender, e);
 		}
 
 		internal void RaiseOnBarRightClick(object sender, _DctScheduleEvents_BarRightClickEvent e)
 		{
-			if (k != null)
-				k(sender, e);
+			if (onBarRightClick != null)
+				onBarRightClick(sender, e);
 		}
 
 		internal void RaiseOnBarLeftClick(object sender, _DctScheduleEvents_BarLeftClickEvent e)
 		{
-			if (l != null)
-				l(sender, e);
+			if (onBarLeftClick != null)
+				onBarLeftClick(sender, e);
 		}
 
 		internal void RaiseOnBarDblClick(object sender, _DctScheduleEvents_BarDblClickEvent e)
 		{
-			if (m != null)
-				m(sender, e);
+			if (onBarDblClick != null)
+				onBarDblClick(sender, e);
 		}
 
 		internal void RaiseOnItemSelect(object sender, _DctScheduleEvents_ItemSelectEvent e)
 		{
-			if (n != null)
-				n(sender, e);
+			if (onItemSelect != null)
+				onItemSelect(sender, e);
 		}
 
 		internal void RaiseOnListClick(object sender, _DctScheduleEvents_ListClickEvent e)
 		{
-			if (o != null)
-				o(sender, e);
+			if (onListClick != null)
+				onListClick(sender, e);
 		}
 
 		internal void RaiseOnListDblClick(object sender, _DctScheduleEvents_ListDblClickEvent e)
 		{
-			if (p != null)
-				p(sender, e);
+			if (onListDblClick != null)
+				onListDblClick(sender, e);
 		}
 
 		internal void RaiseOnBarAdded(object sender, _DctScheduleEvents_BarAddedEvent e)
 		{
-			if (q != null)
-				q(sender, e);
+			if (onBarAdded != null)
+				onBarAdded(sender, e);
 		}
 
 		internal void RaiseOnBarDeleted(object sender, _DctScheduleEvents_BarDeletedEvent e)
 		{
-			if (r != null)
-				r(sender, e);
+			if (onBarDeleted != null)
+				onBarDeleted(sender, e);
 		}
 
 		internal void RaiseOnBarSelect(object sender, _DctScheduleEvents_BarSelectEvent e)
 		{
-			if (s != null)
-				s(sender, e);
+			if (onBarSelect != null)
+				onBarSelect(sender, e);
 		}
 
 		internal void RaiseOnBarUnSelect(object sender, _DctScheduleEvents_BarUnSelectEvent e)
 		{
-			if (t != null)
-				t(sender, e);
+			if (onBarUnSelect != null)
+				onBarUnSelect(sender, e);
 		}
 
 		/// <summary>
@@ -317,20 +317,20 @@ namespace AxCTSCHEDULELib
 		/// </summary>
 		internal void RaiseOnBarPreSelect(object sender, _DctScheduleEvents_BarPreSelectEvent e)
 		{
-			if (u != null)
-				u(sender, e);
+			if (onBarPreSelect != null)
+				onBarPreSelect(sender, e);
 		}
 
 		internal void RaiseOnBarChanged(object sender, _DctScheduleEvents_BarChangedEvent e)
 		{
-			if (v != null)
-				v(sender, e);
+			if (onBarChanged != null)
+				onBarChanged(sender, e);
 		}
 
 		internal void RaiseOnBarSizing(object sender, _DctScheduleEvents_BarSizingEvent e)
 		{
-			if (w != null)
-				w(sender, e);
+			if (onBarSizing != null)
+				onBarSizing(sender, e);
 		}
 
 		/// <summary>
@@ -339,38 +339,38 @@ namespace AxCTSCHEDULELib
 		/// </summary>
 		internal void RaiseOnUndoChanged(object sender, _DctScheduleEvents_UndoChangedEvent e)
 		{
-			if (z != null)
-				z(sender, e);
+			if (onUndoChanged != null)
+				onUndoChanged(sender, e);
 		}
 
 		internal void RaiseOnScheduleOver(object sender, _DctScheduleEvents_ScheduleOverEvent e)
 		{
-			if (aa != null)
-				aa(sender, e);
+			if (onScheduleOver != null)
+				onScheduleOver(sender, e);
 		}
 
 		internal void RaiseOnScrollTrack(object sender, _DctScheduleEvents_ScrollTrackEvent e)
 		{
-			if (ab != null)
-				ab(sender, e);
+			if (onScrollTrack != null)
+				onScrollTrack(sender, e);
 		}
 
 		internal void RaiseOnBarVertMove(object sender, _DctScheduleEvents_BarVertMoveEvent e)
 		{
-			if (ac != null)
-				ac(sender, e);
+			if (onBarVertMove != null)
+				onBarVertMove(sender, e);
 		}
 
 		internal void RaiseOnBarPreDrop(object sender, _DctScheduleEvents_BarPreDropEvent e)
 		{
-			if (ad != null)
-				ad(sender, e);
+			if (onBarPreDrop != null)
+				onBarPreDrop(sender, e);
 		}
 
 		internal void RaiseOnPrePrint(object sender, _DctScheduleEvents_PrePrintEvent e)
 		{
-			if (ae != null)
-				ae(sender, e);
+			if (onPrePrint != null)
+				onPrePrint(sender, e);
 		}
 
 		/// <summary>
@@ -378,50 +378,50 @@ namespace AxCTSCHEDULELib
 		/// </summary>
 		internal void RaiseOnFirstDraw(object sender, EventArgs e)
 		{
-			if (af != null)
-				af(sender, e);
+			if (onFirstDraw != null)
+				onFirstDraw(sender, e);
 		}
 
 		internal void RaiseOnScheduleClick(object sender, _DctScheduleEvents_ScheduleClickEvent e)
 		{
-			if (ag != null)
-				ag(sender, e);
+			if (onScheduleClick != null)
+				onScheduleClick(sender, e);
 		}
 
 		internal void RaiseOnCheckClick(object sender, _DctScheduleEvents_CheckClickEvent e)
 		{
-			if (ah != null)
-				ah(sender, e);
+			if (onCheckClick != null)
+				onCheckClick(sender, e);
 		}
 
 		internal void RaiseOnListSize(object sender, _DctScheduleEvents_ListSizeEvent e)
 		{
-			if (ai != null)
-				ai(sender, e);
+			if (onListSize != null)
+				onListSize(sender, e);
 		}
 
 		internal void RaiseOnPreLoad(object sender, _DctScheduleEvents_PreLoadEvent e)
 		{
-			if (aj != null)
-				aj(sender, e);
+			if (onPreLoad != null)
+				onPreLoad(sender, e);
 		}
 
 		internal void RaiseOnSetTips(object sender, _DctScheduleEvents_SetTipsEvent e)
 		{
-			if (ak != null)
-				ak(sender, e);
+			if (onSetTips != null)
+				onSetTips(sender, e);
 		}
 
 		internal void RaiseOnDropItem(object sender, _DctScheduleEvents_DropItemEvent e)
 		{
-			if (al != null)
-				al(sender, e);
+			if (onDropItem != null)
+				onDropItem(sender, e);
 		}
 
 		internal void RaiseOnValuePoint(object sender, _DctScheduleEvents_ValuePointEvent e)
 		{
-			if (am != null)
-				am(sender, e);
+			if (onValuePoint != null)
+				onValuePoint(sender, e);
 		}
 	}
 
