@@ -49,178 +49,178 @@ namespace AxCTLISTLib
 		/// </summary>
 		internal	void RaiseOnClickEvent(object sender, System.EventArgs e) //OnClickEvent
 		{ 
-			if (a != null)  //已经检查到非 null. 
-				a(sender, e); 
+			if (onClickEvent != null)  //已经检查到非 null. 
+				onClickEvent(sender, e); 
 		}
 		
 		internal	void RaiseOnDblClick(object sender, System.EventArgs e) //OnDblClickEvent
 		{ 
-			if (b != null) 
-				b(sender, e); 
+			if (onDblClick != null) 
+				onDblClick(sender, e); 
 		}
 		
 		internal	void RaiseOnKeyDownEvent(object sender, _DctListEvents_KeyDownEvent e) //OnKeyDownEvent
 		{ 
-			if (c != null) 
-				c(sender, e); 
+			if (onKeyDownEvent != null) 
+				onKeyDownEvent(sender, e); 
 		}
 		
 		internal	void RaiseOnKeyPressEvent(object sender, _DctListEvents_KeyPressEvent e) //OnKeyPressEvent
 		{ 
-			if (d != null) 
-				d(sender, e); 
+			if (onKeyPressEvent != null) 
+				onKeyPressEvent(sender, e); 
 		}
 		
 		internal	void RaiseOnKeyUpEvent(object sender, _DctListEvents_KeyUpEvent e) //OnKeyUpEvent
 		{ 
-			if (f != null) 
-				f(sender, e); 
+			if (onKeyUpEvent != null) 
+				onKeyUpEvent(sender, e); 
 		}
 
 		internal	void RaiseOnMouseDownEvent(object sender, _DctListEvents_MouseDownEvent e) //OnMouseDownEvent
 		{ 
-			if (g != null) 
-				g(sender, e); 
+			if (onMouseDownEvent != null) 
+				onMouseDownEvent(sender, e); 
 		}
 		
 		internal	void RaiseOnMouseMoveEvent(object sender, _DctListEvents_MouseMoveEvent e) //OnMouseMoveEvent
 		{ 
-			if (h != null) 
-				h(sender, e); 
+			if (onMouseMoveEvent != null) 
+				onMouseMoveEvent(sender, e); 
 		}
 
 		internal	void RaiseOnMouseUpEvent(object sender, _DctListEvents_MouseUpEvent e) //OnMouseUpEvent
 		{ 
-			if (i != null) 
-				i(sender, e); 
+			if (onMouseUpEvent != null) 
+				onMouseUpEvent(sender, e); 
 		}
 		#endregion
 		
 		#region //wEvents2
 		internal	void RaiseOnCtrlError(object sender, _DctListEvents_CtrlErrorEvent e) //OnCtrlErrorEvent
 		{ 
-			if (j != null) 
-				j(sender, e); 
+			if (onCtrlError != null) 
+				onCtrlError(sender, e); 
 		}
 		
 		internal	void RaiseOnItemClick(object sender, _DctListEvents_ItemClickEvent e) //OnItemClickEvent
 		{ 
-			if (k != null) 
-				k(sender, e); 
+			if (onItemClick != null) 
+				onItemClick(sender, e); 
 		}
 		
 		internal	void RaiseOnSetTips(object sender, _DctListEvents_SetTipsEvent e) //OnSetTipsEvent
 		{ 
-			if (l != null) 
-				l(sender, e); 
+			if (onSetTips != null) 
+				onSetTips(sender, e); 
 		}
 		
 		internal	void RaiseOnCheckClick(object sender, _DctListEvents_CheckClickEvent e) //OnCheckClickEvent
 		{ 
-			if (m != null) 
-				m(sender, e); 
+			if (onCheckClick != null) 
+				onCheckClick(sender, e); 
 		}
 		
 		internal	void RaiseOnHeaderClick(object sender, _DctListEvents_HeaderClickEvent e) //OnHeaderClickEvent
 		{ 
-			if (n != null) 
-				n(sender, e); 
+			if (onHeaderClick != null) 
+				onHeaderClick(sender, e); 
 		}
 		
 		internal	void RaiseOnItemDblClick(object sender, _DctListEvents_ItemDblClickEvent e) //OnItemDblClickEvent
 		{ 
-			if (o != null) 
-				o(sender, e); 
+			if (onItemDblClick != null) 
+				onItemDblClick(sender, e); 
 		}
 		
 		internal	void RaiseOnHeaderDblClick(object sender, _DctListEvents_HeaderDblClickEvent e) //OnHeaderDblClickEvent
 		{ 
-			if (p != null) 
-				p(sender, e); 
+			if (onHeaderDblClick != null) 
+				onHeaderDblClick(sender, e); 
 		}
 		
 		internal	void RaiseOnRightClick(object sender, _DctListEvents_RightClickEvent e) //OnRightClickEvent
 		{ 
-			if (q != null) 
-				q(sender, e); 
+			if (onRightClick != null) 
+				onRightClick(sender, e); 
 		}
 		
 		internal	void RaiseOnStartDragOut(object sender, System.EventArgs e) //OnStartDragOutEvent
 		{ 
-			if (r != null) 
-				r(sender, e); 
+			if (onStartDragOut != null) 
+				onStartDragOut(sender, e); 
 		}
 		
 		internal	void RaiseOnChange(object sender, _DctListEvents_ChangeEvent e) //OnChangeEvent
 		{ 
-			if (s != null) 
-				s(sender, e); 
+			if (onChange != null) 
+				onChange(sender, e); 
 		}
 		
 		internal	void RaiseOnDragList(object sender, _DctListEvents_DragListEvent e) //OnDragListEvent
 		{ 
-			if (t != null) 
-				t(sender, e); 
+			if (onDragList != null) 
+				onDragList(sender, e); 
 		}
 		
 		internal	void RaiseOnDropList(object sender, _DctListEvents_DropListEvent e) //OnDropListEvent
 		{ 
-			if (u != null) 
-				u(sender, e);
+			if (onDropList != null) 
+				onDropList(sender, e);
 		}
 		
 		internal	void RaiseOnPreSort(object sender, _DctListEvents_PreSortEvent e) //OnPreSortEvent
 		{ 
-			if (v != null) 
-				v(sender, e); 
+			if (onPreSort != null) 
+				onPreSort(sender, e); 
 		}
 		
 		internal	void RaiseOnColumnResize(object sender, _DctListEvents_ColumnResizeEvent e) //OnColumnResizeEvent
 		{ 
-			if (w != null) 
-				w(sender, e);
+			if (onColumnResize != null) 
+				onColumnResize(sender, e);
 		}
 		
 		internal	void RaiseOnBeforeLabelEdit(object sender, _DctListEvents_BeforeLabelEditEvent e) //OnBeforeLabelEditEvent
 		{ 
-			if (z != null) 
-				z(sender, e); 
+			if (onBeforeLabelEdit != null) 
+				onBeforeLabelEdit(sender, e); 
 		}
 		
 		internal	void RaiseOnAfterLabelEdit(object sender, _DctListEvents_AfterLabelEditEvent e) //OnAfterLabelEditEvent
 		{ 
-			if (aa != null) 
-				aa(sender, e); 
+			if (onAfterLabelEdit != null) 
+				onAfterLabelEdit(sender, e); 
 		}
 		
 		internal	void RaiseOnFirstDraw(object sender, System.EventArgs e) //OnFirstDrawEvent
 		{ 
-			if (ab != null) 
-				ab(sender, e); 
+			if (onFirstDraw != null) 
+				onFirstDraw(sender, e); 
 		}
 		
 		internal	void RaiseOnPrePrint(object sender, _DctListEvents_PrePrintEvent e) //OnPrePrintEvent
 		{ 
-			if (ac != null) 
-				ac(sender, e); 
+			if (onPrePrint != null) 
+				onPrePrint(sender, e); 
 		}
 		
 		internal	void RaiseOnColumnSorted(object sender, _DctListEvents_ColumnSortedEvent e) //OnColumnSortedEvent
 		{ 
-			if (ad != null) 
-				ad(sender, e); 
+			if (onColumnSorted != null) 
+				onColumnSorted(sender, e); 
 		}
 		
 		internal	void RaiseOnCellOver(object sender, _DctListEvents_CellOverEvent e) //OnCellOverEvent
 		{ 
-			if (ae != null) 
-				ae(sender, e);
+			if (onCellOver != null) 
+				onCellOver(sender, e);
 		}
 		
 		internal	void RaiseOnReSized(object sender, System.EventArgs e) //OnReSizedEvent
 		{ 
-			if (af != null) 
-				af(sender, e); 
+			if (onReSized != null) 
+				onReSized(sender, e); 
 		}
 		#endregion
 		#endregion

@@ -12,71 +12,71 @@ namespace AxCTLISTLib
 
         private AxHost.ConnectionPointCookie cookie;
 
-        private System.EventHandler a;
+        private System.EventHandler onClickEvent;
 
-        private System.EventHandler b;
+        private System.EventHandler onDblClick;
 
-        private _DctListEvents_KeyDownEventHandler c;
+        private _DctListEvents_KeyDownEventHandler onKeyDownEvent;
 
-        private _DctListEvents_KeyPressEventHandler d;
+        private _DctListEvents_KeyPressEventHandler onKeyPressEvent;
 
-        private _DctListEvents_KeyUpEventHandler f;
+        private _DctListEvents_KeyUpEventHandler onKeyUpEvent;
 
-        private _DctListEvents_MouseDownEventHandler g;
+        private _DctListEvents_MouseDownEventHandler onMouseDownEvent;
 
-        private _DctListEvents_MouseMoveEventHandler h;
+        private _DctListEvents_MouseMoveEventHandler onMouseMoveEvent;
 
-        private _DctListEvents_MouseUpEventHandler i;
+        private _DctListEvents_MouseUpEventHandler onMouseUpEvent;
 
-        private _DctListEvents_CtrlErrorEventHandler j;
+        private _DctListEvents_CtrlErrorEventHandler onCtrlError;
 
-        private _DctListEvents_ItemClickEventHandler k;
+        private _DctListEvents_ItemClickEventHandler onItemClick;
 
-        private _DctListEvents_SetTipsEventHandler l;
+        private _DctListEvents_SetTipsEventHandler onSetTips;
 
-        private _DctListEvents_CheckClickEventHandler m;
+        private _DctListEvents_CheckClickEventHandler onCheckClick;
 
-        private _DctListEvents_HeaderClickEventHandler n;
+        private _DctListEvents_HeaderClickEventHandler onHeaderClick;
 
-        private _DctListEvents_ItemDblClickEventHandler o;
+        private _DctListEvents_ItemDblClickEventHandler onItemDblClick;
 
-        private _DctListEvents_HeaderDblClickEventHandler p;
+        private _DctListEvents_HeaderDblClickEventHandler onHeaderDblClick;
 
-        private _DctListEvents_RightClickEventHandler q;
+        private _DctListEvents_RightClickEventHandler onRightClick;
 
-        private System.EventHandler r;
+        private System.EventHandler onStartDragOut;
 
-        private _DctListEvents_ChangeEventHandler s;
+        private _DctListEvents_ChangeEventHandler onChange;
 
-        private _DctListEvents_DragListEventHandler t;
+        private _DctListEvents_DragListEventHandler onDragList;
 
-        private _DctListEvents_DropListEventHandler u;
+        private _DctListEvents_DropListEventHandler onDropList;
 
-        private _DctListEvents_PreSortEventHandler v;
+        private _DctListEvents_PreSortEventHandler onPreSort;
 
-        private _DctListEvents_ColumnResizeEventHandler w;
+        private _DctListEvents_ColumnResizeEventHandler onColumnResize;
 
-        private _DctListEvents_BeforeLabelEditEventHandler z;
+        private _DctListEvents_BeforeLabelEditEventHandler onBeforeLabelEdit;
 
-        private _DctListEvents_AfterLabelEditEventHandler aa;
+        private _DctListEvents_AfterLabelEditEventHandler onAfterLabelEdit;
 
-        private System.EventHandler ab;
+        private System.EventHandler onFirstDraw;
 
-        private _DctListEvents_PrePrintEventHandler ac;
+        private _DctListEvents_PrePrintEventHandler onPrePrint;
 
-        private _DctListEvents_ColumnSortedEventHandler ad;
+        private _DctListEvents_ColumnSortedEventHandler onColumnSorted;
 
-        private _DctListEvents_CellOverEventHandler ae;
+        private _DctListEvents_CellOverEventHandler onCellOver;
 
-        private System.EventHandler af;
+        private System.EventHandler onReSized;
 
         public AxctList() : base("dd002a9a-2be6-4f50-9571-5a487c85d2f1")
         {
         }
 
-        public event System.EventHandler ClickEvent { add { a += value; } remove { a -= value; } }
+        public event System.EventHandler ClickEvent { add { onClickEvent += value; } remove { onClickEvent -= value; } }
 
-        public event System.EventHandler DblClick { add { b += value; } remove { b -= value; } }
+        public event System.EventHandler DblClick { add { onDblClick += value; } remove { onDblClick -= value; } }
 
         /// <summary>
         /// The Key Down event.
@@ -94,7 +94,7 @@ namespace AxCTLISTLib
                 // The field is read once into a local. Each pass of the loop works on that
                 // snapshot and never on the live field, because the field may change between the
                 // read and the swap.
-                _DctListEvents_KeyDownEventHandler knownHandler = this.c;
+                _DctListEvents_KeyDownEventHandler knownHandler = this.onKeyDownEvent;
                 do 
                 {
                     handler = knownHandler;
@@ -107,7 +107,7 @@ namespace AxCTLISTLib
                     // snapshot. It always returns what the field held beforehand, so a match with
                     // the snapshot means the write took effect.
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.c, newValue, handler);
+                        ref this.onKeyDownEvent, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -116,7 +116,7 @@ namespace AxCTLISTLib
             remove 
             {
                 _DctListEvents_KeyDownEventHandler handler;
-                _DctListEvents_KeyDownEventHandler knownHandler = this.c;
+                _DctListEvents_KeyDownEventHandler knownHandler = this.onKeyDownEvent;
                 do 
                 {
                     handler = knownHandler;
@@ -126,7 +126,7 @@ namespace AxCTLISTLib
                     // the field null.
                     _DctListEvents_KeyDownEventHandler newValue = ((AxCTLISTLib._DctListEvents_KeyDownEventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.c, newValue, handler);
+                        ref this.onKeyDownEvent, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -143,7 +143,7 @@ namespace AxCTLISTLib
                 // The handler list for this event is held in its own field, separate from every
                 // other event. Each accessor pair must read, swap and compare against the same
                 // field, or subscriptions would land on the wrong event.
-                _DctListEvents_KeyPressEventHandler knownHandler = this.d;
+                _DctListEvents_KeyPressEventHandler knownHandler = this.onKeyPressEvent;
                 do 
                 {
                     handler = knownHandler;
@@ -152,14 +152,14 @@ namespace AxCTLISTLib
                     // subscribed.
                     _DctListEvents_KeyPressEventHandler newValue = ((AxCTLISTLib._DctListEvents_KeyPressEventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.d, newValue, handler);
+                        ref this.onKeyPressEvent, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 _DctListEvents_KeyPressEventHandler handler;
-                _DctListEvents_KeyPressEventHandler knownHandler = this.d;
+                _DctListEvents_KeyPressEventHandler knownHandler = this.onKeyPressEvent;
                 do 
                 {
                     handler = knownHandler;
@@ -167,7 +167,7 @@ namespace AxCTLISTLib
                     // subscribed once.
                     _DctListEvents_KeyPressEventHandler newValue = ((AxCTLISTLib._DctListEvents_KeyPressEventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.d, newValue, handler);
+                        ref this.onKeyPressEvent, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -183,26 +183,26 @@ namespace AxCTLISTLib
                 _DctListEvents_KeyUpEventHandler handler;
                 // The do/while loop runs at least once. It ends only when the value returned by
                 // CompareExchange equals the snapshot this pass started from.
-                _DctListEvents_KeyUpEventHandler knownHandler = this.f;
+                _DctListEvents_KeyUpEventHandler knownHandler = this.onKeyUpEvent;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_KeyUpEventHandler newValue = ((AxCTLISTLib._DctListEvents_KeyUpEventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.f, newValue, handler);
+                        ref this.onKeyUpEvent, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 _DctListEvents_KeyUpEventHandler handler;
-                _DctListEvents_KeyUpEventHandler knownHandler = this.f;
+                _DctListEvents_KeyUpEventHandler knownHandler = this.onKeyUpEvent;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_KeyUpEventHandler newValue = ((AxCTLISTLib._DctListEvents_KeyUpEventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.f, newValue, handler);
+                        ref this.onKeyUpEvent, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -218,26 +218,26 @@ namespace AxCTLISTLib
                 _DctListEvents_MouseDownEventHandler handler;
                 // The loop holds no lock. Under contention a thread may spin a few times, but it
                 // never blocks or deadlocks against handlers that are being raised.
-                _DctListEvents_MouseDownEventHandler knownHandler = this.g;
+                _DctListEvents_MouseDownEventHandler knownHandler = this.onMouseDownEvent;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_MouseDownEventHandler newValue = ((AxCTLISTLib._DctListEvents_MouseDownEventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.g, newValue, handler);
+                        ref this.onMouseDownEvent, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 _DctListEvents_MouseDownEventHandler handler;
-                _DctListEvents_MouseDownEventHandler knownHandler = this.g;
+                _DctListEvents_MouseDownEventHandler knownHandler = this.onMouseDownEvent;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_MouseDownEventHandler newValue = ((AxCTLISTLib._DctListEvents_MouseDownEventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.g, newValue, handler);
+                        ref this.onMouseDownEvent, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -253,26 +253,26 @@ namespace AxCTLISTLib
                 _DctListEvents_MouseMoveEventHandler handler;
                 // Mouse move fires often. The lock-free accessors keep subscribing and
                 // unsubscribing from blocking while the event is being raised on the UI thread.
-                _DctListEvents_MouseMoveEventHandler knownHandler = this.h;
+                _DctListEvents_MouseMoveEventHandler knownHandler = this.onMouseMoveEvent;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_MouseMoveEventHandler newValue = ((AxCTLISTLib._DctListEvents_MouseMoveEventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.h, newValue, handler);
+                        ref this.onMouseMoveEvent, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 _DctListEvents_MouseMoveEventHandler handler;
-                _DctListEvents_MouseMoveEventHandler knownHandler = this.h;
+                _DctListEvents_MouseMoveEventHandler knownHandler = this.onMouseMoveEvent;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_MouseMoveEventHandler newValue = ((AxCTLISTLib._DctListEvents_MouseMoveEventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.h, newValue, handler);
+                        ref this.onMouseMoveEvent, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -286,26 +286,26 @@ namespace AxCTLISTLib
             add 
             {
                 _DctListEvents_MouseUpEventHandler handler;
-                _DctListEvents_MouseUpEventHandler knownHandler = this.i;
+                _DctListEvents_MouseUpEventHandler knownHandler = this.onMouseUpEvent;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_MouseUpEventHandler newValue = ((AxCTLISTLib._DctListEvents_MouseUpEventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.i, newValue, handler);
+                        ref this.onMouseUpEvent, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 _DctListEvents_MouseUpEventHandler handler;
-                _DctListEvents_MouseUpEventHandler knownHandler = this.i;
+                _DctListEvents_MouseUpEventHandler knownHandler = this.onMouseUpEvent;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_MouseUpEventHandler newValue = ((AxCTLISTLib._DctListEvents_MouseUpEventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.i, newValue, handler);
+                        ref this.onMouseUpEvent, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -321,26 +321,26 @@ namespace AxCTLISTLib
                 _DctListEvents_CtrlErrorEventHandler handler;
                 // Handlers of this event and all the others share nothing but the retry pattern.
                 // Changing one event's field affects only that event.
-                _DctListEvents_CtrlErrorEventHandler knownHandler = this.j;
+                _DctListEvents_CtrlErrorEventHandler knownHandler = this.onCtrlError;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_CtrlErrorEventHandler newValue = ((AxCTLISTLib._DctListEvents_CtrlErrorEventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.j, newValue, handler);
+                        ref this.onCtrlError, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 _DctListEvents_CtrlErrorEventHandler handler;
-                _DctListEvents_CtrlErrorEventHandler knownHandler = this.j;
+                _DctListEvents_CtrlErrorEventHandler knownHandler = this.onCtrlError;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_CtrlErrorEventHandler newValue = ((AxCTLISTLib._DctListEvents_CtrlErrorEventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.j, newValue, handler);
+                        ref this.onCtrlError, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -354,26 +354,26 @@ namespace AxCTLISTLib
             add 
             {
                 _DctListEvents_ItemClickEventHandler handler;
-                _DctListEvents_ItemClickEventHandler knownHandler = this.k;
+                _DctListEvents_ItemClickEventHandler knownHandler = this.onItemClick;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_ItemClickEventHandler newValue = ((AxCTLISTLib._DctListEvents_ItemClickEventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.k, newValue, handler);
+                        ref this.onItemClick, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 _DctListEvents_ItemClickEventHandler handler;
-                _DctListEvents_ItemClickEventHandler knownHandler = this.k;
+                _DctListEvents_ItemClickEventHandler knownHandler = this.onItemClick;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_ItemClickEventHandler newValue = ((AxCTLISTLib._DctListEvents_ItemClickEventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.k, newValue, handler);
+                        ref this.onItemClick, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -387,26 +387,26 @@ namespace AxCTLISTLib
             add 
             {
                 _DctListEvents_SetTipsEventHandler handler;
-                _DctListEvents_SetTipsEventHandler knownHandler = this.l;
+                _DctListEvents_SetTipsEventHandler knownHandler = this.onSetTips;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_SetTipsEventHandler newValue = ((AxCTLISTLib._DctListEvents_SetTipsEventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.l, newValue, handler);
+                        ref this.onSetTips, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 _DctListEvents_SetTipsEventHandler handler;
-                _DctListEvents_SetTipsEventHandler knownHandler = this.l;
+                _DctListEvents_SetTipsEventHandler knownHandler = this.onSetTips;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_SetTipsEventHandler newValue = ((AxCTLISTLib._DctListEvents_SetTipsEventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.l, newValue, handler);
+                        ref this.onSetTips, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -420,26 +420,26 @@ namespace AxCTLISTLib
             add 
             {
                 _DctListEvents_CheckClickEventHandler handler;
-                _DctListEvents_CheckClickEventHandler knownHandler = this.m;
+                _DctListEvents_CheckClickEventHandler knownHandler = this.onCheckClick;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_CheckClickEventHandler newValue = ((AxCTLISTLib._DctListEvents_CheckClickEventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.m, newValue, handler);
+                        ref this.onCheckClick, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 _DctListEvents_CheckClickEventHandler handler;
-                _DctListEvents_CheckClickEventHandler knownHandler = this.m;
+                _DctListEvents_CheckClickEventHandler knownHandler = this.onCheckClick;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_CheckClickEventHandler newValue = ((AxCTLISTLib._DctListEvents_CheckClickEventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.m, newValue, handler);
+                        ref this.onCheckClick, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -453,26 +453,26 @@ namespace AxCTLISTLib
             add 
             {
                 _DctListEvents_HeaderClickEventHandler handler;
-                _DctListEvents_HeaderClickEventHandler knownHandler = this.n;
+                _DctListEvents_HeaderClickEventHandler knownHandler = this.onHeaderClick;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_HeaderClickEventHandler newValue = ((AxCTLISTLib._DctListEvents_HeaderClickEventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.n, newValue, handler);
+                        ref this.onHeaderClick, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 _DctListEvents_HeaderClickEventHandler handler;
-                _DctListEvents_HeaderClickEventHandler knownHandler = this.n;
+                _DctListEvents_HeaderClickEventHandler knownHandler = this.onHeaderClick;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_HeaderClickEventHandler newValue = ((AxCTLISTLib._DctListEvents_HeaderClickEventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.n, newValue, handler);
+                        ref this.onHeaderClick, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -486,26 +486,26 @@ namespace AxCTLISTLib
             add 
             {
                 _DctListEvents_ItemDblClickEventHandler handler;
-                _DctListEvents_ItemDblClickEventHandler knownHandler = this.o;
+                _DctListEvents_ItemDblClickEventHandler knownHandler = this.onItemDblClick;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_ItemDblClickEventHandler newValue = ((AxCTLISTLib._DctListEvents_ItemDblClickEventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.o, newValue, handler);
+                        ref this.onItemDblClick, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 _DctListEvents_ItemDblClickEventHandler handler;
-                _DctListEvents_ItemDblClickEventHandler knownHandler = this.o;
+                _DctListEvents_ItemDblClickEventHandler knownHandler = this.onItemDblClick;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_ItemDblClickEventHandler newValue = ((AxCTLISTLib._DctListEvents_ItemDblClickEventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.o, newValue, handler);
+                        ref this.onItemDblClick, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -519,26 +519,26 @@ namespace AxCTLISTLib
             add 
             {
                 _DctListEvents_HeaderDblClickEventHandler handler;
-                _DctListEvents_HeaderDblClickEventHandler knownHandler = this.p;
+                _DctListEvents_HeaderDblClickEventHandler knownHandler = this.onHeaderDblClick;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_HeaderDblClickEventHandler newValue = ((AxCTLISTLib._DctListEvents_HeaderDblClickEventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.p, newValue, handler);
+                        ref this.onHeaderDblClick, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 _DctListEvents_HeaderDblClickEventHandler handler;
-                _DctListEvents_HeaderDblClickEventHandler knownHandler = this.p;
+                _DctListEvents_HeaderDblClickEventHandler knownHandler = this.onHeaderDblClick;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_HeaderDblClickEventHandler newValue = ((AxCTLISTLib._DctListEvents_HeaderDblClickEventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.p, newValue, handler);
+                        ref this.onHeaderDblClick, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -552,26 +552,26 @@ namespace AxCTLISTLib
             add 
             {
                 _DctListEvents_RightClickEventHandler handler;
-                _DctListEvents_RightClickEventHandler knownHandler = this.q;
+                _DctListEvents_RightClickEventHandler knownHandler = this.onRightClick;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_RightClickEventHandler newValue = ((AxCTLISTLib._DctListEvents_RightClickEventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.q, newValue, handler);
+                        ref this.onRightClick, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 _DctListEvents_RightClickEventHandler handler;
-                _DctListEvents_RightClickEventHandler knownHandler = this.q;
+                _DctListEvents_RightClickEventHandler knownHandler = this.onRightClick;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_RightClickEventHandler newValue = ((AxCTLISTLib._DctListEvents_RightClickEventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.q, newValue, handler);
+                        ref this.onRightClick, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -587,20 +587,20 @@ namespace AxCTLISTLib
                 System.EventHandler handler;
                 // This event uses the plain System.EventHandler type, so the cast after Combine
                 // and Remove is to EventHandler rather than to a control-specific delegate.
-                System.EventHandler knownHandler = this.r;
+                System.EventHandler knownHandler = this.onStartDragOut;
                 do 
                 {
                     handler = knownHandler;
                     System.EventHandler newValue = ((System.EventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.r, newValue, handler);
+                        ref this.onStartDragOut, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 System.EventHandler handler;
-                System.EventHandler knownHandler = this.r;
+                System.EventHandler knownHandler = this.onStartDragOut;
                 do 
                 {
                     handler = knownHandler;
@@ -608,7 +608,7 @@ namespace AxCTLISTLib
                     // swap still succeeds, and no exception is raised.
                     System.EventHandler newValue = ((System.EventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.r, newValue, handler);
+                        ref this.onStartDragOut, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -622,26 +622,26 @@ namespace AxCTLISTLib
             add 
             {
                 _DctListEvents_ChangeEventHandler handler;
-                _DctListEvents_ChangeEventHandler knownHandler = this.s;
+                _DctListEvents_ChangeEventHandler knownHandler = this.onChange;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_ChangeEventHandler newValue = ((AxCTLISTLib._DctListEvents_ChangeEventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.s, newValue, handler);
+                        ref this.onChange, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 _DctListEvents_ChangeEventHandler handler;
-                _DctListEvents_ChangeEventHandler knownHandler = this.s;
+                _DctListEvents_ChangeEventHandler knownHandler = this.onChange;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_ChangeEventHandler newValue = ((AxCTLISTLib._DctListEvents_ChangeEventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.s, newValue, handler);
+                        ref this.onChange, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -655,26 +655,26 @@ namespace AxCTLISTLib
             add 
             {
                 _DctListEvents_DragListEventHandler handler;
-                _DctListEvents_DragListEventHandler knownHandler = this.t;
+                _DctListEvents_DragListEventHandler knownHandler = this.onDragList;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_DragListEventHandler newValue = ((AxCTLISTLib._DctListEvents_DragListEventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.t, newValue, handler);
+                        ref this.onDragList, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 _DctListEvents_DragListEventHandler handler;
-                _DctListEvents_DragListEventHandler knownHandler = this.t;
+                _DctListEvents_DragListEventHandler knownHandler = this.onDragList;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_DragListEventHandler newValue = ((AxCTLISTLib._DctListEvents_DragListEventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.t, newValue, handler);
+                        ref this.onDragList, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -688,26 +688,26 @@ namespace AxCTLISTLib
             add 
             {
                 _DctListEvents_DropListEventHandler handler;
-                _DctListEvents_DropListEventHandler knownHandler = this.u;
+                _DctListEvents_DropListEventHandler knownHandler = this.onDropList;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_DropListEventHandler newValue = ((AxCTLISTLib._DctListEvents_DropListEventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.u, newValue, handler);
+                        ref this.onDropList, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 _DctListEvents_DropListEventHandler handler;
-                _DctListEvents_DropListEventHandler knownHandler = this.u;
+                _DctListEvents_DropListEventHandler knownHandler = this.onDropList;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_DropListEventHandler newValue = ((AxCTLISTLib._DctListEvents_DropListEventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.u, newValue, handler);
+                        ref this.onDropList, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -721,26 +721,26 @@ namespace AxCTLISTLib
             add 
             {
                 _DctListEvents_PreSortEventHandler handler;
-                _DctListEvents_PreSortEventHandler knownHandler = this.v;
+                _DctListEvents_PreSortEventHandler knownHandler = this.onPreSort;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_PreSortEventHandler newValue = ((AxCTLISTLib._DctListEvents_PreSortEventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.v, newValue, handler);
+                        ref this.onPreSort, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 _DctListEvents_PreSortEventHandler handler;
-                _DctListEvents_PreSortEventHandler knownHandler = this.v;
+                _DctListEvents_PreSortEventHandler knownHandler = this.onPreSort;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_PreSortEventHandler newValue = ((AxCTLISTLib._DctListEvents_PreSortEventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.v, newValue, handler);
+                        ref this.onPreSort, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -754,26 +754,26 @@ namespace AxCTLISTLib
             add 
             {
                 _DctListEvents_ColumnResizeEventHandler handler;
-                _DctListEvents_ColumnResizeEventHandler knownHandler = this.w;
+                _DctListEvents_ColumnResizeEventHandler knownHandler = this.onColumnResize;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_ColumnResizeEventHandler newValue = ((AxCTLISTLib._DctListEvents_ColumnResizeEventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.w, newValue, handler);
+                        ref this.onColumnResize, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 _DctListEvents_ColumnResizeEventHandler handler;
-                _DctListEvents_ColumnResizeEventHandler knownHandler = this.w;
+                _DctListEvents_ColumnResizeEventHandler knownHandler = this.onColumnResize;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_ColumnResizeEventHandler newValue = ((AxCTLISTLib._DctListEvents_ColumnResizeEventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.w, newValue, handler);
+                        ref this.onColumnResize, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -790,26 +790,26 @@ namespace AxCTLISTLib
                 // The field read here must match the field named in the CompareExchange below. A
                 // mismatch would let the loop compare against one field while writing another, and
                 // it would never settle or would drop handlers.
-                _DctListEvents_BeforeLabelEditEventHandler knownHandler = this.z;
+                _DctListEvents_BeforeLabelEditEventHandler knownHandler = this.onBeforeLabelEdit;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_BeforeLabelEditEventHandler newValue = ((AxCTLISTLib._DctListEvents_BeforeLabelEditEventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.z, newValue, handler);
+                        ref this.onBeforeLabelEdit, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 _DctListEvents_BeforeLabelEditEventHandler handler;
-                _DctListEvents_BeforeLabelEditEventHandler knownHandler = this.z;
+                _DctListEvents_BeforeLabelEditEventHandler knownHandler = this.onBeforeLabelEdit;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_BeforeLabelEditEventHandler newValue = ((AxCTLISTLib._DctListEvents_BeforeLabelEditEventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.z, newValue, handler);
+                        ref this.onBeforeLabelEdit, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -825,26 +825,26 @@ namespace AxCTLISTLib
                 _DctListEvents_AfterLabelEditEventHandler handler;
                 // The same swap-and-retry subscription is used here as for the other events. A
                 // handler added while another thread removes a different one is kept.
-                _DctListEvents_AfterLabelEditEventHandler knownHandler = this.aa;
+                _DctListEvents_AfterLabelEditEventHandler knownHandler = this.onAfterLabelEdit;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_AfterLabelEditEventHandler newValue = ((AxCTLISTLib._DctListEvents_AfterLabelEditEventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.aa, newValue, handler);
+                        ref this.onAfterLabelEdit, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 _DctListEvents_AfterLabelEditEventHandler handler;
-                _DctListEvents_AfterLabelEditEventHandler knownHandler = this.aa;
+                _DctListEvents_AfterLabelEditEventHandler knownHandler = this.onAfterLabelEdit;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_AfterLabelEditEventHandler newValue = ((AxCTLISTLib._DctListEvents_AfterLabelEditEventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.aa, newValue, handler);
+                        ref this.onAfterLabelEdit, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -860,26 +860,26 @@ namespace AxCTLISTLib
                 System.EventHandler handler;
                 // Like the other EventHandler-typed events, this holds a plain delegate list. The
                 // lock-free update still applies.
-                System.EventHandler knownHandler = this.ab;
+                System.EventHandler knownHandler = this.onFirstDraw;
                 do 
                 {
                     handler = knownHandler;
                     System.EventHandler newValue = ((System.EventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.ab, newValue, handler);
+                        ref this.onFirstDraw, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 System.EventHandler handler;
-                System.EventHandler knownHandler = this.ab;
+                System.EventHandler knownHandler = this.onFirstDraw;
                 do 
                 {
                     handler = knownHandler;
                     System.EventHandler newValue = ((System.EventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.ab, newValue, handler);
+                        ref this.onFirstDraw, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -893,26 +893,26 @@ namespace AxCTLISTLib
             add 
             {
                 _DctListEvents_PrePrintEventHandler handler;
-                _DctListEvents_PrePrintEventHandler knownHandler = this.ac;
+                _DctListEvents_PrePrintEventHandler knownHandler = this.onPrePrint;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_PrePrintEventHandler newValue = ((AxCTLISTLib._DctListEvents_PrePrintEventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.ac, newValue, handler);
+                        ref this.onPrePrint, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 _DctListEvents_PrePrintEventHandler handler;
-                _DctListEvents_PrePrintEventHandler knownHandler = this.ac;
+                _DctListEvents_PrePrintEventHandler knownHandler = this.onPrePrint;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_PrePrintEventHandler newValue = ((AxCTLISTLib._DctListEvents_PrePrintEventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.ac, newValue, handler);
+                        ref this.onPrePrint, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -926,26 +926,26 @@ namespace AxCTLISTLib
             add 
             {
                 _DctListEvents_ColumnSortedEventHandler handler;
-                _DctListEvents_ColumnSortedEventHandler knownHandler = this.ad;
+                _DctListEvents_ColumnSortedEventHandler knownHandler = this.onColumnSorted;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_ColumnSortedEventHandler newValue = ((AxCTLISTLib._DctListEvents_ColumnSortedEventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.ad, newValue, handler);
+                        ref this.onColumnSorted, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 _DctListEvents_ColumnSortedEventHandler handler;
-                _DctListEvents_ColumnSortedEventHandler knownHandler = this.ad;
+                _DctListEvents_ColumnSortedEventHandler knownHandler = this.onColumnSorted;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_ColumnSortedEventHandler newValue = ((AxCTLISTLib._DctListEvents_ColumnSortedEventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.ad, newValue, handler);
+                        ref this.onColumnSorted, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -959,26 +959,26 @@ namespace AxCTLISTLib
             add 
             {
                 _DctListEvents_CellOverEventHandler handler;
-                _DctListEvents_CellOverEventHandler knownHandler = this.ae;
+                _DctListEvents_CellOverEventHandler knownHandler = this.onCellOver;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_CellOverEventHandler newValue = ((AxCTLISTLib._DctListEvents_CellOverEventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.ae, newValue, handler);
+                        ref this.onCellOver, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 _DctListEvents_CellOverEventHandler handler;
-                _DctListEvents_CellOverEventHandler knownHandler = this.ae;
+                _DctListEvents_CellOverEventHandler knownHandler = this.onCellOver;
                 do 
                 {
                     handler = knownHandler;
                     _DctListEvents_CellOverEventHandler newValue = ((AxCTLISTLib._DctListEvents_CellOverEventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.ae, newValue, handler);
+                        ref this.onCellOver, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
@@ -994,26 +994,26 @@ namespace AxCTLISTLib
                 System.EventHandler handler;
                 // After the last handler is removed the field is null. Code that raises this event
                 // must check for that before invoking it.
-                System.EventHandler knownHandler = this.af;
+                System.EventHandler knownHandler = this.onReSized;
                 do 
                 {
                     handler = knownHandler;
                     System.EventHandler newValue = ((System.EventHandler)(System.Delegate.Combine(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.af, newValue, handler);
+                        ref this.onReSized, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
             remove 
             {
                 System.EventHandler handler;
-                System.EventHandler knownHandler = this.af;
+                System.EventHandler knownHandler = this.onReSized;
                 do 
                 {
                     handler = knownHandler;
                     System.EventHandler newValue = ((System.EventHandler)(System.Delegate.Remove(handler, value)));
                     knownHandler = System.Threading.Interlocked.CompareExchange(
-                        ref this.af, newValue, handler);
+                        ref this.onReSized, newValue, handler);
                 }
                 while ((knownHandler != handler));
             }
