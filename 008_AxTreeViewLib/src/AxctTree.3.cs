@@ -13,18 +13,18 @@ namespace AxTreeViewLib {
         /// </summary>
         public event _DctTreeEvents_PrePrintEventHandler PrePrint {
             add {
-                _DctTreeEvents_PrePrintEventHandler aj;
+                _DctTreeEvents_PrePrintEventHandler p1;
                 _DctTreeEvents_PrePrintEventHandler p2;
-                aj = this.aj;
+                p1 = this.onExPrePrintEvent;
                 do {
-                    p2 = aj;
+                    p2 = p1;
                     _DctTreeEvents_PrePrintEventHandler p3 = (_DctTreeEvents_PrePrintEventHandler)System.Delegate.Combine(p2, value);
                     // CompareExchange returns the value the field held before the call. The store
                     // took effect only when that value is the same reference as p2, which is what
                     // the loop condition tests.
-                    aj = System.Threading.Interlocked.CompareExchange(ref this.aj, p3, p2);
+                    p1 = System.Threading.Interlocked.CompareExchange(ref this.onExPrePrintEvent, p3, p2);
                 }
-                while ((object)aj != (object)p2);
+                while ((object)p1 != (object)p2);
             }
             // Lock-free remove, the mirror of add. Delegate.Remove returns the list unchanged when
             // the handler is not subscribed, so removing an unknown or null handler is a no-op.
@@ -32,13 +32,13 @@ namespace AxTreeViewLib {
             remove {
                 _DctTreeEvents_PrePrintEventHandler p5;
                 _DctTreeEvents_PrePrintEventHandler p6;
-                p5 = this.aj;
+                p5 = this.onExPrePrintEvent;
                 do {
                     p6 = p5;
                     // Removes only the last matching occurrence. A handler added twice has to be
                     // removed twice before it stops firing.
                     _DctTreeEvents_PrePrintEventHandler p7 = (_DctTreeEvents_PrePrintEventHandler)System.Delegate.Remove(p6, value);
-                    p5 = System.Threading.Interlocked.CompareExchange(ref this.aj, p7, p6);
+                    p5 = System.Threading.Interlocked.CompareExchange(ref this.onExPrePrintEvent, p7, p6);
                 }
                 while ((object)p5 != (object)p6);
             }

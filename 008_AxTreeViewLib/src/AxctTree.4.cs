@@ -997,265 +997,265 @@ namespace AxTreeViewLib
 
 		internal void RaiseOnClickEvent(object sender, EventArgs e)
 		{
-			if (a != null)
+			if (onClickEvent != null)
 			{
-				a(sender, e);
+				onClickEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnDblClick(object sender, EventArgs e)
 		{
-			if (b != null)
+			if (onDblClickEvent != null)
 			{
-				b(sender, e);
+				onDblClickEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnMouseMoveEvent(object sender, _DctTreeEvents_MouseMoveEvent e)
 		{
-			if (c != null)
+			if (onExMouseMoveEvent != null)
 			{
-				c(sender, e);
+				onExMouseMoveEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnMouseDownEvent(object sender, _DctTreeEvents_MouseDownEvent e)
 		{
-			if (d != null)
+			if (onExMouseDownEvent != null)
 			{
-				d(sender, e);
+				onExMouseDownEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnMouseUpEvent(object sender, _DctTreeEvents_MouseUpEvent e)
 		{
-			if (f != null)
+			if (onExMouseUpEvent != null)
 			{
-				f(sender, e);
+				onExMouseUpEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnKeyDownEvent(object sender, _DctTreeEvents_KeyDownEvent e)
 		{
-			if (g != null)
+			if (onExKeyDownEvent != null)
 			{
-				g(sender, e);
+				onExKeyDownEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnKeyPressEvent(object sender, _DctTreeEvents_KeyPressEvent e)
 		{
-			if (h != null)
+			if (onExKeyPressEvent != null)
 			{
-				h(sender, e);
+				onExKeyPressEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnKeyUpEvent(object sender, _DctTreeEvents_KeyUpEvent e)
 		{
-			if (i != null)
+			if (onExKeyUpEvent != null)
 			{
-				i(sender, e);
+				onExKeyUpEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnChange(object sender, _DctTreeEvents_ChangeEvent e)
 		{
-			if (j != null)
+			if (onExChangeEvent != null)
 			{
-				j(sender, e);
+				onExChangeEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnCollapse(object sender, _DctTreeEvents_CollapseEvent e)
 		{
-			if (k != null)
+			if (onExCollapseEvent != null)
 			{
-				k(sender, e);
+				onExCollapseEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnExpand(object sender, _DctTreeEvents_ExpandEvent e)
 		{
-			if (l != null)
+			if (onExExpandEvent != null)
 			{
-				l(sender, e);
+				onExExpandEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnDropNode(object sender, _DctTreeEvents_DropNodeEvent e)
 		{
-			if (m != null)
+			if (onExDropNodeEvent != null)
 			{
-				m(sender, e);
+				onExDropNodeEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnRightClick(object sender, _DctTreeEvents_RightClickEvent e)
 		{
-			if (n != null)
+			if (onExRightClickEvent != null)
 			{
-				n(sender, e);
+				onExRightClickEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnDragNode(object sender, _DctTreeEvents_DragNodeEvent e)
 		{
-			if (o != null)
+			if (onExDragNodeEvent != null)
 			{
-				o(sender, e);
+				onExDragNodeEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnClickClip(object sender, _DctTreeEvents_ClickClipEvent e)
 		{
-			if (p != null)
+			if (onExClickClipEvent != null)
 			{
-				p(sender, e);
+				onExClickClipEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnNodeOver(object sender, _DctTreeEvents_NodeOverEvent e)
 		{
-			if (q != null)
+			if (onExNodeOverEvent != null)
 			{
-				q(sender, e);
+				onExNodeOverEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnCtrlError(object sender, _DctTreeEvents_CtrlErrorEvent e)
 		{
-			if (r != null)
+			if (onExCtrlErrorEvent != null)
 			{
-				r(sender, e);
+				onExCtrlErrorEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnColumnResize(object sender, _DctTreeEvents_ColumnResizeEvent e)
 		{
-			if (s != null)
+			if (onExColumnResizeEvent != null)
 			{
-				s(sender, e);
+				onExColumnResizeEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnGetNode(object sender, _DctTreeEvents_GetNodeEvent e)
 		{
-			if (t != null)
+			if (onExGetNodeEvent != null)
 			{
-				t(sender, e);
+				onExGetNodeEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnStartDragOut(object sender, EventArgs e)
 		{
-			if (u != null)
+			if (onStartDragOutEvent != null)
 			{
-				u(sender, e);
+				onStartDragOutEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnSetTips(object sender, _DctTreeEvents_SetTipsEvent e)
 		{
-			if (v != null)
+			if (onExSetTipsEvent != null)
 			{
-				v(sender, e);
+				onExSetTipsEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnAfterLabelEdit(object sender, _DctTreeEvents_AfterLabelEditEvent e)
 		{
-			if (w != null)
+			if (onExAfterLabelEditEvent != null)
 			{
-				w(sender, e);
+				onExAfterLabelEditEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnSetLabelEdit(object sender, _DctTreeEvents_SetLabelEditEvent e)
 		{
-			if (z != null)
+			if (onExSetLabelEditEvent != null)
 			{
-				z(sender, e);
+				onExSetLabelEditEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnCheckClick(object sender, _DctTreeEvents_CheckClickEvent e)
 		{
-			if (aa != null)
+			if (onExCheckClickEvent != null)
 			{
-				aa(sender, e);
+				onExCheckClickEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnRadioClick(object sender, _DctTreeEvents_RadioClickEvent e)
 		{
-			if (ab != null)
+			if (onExRadioClickEvent != null)
 			{
-				ab(sender, e);
+				onExRadioClickEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnBeforeLabelEdit(object sender, _DctTreeEvents_BeforeLabelEditEvent e)
 		{
-			if (ac != null)
+			if (onExBeforeLabelEditEvent != null)
 			{
-				ac(sender, e);
+				onExBeforeLabelEditEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnPreSort(object sender, _DctTreeEvents_PreSortEvent e)
 		{
-			if (ad != null)
+			if (onExPreSortEvent != null)
 			{
-				ad(sender, e);
+				onExPreSortEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnHeaderClick(object sender, _DctTreeEvents_HeaderClickEvent e)
 		{
-			if (ae != null)
+			if (onExHeaderClickEvent != null)
 			{
-				ae(sender, e);
+				onExHeaderClickEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnHeaderDblClick(object sender, _DctTreeEvents_HeaderDblClickEvent e)
 		{
-			if (af != null)
+			if (onExHeaderDblClickEvent != null)
 			{
-				af(sender, e);
+				onExHeaderDblClickEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnFirstDraw(object sender, EventArgs e)
 		{
-			if (ag != null)
+			if (onFirstDrawEvent != null)
 			{
-				ag(sender, e);
+				onFirstDrawEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnNodeClick(object sender, _DctTreeEvents_NodeClickEvent e)
 		{
-			if (ah != null)
+			if (onExNodeClickEvent != null)
 			{
-				ah(sender, e);
+				onExNodeClickEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnColumnSorted(object sender, _DctTreeEvents_ColumnSortedEvent e)
 		{
-			if (ai != null)
+			if (onExColumnSortedEvent != null)
 			{
-				ai(sender, e);
+				onExColumnSortedEvent(sender, e);
 			}
 		}
 
 		internal void RaiseOnPrePrint(object sender, _DctTreeEvents_PrePrintEvent e)
 		{
-			if (aj != null)
+			if (onExPrePrintEvent != null)
 			{
-				aj(sender, e);
+				onExPrePrintEvent(sender, e);
 			}
 		}
 		#endregion

@@ -21,9 +21,9 @@ namespace AxTreeViewLib
         
         private AxHost.ConnectionPointCookie cookie;
         
-        private System.EventHandler onMouseMoveEvent;
+        private System.EventHandler onStartDragOutEvent;
 
-        private System.EventHandler onMouseDownEvent;
+        private System.EventHandler onFirstDrawEvent;
 
         private _DctTreeEvents_MouseMoveEventHandler onExMouseMoveEvent;
 
