@@ -666,9 +666,9 @@ namespace AxTreeViewLib
 
 			// The control takes an OLE font, not a System.Drawing.Font, so the managed font is
 			// converted through AxHost and cast to the stdole type the interop interface expects.
-			stdole.StdFont ax_83A57551_E638_4C8D_9D3C_34378E99AC8F = (stdole.StdFont)AxHost.GetIFontFromFont(fntFont);
+			stdole.StdFont stdFont = (stdole.StdFont)AxHost.GetIFontFromFont(fntFont);
 
-			ocx.NodeFont(ax_83A57551_E638_4C8D_9D3C_34378E99AC8F, nIndex);
+			ocx.NodeFont(stdFont, nIndex);
 		}
 
 
@@ -744,9 +744,9 @@ namespace AxTreeViewLib
 			// The control takes an OLE picture; the managed Image is converted through AxHost and
 			// cast to stdole.StdPicture before being passed on. The returned short is the
 			// control's own index for the added image.
-			stdole.StdPicture ax_1C1A8B83_9BA5_4AEF_9177_C22439E9EA1A = (stdole.StdPicture)AxHost.GetIPictureFromPicture(picPicture);
+			stdole.StdPicture stdPicture = (stdole.StdPicture)AxHost.GetIPictureFromPicture(picPicture);
 
-			short retVal = ocx.AddImage(ax_1C1A8B83_9BA5_4AEF_9177_C22439E9EA1A);
+			short retVal = ocx.AddImage(stdPicture);
 			return retVal;
 		}
 
