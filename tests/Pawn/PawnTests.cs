@@ -14,7 +14,7 @@ namespace Tests.Pawn
     using static Tests.Forms;
 
     /// <summary>
-    /// The pawn jobs of issue 23 on their own forms, against a company database made from
+    /// The pawn jobs on their own forms, against a company database made from
     /// 021_AMSetup/Prg/CreateDbN.sql (company key 1), with a pawn client 7 and its pledges.
     /// </summary>
     public class PawnTests
