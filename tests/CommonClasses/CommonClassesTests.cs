@@ -7,7 +7,7 @@ using AccountsManagement.Pawn;
 using AccountsManagement.Stock;
 using Xunit;
 
-namespace Tests.Am2
+namespace Tests.CommonClasses
 {
     using static Tests.Forms;
 
@@ -15,14 +15,14 @@ namespace Tests.Am2
     /// StockCommon, ClientCommon and PawnCalculations (015) against a company database made from
     /// 021_AMSetup/Prg/CreateDbN.sql, as AM_Setup makes it (company key for $$, one statement per ';').
     /// </summary>
-    public class Am2Tests
+    public class CommonClassesTests
     {
         const string Server = "SERVER=127.0.0.1;UID=am;PASSWORD=am;";
 
-        static Am2Tests()
+        static CommonClassesTests()
         {
-            CompanyDb.Create("am2test").Dispose();
-            Common.ConStr = "DATABASE=am2test;" + Server + "AllowZeroDateTime=true;";
+            CompanyDb.Create("commonclassestest").Dispose();
+            Common.ConStr = "DATABASE=commonclassestest;" + Server + "AllowZeroDateTime=true;";
             Common.PRG = new PrgReg { CurCmpKey = 1, CurRgnKey = 0, CurBrnKey = 0, GlobalDate = new DateTime(2026, 3, 10) };
         }
 
