@@ -14,28 +14,28 @@ using AccountsManagement.Service;
 using InTheHand.Net.Sockets;
 using Xunit;
 
-namespace Tests.Screens1
+namespace Tests.AdminScreens
 {
     using static Tests.Forms;
 
     /// <summary>
-    /// The screens Form1 opens (issue 13), driven through their own controls against a company
+    /// The administration screens Form1 opens, driven through their own controls against a company
     /// database made from 021_AMSetup/Prg/CreateDbN.sql (company key 1 for $$).
     /// </summary>
-    public class Screens1Tests
+    public class AdminScreensTests
     {
         const string Server = "SERVER=127.0.0.1;UID=am;PASSWORD=am;";
 
-        static Screens1Tests()
+        static AdminScreensTests()
         {
-            CompanyDb.Create("screens1test").Dispose();
+            CompanyDb.Create("adminscreenstest").Dispose();
         }
 
         // Common is shared with the other 015 test classes, so each test sets it again.
-        public Screens1Tests()
+        public AdminScreensTests()
         {
-            Common.ConStr = "DATABASE=screens1test;" + Server + "AllowZeroDateTime=true;";
-            Common.PRG = new PrgReg { CurCmpKey = 1, CurRgnKey = 0, CurBrnKey = 0, GlobalDate = new DateTime(2026, 3, 10), m_Dsn = "screens1test" };
+            Common.ConStr = "DATABASE=adminscreenstest;" + Server + "AllowZeroDateTime=true;";
+            Common.PRG = new PrgReg { CurCmpKey = 1, CurRgnKey = 0, CurBrnKey = 0, GlobalDate = new DateTime(2026, 3, 10), m_Dsn = "adminscreenstest" };
         }
 
         [Fact]
@@ -122,7 +122,7 @@ namespace Tests.Screens1
         {
             // the MySQL tools of this machine: /usr/bin/mysqldump
             Common.PRG.m_MySqlPath = "/usr";
-            string file = Path.Combine(Path.GetTempPath(), "screens1test.sql");
+            string file = Path.Combine(Path.GetTempPath(), "adminscreenstest.sql");
             var f = Open(new BackupDlg());
             Ctl<TextBox>(f, "mFile").Text = file;
             // "Backup complete"; a failing tool shows an ERROR box
@@ -234,7 +234,7 @@ namespace Tests.Screens1
         {
             Common.PRG.m_MySqlPath = "/usr";
             Clients cl = NewDebtor("R500");
-            string file = Path.Combine(Path.GetTempPath(), "screens1restore.sql");
+            string file = Path.Combine(Path.GetTempPath(), "adminscreensrestore.sql");
             var b = Open(new BackupDlg());
             Ctl<TextBox>(b, "mFile").Text = file;
             Assert.Equal(new[] { "Information" }, MessageBoxes.Answer(() => Ctl<Button>(b, "bBackup").PerformClick()));
@@ -251,7 +251,7 @@ namespace Tests.Screens1
         public void BlueToothPairingKeepsTheChosenDevice()
         {
             // this machine has no BlueZ devices: one device where the stand-in reads them
-            string root = Path.Combine(Path.GetTempPath(), "screens1bt");
+            string root = Path.Combine(Path.GetTempPath(), "adminscreensbt");
             Directory.CreateDirectory(Path.Combine(root, "00:1A:7D:DA:71:13", "AA:BB:CC:DD:EE:01"));
             File.WriteAllText(Path.Combine(root, "00:1A:7D:DA:71:13", "AA:BB:CC:DD:EE:01", "info"), "[General]\nName=Receipt Printer\n");
             Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\IXTADOR Software\Accounts Management 5\Bluetooth", false);
