@@ -10,22 +10,23 @@ using AccountsManagement.Pawn.Reports;
 using AccountsManagement.Stock;
 using Xunit;
 
-namespace Tests.Screens2
+namespace Tests.CreditAndPostingScreens
 {
     using static Tests.Forms;
 
     /// <summary>
-    /// The part-2 screens of 015 doing their job against a company database made from
-    /// 021_AMSetup/Prg/CreateDbN.sql (company key 1), driven as the user drives them.
+    /// 015's credit note, statement, pawn, ledger posting and stock screens doing their job against
+    /// a company database made from 021_AMSetup/Prg/CreateDbN.sql (company key 1), driven as the
+    /// user drives them.
     /// </summary>
-    public class Screens2Tests
+    public class CreditAndPostingScreensTests
     {
         const string Server = "SERVER=127.0.0.1;UID=am;PASSWORD=am;";
 
-        static Screens2Tests()
+        static CreditAndPostingScreensTests()
         {
-            CompanyDb.Create("screens2test").Dispose();
-            Common.ConStr = "DATABASE=screens2test;" + Server + "AllowZeroDateTime=true;";
+            CompanyDb.Create("creditandpostingscreenstest").Dispose();
+            Common.ConStr = "DATABASE=creditandpostingscreenstest;" + Server + "AllowZeroDateTime=true;";
             Common.PRG = new PrgReg { CurCmpKey = 1, CurRgnKey = 0, CurBrnKey = 0, GlobalDate = new DateTime(2026, 3, 10) };
             GlCommon.GLP.CurAccountMonth = 3; GlCommon.GLP.CurAccountYear = 2026; GlCommon.GLP.VatRate1 = 15;
             Exec("INSERT INTO client (Client_UKey,Client_Name,Client_AccountNo,Client_CmpKey,Client_Type) VALUES (7,'A Buyer','D007',1,0)");
