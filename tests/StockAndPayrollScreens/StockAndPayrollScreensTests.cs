@@ -10,7 +10,7 @@ using AccountsManagement.Payroll;
 using AccountsManagement.Stock;
 using Xunit;
 
-namespace Tests.Screens3
+namespace Tests.StockAndPayrollScreens
 {
     using static Tests.Forms;
 
@@ -19,12 +19,12 @@ namespace Tests.Screens3
     /// their job against a company database made from 021_AMSetup/Prg/CreateDbN.sql (company key 1),
     /// driven as the user drives them.
     /// </summary>
-    public class Screens3Tests
+    public class StockAndPayrollScreensTests
     {
-        static Screens3Tests()
+        static StockAndPayrollScreensTests()
         {
-            CompanyDb.Create("i25screens3").Dispose();
-            Common.ConStr = "DATABASE=i25screens3;SERVER=127.0.0.1;UID=am;PASSWORD=am;AllowZeroDateTime=true;";
+            CompanyDb.Create("stockandpayrollscreenstest").Dispose();
+            Common.ConStr = "DATABASE=stockandpayrollscreenstest;SERVER=127.0.0.1;UID=am;PASSWORD=am;AllowZeroDateTime=true;";
             Common.PRG = new PrgReg { CurCmpKey = 1, CurRgnKey = 0, CurBrnKey = 0, GlobalDate = new DateTime(2026, 3, 10) };
             Exec("INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_CmpKey) VALUES (1,'CASE12','Case of 12',1),(2,'BOTTLE','Bottle',1),(3,'PACK6','Pack of 6',1),(4,'BC123','Label item',1),(5,'GLASS','Glass',1)");
             Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_Qty,StockData_RetailPrice) VALUES (11,1,1,10,120),(12,2,1,3,12),(14,4,1,5,49.95),(15,5,1,3,20)");
@@ -120,7 +120,7 @@ namespace Tests.Screens3
                 System.Threading.Thread.Sleep(500);
                 foreach (string pdf in Directory.GetFiles(outDir, "*.pdf").Except(before))
                 {
-                    string png = Path.Combine(Path.GetTempPath(), "i25label");
+                    string png = Path.Combine(Path.GetTempPath(), "barcodelabel");
                     Process.Start("pdftoppm", "-r 150 -f 1 -l 1 -png -singlefile \"" + pdf + "\" " + png).WaitForExit();
                     if (!File.Exists(png + ".png")) continue;
                     using (var bmp = new Bitmap(png + ".png"))
