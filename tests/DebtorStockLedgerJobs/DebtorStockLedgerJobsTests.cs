@@ -11,23 +11,23 @@ using AccountsManagement.Stock.Reports;
 using AxCTGRIDLib;
 using Xunit;
 
-namespace Tests.Slips1
+namespace Tests.DebtorStockLedgerJobs
 {
     using static Tests.Forms;
 
     /// <summary>
-    /// The debtor, stock and ledger jobs of issue 27 on a company database made from
+    /// The debtor, stock and ledger jobs on a company database made from
     /// 021_AMSetup/Prg/CreateDbN.sql: company key 11 (company number 1), region 11, branch 111, as
     /// AM_Setup makes them.
     /// </summary>
-    public class Slips1Tests
+    public class DebtorStockLedgerJobsTests
     {
         const string Server = "SERVER=127.0.0.1;UID=am;PASSWORD=am;";
 
-        static Slips1Tests()
+        static DebtorStockLedgerJobsTests()
         {
-            CompanyDb.Create("slips1test").Dispose();
-            Common.ConStr = "DATABASE=slips1test;" + Server + "AllowZeroDateTime=true;";
+            CompanyDb.Create("debtorstockledgerjobstest").Dispose();
+            Common.ConStr = "DATABASE=debtorstockledgerjobstest;" + Server + "AllowZeroDateTime=true;";
             Common.PRG = new PrgReg { CurCmpKey = 11, DefCmp = 1, CurRgnKey = 11, CurBrnKey = 111, CurBrnPre = "BRN", CurUser = "Admin", GlobalDate = new DateTime(2026, 3, 10) };
             Common.PRG.CurCmpPre = "C1"; Common.PRG.CurRgnPre = "RGN";
             // the company and region lists Login fills
@@ -102,10 +102,10 @@ namespace Tests.Slips1
             Exec("INSERT INTO invoicedata (InvoiceData_InvKey,InvoiceData_StockCode,InvoiceData_Qty,InvoiceData_Price,InvoiceData_Total) VALUES (120,'SOLDITEM',1,200,200)");
             Exec("INSERT INTO salescredit (SalesCredit_UKey,SalesCredit_Number,SalesCredit_Date,SalesCredit_CmpKey,SalesCredit_RgnKey,SalesCredit_BrnKey,SalesCredit_Transaction,SalesCredit_Total) VALUES (121,'7','2026-03-10',11,11,111,0,115)");
             Exec("INSERT INTO crnotedata (CrnoteData_InvKey,CrnoteData_StockCode,CrnoteData_Qty,CrnoteData_Price,CrnoteData_Total) VALUES (121,'CREDITED',1,100,100)");
-            PosPrinter.StaType = 6; PosPrinter.PrnControls_PrnName = "slips1";
+            PosPrinter.StaType = 6; PosPrinter.PrnControls_PrnName = "creditnoteslip";
             AccountsManagement.Pawn.PawnCommon.PPN.PawnGoods_BrnKey = 111;   // the branch Receipt1 heads with
 
-            string slip = Printed("slips1", () => PosPrinter.Receipt1("7", 11, 11, 111));
+            string slip = Printed("creditnoteslip", () => PosPrinter.Receipt1("7", 11, 11, 111));
 
             Assert.Contains("Shop", slip);   // the company name heads the slip
             Assert.Contains("CREDIT NOTE", slip);
@@ -118,9 +118,9 @@ namespace Tests.Slips1
         {
             Exec("INSERT INTO laybuy (LayBuy_UKey,LayBuy_Number,Laybuy_Code,Laybuy_Sell,Laybuy_Total,LayBuy_CmpKey) VALUES (130,'L130','RING',900,600,11)");
             AccountsManagement.Pawn.PawnCommon.PPN.PawnGoods_BrnKey = 999;  // the last pawn loaded was another branch's
-            PosPrinter.PrnControls_PrnName = "slips1lb";
+            PosPrinter.PrnControls_PrnName = "laybycreditslip";
 
-            string slip = Printed("slips1lb", () => PosPrinter.PrintPosLayBuyCR("L130"));
+            string slip = Printed("laybycreditslip", () => PosPrinter.PrintPosLayBuyCR("L130"));
 
             Assert.Contains("1 Main Road Town 2001", slip);
         }
