@@ -17,23 +17,23 @@ using AccountsManagement.Stock.Reports;
 using AxCTGRIDLib;
 using Xunit;
 
-namespace Tests.Slips2
+namespace Tests.ClubHospitalityPosJobs
 {
     using static Tests.Forms;
 
     /// <summary>
-    /// Issue 27's club, hospitality, creditor, POS and service jobs, each through its own screen as
+    /// The club, hospitality, creditor, POS and service jobs, each through its own screen as
     /// Form1 opens it, on a company database made from 021_AMSetup/Prg/CreateDbN.sql: company 1,
     /// region 2, branch 3 (apart, so a key passed in the wrong place finds nothing).
     /// </summary>
-    public class Slips2Tests
+    public class ClubHospitalityPosJobsTests
     {
         const string Server = "SERVER=127.0.0.1;UID=am;PASSWORD=am;";
 
-        static Slips2Tests()
+        static ClubHospitalityPosJobsTests()
         {
-            CompanyDb.Create("slips2test").Dispose();
-            Common.ConStr = "DATABASE=slips2test;" + Server + "AllowZeroDateTime=true;";
+            CompanyDb.Create("clubhospitalityposjobstest").Dispose();
+            Common.ConStr = "DATABASE=clubhospitalityposjobstest;" + Server + "AllowZeroDateTime=true;";
             Exec("INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_CmpKey) VALUES (30,'BOLT','Bolt',1)");
             Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_RgnKey,StockData_BrnKey,StockData_Qty,StockData_QtyBackOrder,StockData_CostPrice,StockData_RetailPrice) VALUES (31,30,1,2,3,10,4,5,9)");
             Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (7,'D007','A Buyer',0,1)");
@@ -49,10 +49,10 @@ namespace Tests.Slips2
         }
 
         // Common is shared with the other 015 test classes, so each test sets it again.
-        public Slips2Tests()
+        public ClubHospitalityPosJobsTests()
         {
-            Common.ConStr = "DATABASE=slips2test;" + Server + "AllowZeroDateTime=true;";
-            Common.PRG = new PrgReg { CurCmpKey = 1, CurCmpPre = "C1", CurRgnKey = 2, CurRgnPre = "R2", CurBrnKey = 3, CurBrnPre = "B3", GlobalDate = new DateTime(2026, 3, 10), m_Dsn = "slips2test" };
+            Common.ConStr = "DATABASE=clubhospitalityposjobstest;" + Server + "AllowZeroDateTime=true;";
+            Common.PRG = new PrgReg { CurCmpKey = 1, CurCmpPre = "C1", CurRgnKey = 2, CurRgnPre = "R2", CurBrnKey = 3, CurBrnPre = "B3", GlobalDate = new DateTime(2026, 3, 10), m_Dsn = "clubhospitalityposjobstest" };
             Common.CMP = new List<Companys> { new Companys { CurCmpKey = 1, CurCmpPre = "C1" } };
             Common.RGN = new List<Regions> { new Regions(2, "Region", "R2") };
             Common.BRN = new List<Branchs> { new Branchs(3, "Branch", "B3", "", 1) };
