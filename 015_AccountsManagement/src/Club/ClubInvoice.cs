@@ -182,10 +182,10 @@ namespace AccountsManagement.Club
                 this.mGrid1.set_CellValue(index, (short)2, 1.0);
                 this.mGrid1.set_CellValue(index, (short)3, StockCommon.STC.RetailPrice);
                 this.mGrid1.set_CellValue(index, (short)4, StockCommon.STC.RetailPrice);
-                this.mGrid1.set_CellValue(index, (short)5, (double)StockCommon.STC.Key);
+                this.mGrid1.set_CellValue(index, (short)5, StockCommon.STC.Key);
                 this.mGrid1.set_CellValue(index, (short)6, StockCommon.STC.Qty);
                 this.mGrid1.set_CellValue(index, (short)7, StockCommon.STC.CostPrice);
-                this.mGrid1.set_CellValue(index, (short)8, (double)StockCommon.STC.DataKey);
+                this.mGrid1.set_CellValue(index, (short)8, StockCommon.STC.DataKey);
                 this.Calc();
             }
             if (e.KeyCode == Keys.F3)
