@@ -102,6 +102,8 @@ namespace Tests.CreditAndPostingScreens
         [Fact]
         public void OutstandingReportListsOpenPledgesAndClears()
         {
+            // only this test's pledges: one another test left open (P70) would count in the total
+            Exec("DELETE FROM pawngoods");
             Exec("INSERT INTO pawngoods (PawnGoods_UKey,PawnGoods_Number,PawnGoods_ClientKey,PawnGoods_CmpKey,PawnGoods_Date,PawnGoods_DueDate,PawnGoods_GivenAmount,PawnGoods_Status) VALUES (60,'G60',7,1,'2026-01-05','2026-02-05',500,0),(61,'G61',7,1,'2026-01-06','2026-02-05',700,1)");
             var rep = new PawnOutstandRep(1);
 
