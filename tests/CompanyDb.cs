@@ -6,7 +6,7 @@ using MySql.Data.MySqlClient;
 namespace Tests
 {
     /// <summary>
-    /// Company databases for the tests, made as AM_Setup makes them: 021_AMSetup/Prg/CreateDbN.sql,
+    /// Company databases for the tests, made as AM_Setup makes them: AM_Setup/Prg/CreateDbN.sql,
     /// then the other scripts named (MainDbIns, PawnDb) with $$ as company key 1 gives it ("11"),
     /// each split on ';'.
     /// </summary>
@@ -17,7 +17,7 @@ namespace Tests
         /// <summary>Makes database db afresh and returns a connection open on it.</summary>
         public static MySqlConnection Create(string db, params string[] scripts)
         {
-            string prg = Path.Combine(AppContext.BaseDirectory, "../../../021_AMSetup/Prg/");
+            string prg = Path.Combine(AppContext.BaseDirectory, "../../../AM_Setup/Prg/");
             string sql = File.ReadAllText(prg + "CreateDbN.sql")
                 + string.Concat(scripts.Select(s => ";" + File.ReadAllText(prg + s + ".sql").Replace("$$", "11")));
             var conn = new MySqlConnection(Server);

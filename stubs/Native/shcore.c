@@ -1,4 +1,4 @@
-/* Stand-in for the shcore.dll call 015 makes (DispResolution.GetDpiForMonitor), built as libshcore.so,
+/* Stand-in for the shcore.dll call AccountsManagement makes (DispResolution.GetDpiForMonitor), built as libshcore.so,
    the name Mono looks for. Effective DPI is the X desktop's Xft.dpi setting (96 when unset, as on
    Windows at 100%); raw and angular DPI come from the screen's size in pixels and millimetres. */
 #include <stdint.h>

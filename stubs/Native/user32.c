@@ -1,4 +1,4 @@
-/* Stand-in for the user32.dll calls 015 makes (DispResolution.MonitorFromPoint, MyTime.SendMessageTimeout),
+/* Stand-in for the user32.dll calls AccountsManagement makes (DispResolution.MonitorFromPoint, MyTime.SendMessageTimeout),
    built as libuser32.so, the name Mono looks for. Monitors are the X display's screens. */
 #include <stdint.h>
 #include "x11.h"

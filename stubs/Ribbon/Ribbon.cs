@@ -1,4 +1,4 @@
-// Stand-in for the ribbon menu library that the main windows of 015 (Accounts Management) and 028
+// Stand-in for the ribbon menu library that the main windows of AccountsManagement (Accounts Management) and StationaryDesigner
 // (Stationary Designer) are built of; no package serves it. Written from those callers only: the
 // same type names in System.Windows.Forms with the members the two forms use, shown with plain
 // WinForms controls. A row of tab buttons (and the orb button, whose menu holds the orb items)

@@ -1,4 +1,4 @@
-// Stand-in for the text editor's tables (namespace TXTextControl), written from 028's calls only. A
+// Stand-in for the text editor's tables (namespace TXTextControl), written from StationaryDesigner's calls only. A
 // table is held as the stand-in's own model (first line, rows, columns, column widths, cell formats)
 // and shown in the RichTextBox as one line per row, the cells separated by tabs. Row, column and cell
 // numbers count from 1; a cell's Start is its first character counted from 1. Cell formats (borders,

@@ -1,5 +1,5 @@
-// Stand-in for the text editor control of 028 (Stationary Designer), namespace TXTextControl; no
-// package serves it. Written from 028's calls only: the editor is a RichTextBox; Selection formats
+// Stand-in for the text editor control of the Stationary Designer, namespace TXTextControl; no
+// package serves it. Written from StationaryDesigner's calls only: the editor is a RichTextBox; Selection formats
 // the selected text; tables (Tables.cs) are the stand-in's own model, shown as one line per row with
 // the cells separated by tabs. Print sends the page to the print stand-in, an RTF copy at
 // Printers/<FormattingPrinter>/<document name>.rtf under the working folder. Save and Load keep the
@@ -20,7 +20,7 @@ namespace TXTextControl
     public enum TableAddPosition { Before, After }
     public enum StreamType { InternalFormat, RichTextFormat }
 
-    /// <summary>The values 028 compares with to see whether the style is already set.</summary>
+    /// <summary>The values StationaryDesigner compares with to see whether the style is already set.</summary>
     public enum FontUnderlineStyle { None = 0, Single = 16912, Double = 4672 }
 
     public class RulerBar : Control { }

@@ -20,7 +20,7 @@ namespace Tests.AdminScreens
 
     /// <summary>
     /// The administration screens Form1 opens, driven through their own controls against a company
-    /// database made from 021_AMSetup/Prg/CreateDbN.sql (company key 1 for $$).
+    /// database made from AM_Setup/Prg/CreateDbN.sql (company key 1 for $$).
     /// </summary>
     public class AdminScreensTests
     {
@@ -31,7 +31,7 @@ namespace Tests.AdminScreens
             CompanyDb.Create("adminscreenstest").Dispose();
         }
 
-        // Common is shared with the other 015 test classes, so each test sets it again.
+        // Common is shared with the other AccountsManagement test classes, so each test sets it again.
         public AdminScreensTests()
         {
             Common.ConStr = "DATABASE=adminscreenstest;" + Server + "AllowZeroDateTime=true;";

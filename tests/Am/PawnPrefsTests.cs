@@ -1,5 +1,5 @@
-// Tests of 015's own load paths against MariaDB: the company's schema is made from the same script
-// AM_Setup runs (021_AMSetup/Prg/CreateDbN.sql), then 015 loads a row into its data classes.
+// Tests of AccountsManagement's own load paths against MariaDB: the company's schema is made from the same script
+// AM_Setup runs (AM_Setup/Prg/CreateDbN.sql), then AccountsManagement loads a row into its data classes.
 using System;
 using System.IO;
 using AccountsManagement;
@@ -24,12 +24,12 @@ namespace Tests.Am
 		static void MakeSchema()
 		{
 			string dir = AppContext.BaseDirectory;
-			while (!File.Exists(Path.Combine(dir, "021_AMSetup", "Prg", "CreateDbN.sql"))) dir = Path.GetDirectoryName(dir);
+			while (!File.Exists(Path.Combine(dir, "AM_Setup", "Prg", "CreateDbN.sql"))) dir = Path.GetDirectoryName(dir);
 			using (var conn = new MySqlConnection(Server()))
 			{
 				conn.Open();
 				new MySqlCommand("DROP DATABASE IF EXISTS " + Db + "; CREATE DATABASE " + Db + "; USE " + Db + ";", conn).ExecuteNonQuery();
-				foreach (string sql in File.ReadAllText(Path.Combine(dir, "021_AMSetup", "Prg", "CreateDbN.sql")).Split(';'))
+				foreach (string sql in File.ReadAllText(Path.Combine(dir, "AM_Setup", "Prg", "CreateDbN.sql")).Split(';'))
 					if (sql.Replace("\r\n", "").Trim().Length > 3) new MySqlCommand(sql, conn).ExecuteNonQuery();
 			}
 		}

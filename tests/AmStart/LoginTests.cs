@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests.AmStart
 {
     /// <summary>
-    /// 015's Login and RegisterAM forms against a company database made as AM_Setup makes it: CreateDbN.sql and
+    /// AccountsManagement's Login and RegisterAM forms against a company database made as AM_Setup makes it: CreateDbN.sql and
     /// MainDbIns.sql for company key 1 ($$ = "11"), then Page4's glcompany and staff rows, the staff
     /// name and password under AM_Setup's staff passphrase string.
     /// </summary>

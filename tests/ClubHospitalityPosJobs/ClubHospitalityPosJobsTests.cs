@@ -23,7 +23,7 @@ namespace Tests.ClubHospitalityPosJobs
 
     /// <summary>
     /// The club, hospitality, creditor, POS and service jobs, each through its own screen as
-    /// Form1 opens it, on a company database made from 021_AMSetup/Prg/CreateDbN.sql: company 1,
+    /// Form1 opens it, on a company database made from AM_Setup/Prg/CreateDbN.sql: company 1,
     /// region 2, branch 3 (apart, so a key passed in the wrong place finds nothing).
     /// </summary>
     public class ClubHospitalityPosJobsTests
@@ -48,7 +48,7 @@ namespace Tests.ClubHospitalityPosJobs
             Exec("INSERT INTO staff (Staff_UKey,Staff_Name,Staff_CmpKey) VALUES (111,'',1)");
         }
 
-        // Common is shared with the other 015 test classes, so each test sets it again.
+        // Common is shared with the other AccountsManagement test classes, so each test sets it again.
         public ClubHospitalityPosJobsTests()
         {
             Common.ConStr = "DATABASE=clubhospitalityposjobstest;" + Server + "AllowZeroDateTime=true;";

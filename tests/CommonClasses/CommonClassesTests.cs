@@ -12,8 +12,8 @@ namespace Tests.CommonClasses
     using static Tests.Forms;
 
     /// <summary>
-    /// StockCommon, ClientCommon and PawnCalculations (015) against a company database made from
-    /// 021_AMSetup/Prg/CreateDbN.sql, as AM_Setup makes it (company key for $$, one statement per ';').
+    /// StockCommon, ClientCommon and PawnCalculations (AccountsManagement) against a company database made from
+    /// AM_Setup/Prg/CreateDbN.sql, as AM_Setup makes it (company key for $$, one statement per ';').
     /// </summary>
     public class CommonClassesTests
     {

@@ -15,8 +15,8 @@ namespace Tests.CreditAndPostingScreens
     using static Tests.Forms;
 
     /// <summary>
-    /// 015's credit note, statement, pawn, ledger posting and stock screens doing their job against
-    /// a company database made from 021_AMSetup/Prg/CreateDbN.sql (company key 1), driven as the
+    /// AccountsManagement's credit note, statement, pawn, ledger posting and stock screens doing their job against
+    /// a company database made from AM_Setup/Prg/CreateDbN.sql (company key 1), driven as the
     /// user drives them.
     /// </summary>
     public class CreditAndPostingScreensTests

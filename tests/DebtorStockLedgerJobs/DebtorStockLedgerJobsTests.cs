@@ -17,7 +17,7 @@ namespace Tests.DebtorStockLedgerJobs
 
     /// <summary>
     /// The debtor, stock and ledger jobs on a company database made from
-    /// 021_AMSetup/Prg/CreateDbN.sql: company key 11 (company number 1), region 11, branch 111, as
+    /// AM_Setup/Prg/CreateDbN.sql: company key 11 (company number 1), region 11, branch 111, as
     /// AM_Setup makes them.
     /// </summary>
     public class DebtorStockLedgerJobsTests

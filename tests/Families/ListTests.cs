@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Tests.Families
 {
-	// The type list of PrinterPrefs (015) in a form, wired as that screen wires it: FirstDraw
+	// The type list of PrinterPrefs (AccountsManagement) in a form, wired as that screen wires it: FirstDraw
 	// fills the list with "Name;Code" items, and a click on an item reaches the ItemClick handler,
 	// which reads the item's text back.
 	[Collection("Families")]

@@ -11,7 +11,7 @@ namespace Tests.Families
 	[CollectionDefinition("Families", DisableParallelization = true)]
 	public class FamiliesCollection { }
 
-	// 001's SellMenuItem (the restaurant order screen) with its order tree: a meal and a side are
+	// Pos_Management's SellMenuItem (the restaurant order screen) with its order tree: a meal and a side are
 	// ordered as the grid's double click adds them, a double click on the tree removes the selected
 	// side through the screen's own handler, and Place hands the order on in PosCommon.PML.
 	[Collection("Families")]

@@ -85,7 +85,7 @@ namespace Tests.GoldService
                     var tm = new System.Windows.Forms.Timer { Interval = 100 };
                     tm.Tick += (s, e) =>
                     {
-                        // the screens 018 hosts inside its window are not top-level
+                        // the screens Gold_Management hosts inside its window are not top-level
                         List<Form> others = Application.OpenForms.Cast<Form>().Where(x => x != f && x.TopLevel).ToList();
                         foreach (Form b in others)
                         {

@@ -1,6 +1,6 @@
-// 001's held-sales recall screen (mReCallItems) on its ct grid: the screen fills the grid from the
+// Pos_Management's held-sales recall screen (mReCallItems) on its ct grid: the screen fills the grid from the
 // database when it first draws, reads the chosen row's hidden key back through the wrapper and
-// recalls that sale; with no row chosen it refuses. 015's Chart of Accounts and Club Preferences
+// recalls that sale; with no row chosen it refuses. AccountsManagement's Chart of Accounts and Club Preferences
 // typed into as the user does: the combo lists drop down on the columns their .resx binds them to,
 // only while the column's data type is 7 (list), and Enter on the last row adds the next one. Text
 // typed over a number stays in the cell, so that Stock Take's own check refuses it. A code picked

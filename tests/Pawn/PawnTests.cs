@@ -15,7 +15,7 @@ namespace Tests.Pawn
 
     /// <summary>
     /// The pawn jobs on their own forms, against a company database made from
-    /// 021_AMSetup/Prg/CreateDbN.sql (company key 1), with a pawn client 7 and its pledges.
+    /// AM_Setup/Prg/CreateDbN.sql (company key 1), with a pawn client 7 and its pledges.
     /// </summary>
     public class PawnTests
     {

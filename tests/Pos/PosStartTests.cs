@@ -16,9 +16,9 @@ namespace Tests.Pos
     using static Tests.Forms;
 
     /// <summary>
-    /// 001's main window against a company database made as AM_Setup makes it (CreateDbN.sql and
+    /// Pos_Management's main window against a company database made as AM_Setup makes it (CreateDbN.sql and
     /// MainDbIns.sql for company key 1, $$ = "11", with its glcompany and staff rows) and the
-    /// settings files it reads: ExtraManagement.conf in LoadReg's layout, Pos.conf by 015's writer.
+    /// settings files it reads: ExtraManagement.conf in LoadReg's layout, Pos.conf by AccountsManagement's writer.
     /// </summary>
     public class PosStartTests
     {

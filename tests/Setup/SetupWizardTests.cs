@@ -57,7 +57,7 @@ namespace Tests.Setup
                 Assert.Equal(31, Convert.ToInt32(Rows(cmp, "SELECT GLDefaults_CloseDay FROM gldefaults").Rows[0][0]));
                 Assert.Equal(11, Convert.ToInt32(Rows(cmp, "SELECT Region_UKey FROM region").Rows[0][0]));   // MainDbIns.sql, $$ = 11
 
-                // The conf as 015's Common.LoadReg reads it: 8 lines, lines 0 to 4 under "CIPHER_KEY".
+                // The conf as AccountsManagement's Common.LoadReg reads it: 8 lines, lines 0 to 4 under "CIPHER_KEY".
                 foreach (string name in new[] { "AccountsManagement.conf", "ExtraManagement.conf" })
                 {
                     string[] l = File.ReadAllLines(Path.Combine(dir, "C:", "IXTADOR Software", "Accounts Management 5", name));
@@ -98,7 +98,7 @@ namespace Tests.Setup
                     Next(f).PerformClick();
                 });
                 Assert.Equal(cmp, Rows(cmp, "SELECT GLCompany_Name FROM glcompany").Rows[0][0]);
-                // its defaults hold the current period 015 posts in, and PawnDb.sql's rows are there
+                // its defaults hold the current period AccountsManagement posts in, and PawnDb.sql's rows are there
                 Assert.Equal(DateTime.Now.Month + "," + DateTime.Now.Year, Rows(cmp, "SELECT CONCAT(GLDefaults_CurrentAccMonth,',',GLDefaults_CurrentAccYear) FROM gldefaults").Rows[0][0]);
                 Assert.Single(Rows(cmp, "SELECT * FROM pawnpref").Rows);
                 string[] l = File.ReadAllLines(Path.Combine(dir, "C:", "IXTADOR Software", "Accounts Management 5", "AccountsManagement.conf"));

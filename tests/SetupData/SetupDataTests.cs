@@ -18,7 +18,7 @@ namespace Tests.SetupData
 
     /// <summary>
     /// A new company as AM_Setup makes it: CreateDbN.sql and MainDbIns.sql for company key 1 ($$ = "11"),
-    /// then Page4's glcompany, staff and gldefaults rows; logged in as its Admin, with the loads 015's
+    /// then Page4's glcompany, staff and gldefaults rows; logged in as its Admin, with the loads AccountsManagement's
     /// SplashForm runs after the login.
     /// </summary>
     public class SetupDataTests

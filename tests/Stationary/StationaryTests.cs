@@ -16,9 +16,9 @@ namespace Tests.Stationary
     public class StationaryCollection { }
 
     /// <summary>
-    /// 028's Form1 started as 015 starts it, in a run folder (needs MONO_IOMAP=all) with the
+    /// StationaryDesigner's Form1 started as AccountsManagement starts it, in a run folder (needs MONO_IOMAP=all) with the
     /// ExtraManagement.conf AM_Setup writes, on a company database made from
-    /// 021_AMSetup/Prg/CreateDbN.sql with two db_fields rows of its own.
+    /// AM_Setup/Prg/CreateDbN.sql with two db_fields rows of its own.
     /// </summary>
     [Collection("Stationary")]
     public class StationaryTests : IDisposable

@@ -16,7 +16,7 @@ namespace Tests.StockAndPayrollScreens
 
     /// <summary>
     /// Stock take, breakup stock, print barcodes and the payroll's staff and capture screens doing
-    /// their job against a company database made from 021_AMSetup/Prg/CreateDbN.sql (company key 1),
+    /// their job against a company database made from AM_Setup/Prg/CreateDbN.sql (company key 1),
     /// driven as the user drives them.
     /// </summary>
     public class StockAndPayrollScreensTests

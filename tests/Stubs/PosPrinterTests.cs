@@ -1,6 +1,6 @@
-// Test of 015's retail receipt job: PosPrinter.PrintRetail prints a sale from the database on the till's
+// Test of AccountsManagement's retail receipt job: PosPrinter.PrintRetail prints a sale from the database on the till's
 // receipt printer (the ESC/POS stand-in), and the receipt's text is read back from that printer's file.
-// Needs 015 built and the MariaDB that .ci/mariadb.sh starts; switched off in Tests.csproj until 015 builds.
+// Needs AccountsManagement built and the MariaDB that .ci/mariadb.sh starts; switched off in Tests.csproj until AccountsManagement builds.
 using System;
 using System.IO;
 using System.Text;
@@ -22,7 +22,7 @@ namespace Tests.Stubs
             DbApi.ExecSql("CREATE DATABASE amreceipttest", 0);
             Common.ConStr = "DATABASE=amreceipttest;" + server;
             // The tables as AM_Setup creates them from its script (company key 1 for $$).
-            foreach (string sql in File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../021_AMSetup/Prg/CreateDbN.sql")).Replace("$$", "1").Split(';'))
+            foreach (string sql in File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../AM_Setup/Prg/CreateDbN.sql")).Replace("$$", "1").Split(';'))
                 if (sql.Replace("\r\n", "").Length > 3) Assert.Equal(1, DbApi.ExecSql(sql.Replace("\r\n", ""), 0));
             Common.PRG = new PrgReg { CurUser = "Anna", CurCmpKey = 1 };
             DbApi.ExecSql("INSERT INTO prefbrn (PrefBrn_CmpKey,PrefBrn_BrnKey,PrefBrn_CompName,PrefBrn_CompAdd1,PrefBrn_CompAdd2,PrefBrn_CompAdd3,PrefBrn_CompPCode,PrefBrn_CompTel,PrefBrn_CompLogoSize) VALUES (1,1,'Corner Shop','1 Main Road','','','8001','0215550100',0)", 0);

@@ -1,4 +1,4 @@
-// Tests of 015's Windows API jobs under Mono: the display scale (user32/shcore through the native
+// Tests of AccountsManagement's Windows API jobs under Mono: the display scale (user32/shcore through the native
 // stand-ins libuser32.so/libshcore.so) and the date-format settings broadcast.
 using System.Drawing;
 using AccountsManagement;
