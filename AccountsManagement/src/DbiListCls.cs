@@ -103,14 +103,13 @@ namespace AccountsManagement
 
             string[] tokens = tsrc.Split(';');
             int numOfTokens = tokens.Count();
-            if (col < numOfTokens)
-            {
-                tokens[col] = ItemStr;
-                ReformatRowStr(tokens);
-            }
             if (col >= numOfTokens)
             {
                 Array.Resize(ref tokens, col + 1);
+                numOfTokens = col + 1;
+            }
+            if (col < numOfTokens)
+            {
                 tokens[col] = ItemStr;
                 ReformatRowStr(tokens);
             }
@@ -126,16 +125,15 @@ namespace AccountsManagement
             string[] tokens = tmpStr.Split(';');
             int numOfTokens = tokens.Count();
 
+            if (col >= numOfTokens)
+            {
+                Array.Resize(ref tokens, col + 1);
+                numOfTokens = col + 1;
+            }
             if (col < numOfTokens)
             {
                 tmpStr = ItemStr;
                 tokens[col] = tmpStr;
-                ReformatRowStr(tokens);
-            }
-            if (col >= numOfTokens)
-            {
-                Array.Resize(ref tokens, col + 1);
-                tokens[col] = ItemStr;
                 ReformatRowStr(tokens);
             }
         }
@@ -149,16 +147,15 @@ namespace AccountsManagement
 
             string[] tokens = tmpStr.Split(';');
             int numOfTokens = tokens.Count();
+            if (col >= numOfTokens)
+            {
+                Array.Resize(ref tokens, col + 1);
+                numOfTokens = col + 1;
+            }
             if (col < numOfTokens)
             {
                 tmpStr = String.Format("{0:F2}", Convert.ToDouble(ItemStr));
                 tokens[col] = tmpStr;
-                ReformatRowStr(tokens);
-            }
-            if (col >= numOfTokens)
-            {
-                Array.Resize(ref tokens, col + 1);
-                tokens[col] = String.Format("{0:F2}", Convert.ToDouble(ItemStr));
                 ReformatRowStr(tokens);
             }
         }
@@ -173,14 +170,13 @@ namespace AccountsManagement
             string[] tokens = tsrc.Split(';');
             int numOfTokens = tokens.Count();
 
-            if (col < numOfTokens)
-            {
-                tokens[col] = ItemStr;
-                ReformatRowStr(tokens);
-            }
             if (col >= numOfTokens)
             {
                 Array.Resize(ref tokens, col + 1);
+                numOfTokens = col + 1;
+            }
+            if (col < numOfTokens)
+            {
                 tokens[col] = ItemStr;
                 ReformatRowStr(tokens);
             }
@@ -196,14 +192,13 @@ namespace AccountsManagement
             string[] tokens = tsrc.Split(';');
             int numOfTokens = tokens.Count();
 
-            if (col < numOfTokens)
-            {
-                tokens[col] = ItemStr;
-                ReformatRowStr(tokens);
-            }
             if (col >= numOfTokens)
             {
                 Array.Resize(ref tokens, col + 1);
+                numOfTokens = col + 1;
+            }
+            if (col < numOfTokens)
+            {
                 tokens[col] = ItemStr;
                 ReformatRowStr(tokens);
             }
