@@ -725,24 +725,6 @@ namespace AccountsManagement
             }
             return RetVal;
         }
-        private static int ExecInsertKey(string SQL)
-        {
-            try
-            {
-                using (MySqlConnection conn = new MySqlConnection(Common.ConStr))
-                using (MySqlCommand cmd = new MySqlCommand(SQL, conn))
-                {
-                    conn.Open();
-                    cmd.ExecuteNonQuery();
-                    return (int)cmd.LastInsertedId;
-                }
-            }
-            catch (MySqlException me)
-            {
-                Common.mMessageBox(("Error " + me.Number + " has occurred: " + me.Message).Replace('\'', ' '), "ERROR", 2);
-                return -1;
-            }
-        }
         public static int WriteToDBIns(string SQL, string Table)
         {
             int retval = 0;
@@ -780,7 +762,7 @@ namespace AccountsManagement
             }
             else
             {
-                retval = ExecInsertKey(SQL);
+                retval = DbPar.Ins("", SQL);
                 RetVal = retval >= 0 ? 1 : 0;
                 retval = Math.Max(retval, 0);
                 while (retval == 0 && RetVal == 1)
