@@ -257,6 +257,22 @@ namespace Tests.DebtorStockLedgerJobs
             Assert.Equal("Sales", g.get_CellText(row, 1));
         }
 
+        [Fact]
+        public void BudgetOfAnotherCompanyReplacesItsMonthsRow()
+        {
+            Exec("INSERT INTO chartofaccounts (ChartOfAccounts_UKey,ChartOfAccounts_AccountNo,ChartOfAccounts_Name,ChartOfAccounts_Type) VALUES (1240,'2400','Rent',1)");
+            Exec("INSERT INTO glaccountbalance (GlAccountBalance_AccountKey,GlAccountBalance_CmpKey,GlAccountBalance_RgnKey,GlAccountBalance_BrnKey,GlAccountBalance_Balance,GlAccountBalance_YTDBalance,GlAccountBalance_Month,GlAccountBalance_Year,GlAccountBalance_UKey) VALUES (1240,12,11,111,100,300,1,2026,121240)");
+            var bud = new BudgetAdmin();
+            Set(bud, "CmpKey", 12); Set(bud, "RgnKey", 11); Set(bud, "BrnKey", 111);   // a company other than the program's picked
+            Run(bud, "LoadList");
+            var g = Grid(bud);
+            g.set_CellValue(Enumerable.Range(0, g.ItemCount()).Single(r => g.get_CellText(r, 0) == "2400"), 2, 500);
+
+            Click(bud, "bUpdate_Click");
+
+            Assert.Equal("100,300,500", Rows("SELECT GlAccountBalance_Balance,GlAccountBalance_YTDBalance,GlAccountBalance_Budget FROM glaccountbalance WHERE GlAccountBalance_AccountKey=1240 AND GlAccountBalance_Month=1"));
+        }
+
         static void SalesTypes()
         {
             Exec("DELETE FROM glpostingtypes");

@@ -208,8 +208,7 @@ namespace AccountsManagement.GeneralLedger
                                      " AND GlAccountBalance_BrnKey = " + BrnKey +
                                      " AND GlAccountBalance_Year = " + Year +
                                      " AND GlAccountBalance_Month=" + month +
-                                     " AND GlAccountBalance_AccountKey = " + key +
-                                     " AND GlAccountBalance_CmpKey = " + Common.PRG.CurCmpKey);
+                                     " AND GlAccountBalance_AccountKey = " + key);
 
             foreach (DataRow dr in dt.Rows)
             {
