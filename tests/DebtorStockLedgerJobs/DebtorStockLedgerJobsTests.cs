@@ -273,6 +273,21 @@ namespace Tests.DebtorStockLedgerJobs
             Assert.Equal("100,300,500", Rows("SELECT GlAccountBalance_Balance,GlAccountBalance_YTDBalance,GlAccountBalance_Budget FROM glaccountbalance WHERE GlAccountBalance_AccountKey=1240 AND GlAccountBalance_Month=1"));
         }
 
+        [Fact]
+        public void GlAuditShowsTheCompanyPrefixOfAnAccountThatUsesIt()
+        {
+            Exec("INSERT INTO region (Region_UKey,Region_Name,Region_Prefix,Region_CmpKey) VALUES (11,'Region','RGN',11)");
+            Exec("INSERT INTO chartofaccounts (ChartOfAccounts_UKey,ChartOfAccounts_AccountNo,ChartOfAccounts_Name,ChartOfAccounts_UsePre1) VALUES (1250,'2500','Bank',1)");
+            Exec("INSERT INTO gltransactions (GlTransactions_Source,GlTransactions_SubSource,GlTransactions_Record,GlTransactions_GLAccountKey,GlTransactions_CmpKey,GlTransactions_RgnKey,GlTransactions_BrnKey,GlTransactions_Date,GlTransactions_Amount) VALUES (4,1,1251,1250,11,11,111,'2026-03-10',50)");
+            GlCommon.GLP.PrgUsage = 3;
+
+            var au = Open(new GlAuditView(1251, 4, 1));
+            GlCommon.GLP.PrgUsage = 0;
+
+            Assert.Equal("C1", Grid(au).get_CellText(0, 1));
+            au.Close();
+        }
+
         static void SalesTypes()
         {
             Exec("DELETE FROM glpostingtypes");

@@ -81,7 +81,6 @@ namespace AccountsManagement.GeneralLedger
                 // The prefix is reset for every row so one account's prefix never carries over
                 // into the next row.
                 p = "";
-                fl = 0;
                 pre1 = dr["GLCompany_Prefix"].ToString();
                 pre2 = dr["Region_Prefix"].ToString();
                 pre3 = dr["Branch_Prefix"].ToString();                                
