@@ -288,6 +288,23 @@ namespace Tests.DebtorStockLedgerJobs
             au.Close();
         }
 
+        [Fact]
+        public void CashFlowAccountTotalIsTheSumOfTheListedAmounts()
+        {
+            Exec("INSERT INTO chartofaccounts (ChartOfAccounts_UKey,ChartOfAccounts_AccountNo,ChartOfAccounts_Name) VALUES (1260,'2600','Till')");
+            Exec("INSERT INTO cbtransactions (CbTransactions_CbAccountKey,CbTransactions_Date,CbTransactions_Amount,CbTransactions_DebCrd,CbTransactions_CmpKey,CbTransactions_RgnKey,CbTransactions_BrnKey) VALUES (1260,'2026-03-10 09:00',100,0,11,11,111),(1260,'2026-03-10 10:00',40,1,11,11,111)");
+            var cf = Open(new AccountsManagement.GeneralLedger.Reports.CashFlowRep());
+            Set(cf, "CmpKey", 11); Set(cf, "RgnKey", 11); Set(cf, "BrnKey", 111);
+            Get<ComboBox>(cf, "mReport").SelectedIndex = 2;   // Account
+            Get<TextBox>(cf, "mAccNo").Text = "2600";
+
+            Click(cf, "bList_Click");
+
+            var g = Grid(cf);
+            Assert.Equal("100.00 | -40.00 | 60.00", string.Join(" | ", Enumerable.Range(0, 3).Select(r => g.get_CellText(r, 6))));
+            cf.Close();
+        }
+
         static void SalesTypes()
         {
             Exec("DELETE FROM glpostingtypes");

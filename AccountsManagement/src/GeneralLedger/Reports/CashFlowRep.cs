@@ -595,8 +595,8 @@ namespace AccountsManagement.GeneralLedger.Reports
                 mGrid1.set_CellText(GRow, 4, row["CbTransactions_Reference"].ToString());
                 mGrid1.set_CellText(GRow, 5, row["ChartOfAccounts_Name"].ToString());
                 RowAmt = Convert.ToDouble(row["CbTransactions_Amount"].ToString());
-                PostTotal = PostTotal + RowAmt;
                 if (DebitCredit == 1) { RowAmt = -RowAmt; }
+                PostTotal = PostTotal + RowAmt;
                 mGrid1.set_CellText(GRow, 6, RowAmt.ToString("#0.00"));
                 mGrid1.set_CellValue(GRow, 7, Convert.ToDouble(row["ChartOfAccounts_UKey"]));
             }
