@@ -257,6 +257,54 @@ namespace Tests.DebtorStockLedgerJobs
             Assert.Equal("Sales", g.get_CellText(row, 1));
         }
 
+        [Fact]
+        public void BudgetOfAnotherCompanyReplacesItsMonthsRow()
+        {
+            Exec("INSERT INTO chartofaccounts (ChartOfAccounts_UKey,ChartOfAccounts_AccountNo,ChartOfAccounts_Name,ChartOfAccounts_Type) VALUES (1240,'2400','Rent',1)");
+            Exec("INSERT INTO glaccountbalance (GlAccountBalance_AccountKey,GlAccountBalance_CmpKey,GlAccountBalance_RgnKey,GlAccountBalance_BrnKey,GlAccountBalance_Balance,GlAccountBalance_YTDBalance,GlAccountBalance_Month,GlAccountBalance_Year,GlAccountBalance_UKey) VALUES (1240,12,11,111,100,300,1,2026,121240)");
+            var bud = new BudgetAdmin();
+            Set(bud, "CmpKey", 12); Set(bud, "RgnKey", 11); Set(bud, "BrnKey", 111);   // a company other than the program's picked
+            Run(bud, "LoadList");
+            var g = Grid(bud);
+            g.set_CellValue(Enumerable.Range(0, g.ItemCount()).Single(r => g.get_CellText(r, 0) == "2400"), 2, 500);
+
+            Click(bud, "bUpdate_Click");
+
+            Assert.Equal("100,300,500", Rows("SELECT GlAccountBalance_Balance,GlAccountBalance_YTDBalance,GlAccountBalance_Budget FROM glaccountbalance WHERE GlAccountBalance_AccountKey=1240 AND GlAccountBalance_Month=1"));
+        }
+
+        [Fact]
+        public void GlAuditShowsTheCompanyPrefixOfAnAccountThatUsesIt()
+        {
+            Exec("INSERT INTO region (Region_UKey,Region_Name,Region_Prefix,Region_CmpKey) VALUES (11,'Region','RGN',11)");
+            Exec("INSERT INTO chartofaccounts (ChartOfAccounts_UKey,ChartOfAccounts_AccountNo,ChartOfAccounts_Name,ChartOfAccounts_UsePre1) VALUES (1250,'2500','Bank',1)");
+            Exec("INSERT INTO gltransactions (GlTransactions_Source,GlTransactions_SubSource,GlTransactions_Record,GlTransactions_GLAccountKey,GlTransactions_CmpKey,GlTransactions_RgnKey,GlTransactions_BrnKey,GlTransactions_Date,GlTransactions_Amount) VALUES (4,1,1251,1250,11,11,111,'2026-03-10',50)");
+            GlCommon.GLP.PrgUsage = 3;
+
+            var au = Open(new GlAuditView(1251, 4, 1));
+            GlCommon.GLP.PrgUsage = 0;
+
+            Assert.Equal("C1", Grid(au).get_CellText(0, 1));
+            au.Close();
+        }
+
+        [Fact]
+        public void CashFlowAccountTotalIsTheSumOfTheListedAmounts()
+        {
+            Exec("INSERT INTO chartofaccounts (ChartOfAccounts_UKey,ChartOfAccounts_AccountNo,ChartOfAccounts_Name) VALUES (1260,'2600','Till')");
+            Exec("INSERT INTO cbtransactions (CbTransactions_CbAccountKey,CbTransactions_Date,CbTransactions_Amount,CbTransactions_DebCrd,CbTransactions_CmpKey,CbTransactions_RgnKey,CbTransactions_BrnKey) VALUES (1260,'2026-03-10 09:00',100,0,11,11,111),(1260,'2026-03-10 10:00',40,1,11,11,111)");
+            var cf = Open(new AccountsManagement.GeneralLedger.Reports.CashFlowRep());
+            Set(cf, "CmpKey", 11); Set(cf, "RgnKey", 11); Set(cf, "BrnKey", 111);
+            Get<ComboBox>(cf, "mReport").SelectedIndex = 2;   // Account
+            Get<TextBox>(cf, "mAccNo").Text = "2600";
+
+            Click(cf, "bList_Click");
+
+            var g = Grid(cf);
+            Assert.Equal("100.00 | -40.00 | 60.00", string.Join(" | ", Enumerable.Range(0, 3).Select(r => g.get_CellText(r, 6))));
+            cf.Close();
+        }
+
         static void SalesTypes()
         {
             Exec("DELETE FROM glpostingtypes");
