@@ -56,7 +56,7 @@ namespace Pos_Management
 		/// <summary>
 		/// Matches the typed password against the loaded staff list, and the first matching entry
 		/// wins. In cashier mode a match with Cashier == 1 sets the current user, branch and level.
-		/// Otherwise a match with Supervisor == 1 only records SuperUserKey. Any other outcome,
+		/// In supervisor mode a match with Supervisor == 1 only records SuperUserKey. Any other outcome,
 		/// including no match, shows an error and exits the program.
 		/// </summary>
 		private void Check()
@@ -77,7 +77,7 @@ namespace Pos_Management
 						// The staff status value is carried into HasOnHold.
 						Common.PRG.HasOnHold = s1.Status;
 					}
-					else if (s1.Supervisor == 1)
+					else if (HowLg == 1 && s1.Supervisor == 1)
 					{
 						Common.PRG.SuperUserKey = s1.Key;
 					}

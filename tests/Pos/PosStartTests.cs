@@ -31,6 +31,8 @@ namespace Tests.Pos
             {
                 var cmd = new MySqlCommand("INSERT INTO glcompany (GLCompany_Key,GLCompany_UKey,GLCompany_Name,GLCompany_Prefix,Company,GLCompany_Level,GLCompany_RgnName,GLCompany_BrnName,GLCompany_RgnKey,GLCompany_BrnKey,GLCompany_Status,GLCompany_RgnPrefix,GLCompany_BrnPrefix) VALUES (1,11,'CMP01','CMP',1,0,'Region','Branch',11,11,1,'RGN','BRN');"
                     + "INSERT INTO staff (Staff_Key,Staff_UKey,Staff_Password,Staff_Level,Staff_Name,Staff_SalesStaff,Staff_CmpKey,Staff_WorkStation,Staff_Status,Staff_PosCashier,Staff_PosSupervisor) VALUES (1,111,@pw,'1000',@name,0,11,111,0,1,0);"
+                    // a supervisor who is not a cashier
+                    + "INSERT INTO staff (Staff_Key,Staff_UKey,Staff_Password,Staff_Level,Staff_Name,Staff_SalesStaff,Staff_CmpKey,Staff_WorkStation,Staff_Status,Staff_PosCashier,Staff_PosSupervisor) VALUES (2,112,@pw2,'1000',@name2,0,11,111,0,0,1);"
                     + "INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_CmpKey,Stock_Status) VALUES (5,'TEA100','Rooibos tea',11,0);"
                     + "INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_RgnKey,StockData_BrnKey,StockData_Qty,StockData_RetailPrice,StockData_Status) VALUES (6,5,11,11,111,12,35,0);"
                     // what the sale needs beyond AM_Setup's rows: a second stock item, a menu (type 0) with a dish,
@@ -44,6 +46,8 @@ namespace Tests.Pos
                     + "UPDATE posterminal SET PosTerminal_ID='T1',PosTerminal_Prefix='T',PosTerminal_PosPrn='Till 1',PosTerminal_KitPrn='Kitchen 1' WHERE PosTerminal_UKey=111", conn);
                 cmd.Parameters.AddWithValue("@pw", StringCipher.Encrypt("till", "CIPHER_KEY_PLACEHOLDER"));
                 cmd.Parameters.AddWithValue("@name", StringCipher.Encrypt("Anna", "CIPHER_KEY_PLACEHOLDER"));
+                cmd.Parameters.AddWithValue("@pw2", StringCipher.Encrypt("boss", "CIPHER_KEY_PLACEHOLDER"));
+                cmd.Parameters.AddWithValue("@name2", StringCipher.Encrypt("Bea", "CIPHER_KEY_PLACEHOLDER"));
                 cmd.ExecuteNonQuery();
             }
             // Mono maps the backslash path to this folder under MONO_IOMAP; without it the path is a plain file name.
@@ -109,7 +113,48 @@ namespace Tests.Pos
             Assert.Equal("Anna ", Common.PRG.CurUser);
             Assert.Equal("TEA100", code);
         }
-    
+
+        /// <summary>
+        /// The cashier login refuses a supervisor who is not a cashier, as it refuses any other non-cashier;
+        /// the error box is left open, since closing it ends the program (ExitPrg), as it should.
+        /// </summary>
+        [Fact]
+        public void CashierLoginRefusesASupervisorWhoIsNoCashier()
+        {
+            string shown = null;
+            var ui = new Thread(() =>
+            {
+                var frm = new Pos_Management.Form1();
+                var go = new Timer { Interval = 200 };
+                var look = new Timer { Interval = 200 };
+                Form login = null;
+                go.Tick += (s, e) =>
+                {
+                    login = Application.OpenForms.Cast<Form>().LastOrDefault() as Pos_Management.Login;
+                    if (login == null) return;
+                    go.Stop();
+                    login.Controls["mPassword"].Text = "boss";
+                    look.Start();
+                    ((Button)login.Controls["bLogin"]).PerformClick();
+                };
+                look.Tick += (s, e) =>
+                {
+                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault();
+                    if (top == login) return;
+                    look.Stop();
+                    GC.SuppressFinalize(top);
+                    GC.SuppressFinalize(frm);
+                    shown = top.Text;
+                };
+                go.Start();
+                Application.Run(frm);
+            }) { IsBackground = true };
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            for (int i = 0; i < 300 && shown == null; i++) Thread.Sleep(100);
+
+            Assert.Equal("ERROR", shown);
+        }
 
         static DataTable Q(string sql) => Table(sql, Server + "DATABASE=posstarttest;");
 
