@@ -46,7 +46,7 @@ namespace AccountsManagement.Hospitality
                 // an existing row keeps its key and bUpdate issues an UPDATE rather than a second
                 // INSERT.
                 c = (int)mGrid1.get_CellValue(Row, 4);
-                AccountsManagement.POS.SelWorkingStock SWS = new AccountsManagement.POS.SelWorkingStock(CmpKey, Common.PRG.CurRgnKey, Common.PRG.CurBrnKey);
+                AccountsManagement.POS.SelWorkingStock SWS = new AccountsManagement.POS.SelWorkingStock(CmpKey, Common.PRG.CurBrnKey, Common.PRG.CurRgnKey);
                 DispResolution.OpenFormCenter(SWS);
                 mGrid1.set_CellText(Row, 0, SWS.Code);
                 mGrid1.set_CellText(Row, 1, SWS.SName);
