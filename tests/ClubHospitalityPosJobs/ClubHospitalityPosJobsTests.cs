@@ -247,6 +247,28 @@ namespace Tests.ClubHospitalityPosJobs
         }
 
         [Fact]
+        public void CreateMenuSavesTheSizeAndWeightOfAnIngredientPickedWithF2()
+        {
+            Exec("INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_CmpKey) VALUES (240,'SUGAR','Sugar',1)");
+            Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_RgnKey,StockData_BrnKey,StockData_CostPrice,StockData_Size,StockData_Weight) VALUES (241,240,1,2,3,20,2.5,1000)");
+            Exec("INSERT INTO stockbins (StockBins_UKey,StockBins_Name,StockBins_CmpKey) VALUES (242,'Pantry',1)");
+            Exec("INSERT INTO stockworking (StockWorking_UKey,StockWorking_Code,StockWorking_Name,StockWorking_BinKey,StockWorking_CmpKey,StockWorking_RgnKey,StockWorking_BrnKey,StockWorking_CostPrice,StockWorking_CalcQty,StockWorking_CalcCostPrice,StockWorking_StockKey,StockWorking_StockDataKey) VALUES (243,'SUGAR','Sugar',242,1,2,3,20,1000,0.02,240,241)");
+            Exec("INSERT INTO posmenunames (PosMenuNames_UKey,PosMenuNames_Name,PosMenuNames_CmpKey) VALUES (244,'Bakery',1)");
+            PosCommon.LoadPosMenuNames(1);
+            Common.POS.AutoMenuNo = 0;
+            var f = Open(new CreateMenu());
+            Pick(f, "mMenus", "Bakery", "mMenus_SelectEvent");
+            Run(f, "bNew_Click");
+            DialogRows("SelWorkingStock", () => Run(f, "mGrid1_PreviewKeyDown", Grid(f), new PreviewKeyDownEventArgs(Keys.F2)), d => TakeStock(d, "SUGAR"));
+            Ctl<TextBox>(f, "mCode").Text = "CAKE1";
+            Ctl<TextBox>(f, "mName").Text = "Sponge cake";
+            Run(f, "bUpdate_Click");
+            f.Close();
+
+            Assert.Equal("SUGAR,2.5,1000", Rows("SELECT PosMenuItems_Code,PosMenuItems_StSize,PosMenuItems_StWeight FROM posmenuitems WHERE PosMenuItems_StKey=243"));
+        }
+
+        [Fact]
         public void HospitalityPreferencesKeepTheNumberOfRooms()
         {
             Exec("INSERT INTO hostpref (HostPref_CmpKey,HostPref_BrnKey) VALUES (1,3)");

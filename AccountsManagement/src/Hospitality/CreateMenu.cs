@@ -57,9 +57,8 @@ namespace AccountsManagement.Hospitality
                 if(c > 0) { mGrid1.set_CellValue(Row, 4, c); } else { mGrid1.set_CellValue(Row, 4, 0); }
                 mGrid1.set_CellValue(Row, 5, SWS.Key);
                 mGrid1.set_CellValue(Row, 6, SWS.SdKey);
-                mGrid1.set_CellValue(Row, 7, SWS.StCost);
-                mGrid1.set_CellValue(Row, 8, SWS.StSize);
-                mGrid1.set_CellValue(Row, 9, SWS.StWeight);
+                mGrid1.set_CellValue(Row, 7, SWS.StSize);
+                mGrid1.set_CellValue(Row, 8, SWS.StWeight);
                 Calc();
             }
         }
@@ -282,7 +281,7 @@ namespace AccountsManagement.Hospitality
                     if (N.Code == Code)
                     {
                         // Loads the stock record into StockCommon.STC so its size and weight can
-                        // be copied into columns 8 and 9.
+                        // be copied into columns 7 and 8.
                         Stock.StockCommon.LoadStockItem(Code, CmpKey, Common.PRG.CurRgnKey, Common.PRG.CurBrnKey);
                         mGrid1.set_CellText(Row, 1, N.Name);
                         mGrid1.set_CellValue(Row, 2, 1);
@@ -290,9 +289,8 @@ namespace AccountsManagement.Hospitality
                         if (c > 0) { mGrid1.set_CellValue(Row, 4, c); } else { mGrid1.set_CellValue(Row, 4, 0); }
                         mGrid1.set_CellValue(Row, 5, N.Key);
                         mGrid1.set_CellValue(Row, 6, N.StockDataKey);
-                        mGrid1.set_CellValue(Row, 7, N.CostPrice);
-                        mGrid1.set_CellValue(Row, 8, Stock.StockCommon.STC.Size);
-                        mGrid1.set_CellValue(Row, 9, Stock.StockCommon.STC.Weight);
+                        mGrid1.set_CellValue(Row, 7, Stock.StockCommon.STC.Size);
+                        mGrid1.set_CellValue(Row, 8, Stock.StockCommon.STC.Weight);
                         Calc();
                         return;
                     }
