@@ -109,6 +109,18 @@ namespace Tests.AdminScreens
         }
 
         [Fact]
+        public void PreferencesKeepTheRetailCalculationChosen()
+        {
+            Exec("INSERT INTO pref (Pref_CmpKey) VALUES (1)");
+            var f = Open(new Prefernces());
+            Grid(f).set_CellText(17, 1, "% Markup on Latest Cost");
+            MessageBoxes.Answer(() => Click(f, "bUpdate_Click"));
+            // the code Stock Administration's list and the reload read: 2 is latest cost
+            Assert.Equal("2", Rows("SELECT Pref_DefRetailcalc FROM pref"));
+            Assert.Equal("% Markup on Latest Cost", Grid(Open(new Prefernces())).get_CellText(17, 1));
+        }
+
+        [Fact]
         public void SystemDateSetsTheWorkingDate()
         {
             var f = Open(new SystemDate());

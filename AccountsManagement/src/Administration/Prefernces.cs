@@ -291,11 +291,11 @@ namespace AccountsManagement.Administration
 			}
 			if (text == "% Markup on Latest Cost")
 			{
-				Common.GLD.DefRetailCalc = 3;
+				Common.GLD.DefRetailCalc = 2;
 			}
 			if (text == "% Markup on Highest Cost")
 			{
-				Common.GLD.DefRetailCalc = 4;
+				Common.GLD.DefRetailCalc = 3;
 			}
 			text = mGrid1.get_CellText(18, 1);
 			if (text == "No")
