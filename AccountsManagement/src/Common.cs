@@ -890,7 +890,7 @@ namespace AccountsManagement
 
             PCT.Clear();
 
-            string mySql = "SELECT PrnControls_UKey,PrnControls_AutoCutter,PrnControls_NoCopies,PrnControls_NoLabels,PrnControls_LbInfo,PrnControls_IncSell,PrnControls_StaKey,PrnControls_Barcode,PrnControls_LbName,PrnControls_PrnName,PrnControls_StaType,PrnControls_PrnLabels,Stationary_Name,PrnControls_ReceiptPrn FROM prncontrols LEFT OUTER JOIN stationary ON Stationary_UKey=PrnControls_StaKey";
+            string mySql = "SELECT PrnControls_UKey,PrnControls_AutoCutter,PrnControls_NoCopies,PrnControls_NoLabels,PrnControls_LbInfo,PrnControls_IncSell,PrnControls_StaKey,PrnControls_Barcode,PrnControls_LbName,PrnControls_PrnName,PrnControls_StaType,PrnControls_PrnLabels,Stationary_Name,PrnControls_ReceiptPrn,PrnControls_LbPaper FROM prncontrols LEFT OUTER JOIN stationary ON Stationary_UKey=PrnControls_StaKey";
 
                 DataTable dataTable1 = DbApi.LoadDbResultsDt(mySql );
                 foreach (DataRow row in dataTable1.Rows)
@@ -910,7 +910,7 @@ namespace AccountsManagement
                     PrnLabels = Convert.ToInt32( row["PrnControls_PrnLabels"].ToString() );
                     ReceiptPrn = Convert.ToInt32( row["PrnControls_ReceiptPrn"].ToString() );
 
-                    PCT.Add (new PrnControl() {Key = Key, PrnName = PrnName , StaType = StaType , AutoCutter = AutoCutter , Barcode = Barcode, IncSell = IncSell , LbInfo = LbInfo , LbName = LbName , NoCopies = NoCopies , NoLabels = NoLabels , StaKey = StaKey , PrnLabels = PrnLabels , StationaryName = StationaryName , ReceiptPrn = ReceiptPrn } );
+                    PCT.Add (new PrnControl() {Key = Key, PrnName = PrnName , StaType = StaType , AutoCutter = AutoCutter , Barcode = Barcode, IncSell = IncSell , LbInfo = LbInfo , LbName = LbName , NoCopies = NoCopies , NoLabels = NoLabels , StaKey = StaKey , PrnLabels = PrnLabels , StationaryName = StationaryName , ReceiptPrn = ReceiptPrn , LabelNames = row["PrnControls_LbPaper"].ToString() } );
                 }
 
 

@@ -76,10 +76,15 @@ namespace Tests.SetupData
             Set(prn, "SelName", section);
             Run(prn, "LoadPrnInfo");
             Get<AxCTGRIDLib.AxctGrid>(prn, "mGrid1").set_CellText(1, 1, "PDF");
+            Get<AxCTGRIDLib.AxctGrid>(prn, "mGrid1").set_CellText(14, 1, "Address Label");
             Get<CheckBox>(prn, "mDefault").Checked = true;
             Run(prn, "bUpdate_Click", null, EventArgs.Empty);
             Assert.Equal("PDF,1", Rows("SELECT PrnControls_PrnName,PrnControls_NoCopies FROM prncontrols WHERE PrnControls_StaType=4"));
             Assert.Equal("0", Rows("SELECT COUNT(*) FROM prncontrols WHERE PrnControls_NoCopies!=1 OR (PrnControls_PrnName!='' AND PrnControls_StaType!=4)"));
+            // a workstation with nothing saved for invoices shows the default's label paper
+            Set(prn, "SelName", "Invoice " + Guid.NewGuid().ToString("N"));
+            Run(prn, "LoadPrnInfo");
+            Assert.Equal("Address Label", Get<AxCTGRIDLib.AxctGrid>(prn, "mGrid1").get_CellText(14, 1));
             prn.Close();
             Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree("Software\\IXTADOR Software\\Accounts Management 5\\" + section, false);
 

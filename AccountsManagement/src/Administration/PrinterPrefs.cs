@@ -424,7 +424,7 @@ namespace AccountsManagement.Administration
                         LbPrn = r.LbName;
                         StaName = r.StationaryName;
                         recprn = r.ReceiptPrn;
-                        PaperSz = r.LbName;
+                        PaperSz = r.LabelNames;
                     }
                 }
             }
