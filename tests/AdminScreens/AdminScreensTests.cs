@@ -166,6 +166,21 @@ namespace Tests.AdminScreens
         }
 
         [Fact]
+        public void ClientNotesShowsTheAccountNumberTyped()
+        {
+            // a creditor listed before it in the client cache, which Client Notes does not list
+            ClientCommon.InsertClientData(ClientCommon.InsertClient("N100", "A Supplier", "", 1, 1, 0, 0, 0), "", "", "", "", "");
+            Clients cl = NewDebtor("N200");
+            NewDebtor("N300");
+            var f = Open(new ClientNotes(0));
+            Ctl<TextBox>(f, "mAccNo").Text = "N200";
+            Run(f, "mAccNo_Leave", null, EventArgs.Empty);
+            var combo = Get<AxCTCOMBOLib.AxctCombo>(f, "mClient");
+            Assert.Equal("Service Client N200;N200;" + cl.Key, combo.get_ListText(combo.ListIndex));
+            f.Close();
+        }
+
+        [Fact]
         public void LogCallsLogsAnActiveCall()
         {
             Clients cl = NewDebtor("S200");

@@ -356,12 +356,12 @@ namespace AccountsManagement.Client
 		{
 			short i = 0;
             ClientKey = ClientCommon.GetClKey(mAccNo.Text,1);
-			// This loop counts only active accounts until it reaches the key, so the result is the
-			// combo index only while the combo lists the same records in the same order. If the
-			// key is not found, i ends at the count of active accounts.
+			// This loop counts the accounts LoadClients lists until it reaches the key, so the
+			// result is the combo index. If the key is not listed, i ends at the count listed and
+			// the combo shows no client.
 			foreach (Clients Rec in Common.CLN)
 			{
-				if (Rec.Status == 0)
+				if (Rec.Type == ClType && Rec.CmpKey == Common.PRG.CurCmpKey && Rec.Status == 0 && Rec.Key > 2)
 				{
 					if (Rec.Key == ClientKey)
 					{
@@ -373,7 +373,7 @@ namespace AccountsManagement.Client
 					}
 				}
 			}
-			mClient.ListIndex = i;
+			mClient.ListIndex = i < mClient.ListCount() ? i : (short)-1;
 			LoadItems();
 			LoadNotes();
 		}
