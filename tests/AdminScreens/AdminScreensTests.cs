@@ -109,6 +109,18 @@ namespace Tests.AdminScreens
         }
 
         [Fact]
+        public void PreferencesKeepTheRetailCalculationChosen()
+        {
+            Exec("INSERT INTO pref (Pref_CmpKey) VALUES (1)");
+            var f = Open(new Prefernces());
+            Grid(f).set_CellText(17, 1, "% Markup on Latest Cost");
+            MessageBoxes.Answer(() => Click(f, "bUpdate_Click"));
+            // the code Stock Administration's list and the reload read: 2 is latest cost
+            Assert.Equal("2", Rows("SELECT Pref_DefRetailcalc FROM pref"));
+            Assert.Equal("% Markup on Latest Cost", Grid(Open(new Prefernces())).get_CellText(17, 1));
+        }
+
+        [Fact]
         public void SystemDateSetsTheWorkingDate()
         {
             var f = Open(new SystemDate());
@@ -151,6 +163,21 @@ namespace Tests.AdminScreens
             ClientCommon.InsertClientData(key, "3 Side St", "", "", "", "");
             Common.LoadClients();
             return Common.CLN.Single(c => c.Key == key);
+        }
+
+        [Fact]
+        public void ClientNotesShowsTheAccountNumberTyped()
+        {
+            // a creditor listed before it in the client cache, which Client Notes does not list
+            ClientCommon.InsertClientData(ClientCommon.InsertClient("N100", "A Supplier", "", 1, 1, 0, 0, 0), "", "", "", "", "");
+            Clients cl = NewDebtor("N200");
+            NewDebtor("N300");
+            var f = Open(new ClientNotes(0));
+            Ctl<TextBox>(f, "mAccNo").Text = "N200";
+            Run(f, "mAccNo_Leave", null, EventArgs.Empty);
+            var combo = Get<AxCTCOMBOLib.AxctCombo>(f, "mClient");
+            Assert.Equal("Service Client N200;N200;" + cl.Key, combo.get_ListText(combo.ListIndex));
+            f.Close();
         }
 
         [Fact]
