@@ -213,6 +213,28 @@ namespace Tests.DebtorStockLedgerJobs
             Assert.Empty(MessageBoxes.Answer(() => Click(new AccountsManagement.MyUtils.BalanceClients(), "bBalance_Click")));
         }
 
+        /// <summary>A client (type 0) or supplier (type 1) of company 11, loaded into the list the screens read.</summary>
+        static void AddClient(int key, string name, string idNo, int type)
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_Name,Client_AccountNo,Client_IDNumber,Client_CmpKey,Client_Type) VALUES (" + key + ",'" + name + "','D" + key + "','" + idNo + "',11," + type + ")");
+            Exec("INSERT INTO clientdata (ClientData_ClientKey) VALUES (" + key + "); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (" + key + ")");
+            Common.LoadClients();
+        }
+
+        [Fact]
+        public void SupplierListLeavesOutClientAccounts()
+        {
+            AddClient(240, "Cee Lient", "", 0); AddClient(241, "Sue Plier", "", 1);
+            var cl = new ClientList(1);
+            Set(cl, "CmpKey", 11);
+            Run(cl, "LoadClientList");
+
+            var g = Grid(cl);
+            var names = Enumerable.Range(0, g.ItemCount()).Select(r => g.get_CellText(r, 1)).ToList();
+            Assert.Contains("Sue Plier", names);
+            Assert.DoesNotContain("Cee Lient", names);
+        }
+
         [Fact]
         public void DailyMovementShowsASaleOnItsOwnDay()
         {

@@ -23,7 +23,7 @@ namespace AccountsManagement.Debtors.Reports
 			SyteNix.SetGridCol(mGrid1);
 			SyteNix.SetProgress(mProgress);
 			ClientType = typ;
-			PawnCl = 0;
+			PawnCl = ClientType;
 			if (Common.PRG.PrgType == "PAWN" || Common.PRG.PrgType == "GOLD")
 			{
 				PawnCl = 3;
@@ -303,9 +303,9 @@ namespace AccountsManagement.Debtors.Reports
 
 			foreach (Clients tCln in Common.CLN)
 			{
-				// PawnCl is 3 only for the PAWN and GOLD program types and 0 otherwise, so in
+				// PawnCl is 3 only for the PAWN and GOLD program types and ClientType otherwise, so in
 				// those programs type-3 accounts appear in both the client and the supplier list;
-				// elsewhere it repeats the client type 0.
+				// elsewhere it repeats ClientType.
 				if (tCln.Type == ClientType || tCln.Type == PawnCl)
 				{
 					if (tCln.CmpKey == CmpKey)
