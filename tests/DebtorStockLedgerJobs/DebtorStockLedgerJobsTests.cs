@@ -236,6 +236,20 @@ namespace Tests.DebtorStockLedgerJobs
         }
 
         [Fact]
+        public void LaybyStatementListHeadsTheNameColumnName()
+        {
+            AddClient(242, "Id Holder", "8001015009087", 0);
+            Common.GLD.CListFormat = 3;
+            var ls = Open(new LaybuyStatement());
+            Common.GLD.CListFormat = 0;
+
+            var g = Grid(ls, "CList");
+            Assert.Contains(Enumerable.Range(0, g.ItemCount()), r => g.get_CellText(r, 1) == "Id Holder");
+            Assert.Equal("Name", g.get_ColumnText(1));
+            ls.Close();
+        }
+
+        [Fact]
         public void DailyMovementShowsASaleOnItsOwnDay()
         {
             Exec("INSERT INTO sales (Sales_UKey,Sales_Number,Sales_Date,Sales_CmpKey,Sales_RgnKey,Sales_BrnKey,Sales_Month,Sales_Year) VALUES (140,'IN140','2026-03-05 09:00:00',11,11,111,3,2026)");

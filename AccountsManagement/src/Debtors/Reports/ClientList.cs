@@ -229,7 +229,7 @@ namespace AccountsManagement.Debtors.Reports
 				mGrid1.set_ColumnWidth(1, 100);
 			}
 
-			if (AccountsManagement.Common.GLD.CListFormat == 2)
+			if (AccountsManagement.Common.GLD.CListFormat == 3)
 			{
 				mGrid1.set_ColumnText(0, "ID Number");
 				mGrid1.set_ColumnText(1, "Name");
@@ -237,7 +237,7 @@ namespace AccountsManagement.Debtors.Reports
 				mGrid1.set_ColumnWidth(1, 120);
 			}
 
-			if (AccountsManagement.Common.GLD.CListFormat == 3)
+			if (AccountsManagement.Common.GLD.CListFormat == 2)
 			{
 				mGrid1.set_ColumnText(1, "ID Number");
 				mGrid1.set_ColumnText(0, "Name");
@@ -320,11 +320,8 @@ namespace AccountsManagement.Debtors.Reports
 							// overwrite that row (or row 0 on the first pass).
 							if (AccountsManagement.Common.GLD.CListFormat == 0)
 							{
-								// Formats 2 and 3 set the column headers the other way round from
-								// the cells: format 2 labels column 0 "ID Number" but puts Name
-								// there, and format 3 labels column 0 "Name" but puts the ID
-								// number there. Keep the headers in mrgGrid1_FirstDraw_1 and the
-								// cell order here in step when changing a format.
+								// Keep the headers in mGrid1_FirstDraw_1 and the cell order here
+								// in step when changing a format.
 								cnt = mGrid1.AddItem(tCln.AccountNo);
 								mGrid1.set_CellText(cnt, 1, tCln.Name);
 							}

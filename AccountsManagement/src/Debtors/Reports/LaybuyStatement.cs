@@ -297,7 +297,7 @@ namespace AccountsManagement.Debtors.Reports
 				CList.set_ColumnWidth(2, 0);
 				CList.set_ColumnWidth(3, 0);
 			}
-			if (Common.GLD.CListFormat == 2)
+			if (Common.GLD.CListFormat == 3)
 			{
 				CList.set_ColumnText(0, "ID Number");
 				CList.set_ColumnText(1, "Name");
@@ -306,7 +306,7 @@ namespace AccountsManagement.Debtors.Reports
 				CList.set_ColumnWidth(2, 0);
 				CList.set_ColumnWidth(3, 0);
 			}
-			if (Common.GLD.CListFormat == 3)
+			if (Common.GLD.CListFormat == 2)
 			{
 				CList.set_ColumnText(1, "ID Number");
 				CList.set_ColumnText(0, "Name");
