@@ -236,6 +236,19 @@ namespace Tests.DebtorStockLedgerJobs
         }
 
         [Fact]
+        public void ChangingTheBranchListsEachClientOnce()
+        {
+            var rep = Open(new DebtSalesPerRep(0));
+            var c = Get<AxCTCOMBOLib.AxctCombo>(rep, "mCList");
+            int n = c.ListCount();
+
+            Run(rep, "mBrn_SelectedIndexChanged", Ctl<ComboBox>(rep, "mBrn"), EventArgs.Empty);
+
+            Assert.Equal(n, c.ListCount());
+            rep.Close();
+        }
+
+        [Fact]
         public void LaybyStatementListHeadsTheNameColumnName()
         {
             AddClient(242, "Id Holder", "8001015009087", 0);

@@ -657,6 +657,7 @@ namespace AccountsManagement.Debtors.Reports
         {
             // The grid is cleared because any rows shown belong to the previous client list.
             mGrid1.ClearItems();
+            mCList.ClearList();
             string s = "";
             s = "  ;  ;0";
             mCList.AddItem(s);
