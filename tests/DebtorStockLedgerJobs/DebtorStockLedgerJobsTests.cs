@@ -263,6 +263,21 @@ namespace Tests.DebtorStockLedgerJobs
         }
 
         [Fact]
+        public void RepTotalsCountOnlyTheChosenBranchsSales()
+        {
+            Exec("INSERT INTO staff (Staff_UKey,Staff_Name,Staff_CmpKey) VALUES (243,'" + StringCipher.Encrypt("Rita", "CIPHER_KEY_PLACEHOLDER") + "',11)");
+            Exec("INSERT INTO sales (Sales_UKey,Sales_Number,Sales_CmpKey,Sales_RgnKey,Sales_BrnKey) VALUES (244,'IN244',11,11,111),(245,'IN245',11,11,112)");
+            Exec("INSERT INTO staffcomm (StaffComm_StaffKey,StaffComm_InvKey,StaffComm_Month,StaffComm_Year,StaffComm_InvTotal) VALUES (243,244,3,2026,100),(243,245,3,2026,1000)");
+            var rep = new SalesRepConRep();
+            Set(rep, "CmpKey", 11); Set(rep, "RgnKey", 11); Set(rep, "BrnKey", 111);
+
+            Run(rep, "LoadSales");
+
+            var g = Grid(rep);
+            Assert.Equal(100, g.get_CellValue(Enumerable.Range(0, g.ItemCount()).Single(r => g.get_CellText(r, 0).StartsWith("Rita")), 3));
+        }
+
+        [Fact]
         public void DailyMovementShowsASaleOnItsOwnDay()
         {
             Exec("INSERT INTO sales (Sales_UKey,Sales_Number,Sales_Date,Sales_CmpKey,Sales_RgnKey,Sales_BrnKey,Sales_Month,Sales_Year) VALUES (140,'IN140','2026-03-05 09:00:00',11,11,111,3,2026)");

@@ -229,8 +229,8 @@ namespace AccountsManagement.Debtors.Reports
             Int32 Nr = 0;
             // Clear first so that changing a filter replaces the rows instead of adding to them.
             mGrid1.ClearItems();
-            String SmSql = "SELECT StaffComm_StaffKey,StaffComm_Percent,COALESCE(SUM(StaffComm_Commision),0) AS COM,COALESCE(SUM(StaffComm_InvCost),0) AS CST,COALESCE(SUM(StaffComm_InvTotal),0) AS TOT,COALESCE(SUM(StaffComm_InvPayments),0) AS PAY,COALESCE(SUM(StaffComm_Profit),0) AS PRF,StaffComm_ComTarget,StaffComm_Percent,StaffComm_Basic,Staff_Name,Staff_Surname FROM staffcomm,staff,sales WHERE StaffComm_StaffKey = Staff_UKey AND StaffComm_InvKey = Sales_UKey AND StaffComm_Month =" + CurMonth.ToString() + " AND StaffComm_Year =" + CurYear.ToString() + " GROUP BY StaffComm_StaffKey,StaffComm_Percent";
-            foreach (DataRow Dr in DbApi.LoadDbResultsDt(SmSql).Rows)
+            String SmSql = "SELECT StaffComm_StaffKey,StaffComm_Percent,COALESCE(SUM(StaffComm_Commision),0) AS COM,COALESCE(SUM(StaffComm_InvCost),0) AS CST,COALESCE(SUM(StaffComm_InvTotal),0) AS TOT,COALESCE(SUM(StaffComm_InvPayments),0) AS PAY,COALESCE(SUM(StaffComm_Profit),0) AS PRF,StaffComm_ComTarget,StaffComm_Percent,StaffComm_Basic,Staff_Name,Staff_Surname FROM staffcomm,staff,sales WHERE StaffComm_StaffKey = Staff_UKey AND StaffComm_InvKey = Sales_UKey AND StaffComm_Month =" + CurMonth.ToString() + " AND StaffComm_Year =" + CurYear.ToString() + " AND Sales_CmpKey=@p0 AND Sales_RgnKey=@p1 AND Sales_BrnKey=@p2 GROUP BY StaffComm_StaffKey,StaffComm_Percent";
+            foreach (DataRow Dr in DbPar.Dt(SmSql, CmpKey, RgnKey, BrnKey).Rows)
             {
                 Name = Dr["Staff_Name"].ToString();
                 Surn = Dr["Staff_Surname"].ToString();
