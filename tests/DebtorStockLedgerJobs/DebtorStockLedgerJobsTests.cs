@@ -278,6 +278,25 @@ namespace Tests.DebtorStockLedgerJobs
         }
 
         [Fact]
+        public void LaybyReportListsOnlyThePeriodAndBranchChosen()
+        {
+            AddClient(246, "Lay Buyer", "", 0);
+            Exec("INSERT INTO laybuy (LayBuy_UKey,LayBuy_Number,Laybuy_ClientKey,Laybuy_Date,Laybuy_CmpKey,Laybuy_RgnKey,Laybuy_BrnKey,Laybuy_Code) VALUES (247,'247',246,'2026-03-10',11,11,111,'RING'),(248,'248',246,'2025-01-05',11,11,111,'OLD'),(249,'249',246,'2026-03-10',11,11,112,'AWAY')");
+            var rep = new mLaybuyRep(0);
+            Set(rep, "CmpKey", 11); Set(rep, "RgnKey", 11); Set(rep, "BrnKey", 111);
+            Get<DateTimePicker>(rep, "mDateFrom").Value = new DateTime(2026, 3, 1);
+            Get<DateTimePicker>(rep, "mDateTo").Value = new DateTime(2026, 3, 31);
+
+            Click(rep, "bList_Click");
+
+            var t = (AxTreeViewLib.AxctTree)Get(rep, "mTree");
+            var codes = Enumerable.Range(0, t.ListCount).Select(i => t.get_CellText(i, 2)).ToList();
+            Assert.Contains("RING", codes);
+            Assert.DoesNotContain("OLD", codes);
+            Assert.DoesNotContain("AWAY", codes);
+        }
+
+        [Fact]
         public void DailyMovementShowsASaleOnItsOwnDay()
         {
             Exec("INSERT INTO sales (Sales_UKey,Sales_Number,Sales_Date,Sales_CmpKey,Sales_RgnKey,Sales_BrnKey,Sales_Month,Sales_Year) VALUES (140,'IN140','2026-03-05 09:00:00',11,11,111,3,2026)");

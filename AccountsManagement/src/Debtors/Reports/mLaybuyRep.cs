@@ -417,12 +417,13 @@ namespace AccountsManagement.Debtors.Reports {
 		
 		private void LoadReport() {
 			string str,prf = "";
+			string flt = "AND DATE(Laybuy_Date) >= @p0 AND DATE(Laybuy_Date) <= @p1 AND Laybuy_CmpKey = @p2 AND Laybuy_RgnKey = @p3 AND Laybuy_BrnKey = @p4";
 				DataTable oDs = new DataTable();
 				mTree.ClearNodes();
 			str = "SELECT Client_Name,Client_AccountNo,Client_IDNumber,LayBuy_Number,Laybuy_Date,Laybuy_Code,";
     		str += "Laybuy_Desc1,Laybuy_Total,Laybuy_StockKey,Laybuy_UKey,Laybuy_Sell ";
     		str += "FROM client,laybuy WHERE Client_UKey=Laybuy_ClientKey AND Laybuy_Status=0 ";
-	    	str += " ORDER BY Client_Name";
+	    	str += flt + " ORDER BY Client_Name";
 		    	
 		    // The history report uses the same query without the Laybuy_Status filter, so it lists
 		    // agreements in every status.
@@ -430,9 +431,9 @@ namespace AccountsManagement.Debtors.Reports {
 				str = "SELECT Client_Name,Client_AccountNo,Client_IDNumber,LayBuy_Number,Laybuy_Date,Laybuy_Code,";
 	    		str += "Laybuy_Desc1,Laybuy_Total,Laybuy_StockKey,Laybuy_UKey,Laybuy_Sell ";
 	    		str += "FROM client,laybuy WHERE Client_UKey=Laybuy_ClientKey ";
-		    	str += " ORDER BY Client_Name";
+		    	str += flt + " ORDER BY Client_Name";
 		    }
-		    DataTable dt = DbApi.LoadDbResultsDt(str);
+		    DataTable dt = DbPar.Dt(str, mDateFrom.Value.Date, mDateTo.Value.Date, CmpKey, RgnKey, BrnKey);
 		    
     		string clAcc = "";
     		string clNme = "";
