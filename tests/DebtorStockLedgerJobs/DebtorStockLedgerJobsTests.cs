@@ -213,6 +213,89 @@ namespace Tests.DebtorStockLedgerJobs
             Assert.Empty(MessageBoxes.Answer(() => Click(new AccountsManagement.MyUtils.BalanceClients(), "bBalance_Click")));
         }
 
+        /// <summary>A client (type 0) or supplier (type 1) of company 11, loaded into the list the screens read.</summary>
+        static void AddClient(int key, string name, string idNo, int type)
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_Name,Client_AccountNo,Client_IDNumber,Client_CmpKey,Client_Type) VALUES (" + key + ",'" + name + "','D" + key + "','" + idNo + "',11," + type + ")");
+            Exec("INSERT INTO clientdata (ClientData_ClientKey) VALUES (" + key + "); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (" + key + ")");
+            Common.LoadClients();
+        }
+
+        [Fact]
+        public void SupplierListLeavesOutClientAccounts()
+        {
+            AddClient(240, "Cee Lient", "", 0); AddClient(241, "Sue Plier", "", 1);
+            var cl = new ClientList(1);
+            Set(cl, "CmpKey", 11);
+            Run(cl, "LoadClientList");
+
+            var g = Grid(cl);
+            var names = Enumerable.Range(0, g.ItemCount()).Select(r => g.get_CellText(r, 1)).ToList();
+            Assert.Contains("Sue Plier", names);
+            Assert.DoesNotContain("Cee Lient", names);
+        }
+
+        [Fact]
+        public void ChangingTheBranchListsEachClientOnce()
+        {
+            var rep = Open(new DebtSalesPerRep(0));
+            var c = Get<AxCTCOMBOLib.AxctCombo>(rep, "mCList");
+            int n = c.ListCount();
+
+            Run(rep, "mBrn_SelectedIndexChanged", Ctl<ComboBox>(rep, "mBrn"), EventArgs.Empty);
+
+            Assert.Equal(n, c.ListCount());
+            rep.Close();
+        }
+
+        [Fact]
+        public void LaybyStatementListHeadsTheNameColumnName()
+        {
+            AddClient(242, "Id Holder", "8001015009087", 0);
+            Common.GLD.CListFormat = 3;
+            var ls = Open(new LaybuyStatement());
+            Common.GLD.CListFormat = 0;
+
+            var g = Grid(ls, "CList");
+            Assert.Contains(Enumerable.Range(0, g.ItemCount()), r => g.get_CellText(r, 1) == "Id Holder");
+            Assert.Equal("Name", g.get_ColumnText(1));
+            ls.Close();
+        }
+
+        [Fact]
+        public void RepTotalsCountOnlyTheChosenBranchsSales()
+        {
+            Exec("INSERT INTO staff (Staff_UKey,Staff_Name,Staff_CmpKey) VALUES (243,'" + StringCipher.Encrypt("Rita", "CIPHER_KEY_PLACEHOLDER") + "',11)");
+            Exec("INSERT INTO sales (Sales_UKey,Sales_Number,Sales_CmpKey,Sales_RgnKey,Sales_BrnKey) VALUES (244,'IN244',11,11,111),(245,'IN245',11,11,112)");
+            Exec("INSERT INTO staffcomm (StaffComm_StaffKey,StaffComm_InvKey,StaffComm_Month,StaffComm_Year,StaffComm_InvTotal) VALUES (243,244,3,2026,100),(243,245,3,2026,1000)");
+            var rep = new SalesRepConRep();
+            Set(rep, "CmpKey", 11); Set(rep, "RgnKey", 11); Set(rep, "BrnKey", 111);
+
+            Run(rep, "LoadSales");
+
+            var g = Grid(rep);
+            Assert.Equal(100, g.get_CellValue(Enumerable.Range(0, g.ItemCount()).Single(r => g.get_CellText(r, 0).StartsWith("Rita")), 3));
+        }
+
+        [Fact]
+        public void LaybyReportListsOnlyThePeriodAndBranchChosen()
+        {
+            AddClient(246, "Lay Buyer", "", 0);
+            Exec("INSERT INTO laybuy (LayBuy_UKey,LayBuy_Number,Laybuy_ClientKey,Laybuy_Date,Laybuy_CmpKey,Laybuy_RgnKey,Laybuy_BrnKey,Laybuy_Code) VALUES (247,'247',246,'2026-03-10',11,11,111,'RING'),(248,'248',246,'2025-01-05',11,11,111,'OLD'),(249,'249',246,'2026-03-10',11,11,112,'AWAY')");
+            var rep = new mLaybuyRep(0);
+            Set(rep, "CmpKey", 11); Set(rep, "RgnKey", 11); Set(rep, "BrnKey", 111);
+            Get<DateTimePicker>(rep, "mDateFrom").Value = new DateTime(2026, 3, 1);
+            Get<DateTimePicker>(rep, "mDateTo").Value = new DateTime(2026, 3, 31);
+
+            Click(rep, "bList_Click");
+
+            var t = (AxTreeViewLib.AxctTree)Get(rep, "mTree");
+            var codes = Enumerable.Range(0, t.ListCount).Select(i => t.get_CellText(i, 2)).ToList();
+            Assert.Contains("RING", codes);
+            Assert.DoesNotContain("OLD", codes);
+            Assert.DoesNotContain("AWAY", codes);
+        }
+
         [Fact]
         public void DailyMovementShowsASaleOnItsOwnDay()
         {
