@@ -457,6 +457,22 @@ namespace Tests.DebtorStockLedgerJobs
         }
 
         [Fact]
+        public void TypeZeroCommissionIsCapturedOnceTheInvoiceIsFullyPaid()
+        {
+            string half = (50 * (1 + GlCommon.GLP.VatRate1 / 100)).ToString(System.Globalization.CultureInfo.InvariantCulture);   // half of 100.00 with VAT
+            Exec("INSERT INTO staff (Staff_UKey,Staff_CmpKey,Staff_SalesStaff,Staff_ComType,Staff_ComMethod) VALUES (171,11,1,0,1); INSERT INTO salesstaffper (SalesStaffper_ClientKey,SalesStaffper_Persent,SalesStaffPer_SalesStafKey) VALUES (171,10,171)");
+            Exec("INSERT INTO sales (Sales_UKey,Sales_Number,Sales_ClientKey,Sales_SubTotal,Sales_VatInd,Sales_Month,Sales_Year,Sales_CmpKey) VALUES (171,'IN171',171,100,0," + GlCommon.GLP.CurAccountMonth + "," + GlCommon.GLP.CurAccountYear + ",11)");
+            Exec("INSERT INTO salespayment (SalesPayment_SalesKey,SalesPayment_Total) VALUES (171," + half + ")");
+            var f = Open(new CaptComm());
+            MessageBoxes.Answer(() => Click(f, "bCapt_Click"));   // half paid
+            Exec("INSERT INTO salespayment (SalesPayment_SalesKey,SalesPayment_Total) VALUES (171," + half + ")");
+            MessageBoxes.Answer(() => Click(f, "bCapt_Click"));   // fully paid
+            f.Close();
+
+            Assert.Equal("10", Rows("SELECT StaffComm_Commision FROM staffcomm WHERE StaffComm_InvKey=171"));
+        }
+
+        [Fact]
         public void LoadPaymentsReceiptLowersTheClientsBalance()
         {
             Exec("INSERT INTO clientbalance (ClientBalance_ClientKey,ClientBalance_Month,ClientBalance_Year,ClientBalance_Current) VALUES (220,3,2026,230)");

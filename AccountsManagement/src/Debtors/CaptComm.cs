@@ -116,8 +116,8 @@ namespace AccountsManagement.Debtors
                     lProfit = lcTotalSubTotalNVat - lCost;
 
                     // Type 0 pays only once payments net of VAT equal the subtotal, that is, the
-                    // invoice is fully paid. Otherwise commission stays 0 but the row is still
-                    // written and the invoice marked.
+                    // invoice is fully paid. Otherwise the row is skipped and stays unmarked for a
+                    // later run.
                     if (lComType == 0)
                     {
                         // Rounded to 2 places so the exact comparison with the stored subtotal can
@@ -137,6 +137,7 @@ namespace AccountsManagement.Debtors
                                 lComOnNet = lcTotalSubTotalNVat * (lSalesPercent / 100);
                             }
                         }
+                        else continue;
 
                     }
                     else
