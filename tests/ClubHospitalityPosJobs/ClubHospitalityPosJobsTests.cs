@@ -151,6 +151,25 @@ namespace Tests.ClubHospitalityPosJobs
             Assert.InRange(line.IndexOf("10.00"), head.IndexOf("Price"), head.IndexOf("Total ex Vat"));
         }
 
+        [Fact]
+        public void ClubInvoiceReprintAfterSavePrintsTheSavedNumber()
+        {
+            Exec("INSERT INTO member (Member_UKey,Member_AccountNo,Member_Name,Member_CmpKey,Member_RgnKey,Member_BrnKey) VALUES (54,'M4','Reprint Member',1,2,3)");
+            Exec("INSERT INTO memberdetails (MemberDetails_MemberKey,MemberDetails_Code,MemberDetails_Name,MemberDetails_Cost,MemberDetails_ClubKey) VALUES (54,'SUB','Subscription',100,1)");
+            Exec("INSERT INTO curnumbers (CurNumbers_Name,CurNumbers_No,CurNumbers_CmpKey,CurNumbers_BrnKey) VALUES ('ClubInvNo',600,1,3)");
+            var f = Open(new ClubInvoice(0, 0));
+            Pick(f, "mCList", "Reprint Member", "mCList_SelectEvent");
+            Click(f, "bLoad_Click");
+
+            MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
+            string saved = Get<TextBox>(f, "mInvNo").Text;
+            MessageBoxes.Answer(() => Click(f, "bPrint_Click"));   // Re-Print
+            f.Close();
+
+            Assert.Equal(saved, Get<TextBox>(f, "mInvNo").Text);
+            Assert.Equal(saved, Rows("SELECT Sales_Number FROM sales WHERE Sales_ClientKey=54"));
+        }
+
         /// <summary>
         /// Prints PosPrinter's A4 page to a PostScript file and gives its text as laid out on the page, read by
         /// ghostscript (which the cups-pdf printer brings): each text stands at the column of its place.

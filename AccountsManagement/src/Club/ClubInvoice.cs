@@ -478,8 +478,8 @@ namespace AccountsManagement.Club
             }
             else
             {
-                // A reloaded invoice has RePrint set to 1, so it skips numbering and saving and
-                // goes straight to printing.
+                // A reloaded or saved invoice has RePrint set to 1, so it skips numbering and
+                // saving and goes straight to printing.
                 if (this.RePrint != 1)
                 {
                     // A fresh number is drawn from the "ClubInvNo" counter on every new save. It
@@ -539,9 +539,10 @@ namespace AccountsManagement.Club
                             }
                         }
                     }
-                    // After a save the form is locked and the button reads "Re-Print". Further
-                    // presses still run this method and print again.
+                    // After a save the form is locked and the button reads "Re-Print". RePrint
+                    // is 1 from here, so further presses print the saved number again.
                     this.setReadOnly(0);
+                    this.RePrint = 1;
                 }
                 PosPrinter.Print(12, this.mInvNo.Text, this.CmpKey, this.RgnKey, this.BrnKey);
             }
