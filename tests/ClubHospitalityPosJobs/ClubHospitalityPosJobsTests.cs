@@ -326,6 +326,27 @@ namespace Tests.ClubHospitalityPosJobs
         }
 
         [Fact]
+        public void GrvCreditNoteReprintAfterSavePrintsTheSavedNumber()
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (10,'S010','Credit Supplies',1,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (10); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (10)");
+            Exec("INSERT INTO curnumbers (CurNumbers_Name,CurNumbers_No,CurNumbers_CmpKey,CurNumbers_BrnKey) VALUES ('GrvCrnNo',700,1,3)");
+            Common.LoadClients();
+            var crn = Open(new CrdCreditNote("0", 0));
+            Set(crn, "ClientKey", 10); Set(crn, "SalesKey", 111);   // as the supplier and sales person picks set them
+            var g = Grid(crn);
+            g.set_CellText(0, 0, "WASHER"); g.set_CellValue(0, 2, 2); g.set_CellValue(0, 3, 10); g.set_CellValue(0, 9, 2);
+            Run(crn, "Calc");
+
+            MessageBoxes.Answer(() => Click(crn, "bPrint_Click"));
+            string saved = Get<TextBox>(crn, "mInvNo").Text;
+            MessageBoxes.Answer(() => Click(crn, "bPrint_Click"));   // Re-Print
+            crn.Close();
+
+            Assert.Equal(saved, Get<TextBox>(crn, "mInvNo").Text);
+            Assert.Equal(saved, Rows("SELECT PurchaseCredit_Number FROM purchasecredit WHERE PurchaseCredit_ClientKey=10"));
+        }
+
+        [Fact]
         public void CreditorPaymentWithCentsIsSavedUnderACommaCulture()
         {
             var culture = System.Threading.Thread.CurrentThread.CurrentCulture;

@@ -207,7 +207,7 @@ namespace AccountsManagement.Creditors
                 return;
             }
             // On a reprint none of the saving runs; only the slip is printed again for the number
-            // already loaded.
+            // already loaded or saved.
             if (RePrint != 1)
             {
                 // A new number is taken every time this block runs on a fresh note. The prefix
@@ -297,6 +297,7 @@ namespace AccountsManagement.Creditors
                 // After saving, the form locks so the stored note can't be edited; only reprint,
                 // New and Close stay usable.
                 SetReadOnly(0);
+                RePrint = 1;
             }
             PosPrinter.Print(6, mInvNo.Text, CmpKey, RgnKey, BrnKey);
         }
