@@ -473,6 +473,18 @@ namespace Tests.DebtorStockLedgerJobs
         }
 
         [Fact]
+        public void CommissionTakesAPercentWithAFraction()
+        {
+            Exec("INSERT INTO staff (Staff_UKey,Staff_CmpKey,Staff_SalesStaff,Staff_ComType,Staff_ComMethod) VALUES (172,11,1,1,1); INSERT INTO salesstaffper (SalesStaffper_ClientKey,SalesStaffper_Persent,SalesStaffPer_SalesStafKey) VALUES (172,12.5,172)");
+            Exec("INSERT INTO sales (Sales_UKey,Sales_Number,Sales_ClientKey,Sales_SubTotal,Sales_Month,Sales_Year,Sales_CmpKey) VALUES (172,'IN172',172,100," + GlCommon.GLP.CurAccountMonth + "," + GlCommon.GLP.CurAccountYear + ",11)");
+            var f = Open(new CaptComm());
+            MessageBoxes.Answer(() => Click(f, "bCapt_Click"));
+            f.Close();
+
+            Assert.Equal("12.5", Rows("SELECT StaffComm_Commision FROM staffcomm WHERE StaffComm_InvKey=172"));
+        }
+
+        [Fact]
         public void LoadPaymentsReceiptLowersTheClientsBalance()
         {
             Exec("INSERT INTO clientbalance (ClientBalance_ClientKey,ClientBalance_Month,ClientBalance_Year,ClientBalance_Current) VALUES (220,3,2026,230)");

@@ -76,9 +76,9 @@ namespace AccountsManagement.Debtors
                 lComTarget = Convert.ToDecimal(lRow["Staff_ComTarget"]);
                 lBasicSal = Convert.ToDecimal(lRow["Staff_BasicSal"]);
                 lVatInd = Convert.ToInt32(lRow["Sales_VatInd"]);
-                // The percent is read as a whole number but held as decimal, so dividing by 100
-                // keeps the fraction: 12 gives 0.12.
-                lSalesPercent = Convert.ToInt32(lRow["SalesStaffper_Persent"]);
+                // The percent is held as decimal, so dividing by 100 keeps the fraction: 12.5
+                // gives 0.125.
+                lSalesPercent = Convert.ToDecimal(lRow["SalesStaffper_Persent"]);
                 int lComMethod = Convert.ToInt32(lRow["Staff_ComMethod"]);
                 lComType = Convert.ToInt32(lRow["Staff_ComType"]);
 
