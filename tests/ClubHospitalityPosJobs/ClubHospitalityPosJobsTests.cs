@@ -347,6 +347,28 @@ namespace Tests.ClubHospitalityPosJobs
         }
 
         [Fact]
+        public void GrvCreditNoteIsSavedUnderACommaCulture()
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (11,'S011','Comma Supplies',1,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (11); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (11)");
+            Common.LoadClients();
+            var t = System.Threading.Thread.CurrentThread; var culture = t.CurrentCulture;
+            t.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var crn = Open(new CrdCreditNote("0", 0));
+                Set(crn, "ClientKey", 11); Set(crn, "SalesKey", 111);
+                var g = Grid(crn);
+                g.set_CellText(0, 0, "WASHER"); g.set_CellValue(0, 2, 1); g.set_CellValue(0, 3, 12.5); g.set_CellValue(0, 9, 1);
+                Run(crn, "Calc");
+                MessageBoxes.Answer(() => Click(crn, "bPrint_Click"));
+                crn.Close();
+            }
+            finally { t.CurrentCulture = culture; }
+
+            Assert.Equal("12.5", Rows("SELECT PurchaseCredit_SubTotal FROM purchasecredit WHERE PurchaseCredit_ClientKey=11"));
+        }
+
+        [Fact]
         public void CreditorPaymentWithCentsIsSavedUnderACommaCulture()
         {
             var culture = System.Threading.Thread.CurrentThread.CurrentCulture;

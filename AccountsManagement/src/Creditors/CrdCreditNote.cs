@@ -225,7 +225,7 @@ namespace AccountsManagement.Creditors
                     sql = "INSERT INTO purchasecredit (PurchaseCredit_Number,PurchaseCredit_Date,PurchaseCredit_ClientKey,PurchaseCredit_SubTotal,PurchaseCredit_Total,PurchaseCredit_Vat,";
                     sql += "PurchaseCredit_VatInd,PurchaseCredit_RepKey,PurchaseCredit_PostType,PurchaseCredit_Month,PurchaseCredit_Year,PurchaseCredit_ShortCode,";
                     sql += "PurchaseCredit_WsKey,PurchaseCredit_CmpKey,PurchaseCredit_RgnKey, PurchaseCredit_BrnKey,PurchaseCredit_PurKey,PurchaseCredit_PayMethod) VALUES ('";
-                    sql += MySqlHelper.EscapeString(mInvNo.Text) + "','" +  mdate + "'," + ClientKey.ToString() + "," + mSubTot.Text + "," + mTot.Text + "," + mVat.Text + ",";
+                    sql += MySqlHelper.EscapeString(mInvNo.Text) + "','" +  mdate + "'," + ClientKey.ToString() + "," + Convert.ToDouble(mSubTot.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(mTot.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(mVat.Text).ToString(CultureInfo.InvariantCulture) + ",";
                     sql += mVatInd.SelectedIndex.ToString() + "," + SalesKey.ToString() + "," + PostType.ToString() + "," + GlCommon.GLP.CurAccountMonth.ToString() + ",";
                     sql += GlCommon.GLP.CurAccountYear.ToString() + ",'CN'," + PRG.WorkStationKey.ToString() + "," + CmpKey.ToString() + ",";
                     sql += RgnKey.ToString() + "," + BrnKey.ToString() + "," + InvKey.ToString() + "," + mPayMeth.SelectedIndex.ToString() + ")";
