@@ -151,6 +151,25 @@ namespace Tests.ClubHospitalityPosJobs
             Assert.InRange(line.IndexOf("10.00"), head.IndexOf("Price"), head.IndexOf("Total ex Vat"));
         }
 
+        [Fact]
+        public void ClubInvoiceReprintAfterSavePrintsTheSavedNumber()
+        {
+            Exec("INSERT INTO member (Member_UKey,Member_AccountNo,Member_Name,Member_CmpKey,Member_RgnKey,Member_BrnKey) VALUES (54,'M4','Reprint Member',1,2,3)");
+            Exec("INSERT INTO memberdetails (MemberDetails_MemberKey,MemberDetails_Code,MemberDetails_Name,MemberDetails_Cost,MemberDetails_ClubKey) VALUES (54,'SUB','Subscription',100,1)");
+            Exec("INSERT INTO curnumbers (CurNumbers_Name,CurNumbers_No,CurNumbers_CmpKey,CurNumbers_BrnKey) VALUES ('ClubInvNo',600,1,3)");
+            var f = Open(new ClubInvoice(0, 0));
+            Pick(f, "mCList", "Reprint Member", "mCList_SelectEvent");
+            Click(f, "bLoad_Click");
+
+            MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
+            string saved = Get<TextBox>(f, "mInvNo").Text;
+            MessageBoxes.Answer(() => Click(f, "bPrint_Click"));   // Re-Print
+            f.Close();
+
+            Assert.Equal(saved, Get<TextBox>(f, "mInvNo").Text);
+            Assert.Equal(saved, Rows("SELECT Sales_Number FROM sales WHERE Sales_ClientKey=54"));
+        }
+
         /// <summary>
         /// Prints PosPrinter's A4 page to a PostScript file and gives its text as laid out on the page, read by
         /// ghostscript (which the cups-pdf printer brings): each text stands at the column of its place.
@@ -326,6 +345,49 @@ namespace Tests.ClubHospitalityPosJobs
 
             Assert.Equal(saved, Get<TextBox>(grv, "mGrvNo").Text);
             Assert.Equal(saved, Rows("SELECT Purchases_Number FROM purchases WHERE Purchases_ClientKey=9"));
+        }
+
+        [Fact]
+        public void GrvCreditNoteReprintAfterSavePrintsTheSavedNumber()
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (10,'S010','Credit Supplies',1,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (10); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (10)");
+            Exec("INSERT INTO curnumbers (CurNumbers_Name,CurNumbers_No,CurNumbers_CmpKey,CurNumbers_BrnKey) VALUES ('GrvCrnNo',700,1,3)");
+            Common.LoadClients();
+            var crn = Open(new CrdCreditNote("0", 0));
+            Set(crn, "ClientKey", 10); Set(crn, "SalesKey", 111);   // as the supplier and sales person picks set them
+            var g = Grid(crn);
+            g.set_CellText(0, 0, "WASHER"); g.set_CellValue(0, 2, 2); g.set_CellValue(0, 3, 10); g.set_CellValue(0, 9, 2);
+            Run(crn, "Calc");
+
+            MessageBoxes.Answer(() => Click(crn, "bPrint_Click"));
+            string saved = Get<TextBox>(crn, "mInvNo").Text;
+            MessageBoxes.Answer(() => Click(crn, "bPrint_Click"));   // Re-Print
+            crn.Close();
+
+            Assert.Equal(saved, Get<TextBox>(crn, "mInvNo").Text);
+            Assert.Equal(saved, Rows("SELECT PurchaseCredit_Number FROM purchasecredit WHERE PurchaseCredit_ClientKey=10"));
+        }
+
+        [Fact]
+        public void GrvCreditNoteIsSavedUnderACommaCulture()
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (11,'S011','Comma Supplies',1,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (11); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (11)");
+            Common.LoadClients();
+            var t = System.Threading.Thread.CurrentThread; var culture = t.CurrentCulture;
+            t.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var crn = Open(new CrdCreditNote("0", 0));
+                Set(crn, "ClientKey", 11); Set(crn, "SalesKey", 111);
+                var g = Grid(crn);
+                g.set_CellText(0, 0, "WASHER"); g.set_CellValue(0, 2, 1); g.set_CellValue(0, 3, 12.5); g.set_CellValue(0, 9, 1);
+                Run(crn, "Calc");
+                MessageBoxes.Answer(() => Click(crn, "bPrint_Click"));
+                crn.Close();
+            }
+            finally { t.CurrentCulture = culture; }
+
+            Assert.Equal("12.5", Rows("SELECT PurchaseCredit_SubTotal FROM purchasecredit WHERE PurchaseCredit_ClientKey=11"));
         }
 
         [Fact]

@@ -207,7 +207,7 @@ namespace AccountsManagement.Creditors
                 return;
             }
             // On a reprint none of the saving runs; only the slip is printed again for the number
-            // already loaded.
+            // already loaded or saved.
             if (RePrint != 1)
             {
                 // A new number is taken every time this block runs on a fresh note. The prefix
@@ -225,7 +225,7 @@ namespace AccountsManagement.Creditors
                     sql = "INSERT INTO purchasecredit (PurchaseCredit_Number,PurchaseCredit_Date,PurchaseCredit_ClientKey,PurchaseCredit_SubTotal,PurchaseCredit_Total,PurchaseCredit_Vat,";
                     sql += "PurchaseCredit_VatInd,PurchaseCredit_RepKey,PurchaseCredit_PostType,PurchaseCredit_Month,PurchaseCredit_Year,PurchaseCredit_ShortCode,";
                     sql += "PurchaseCredit_WsKey,PurchaseCredit_CmpKey,PurchaseCredit_RgnKey, PurchaseCredit_BrnKey,PurchaseCredit_PurKey,PurchaseCredit_PayMethod) VALUES ('";
-                    sql += MySqlHelper.EscapeString(mInvNo.Text) + "','" +  mdate + "'," + ClientKey.ToString() + "," + mSubTot.Text + "," + mTot.Text + "," + mVat.Text + ",";
+                    sql += MySqlHelper.EscapeString(mInvNo.Text) + "','" +  mdate + "'," + ClientKey.ToString() + "," + Convert.ToDouble(mSubTot.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(mTot.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(mVat.Text).ToString(CultureInfo.InvariantCulture) + ",";
                     sql += mVatInd.SelectedIndex.ToString() + "," + SalesKey.ToString() + "," + PostType.ToString() + "," + GlCommon.GLP.CurAccountMonth.ToString() + ",";
                     sql += GlCommon.GLP.CurAccountYear.ToString() + ",'CN'," + PRG.WorkStationKey.ToString() + "," + CmpKey.ToString() + ",";
                     sql += RgnKey.ToString() + "," + BrnKey.ToString() + "," + InvKey.ToString() + "," + mPayMeth.SelectedIndex.ToString() + ")";
@@ -297,6 +297,7 @@ namespace AccountsManagement.Creditors
                 // After saving, the form locks so the stored note can't be edited; only reprint,
                 // New and Close stay usable.
                 SetReadOnly(0);
+                RePrint = 1;
             }
             PosPrinter.Print(6, mInvNo.Text, CmpKey, RgnKey, BrnKey);
         }

@@ -76,9 +76,9 @@ namespace AccountsManagement.Debtors
                 lComTarget = Convert.ToDecimal(lRow["Staff_ComTarget"]);
                 lBasicSal = Convert.ToDecimal(lRow["Staff_BasicSal"]);
                 lVatInd = Convert.ToInt32(lRow["Sales_VatInd"]);
-                // The percent is read as a whole number but held as decimal, so dividing by 100
-                // keeps the fraction: 12 gives 0.12.
-                lSalesPercent = Convert.ToInt32(lRow["SalesStaffper_Persent"]);
+                // The percent is held as decimal, so dividing by 100 keeps the fraction: 12.5
+                // gives 0.125.
+                lSalesPercent = Convert.ToDecimal(lRow["SalesStaffper_Persent"]);
                 int lComMethod = Convert.ToInt32(lRow["Staff_ComMethod"]);
                 lComType = Convert.ToInt32(lRow["Staff_ComType"]);
 
@@ -116,8 +116,8 @@ namespace AccountsManagement.Debtors
                     lProfit = lcTotalSubTotalNVat - lCost;
 
                     // Type 0 pays only once payments net of VAT equal the subtotal, that is, the
-                    // invoice is fully paid. Otherwise commission stays 0 but the row is still
-                    // written and the invoice marked.
+                    // invoice is fully paid. Otherwise the row is skipped and stays unmarked for a
+                    // later run.
                     if (lComType == 0)
                     {
                         // Rounded to 2 places so the exact comparison with the stored subtotal can
@@ -137,6 +137,7 @@ namespace AccountsManagement.Debtors
                                 lComOnNet = lcTotalSubTotalNVat * (lSalesPercent / 100);
                             }
                         }
+                        else continue;
 
                     }
                     else
