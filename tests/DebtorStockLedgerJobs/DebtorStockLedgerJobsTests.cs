@@ -432,6 +432,31 @@ namespace Tests.DebtorStockLedgerJobs
         }
 
         [Fact]
+        public void InvoiceReprintAfterSavePrintsTheSavedNumber()
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_Name,Client_AccountNo,Client_CmpKey,Client_Type) VALUES (165,'Re Printer','D165',11,0)");
+            Exec("INSERT INTO clientdata (ClientData_ClientKey) VALUES (165); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (165)");
+            Exec("INSERT INTO curnumbers (CurNumbers_Name,CurNumbers_No,CurNumbers_CmpKey,CurNumbers_BrnKey) VALUES ('InvNo',900,11,111)");
+            Common.LoadClients();
+            Common.STF.Add(new Staff { Key = 166, Name = "Rep", SalesStaff = 1, BranchKey = 111 });
+            var inv = Open(new mInvoice("0"));
+            Pick(inv, "mCList", "Re Printer", "mCList_SelectEvent");
+            Pick(inv, "mSalesPer", ";166", "mSalesPer_SelectEvent");
+            var g = Grid(inv);
+            int r = g.ItemCount() - 1;
+            g.set_CellText(r, 0, "RING165"); g.set_CellValue(r, 4, 1); g.set_CellValue(r, 6, 100); g.set_CellValue(r, 11, 1);
+            Run(inv, "Calc");
+
+            MessageBoxes.Answer(() => Click(inv, "bPrint_Click"));
+            string saved = Get<TextBox>(inv, "mInvNo").Text;
+            MessageBoxes.Answer(() => Click(inv, "bPrint_Click"));   // Re-Print
+            inv.Close();
+
+            Assert.Equal(saved, Get<TextBox>(inv, "mInvNo").Text);
+            Assert.Equal(saved, Rows("SELECT Sales_Number FROM sales WHERE Sales_ClientKey=165"));
+        }
+
+        [Fact]
         public void PrintOnAnEmptyInvoiceShowsTheZeroBalanceMessage()
         {
             var inv = new mInvoice("0");

@@ -627,6 +627,7 @@ namespace AccountsManagement.Debtors
                 }
             
                 setReadOnly(0);
+                RePrint = 1;
             }
         
             PosPrinter.Print(4, mInvNo.Text,CmpKey,RgnKey,BrnKey);
