@@ -441,6 +441,28 @@ namespace Tests.ClubHospitalityPosJobs
         }
 
         [Fact]
+        public void ServiceInvoiceReprintAfterSavePrintsTheSavedNumber()
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (12,'D012','Service Buyer',0,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (12); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (12)");
+            Exec("INSERT INTO curnumbers (CurNumbers_Name,CurNumbers_No,CurNumbers_CmpKey,CurNumbers_BrnKey) VALUES ('InvNo',800,1,3)");
+            Common.LoadClients();
+            var f = Open(new ServInvoice("0"));
+            Pick(f, "mCList", "Service Buyer", "mCList_SelectEvent");
+            Pick(f, "mSalesPer", ";111", "mSalesPer_SelectEvent");
+            var s = Grid(f, "sGrid1");
+            s.set_CellText(0, 0, "CALL"); s.set_CellText(0, 1, "Call out"); s.set_CellValue(0, 2, 1); s.set_CellValue(0, 3, 40);
+            Run(f, "Calc");
+
+            MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
+            string saved = Get<TextBox>(f, "mInvNo").Text;
+            MessageBoxes.Answer(() => Click(f, "bPrint_Click"));   // Re-Print
+            f.Close();
+
+            Assert.Equal(saved, Get<TextBox>(f, "mInvNo").Text);
+            Assert.Equal(saved, Rows("SELECT Sales_Number FROM sales WHERE Sales_ClientKey=12"));
+        }
+
+        [Fact]
         public void WorkingStockSavesTheLoadOnce()
         {
             var f = Open(new WorkingStockAdmin());

@@ -456,7 +456,7 @@ namespace AccountsManagement.Service
                 Common.mMessageBox("Please select a sales person.", "Information", 0);
                 return;
             }
-            // A reloaded invoice (RePrint 1) skips every database write and only prints again.
+            // A reloaded or saved invoice (RePrint 1) skips every database write and only prints again.
             if (RePrint != 1 )
             {
                 // Specials add their discount rows before the final Calc, so the saved totals
@@ -630,6 +630,7 @@ namespace AccountsManagement.Service
                 }
                 // After saving, the form locks, and the button changes to Re-Print.
                 setReadOnly(0);
+                RePrint = 1;
             }
             // Printing runs for both new and reloaded invoices.
             PosPrinter.Print(19, mInvNo.Text, CmpKey, RgnKey, BrnKey);
