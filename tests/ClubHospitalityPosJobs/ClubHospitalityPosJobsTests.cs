@@ -369,6 +369,28 @@ namespace Tests.ClubHospitalityPosJobs
         }
 
         [Fact]
+        public void PurchaseOrderReprintAfterSavePrintsTheSavedNumber()
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (13,'S013','Order Supplies',1,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (13); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (13)");
+            Common.LoadClients();
+            var po = Open(new PurOrderAdmin());
+            Pick(po, "mCList", "Order Supplies", "mCList_SelectEvent");
+            Pick(po, "mSalesPer", ";111", "mSalesPer_SelectEvent");
+            int r = Grid(po).ItemCount() - 1;
+            Grid(po).set_CellText(r, 0, "WASHER"); Grid(po).set_CellValue(r, 4, 10); Grid(po).set_CellValue(r, 5, 2);
+            Run(po, "Calc");
+
+            MessageBoxes.Answer(() => Click(po, "bPrint_Click"));
+            string saved = Get<TextBox>(po, "mPoNo").Text;
+            MessageBoxes.Answer(() => Click(po, "bPrint_Click"));   // Re-Print
+            po.Close();
+
+            Assert.Equal(saved, Get<TextBox>(po, "mPoNo").Text);
+            Assert.Equal(saved, Rows("SELECT PurchaseOrders_Number FROM purchaseorders WHERE PurchaseOrders_ClientKey=13"));
+            Assert.Equal("1", Rows("SELECT COUNT(*) FROM purchaseorderitems JOIN purchaseorders ON PurchaseOrderItems_POKey=PurchaseOrders_UKey WHERE PurchaseOrders_ClientKey=13"));
+        }
+
+        [Fact]
         public void GrvCreditNoteIsSavedUnderACommaCulture()
         {
             Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (11,'S011','Comma Supplies',1,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (11); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (11)");

@@ -393,8 +393,8 @@ namespace AccountsManagement.Creditors
 				return;
 			}
 			
-			// When RePrint is 1 the order was loaded from the database, so saving is skipped and
-			// the order is only printed again under its existing number.
+			// When RePrint is 1 the order was loaded from the database or saved, so saving is skipped
+			// and the order is only printed again under its existing number.
 			if (RePrint != 1)
 			{
 				// A new order number is taken on every save. PadInvNo selects the prefix, for
@@ -460,8 +460,9 @@ namespace AccountsManagement.Creditors
 					}
 				}
 				// After a save the header controls are locked and the button reads "Re-Print".
-				// RePrint itself stays 0.
+				// RePrint is 1 from here, so further presses print the saved order again.
 				setReadOnly(0);
+				RePrint = 1;
 			}
 			PosPrinter.Print(1, mPoNo.Text, CmpKey, RgnKey, BrnKey);
 		}
