@@ -391,6 +391,28 @@ namespace Tests.ClubHospitalityPosJobs
         }
 
         [Fact]
+        public void PurchaseOrderIsSavedUnderACommaCulture()
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (14,'S014','Komma Supplies',1,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (14); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (14)");
+            Common.LoadClients();
+            var t = System.Threading.Thread.CurrentThread; var culture = t.CurrentCulture;
+            t.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var po = Open(new PurOrderAdmin());
+                Pick(po, "mCList", "Komma Supplies", "mCList_SelectEvent");
+                Pick(po, "mSalesPer", ";111", "mSalesPer_SelectEvent");
+                Grid(po).set_CellText(0, 0, "WASHER"); Grid(po).set_CellValue(0, 4, 12.5); Grid(po).set_CellValue(0, 5, 1);
+                Run(po, "Calc");
+                MessageBoxes.Answer(() => Click(po, "bPrint_Click"));
+                po.Close();
+            }
+            finally { t.CurrentCulture = culture; }
+
+            Assert.Equal("12.5", Rows("SELECT PurchaseOrders_SubTotal FROM purchaseorders WHERE PurchaseOrders_ClientKey=14"));
+        }
+
+        [Fact]
         public void GrvCreditNoteIsSavedUnderACommaCulture()
         {
             Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (11,'S011','Comma Supplies',1,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (11); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (11)");

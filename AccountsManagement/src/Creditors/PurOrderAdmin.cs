@@ -423,7 +423,7 @@ namespace AccountsManagement.Creditors
 					// takes the key of the new row, and 0 means the insert failed, so nothing else
 					// is written.
 					InsertString = "INSERT INTO purchaseorders (PurchaseOrders_Number,PurchaseOrders_Date,PurchaseOrders_ClientKey,PurchaseOrders_SubTotal,PurchaseOrders_Total,PurchaseOrders_Vat,PurchaseOrders_Posted,PurchaseOrders_SalesKey,PurchaseOrders_VatInd,PurchaseOrders_OrdNo,PurchaseOrders_CmpKey) VALUES ('" +
-					Esc(mPoNo.Text) + "','" + mCurDat + "'," + ClientKey.ToString() + "," + mSubTot.Text + "," + mTotal.Text + "," + mVat.Text + ",0," + SalesKey.ToString() + "," + mVatInd.SelectedIndex.ToString()+",'" + Esc(mOrdNo.Text)+"',"+Common.PRG.CurCmpKey.ToString()+")";
+					Esc(mPoNo.Text) + "','" + mCurDat + "'," + ClientKey.ToString() + "," + Convert.ToDouble(mSubTot.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(mTotal.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(mVat.Text).ToString(CultureInfo.InvariantCulture) + ",0," + SalesKey.ToString() + "," + mVatInd.SelectedIndex.ToString()+",'" + Esc(mOrdNo.Text)+"',"+Common.PRG.CurCmpKey.ToString()+")";
 					CurRec = DbApi.WriteToDBIns(InsertString, "purchaseorders");
 					if (CurRec == 0)
 					{
