@@ -507,6 +507,29 @@ namespace Tests.ClubHospitalityPosJobs
         }
 
         [Fact]
+        public void ServiceInvoiceIsSavedUnderACommaCulture()
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (15,'D015','Komma Buyer',0,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (15); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (15)");
+            Common.LoadClients();
+            var t = System.Threading.Thread.CurrentThread; var culture = t.CurrentCulture;
+            t.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var f = Open(new ServInvoice("0"));
+                Pick(f, "mCList", "Komma Buyer", "mCList_SelectEvent");
+                Pick(f, "mSalesPer", ";111", "mSalesPer_SelectEvent");
+                var s = Grid(f, "sGrid1");
+                s.set_CellText(0, 0, "CALL"); s.set_CellText(0, 1, "Call out"); s.set_CellValue(0, 2, 1); s.set_CellValue(0, 3, 12.5);
+                Run(f, "Calc");
+                MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
+                f.Close();
+            }
+            finally { t.CurrentCulture = culture; }
+
+            Assert.Equal("12.5", Rows("SELECT Sales_SubTotal FROM sales WHERE Sales_ClientKey=15"));
+        }
+
+        [Fact]
         public void WorkingStockSavesTheLoadOnce()
         {
             var f = Open(new WorkingStockAdmin());

@@ -497,13 +497,13 @@ namespace AccountsManagement.Service
                     "Sales_Reference,Sales_Msg,Sales_Deposit,Sales_WsKey," +
                     "Sales_RgnKey, Sales_BrnKey,Sales_PayMeth,Sales_CmpKey,Sales_Transaction) " +
                     "VALUES ('" + SqlText(mInvNo.Text) + "','" + mydate + "','Invoice'," +
-                    ClientKey.ToString() + "," + mSubTot.Text + "," + mTot.Text + "," +
-                    mVat.Text + "," + mVatInd.SelectedIndex.ToString() + "," + mDisc.Text + ",'" + SqlText(mOrdNo.Text) + "'," + SalesKey.ToString() + "," + Cost.ToString(CultureInfo.InvariantCulture) + "," +
+                    ClientKey.ToString() + "," + Convert.ToDouble(mSubTot.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(mTot.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                    Convert.ToDouble(mVat.Text).ToString(CultureInfo.InvariantCulture) + "," + mVatInd.SelectedIndex.ToString() + "," + Convert.ToDouble(mDisc.Text).ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(mOrdNo.Text) + "'," + SalesKey.ToString() + "," + Cost.ToString(CultureInfo.InvariantCulture) + "," +
                     PostType.ToString() + "," + GeneralLedger.GlCommon.GLP.CurAccountMonth.ToString() + "," +
                     GeneralLedger.GlCommon.GLP.CurAccountYear.ToString() + ",'IN'" +
                     ",'" + SqlText(Dadd1) + "','" + SqlText(Dadd2) + "','" + SqlText(Dadd3) + "','" +
                     SqlText(Dpcode) + "','" + SqlText(mRef.Text) + "','" +
-                    SqlText(mMess.Text) + "','" + mDep.Text + "'," + Common.PRG.WorkStationKey.ToString() + "," +
+                    SqlText(mMess.Text) + "','" + Convert.ToDouble(mDep.Text).ToString(CultureInfo.InvariantCulture) + "'," + Common.PRG.WorkStationKey.ToString() + "," +
                     RgnKey.ToString() + "," + BrnKey.ToString() + "," + mPayMeth.SelectedIndex.ToString() + "," + CmpKey.ToString() + "," + fix.ToString() + ")";
 
                     // The new sales key links the invoice lines, ledger postings and payment to
