@@ -530,6 +530,28 @@ namespace Tests.ClubHospitalityPosJobs
         }
 
         [Fact]
+        public void DebtorInvoiceIsSavedUnderACommaCulture()
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (16,'D016','Comma Buyer',0,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (16); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (16)");
+            Common.LoadClients();
+            var t = System.Threading.Thread.CurrentThread; var culture = t.CurrentCulture;
+            t.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var f = Open(new AccountsManagement.Debtors.mInvoice("0"));
+                Pick(f, "mCList", "Comma Buyer", "mCList_SelectEvent");
+                Pick(f, "mSalesPer", ";111", "mSalesPer_SelectEvent");
+                Grid(f).set_CellText(0, 0, "RING"); Grid(f).set_CellValue(0, 4, 1); Grid(f).set_CellValue(0, 6, 12.5); Grid(f).set_CellValue(0, 11, 1);
+                Run(f, "Calc");
+                MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
+                f.Close();
+            }
+            finally { t.CurrentCulture = culture; }
+
+            Assert.Equal("12.5", Rows("SELECT Sales_SubTotal FROM sales WHERE Sales_ClientKey=16"));
+        }
+
+        [Fact]
         public void WorkingStockSavesTheLoadOnce()
         {
             var f = Open(new WorkingStockAdmin());

@@ -514,10 +514,10 @@ namespace AccountsManagement.Debtors
                             + "Sales_ShortCode,Sales_DAdd1,Sales_DAdd2,Sales_DAdd3,Sales_DPCode,Sales_Reference,Sales_Msg,"
                             + "Sales_Deposit,Sales_WsKey,Sales_RgnKey, Sales_BrnKey,Sales_PayMeth,Sales_CmpKey,Sales_Transaction) "
                             + "VALUES ('" + SqlEsc(mInvNo.Text) + "','" + dt + "','Invoice'," + ClientKey.ToString() + ","
-                            + mSubTot.Text + "," + mTot.Text + "," + mVat.Text + "," + mVatInd.SelectedIndex.ToString() + "," + mDisc.Text
+                            + Convert.ToDouble(mSubTot.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(mTot.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(mVat.Text).ToString(CultureInfo.InvariantCulture) + "," + mVatInd.SelectedIndex.ToString() + "," + Convert.ToDouble(mDisc.Text).ToString(CultureInfo.InvariantCulture)
                             + ",'" + SqlEsc(mOrdNo.Text) + "'," + SalesKey.ToString() + "," + Cost.ToString(CultureInfo.InvariantCulture)
                             + "," + PostType.ToString() + "," + GlCommon.GLP.CurAccountMonth.ToString() + "," + GlCommon.GLP.CurAccountYear.ToString()
-                            + ",'IN','" + SqlEsc(Dadd1) + "','" + SqlEsc(Dadd2) + "','" + SqlEsc(Dadd3) + "','" + SqlEsc(Dpcode) + "','" + SqlEsc(mRef.Text) + "','" + SqlEsc(mMess.Text) + "','" + SqlEsc(mDep.Text) + "'," + PRG.WorkStationKey.ToString() + "," + RgnKey.ToString() + "," + BrnKey.ToString() + "," + mPayMeth.SelectedIndex.ToString() + "," + CmpKey.ToString() + "," + st.ToString() + ")";
+                            + ",'IN','" + SqlEsc(Dadd1) + "','" + SqlEsc(Dadd2) + "','" + SqlEsc(Dadd3) + "','" + SqlEsc(Dpcode) + "','" + SqlEsc(mRef.Text) + "','" + SqlEsc(mMess.Text) + "','" + Convert.ToDouble(mDep.Text).ToString(CultureInfo.InvariantCulture) + "'," + PRG.WorkStationKey.ToString() + "," + RgnKey.ToString() + "," + BrnKey.ToString() + "," + mPayMeth.SelectedIndex.ToString() + "," + CmpKey.ToString() + "," + st.ToString() + ")";
                  
                     CurRec = DbApi.WriteToDBIns(sqlSelectString, "sales");
                     if (CurRec == 0)
