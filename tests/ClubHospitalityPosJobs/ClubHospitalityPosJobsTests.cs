@@ -369,6 +369,50 @@ namespace Tests.ClubHospitalityPosJobs
         }
 
         [Fact]
+        public void PurchaseOrderReprintAfterSavePrintsTheSavedNumber()
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (13,'S013','Order Supplies',1,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (13); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (13)");
+            Common.LoadClients();
+            var po = Open(new PurOrderAdmin());
+            Pick(po, "mCList", "Order Supplies", "mCList_SelectEvent");
+            Pick(po, "mSalesPer", ";111", "mSalesPer_SelectEvent");
+            int r = Grid(po).ItemCount() - 1;
+            Grid(po).set_CellText(r, 0, "WASHER"); Grid(po).set_CellValue(r, 4, 10); Grid(po).set_CellValue(r, 5, 2);
+            Run(po, "Calc");
+
+            MessageBoxes.Answer(() => Click(po, "bPrint_Click"));
+            string saved = Get<TextBox>(po, "mPoNo").Text;
+            MessageBoxes.Answer(() => Click(po, "bPrint_Click"));   // Re-Print
+            po.Close();
+
+            Assert.Equal(saved, Get<TextBox>(po, "mPoNo").Text);
+            Assert.Equal(saved, Rows("SELECT PurchaseOrders_Number FROM purchaseorders WHERE PurchaseOrders_ClientKey=13"));
+            Assert.Equal("1", Rows("SELECT COUNT(*) FROM purchaseorderitems JOIN purchaseorders ON PurchaseOrderItems_POKey=PurchaseOrders_UKey WHERE PurchaseOrders_ClientKey=13"));
+        }
+
+        [Fact]
+        public void PurchaseOrderIsSavedUnderACommaCulture()
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (14,'S014','Komma Supplies',1,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (14); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (14)");
+            Common.LoadClients();
+            var t = System.Threading.Thread.CurrentThread; var culture = t.CurrentCulture;
+            t.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var po = Open(new PurOrderAdmin());
+                Pick(po, "mCList", "Komma Supplies", "mCList_SelectEvent");
+                Pick(po, "mSalesPer", ";111", "mSalesPer_SelectEvent");
+                Grid(po).set_CellText(0, 0, "WASHER"); Grid(po).set_CellValue(0, 4, 12.5); Grid(po).set_CellValue(0, 5, 1);
+                Run(po, "Calc");
+                MessageBoxes.Answer(() => Click(po, "bPrint_Click"));
+                po.Close();
+            }
+            finally { t.CurrentCulture = culture; }
+
+            Assert.Equal("12.5", Rows("SELECT PurchaseOrders_SubTotal FROM purchaseorders WHERE PurchaseOrders_ClientKey=14"));
+        }
+
+        [Fact]
         public void GrvCreditNoteIsSavedUnderACommaCulture()
         {
             Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (11,'S011','Comma Supplies',1,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (11); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (11)");
@@ -438,6 +482,73 @@ namespace Tests.ClubHospitalityPosJobs
             Assert.Equal("3,15", Rows("SELECT InvoiceData_Qty,InvoiceData_Cost FROM invoicedata,sales WHERE InvoiceData_InvKey=Sales_UKey AND Sales_ClientKey=7 AND InvoiceData_StockCode='BOLT'"));
             Assert.Equal("15", Rows("SELECT Sales_StockCost FROM sales WHERE Sales_ClientKey=7"));
             Assert.Equal("0,0", Rows("SELECT Sales_PayMeth,SalesPayment_PayMethod FROM sales JOIN salespayment ON SalesPayment_SalesKey=Sales_UKey WHERE Sales_ClientKey=7"));
+        }
+
+        [Fact]
+        public void ServiceInvoiceReprintAfterSavePrintsTheSavedNumber()
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (12,'D012','Service Buyer',0,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (12); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (12)");
+            Exec("INSERT INTO curnumbers (CurNumbers_Name,CurNumbers_No,CurNumbers_CmpKey,CurNumbers_BrnKey) VALUES ('InvNo',800,1,3)");
+            Common.LoadClients();
+            var f = Open(new ServInvoice("0"));
+            Pick(f, "mCList", "Service Buyer", "mCList_SelectEvent");
+            Pick(f, "mSalesPer", ";111", "mSalesPer_SelectEvent");
+            var s = Grid(f, "sGrid1");
+            s.set_CellText(0, 0, "CALL"); s.set_CellText(0, 1, "Call out"); s.set_CellValue(0, 2, 1); s.set_CellValue(0, 3, 40);
+            Run(f, "Calc");
+
+            MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
+            string saved = Get<TextBox>(f, "mInvNo").Text;
+            MessageBoxes.Answer(() => Click(f, "bPrint_Click"));   // Re-Print
+            f.Close();
+
+            Assert.Equal(saved, Get<TextBox>(f, "mInvNo").Text);
+            Assert.Equal(saved, Rows("SELECT Sales_Number FROM sales WHERE Sales_ClientKey=12"));
+        }
+
+        [Fact]
+        public void ServiceInvoiceIsSavedUnderACommaCulture()
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (15,'D015','Komma Buyer',0,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (15); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (15)");
+            Common.LoadClients();
+            var t = System.Threading.Thread.CurrentThread; var culture = t.CurrentCulture;
+            t.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var f = Open(new ServInvoice("0"));
+                Pick(f, "mCList", "Komma Buyer", "mCList_SelectEvent");
+                Pick(f, "mSalesPer", ";111", "mSalesPer_SelectEvent");
+                var s = Grid(f, "sGrid1");
+                s.set_CellText(0, 0, "CALL"); s.set_CellText(0, 1, "Call out"); s.set_CellValue(0, 2, 1); s.set_CellValue(0, 3, 12.5);
+                Run(f, "Calc");
+                MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
+                f.Close();
+            }
+            finally { t.CurrentCulture = culture; }
+
+            Assert.Equal("12.5", Rows("SELECT Sales_SubTotal FROM sales WHERE Sales_ClientKey=15"));
+        }
+
+        [Fact]
+        public void DebtorInvoiceIsSavedUnderACommaCulture()
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (16,'D016','Comma Buyer',0,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (16); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (16)");
+            Common.LoadClients();
+            var t = System.Threading.Thread.CurrentThread; var culture = t.CurrentCulture;
+            t.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var f = Open(new AccountsManagement.Debtors.mInvoice("0"));
+                Pick(f, "mCList", "Comma Buyer", "mCList_SelectEvent");
+                Pick(f, "mSalesPer", ";111", "mSalesPer_SelectEvent");
+                Grid(f).set_CellText(0, 0, "RING"); Grid(f).set_CellValue(0, 4, 1); Grid(f).set_CellValue(0, 6, 12.5); Grid(f).set_CellValue(0, 11, 1);
+                Run(f, "Calc");
+                MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
+                f.Close();
+            }
+            finally { t.CurrentCulture = culture; }
+
+            Assert.Equal("12.5", Rows("SELECT Sales_SubTotal FROM sales WHERE Sales_ClientKey=16"));
         }
 
         [Fact]

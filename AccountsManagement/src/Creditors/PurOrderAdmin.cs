@@ -393,8 +393,8 @@ namespace AccountsManagement.Creditors
 				return;
 			}
 			
-			// When RePrint is 1 the order was loaded from the database, so saving is skipped and
-			// the order is only printed again under its existing number.
+			// When RePrint is 1 the order was loaded from the database or saved, so saving is skipped
+			// and the order is only printed again under its existing number.
 			if (RePrint != 1)
 			{
 				// A new order number is taken on every save. PadInvNo selects the prefix, for
@@ -423,7 +423,7 @@ namespace AccountsManagement.Creditors
 					// takes the key of the new row, and 0 means the insert failed, so nothing else
 					// is written.
 					InsertString = "INSERT INTO purchaseorders (PurchaseOrders_Number,PurchaseOrders_Date,PurchaseOrders_ClientKey,PurchaseOrders_SubTotal,PurchaseOrders_Total,PurchaseOrders_Vat,PurchaseOrders_Posted,PurchaseOrders_SalesKey,PurchaseOrders_VatInd,PurchaseOrders_OrdNo,PurchaseOrders_CmpKey) VALUES ('" +
-					Esc(mPoNo.Text) + "','" + mCurDat + "'," + ClientKey.ToString() + "," + mSubTot.Text + "," + mTotal.Text + "," + mVat.Text + ",0," + SalesKey.ToString() + "," + mVatInd.SelectedIndex.ToString()+",'" + Esc(mOrdNo.Text)+"',"+Common.PRG.CurCmpKey.ToString()+")";
+					Esc(mPoNo.Text) + "','" + mCurDat + "'," + ClientKey.ToString() + "," + Convert.ToDouble(mSubTot.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(mTotal.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(mVat.Text).ToString(CultureInfo.InvariantCulture) + ",0," + SalesKey.ToString() + "," + mVatInd.SelectedIndex.ToString()+",'" + Esc(mOrdNo.Text)+"',"+Common.PRG.CurCmpKey.ToString()+")";
 					CurRec = DbApi.WriteToDBIns(InsertString, "purchaseorders");
 					if (CurRec == 0)
 					{
@@ -460,8 +460,9 @@ namespace AccountsManagement.Creditors
 					}
 				}
 				// After a save the header controls are locked and the button reads "Re-Print".
-				// RePrint itself stays 0.
+				// RePrint is 1 from here, so further presses print the saved order again.
 				setReadOnly(0);
+				RePrint = 1;
 			}
 			PosPrinter.Print(1, mPoNo.Text, CmpKey, RgnKey, BrnKey);
 		}

@@ -456,7 +456,7 @@ namespace AccountsManagement.Service
                 Common.mMessageBox("Please select a sales person.", "Information", 0);
                 return;
             }
-            // A reloaded invoice (RePrint 1) skips every database write and only prints again.
+            // A reloaded or saved invoice (RePrint 1) skips every database write and only prints again.
             if (RePrint != 1 )
             {
                 // Specials add their discount rows before the final Calc, so the saved totals
@@ -497,13 +497,13 @@ namespace AccountsManagement.Service
                     "Sales_Reference,Sales_Msg,Sales_Deposit,Sales_WsKey," +
                     "Sales_RgnKey, Sales_BrnKey,Sales_PayMeth,Sales_CmpKey,Sales_Transaction) " +
                     "VALUES ('" + SqlText(mInvNo.Text) + "','" + mydate + "','Invoice'," +
-                    ClientKey.ToString() + "," + mSubTot.Text + "," + mTot.Text + "," +
-                    mVat.Text + "," + mVatInd.SelectedIndex.ToString() + "," + mDisc.Text + ",'" + SqlText(mOrdNo.Text) + "'," + SalesKey.ToString() + "," + Cost.ToString(CultureInfo.InvariantCulture) + "," +
+                    ClientKey.ToString() + "," + Convert.ToDouble(mSubTot.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(mTot.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                    Convert.ToDouble(mVat.Text).ToString(CultureInfo.InvariantCulture) + "," + mVatInd.SelectedIndex.ToString() + "," + Convert.ToDouble(mDisc.Text).ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(mOrdNo.Text) + "'," + SalesKey.ToString() + "," + Cost.ToString(CultureInfo.InvariantCulture) + "," +
                     PostType.ToString() + "," + GeneralLedger.GlCommon.GLP.CurAccountMonth.ToString() + "," +
                     GeneralLedger.GlCommon.GLP.CurAccountYear.ToString() + ",'IN'" +
                     ",'" + SqlText(Dadd1) + "','" + SqlText(Dadd2) + "','" + SqlText(Dadd3) + "','" +
                     SqlText(Dpcode) + "','" + SqlText(mRef.Text) + "','" +
-                    SqlText(mMess.Text) + "','" + mDep.Text + "'," + Common.PRG.WorkStationKey.ToString() + "," +
+                    SqlText(mMess.Text) + "','" + Convert.ToDouble(mDep.Text).ToString(CultureInfo.InvariantCulture) + "'," + Common.PRG.WorkStationKey.ToString() + "," +
                     RgnKey.ToString() + "," + BrnKey.ToString() + "," + mPayMeth.SelectedIndex.ToString() + "," + CmpKey.ToString() + "," + fix.ToString() + ")";
 
                     // The new sales key links the invoice lines, ledger postings and payment to
@@ -630,6 +630,7 @@ namespace AccountsManagement.Service
                 }
                 // After saving, the form locks, and the button changes to Re-Print.
                 setReadOnly(0);
+                RePrint = 1;
             }
             // Printing runs for both new and reloaded invoices.
             PosPrinter.Print(19, mInvNo.Text, CmpKey, RgnKey, BrnKey);
