@@ -84,6 +84,14 @@ namespace Tests
             using (var conn = new MySqlConnection(conStr ?? Common.ConStr)) { conn.Open(); new MySqlCommand(sql, conn).ExecuteNonQuery(); }
         }
 
+        /// <summary>A client (type 0) or supplier (type 1) of company cmpKey with its data and photo rows, loaded into the list the screens read.</summary>
+        public static void AddClient(int key, string accNo, string name, int type, int cmpKey, string idNo = "")
+        {
+            Exec("INSERT INTO client (Client_UKey,Client_Name,Client_AccountNo,Client_IDNumber,Client_CmpKey,Client_Type) VALUES (" + key + ",'" + name + "','" + accNo + "','" + idNo + "'," + cmpKey + "," + type + ")");
+            Exec("INSERT INTO clientdata (ClientData_ClientKey) VALUES (" + key + "); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (" + key + ")");
+            Common.LoadClients();
+        }
+
         public static object Scalar(string sql, string conStr = null)
         {
             using (var conn = new MySqlConnection(conStr ?? Common.ConStr)) { conn.Open(); return new MySqlCommand(sql, conn).ExecuteScalar(); }

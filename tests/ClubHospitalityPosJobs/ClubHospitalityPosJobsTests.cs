@@ -61,6 +61,15 @@ namespace Tests.ClubHospitalityPosJobs
             GlCommon.GLP.CurAccountMonth = 3; GlCommon.GLP.CurAccountYear = 2026;
         }
 
+        /// <summary>Runs a under de-DE, whose decimal separator is a comma, then puts the culture back.</summary>
+        static void InCommaCulture(Action a)
+        {
+            var t = System.Threading.Thread.CurrentThread; var culture = t.CurrentCulture;
+            t.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try { a(); }
+            finally { t.CurrentCulture = culture; }
+        }
+
         static void Exit(object f, int row, int col) => Run(f, "mGrid1_AfterCellExit", Get(f, "mGrid1"), new _DctGridEvents_AfterCellExitEvent(row, (short)col));
 
         /// <summary>
@@ -108,15 +117,12 @@ namespace Tests.ClubHospitalityPosJobs
         [Fact]
         public void ClubFunctionCostIsSavedUnderACommaDecimalCulture()
         {
-            var t = System.Threading.Thread.CurrentThread; var culture = t.CurrentCulture;
-            t.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
-            try
+            InCommaCulture(() =>
             {
                 var f = new FunctionAdmin();
                 int r = Grid(f).AddItem("DANCE"); Grid(f).set_CellValue(r, 2, 12.5);
                 MessageBoxes.Answer(() => Run(f, "bUpdare_Click", null, EventArgs.Empty));
-            }
-            finally { t.CurrentCulture = culture; }
+            });
             Assert.Equal("12.5", Rows("SELECT ClubFunctions_Cost FROM clubfunctions WHERE ClubFunctions_Code='DANCE'"));
         }
 
@@ -350,9 +356,8 @@ namespace Tests.ClubHospitalityPosJobs
         [Fact]
         public void GrvCreditNoteReprintAfterSavePrintsTheSavedNumber()
         {
-            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (10,'S010','Credit Supplies',1,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (10); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (10)");
+            AddClient(10, "S010", "Credit Supplies", 1, 1);
             Exec("INSERT INTO curnumbers (CurNumbers_Name,CurNumbers_No,CurNumbers_CmpKey,CurNumbers_BrnKey) VALUES ('GrvCrnNo',700,1,3)");
-            Common.LoadClients();
             var crn = Open(new CrdCreditNote("0", 0));
             Set(crn, "ClientKey", 10); Set(crn, "SalesKey", 111);   // as the supplier and sales person picks set them
             var g = Grid(crn);
@@ -371,8 +376,7 @@ namespace Tests.ClubHospitalityPosJobs
         [Fact]
         public void PurchaseOrderReprintAfterSavePrintsTheSavedNumber()
         {
-            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (13,'S013','Order Supplies',1,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (13); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (13)");
-            Common.LoadClients();
+            AddClient(13, "S013", "Order Supplies", 1, 1);
             var po = Open(new PurOrderAdmin());
             Pick(po, "mCList", "Order Supplies", "mCList_SelectEvent");
             Pick(po, "mSalesPer", ";111", "mSalesPer_SelectEvent");
@@ -393,11 +397,8 @@ namespace Tests.ClubHospitalityPosJobs
         [Fact]
         public void PurchaseOrderIsSavedUnderACommaCulture()
         {
-            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (14,'S014','Komma Supplies',1,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (14); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (14)");
-            Common.LoadClients();
-            var t = System.Threading.Thread.CurrentThread; var culture = t.CurrentCulture;
-            t.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
-            try
+            AddClient(14, "S014", "Komma Supplies", 1, 1);
+            InCommaCulture(() =>
             {
                 var po = Open(new PurOrderAdmin());
                 Pick(po, "mCList", "Komma Supplies", "mCList_SelectEvent");
@@ -406,8 +407,7 @@ namespace Tests.ClubHospitalityPosJobs
                 Run(po, "Calc");
                 MessageBoxes.Answer(() => Click(po, "bPrint_Click"));
                 po.Close();
-            }
-            finally { t.CurrentCulture = culture; }
+            });
 
             Assert.Equal("12.5", Rows("SELECT PurchaseOrders_SubTotal FROM purchaseorders WHERE PurchaseOrders_ClientKey=14"));
         }
@@ -415,11 +415,8 @@ namespace Tests.ClubHospitalityPosJobs
         [Fact]
         public void GrvCreditNoteIsSavedUnderACommaCulture()
         {
-            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (11,'S011','Comma Supplies',1,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (11); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (11)");
-            Common.LoadClients();
-            var t = System.Threading.Thread.CurrentThread; var culture = t.CurrentCulture;
-            t.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
-            try
+            AddClient(11, "S011", "Comma Supplies", 1, 1);
+            InCommaCulture(() =>
             {
                 var crn = Open(new CrdCreditNote("0", 0));
                 Set(crn, "ClientKey", 11); Set(crn, "SalesKey", 111);
@@ -428,8 +425,7 @@ namespace Tests.ClubHospitalityPosJobs
                 Run(crn, "Calc");
                 MessageBoxes.Answer(() => Click(crn, "bPrint_Click"));
                 crn.Close();
-            }
-            finally { t.CurrentCulture = culture; }
+            });
 
             Assert.Equal("12.5", Rows("SELECT PurchaseCredit_SubTotal FROM purchasecredit WHERE PurchaseCredit_ClientKey=11"));
         }
@@ -437,10 +433,7 @@ namespace Tests.ClubHospitalityPosJobs
         [Fact]
         public void CreditorPaymentWithCentsIsSavedUnderACommaCulture()
         {
-            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
-            try { MessageBoxes.Answer(() => CreditorCommon.InsertPayment(12.5, 20, new DateTime(2026, 3, 10), 60, 0, 0, 9, "G60", 1, 2, 3, 0)); }
-            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            InCommaCulture(() => MessageBoxes.Answer(() => CreditorCommon.InsertPayment(12.5, 20, new DateTime(2026, 3, 10), 60, 0, 0, 9, "G60", 1, 2, 3, 0)));
 
             Assert.Equal("12.5", Rows("SELECT PurchasePayment_Total FROM purchasepayment WHERE PurchasePayment_PurKey=60"));
         }
@@ -487,9 +480,8 @@ namespace Tests.ClubHospitalityPosJobs
         [Fact]
         public void ServiceInvoiceReprintAfterSavePrintsTheSavedNumber()
         {
-            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (12,'D012','Service Buyer',0,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (12); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (12)");
+            AddClient(12, "D012", "Service Buyer", 0, 1);
             Exec("INSERT INTO curnumbers (CurNumbers_Name,CurNumbers_No,CurNumbers_CmpKey,CurNumbers_BrnKey) VALUES ('InvNo',800,1,3)");
-            Common.LoadClients();
             var f = Open(new ServInvoice("0"));
             Pick(f, "mCList", "Service Buyer", "mCList_SelectEvent");
             Pick(f, "mSalesPer", ";111", "mSalesPer_SelectEvent");
@@ -509,11 +501,8 @@ namespace Tests.ClubHospitalityPosJobs
         [Fact]
         public void ServiceInvoiceIsSavedUnderACommaCulture()
         {
-            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (15,'D015','Komma Buyer',0,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (15); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (15)");
-            Common.LoadClients();
-            var t = System.Threading.Thread.CurrentThread; var culture = t.CurrentCulture;
-            t.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
-            try
+            AddClient(15, "D015", "Komma Buyer", 0, 1);
+            InCommaCulture(() =>
             {
                 var f = Open(new ServInvoice("0"));
                 Pick(f, "mCList", "Komma Buyer", "mCList_SelectEvent");
@@ -523,8 +512,7 @@ namespace Tests.ClubHospitalityPosJobs
                 Run(f, "Calc");
                 MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
                 f.Close();
-            }
-            finally { t.CurrentCulture = culture; }
+            });
 
             Assert.Equal("12.5", Rows("SELECT Sales_SubTotal FROM sales WHERE Sales_ClientKey=15"));
         }
@@ -532,11 +520,8 @@ namespace Tests.ClubHospitalityPosJobs
         [Fact]
         public void DebtorInvoiceIsSavedUnderACommaCulture()
         {
-            Exec("INSERT INTO client (Client_UKey,Client_AccountNo,Client_Name,Client_Type,Client_CmpKey) VALUES (16,'D016','Comma Buyer',0,1); INSERT INTO clientdata (ClientData_ClientKey) VALUES (16); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (16)");
-            Common.LoadClients();
-            var t = System.Threading.Thread.CurrentThread; var culture = t.CurrentCulture;
-            t.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
-            try
+            AddClient(16, "D016", "Comma Buyer", 0, 1);
+            InCommaCulture(() =>
             {
                 var f = Open(new AccountsManagement.Debtors.mInvoice("0"));
                 Pick(f, "mCList", "Comma Buyer", "mCList_SelectEvent");
@@ -545,8 +530,7 @@ namespace Tests.ClubHospitalityPosJobs
                 Run(f, "Calc");
                 MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
                 f.Close();
-            }
-            finally { t.CurrentCulture = culture; }
+            });
 
             Assert.Equal("12.5", Rows("SELECT Sales_SubTotal FROM sales WHERE Sales_ClientKey=16"));
         }
@@ -634,9 +618,8 @@ namespace Tests.ClubHospitalityPosJobs
             var g = Grid(f);
             g.set_CellText(0, 0, "MONTHLY"); g.set_CellText(0, 3, "Per Usage"); g.set_CellValue(0, 4, 12.5);
             g.set_CellValue(g.AddItem("CALLOUT"), 4, 3);   // no frequency picked
-            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");   // decimal comma
-            try { MessageBoxes.Answer(() => Run(f, "bUpdare_Click")); } finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; f.Close(); }
+            InCommaCulture(() => MessageBoxes.Answer(() => Run(f, "bUpdare_Click")));
+            f.Close();
 
             Assert.Equal("MONTHLY,1,12.5 | CALLOUT,0,3", Rows("SELECT ServOffered_Code,ServOffered_Freq,ServOffered_Cost FROM servoffered ORDER BY ServOffered_Key"));
         }

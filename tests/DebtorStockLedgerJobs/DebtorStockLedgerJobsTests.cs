@@ -213,18 +213,10 @@ namespace Tests.DebtorStockLedgerJobs
             Assert.Empty(MessageBoxes.Answer(() => Click(new AccountsManagement.MyUtils.BalanceClients(), "bBalance_Click")));
         }
 
-        /// <summary>A client (type 0) or supplier (type 1) of company 11, loaded into the list the screens read.</summary>
-        static void AddClient(int key, string name, string idNo, int type)
-        {
-            Exec("INSERT INTO client (Client_UKey,Client_Name,Client_AccountNo,Client_IDNumber,Client_CmpKey,Client_Type) VALUES (" + key + ",'" + name + "','D" + key + "','" + idNo + "',11," + type + ")");
-            Exec("INSERT INTO clientdata (ClientData_ClientKey) VALUES (" + key + "); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (" + key + ")");
-            Common.LoadClients();
-        }
-
         [Fact]
         public void SupplierListLeavesOutClientAccounts()
         {
-            AddClient(240, "Cee Lient", "", 0); AddClient(241, "Sue Plier", "", 1);
+            AddClient(240, "D240", "Cee Lient", 0, 11); AddClient(241, "D241", "Sue Plier", 1, 11);
             var cl = new ClientList(1);
             Set(cl, "CmpKey", 11);
             Run(cl, "LoadClientList");
@@ -251,7 +243,7 @@ namespace Tests.DebtorStockLedgerJobs
         [Fact]
         public void LaybyStatementListHeadsTheNameColumnName()
         {
-            AddClient(242, "Id Holder", "8001015009087", 0);
+            AddClient(242, "D242", "Id Holder", 0, 11, "8001015009087");
             Common.GLD.CListFormat = 3;
             var ls = Open(new LaybuyStatement());
             Common.GLD.CListFormat = 0;
@@ -280,7 +272,7 @@ namespace Tests.DebtorStockLedgerJobs
         [Fact]
         public void LaybyReportListsOnlyThePeriodAndBranchChosen()
         {
-            AddClient(246, "Lay Buyer", "", 0);
+            AddClient(246, "D246", "Lay Buyer", 0, 11);
             Exec("INSERT INTO laybuy (LayBuy_UKey,LayBuy_Number,Laybuy_ClientKey,Laybuy_Date,Laybuy_CmpKey,Laybuy_RgnKey,Laybuy_BrnKey,Laybuy_Code) VALUES (247,'247',246,'2026-03-10',11,11,111,'RING'),(248,'248',246,'2025-01-05',11,11,111,'OLD'),(249,'249',246,'2026-03-10',11,11,112,'AWAY')");
             var rep = new mLaybuyRep(0);
             Set(rep, "CmpKey", 11); Set(rep, "RgnKey", 11); Set(rep, "BrnKey", 111);
@@ -434,10 +426,8 @@ namespace Tests.DebtorStockLedgerJobs
         [Fact]
         public void InvoiceReprintAfterSavePrintsTheSavedNumber()
         {
-            Exec("INSERT INTO client (Client_UKey,Client_Name,Client_AccountNo,Client_CmpKey,Client_Type) VALUES (165,'Re Printer','D165',11,0)");
-            Exec("INSERT INTO clientdata (ClientData_ClientKey) VALUES (165); INSERT INTO clientphoto (ClientPhoto_ClientKey) VALUES (165)");
+            AddClient(165, "D165", "Re Printer", 0, 11);
             Exec("INSERT INTO curnumbers (CurNumbers_Name,CurNumbers_No,CurNumbers_CmpKey,CurNumbers_BrnKey) VALUES ('InvNo',900,11,111)");
-            Common.LoadClients();
             Common.STF.Add(new Staff { Key = 166, Name = "Rep", SalesStaff = 1, BranchKey = 111 });
             var inv = Open(new mInvoice("0"));
             Pick(inv, "mCList", "Re Printer", "mCList_SelectEvent");
