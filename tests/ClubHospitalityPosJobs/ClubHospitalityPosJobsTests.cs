@@ -568,6 +568,41 @@ namespace Tests.ClubHospitalityPosJobs
             f.Close();
         }
 
+        /// <summary>A second branch with its own cashier, Kim, for the pickers that reload on a change of branch.</summary>
+        static void AddBranch4()
+        {
+            Common.BRN.Add(new Branchs(4, "Branch 4", "B4", "", 0));
+            Common.STF.Add(new Staff { Key = 112, Name = "Kim", SalesStaff = 1, Cashier = 1, BranchKey = 4 });
+        }
+
+        static string[] Cashiers(Form f)
+        {
+            var c = Get<AxCTCOMBOLib.AxctCombo>(f, "mSalesPer");
+            return Enumerable.Range(0, c.ListCount()).Select(i => c.get_ListText((short)i)).ToArray();
+        }
+
+        [Fact]
+        public void MonthlySalesOfAnotherBranchListOnlyItsCashiers()
+        {
+            AddBranch4();
+            var f = Open(new MonthlySales());
+            Ctl<ComboBox>(f, "mBrn").SelectedIndex = 1;
+
+            Assert.Equal(new[] { "Kim;112" }, Cashiers(f));
+            f.Close();
+        }
+
+        [Fact]
+        public void PosCreditsOfAnotherBranchListOnlyItsCashiers()
+        {
+            AddBranch4();
+            var f = Open(new PosCredits());
+            Ctl<ComboBox>(f, "mBrn").SelectedIndex = 1;
+
+            Assert.Equal(new[] { "Kim;112" }, Cashiers(f));
+            f.Close();
+        }
+
         [Fact]
         public void DailyTransactionsListTheTerminalsSales()
         {
@@ -609,6 +644,26 @@ namespace Tests.ClubHospitalityPosJobs
             f.Close();
 
             Assert.Equal("2,8,3 | 2,0,4", Rows("SELECT DailyCashUp_WorkStationKey,DailyCashUp_Status,DailyCashUp_50 FROM dailycashup ORDER BY DailyCashUp_UKey"));
+        }
+
+        [Fact]
+        public void CashUpOfAnotherTerminalKeepsTheFirstTerminalsCount()
+        {
+            var f = Open(new CashTally(0));
+            var g = Grid(f, "mGrid");
+            Pick(f, "mSalesPer", "Terminal 3;", "mSalesPer_SelectEvent");
+            Run(f, "bList_Click");
+            g.set_CellValue(4, 1, 3);
+            Run(f, "bSave_Click");
+            Pick(f, "mSalesPer", "Terminal 4;", "mSalesPer_SelectEvent");
+            Run(f, "bList_Click");
+            g.set_CellValue(4, 1, 5);
+            Run(f, "bSave_Click");
+            f.Close();
+            string rows = Rows("SELECT DailyCashUp_WorkStationKey,DailyCashUp_Status,DailyCashUp_50 FROM dailycashup WHERE DailyCashUp_WorkStationKey IN (3,4) ORDER BY DailyCashUp_UKey");
+            Exec("DELETE FROM dailycashup WHERE DailyCashUp_WorkStationKey IN (3,4)");    // ReSavedCashUpKeepsItsTerminal reads every count
+
+            Assert.Equal("3,0,3 | 4,0,5", rows);
         }
 
         [Fact]

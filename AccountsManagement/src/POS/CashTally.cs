@@ -278,9 +278,11 @@ namespace AccountsManagement.POS
             mGrid.AddItem("20c");
             mGrid.AddItem("10c");
             // The float and total are blanked too, so figures from another selection are not
-            // printed. They stay blank until List is pressed again.
+            // printed. They stay blank until List is pressed again. CurRec is dropped with them,
+            // so a save for the new selection does not retire the count of the old one.
             mTotal.Text = "";
             mFloat.Text = "";
+            CurRec = 0;
             mDrawings.ClearItems();
         }
 

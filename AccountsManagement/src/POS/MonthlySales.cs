@@ -139,6 +139,7 @@ namespace AccountsManagement.POS
         {
             string ss;
             int iF = 0;
+            mSalesPer.ClearList();
             foreach (Staff stf in Common.STF)
             {
                 // Only cashiers of the selected branch are listed, and SalesKey defaults to the

@@ -112,6 +112,7 @@ namespace AccountsManagement.POS
         {
             int i = 0;
             string mS;
+            mSalesPer.ClearList();
             foreach (var c in Common.STF)
             {
                 if (c.Cashier == 1 && c.BranchKey == BrnKey)
