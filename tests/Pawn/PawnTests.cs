@@ -249,6 +249,44 @@ namespace Tests.Pawn
             f.Close();
         }
 
+        /// <summary>Only the pledges of the company and region chosen on the search are listed.</summary>
+        [Fact]
+        public void PawnSearchListsOnlyTheChosenCompanyAndRegion()
+        {
+            Pledge(160, "Q1", null, "Q1 - 1=0");
+            Pledge(161, "Q2", null, "Q2 - 1=0");
+            Pledge(162, "Q3", null, "Q3 - 1=0");
+            Exec("UPDATE pawngoods SET PawnGoods_CmpKey=2 WHERE PawnGoods_UKey=161");
+            Exec("UPDATE pawngoods SET PawnGoods_RgnKey=5 WHERE PawnGoods_UKey=162");
+            var f = Open(new PawnSearch(0), 300);
+            ((TextBox)Get(f, "mItemNo")).Text = "Q";
+            Click(f, "bSearch_Click");
+
+            AxCTGRIDLib.AxctGrid g = Grid(f);
+            Assert.Equal("Q1 - 1", string.Join("|", Enumerable.Range(0, g.ItemCount()).Select(r => g.get_CellText(r, 2)).Where(c => c != "")));
+            f.Close();
+        }
+
+        /// <summary>Two items of a pledge put into stock (under their own codes), one of them sold: only it gets a Sold row.</summary>
+        [Fact]
+        public void PawnSearchShowsSoldOnlyForTheStockedItemSold()
+        {
+            Pledge(165, "K1", null, "K1 - 1=6", "K1 - 2=6");
+            Exec("UPDATE pawngoods SET PawnGoods_Status=6 WHERE PawnGoods_UKey=165");
+            Exec("INSERT INTO sales (Sales_UKey,Sales_CmpKey,Sales_Date) VALUES (165,1,'2025-03-04 10:00:00')");
+            Exec("INSERT INTO invoicedata (InvoiceData_InvKey,InvoiceData_StockCode) VALUES (165,'K1 - 1')");
+            var f = Open(new PawnSearch(0), 300);
+            ((TextBox)Get(f, "mItemNo")).Text = "K1";
+            Click(f, "bSearch_Click");
+
+            AxCTGRIDLib.AxctGrid g = Grid(f);
+            // each item's code, then the first word of each history row under it
+            var rows = Enumerable.Range(0, g.ItemCount()).Select(r => g.get_CellText(r, 2) != "" ? g.get_CellText(r, 2) : g.get_CellText(r, 3).Split(' ')[0]);
+            Assert.Equal("K1 - 1|Inserted|Sold|K1 - 2|Inserted", string.Join("|", rows));
+            Assert.Equal("Sold on the " + MyTime.GetStringShortDispDate(new DateTime(2025, 3, 4)), g.get_CellText(2, 3));
+            f.Close();
+        }
+
         /// <summary>A new client's pledge; the docket print reads the client from the pledge as LoadPawnGoods loads it.</summary>
         [Fact]
         public void ANewPledgeIsCapturedWithNoInitiationFeeSet()

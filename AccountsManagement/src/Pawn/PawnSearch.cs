@@ -237,14 +237,16 @@ namespace AccountsManagement.Pawn
                     iRow = mGrid1.AddItem(" ");
                     mGrid1.set_CellText(iRow, 3, sTrans);
                     mGrid1.set_CellStyle(iRow, 3, 4);
-                    // Stocked goods are looked up for sale under the item code with "PN" in front.
-                    // A sold row is always added for status 6, whatever date comes back.
-                    sItem = "PN" + sItem;
+                    // Stocked goods are sold under their item code, as ExpiredItemsToStock makes the
+                    // stock item. A sold row is added only when a sale is found (1980 means none).
                     dDate = PawnCommon.GetSoldDate(sItem);
-                    sTrans = "Sold on the " + MyTime.GetStringShortDispDate(dDate);
-                    iRow = mGrid1.AddItem(" ");
-                    mGrid1.set_CellText(iRow, 3, sTrans);
-                    mGrid1.set_CellStyle(iRow, 3, 5);
+                    if (dDate.Year > 1980)
+                    {
+                        sTrans = "Sold on the " + MyTime.GetStringShortDispDate(dDate);
+                        iRow = mGrid1.AddItem(" ");
+                        mGrid1.set_CellText(iRow, 3, sTrans);
+                        mGrid1.set_CellStyle(iRow, 3, 5);
+                    }
                 }
             }
         }
@@ -255,15 +257,18 @@ namespace AccountsManagement.Pawn
             var PeriodT = MyTime.GetStringShortDate(mDateT.Value);
 
             // Every filter below is appended with AND to this base join, so an empty form lists
-            // all pawned goods of all clients. Company, region and branch keys are kept but never
-            // added to the query.
+            // all pawned goods of all clients of the chosen company and region; branch 0 takes
+            // every branch of the region.
             String SelectStr = "SELECT PawnGoodsData_ItemCode,PawnGoodsData_Desc,PawnGoodsData_Desc1,"
                 + "PawnGoods_Status,PawnGoods_Date,PawnGoods_DueDate,PawnGoodsData_GivenAmt,PawnGoods_DueAmount,"
                 + "PawnGoodsData_Key,PawnGoods_UKey,"
                 + "Client_Name,Client_IDNumber,Client_AccountNo,Client_UKey "
                 + "FROM pawngoodsdata,pawngoods,client"
                 + " WHERE PawnGoods_ClientKey=Client_UKey"
-                + " AND PawnGoodsData_PawnKey=PawnGoods_UKey ";
+                + " AND PawnGoodsData_PawnKey=PawnGoods_UKey "
+                + " AND PawnGoods_CmpKey=" + CmpKey.ToString() + " AND PawnGoods_RgnKey=" + RgnKey.ToString();
+            if (BrnKey > 0)
+                SelectStr += " AND PawnGoods_BrnKey=" + BrnKey.ToString();
             if (mItemNo.Text != "")
             {
                 // Item code matches as a prefix only; the other text filters match anywhere in the
