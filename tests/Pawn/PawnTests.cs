@@ -404,6 +404,26 @@ namespace Tests.Pawn
             Common.BRN.Add(new Branchs { Key = 0, Name = "Main" });  // closing reloads the branches, which this database has none of
         }
 
+        /// <summary>A day's new pledge, renewal and redeem with cents in their amounts.</summary>
+        [Fact]
+        public void DailyMovementTakesAmountsWithCents()
+        {
+            Pledge(192, "F1", "2025-03-12", "F1 - 1=0");
+            Pledge(193, "F1-R", "2025-03-12", "F1-R - 1=0");
+            Exec("UPDATE pawngoods SET PawnGoods_GivenAmount=IF(PawnGoods_UKey=192,150.5,99.25),PawnGoods_Month=3,PawnGoods_Year=2025 WHERE PawnGoods_UKey IN (192,193)");
+            Exec("INSERT INTO pawnredeem (PawnRedeem_PawnKey,PawnRedeem_DocNo,PawnRedeem_ClientKey,PawnRedeem_CmpKey,PawnRedeem_Date,PawnRedeem_Month,PawnRedeem_Year,PawnRedeem_AmtGiven,PawnRedeem_Status) VALUES " +
+                "(192,'FR1',7,1,'2025-03-12',3,2025,80.5,0)");
+            var f = Open(new DailyStockMov(), 300);
+            Get<ComboBox>(f, "mYear").SelectedItem = "2025";
+            Get<ComboBox>(f, "mMonth").SelectedIndex = 2;
+            Click(f, "bList_Click");
+
+            AxCTGRIDLib.AxctGrid g = Grid(f);
+            Assert.Equal("150.50,99.25,80.50", g.get_CellText(12, 2) + "," + g.get_CellText(12, 4) + "," + g.get_CellText(12, 8));
+            f.Close();
+            Common.BRN.Add(new Branchs { Key = 0, Name = "Main" });  // closing reloads the branches, which this database has none of
+        }
+
         [Fact]
         public void GoldRedeemTakesOnlyTheItemsOfTheDocketLoadedLast()
         {

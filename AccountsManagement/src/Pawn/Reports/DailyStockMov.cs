@@ -284,7 +284,7 @@ namespace AccountsManagement.Pawn.Reports {
             foreach (DataRow dtr in adt.Rows) {
                 sdte = Convert.ToDateTime(dtr["PawnGoods_Date"]);
                 val = Convert.ToInt32(dtr["CNT"].ToString());
-                amt = Convert.ToInt32(dtr["AMT"].ToString());
+                amt = Convert.ToDouble(dtr["AMT"]);
                 // The day of the month is the grid row. One row per day comes back from GROUP BY,
                 // so each day's cells are written once.
                 itm = sdte.Day;
@@ -314,7 +314,7 @@ namespace AccountsManagement.Pawn.Reports {
            foreach (DataRow dtr in adt.Rows) {
                 sdte = Convert.ToDateTime(dtr["PawnGoods_Date"]);
                 val = Convert.ToInt32(dtr["CNT"].ToString());
-                amt = Convert.ToInt32(dtr["AMT"].ToString());
+                amt = Convert.ToDouble(dtr["AMT"]);
                 itm = sdte.Day;
                 mGrid1.set_CellText((short)itm, (short)3, val.ToString("#0"));
                 mGrid1.set_CellText((short)itm, (short)4, amt.ToString("#0.00"));
@@ -342,7 +342,7 @@ namespace AccountsManagement.Pawn.Reports {
             foreach (DataRow dtr in adt.Rows) {
                 sdte = Convert.ToDateTime(dtr["PawnRedeem_Date"]);
                 val = Convert.ToInt32(dtr["CNT"].ToString());
-                amt = Convert.ToInt32(dtr["AMT"].ToString());
+                amt = Convert.ToDouble(dtr["AMT"]);
                 itm = sdte.Day;
                 mGrid1.set_CellText((short)itm, (short)7, val.ToString("#0"));
                 mGrid1.set_CellText((short)itm, (short)8, amt.ToString("#0.00"));
@@ -375,7 +375,7 @@ namespace AccountsManagement.Pawn.Reports {
            foreach (DataRow dtr in adt.Rows) {
                 sdte = Convert.ToDateTime(dtr["PawnGoods_DueDate"]);
                 val = Convert.ToInt32(dtr["CNT"].ToString());
-                amt = Convert.ToInt32(dtr["AMT"].ToString());
+                amt = Convert.ToDouble(dtr["AMT"]);
                 itm = sdte.Day;
                 mGrid1.set_CellText((short)itm, (short)9, val.ToString("#0"));
                 mGrid1.set_CellText((short)itm, (short)10, amt.ToString("#0.00"));
@@ -410,7 +410,7 @@ namespace AccountsManagement.Pawn.Reports {
             foreach (DataRow dtr in adt.Rows) {
                 sdte = Convert.ToDateTime(dtr["PawnAllocStock_Date"]);
                 val = Convert.ToInt32(dtr["CNT"].ToString());
-                amt = Convert.ToInt32(dtr["AMT"].ToString());
+                amt = Convert.ToDouble(dtr["AMT"]);
                 itm = sdte.Day;
                 mGrid1.set_CellText((short)itm, (short)13, val.ToString("#0"));
                 mGrid1.set_CellText((short)itm, (short)14, amt.ToString("#0.00"));
