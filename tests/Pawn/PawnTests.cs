@@ -249,6 +249,31 @@ namespace Tests.Pawn
             f.Close();
         }
 
+        [Fact]
+        public void AgeDistributionSharesAreEachBranchsOwn()
+        {
+            Exec("UPDATE pawngoods SET PawnGoods_Status=9 WHERE PawnGoods_Status IN (0,1)");
+            Pledge(132, "A3", null, "A3 - 1=0");
+            Pledge(133, "B3", null, "B3 - 1=0");
+            Pledge(134, "B4", DateTime.Today.AddMonths(-5).ToString("yyyy-MM-dd"), "B4 - 1=0");
+            Pledge(135, "Z3", null, "Z3 - 1=0");  // another company's pledge, in a branch of its own
+            Exec("UPDATE pawngoods SET PawnGoods_BrnKey=IF(PawnGoods_UKey=132,111,112) WHERE PawnGoods_UKey IN (132,133,134)");
+            Exec("UPDATE pawngoods SET PawnGoods_CmpKey=2,PawnGoods_BrnKey=211 WHERE PawnGoods_UKey=135");
+            var north = new Branchs { Key = 112, Name = "North" };
+            Common.BRN.Add(north);
+            try
+            {
+                var f = Open(new AgeDistrobution(), 300);
+                AxCTGRIDLib.AxctGrid g = Grid(f);
+
+                // rows: Main, North, GROUP TOTAL, GROUP %, Main%, North%, blank, TOTAL Main, TOTAL North
+                Assert.Equal("North%,50,50", g.get_CellText(5, 0) + "," + g.get_CellValue(5, 1) + "," + g.get_CellValue(5, 2));
+                Assert.Equal("TOTAL North,2,400", g.get_CellText(8, 0) + "," + g.get_CellValue(8, 1) + "," + g.get_CellValue(8, 2));
+                f.Close();
+            }
+            finally { Common.BRN.Remove(north); }
+        }
+
         /// <summary>Only the pledges of the company and region chosen on the search are listed.</summary>
         [Fact]
         public void PawnSearchListsOnlyTheChosenCompanyAndRegion()

@@ -49,10 +49,11 @@ namespace AccountsManagement.Pawn.Reports
 			int[,] ages = new int[Common.BRN.Count,15];
 			double[,] amts = new double[Common.BRN.Count,15];
 			DataTable dt = new DataTable();
-			// Sorting by branch key is required because the branch index advances on each key
-			// change. Keys 3,3,5 give indexes 0,0,1.
+			// Only the current company's pledges, as Common.BRN holds only its branches. Sorting by
+			// branch key is required because the branch index advances on each key change. Keys
+			// 3,3,5 give indexes 0,0,1.
 			string qry = "SELECT PawnGoods_BrnKey,PawnGoods_UKey,PawnGoods_Date,PawnGoods_GivenAmount FROM pawngoods WHERE PawnGoods_Status IN (0,1) ";
-			qry += "AND PawnGoods_GivenAmount>0 ORDER BY PawnGoods_BrnKey";
+			qry += "AND PawnGoods_GivenAmount>0 AND PawnGoods_CmpKey=" + Common.PRG.CurCmpKey.ToString() + " ORDER BY PawnGoods_BrnKey";
 			dt = DbApi.LoadDbResultsDt(qry);
 			foreach(DataRow r in dt.Rows)
 			{
@@ -156,6 +157,7 @@ namespace AccountsManagement.Pawn.Reports
 			tcnt = tamt = amt = 0;
 			foreach(Branchs b in Common.BRN)
 			{
+				tcnt = tamt = 0;
 				for(itm = 0; itm < 15; itm++)
 				{
 					tcnt += ages[idx,itm];
