@@ -249,6 +249,69 @@ namespace Tests.Pawn
             f.Close();
         }
 
+        [Fact]
+        public void AgeDistributionSharesAreEachBranchsOwn()
+        {
+            Exec("UPDATE pawngoods SET PawnGoods_Status=9 WHERE PawnGoods_Status IN (0,1)");
+            Pledge(132, "A3", null, "A3 - 1=0");
+            Pledge(133, "B3", null, "B3 - 1=0");
+            Pledge(134, "B4", DateTime.Today.AddMonths(-5).ToString("yyyy-MM-dd"), "B4 - 1=0");
+            Pledge(135, "Z3", null, "Z3 - 1=0");  // another company's pledge, in a branch of its own
+            Exec("UPDATE pawngoods SET PawnGoods_BrnKey=IF(PawnGoods_UKey=132,111,112) WHERE PawnGoods_UKey IN (132,133,134)");
+            Exec("UPDATE pawngoods SET PawnGoods_CmpKey=2,PawnGoods_BrnKey=211 WHERE PawnGoods_UKey=135");
+            var north = new Branchs { Key = 112, Name = "North" };
+            Common.BRN.Add(north);
+            try
+            {
+                var f = Open(new AgeDistrobution(), 300);
+                AxCTGRIDLib.AxctGrid g = Grid(f);
+
+                // rows: Main, North, GROUP TOTAL, GROUP %, Main%, North%, blank, TOTAL Main, TOTAL North
+                Assert.Equal("North%,50,50", g.get_CellText(5, 0) + "," + g.get_CellValue(5, 1) + "," + g.get_CellValue(5, 2));
+                Assert.Equal("TOTAL North,2,400", g.get_CellText(8, 0) + "," + g.get_CellValue(8, 1) + "," + g.get_CellValue(8, 2));
+                f.Close();
+            }
+            finally { Common.BRN.Remove(north); }
+        }
+
+        /// <summary>Only the pledges of the company and region chosen on the search are listed.</summary>
+        [Fact]
+        public void PawnSearchListsOnlyTheChosenCompanyAndRegion()
+        {
+            Pledge(160, "Q1", null, "Q1 - 1=0");
+            Pledge(161, "Q2", null, "Q2 - 1=0");
+            Pledge(162, "Q3", null, "Q3 - 1=0");
+            Exec("UPDATE pawngoods SET PawnGoods_CmpKey=2 WHERE PawnGoods_UKey=161");
+            Exec("UPDATE pawngoods SET PawnGoods_RgnKey=5 WHERE PawnGoods_UKey=162");
+            var f = Open(new PawnSearch(0), 300);
+            ((TextBox)Get(f, "mItemNo")).Text = "Q";
+            Click(f, "bSearch_Click");
+
+            AxCTGRIDLib.AxctGrid g = Grid(f);
+            Assert.Equal("Q1 - 1", string.Join("|", Enumerable.Range(0, g.ItemCount()).Select(r => g.get_CellText(r, 2)).Where(c => c != "")));
+            f.Close();
+        }
+
+        /// <summary>Two items of a pledge put into stock (under their own codes), one of them sold: only it gets a Sold row.</summary>
+        [Fact]
+        public void PawnSearchShowsSoldOnlyForTheStockedItemSold()
+        {
+            Pledge(165, "K1", null, "K1 - 1=6", "K1 - 2=6");
+            Exec("UPDATE pawngoods SET PawnGoods_Status=6 WHERE PawnGoods_UKey=165");
+            Exec("INSERT INTO sales (Sales_UKey,Sales_CmpKey,Sales_Date) VALUES (165,1,'2025-03-04 10:00:00')");
+            Exec("INSERT INTO invoicedata (InvoiceData_InvKey,InvoiceData_StockCode) VALUES (165,'K1 - 1')");
+            var f = Open(new PawnSearch(0), 300);
+            ((TextBox)Get(f, "mItemNo")).Text = "K1";
+            Click(f, "bSearch_Click");
+
+            AxCTGRIDLib.AxctGrid g = Grid(f);
+            // each item's code, then the first word of each history row under it
+            var rows = Enumerable.Range(0, g.ItemCount()).Select(r => g.get_CellText(r, 2) != "" ? g.get_CellText(r, 2) : g.get_CellText(r, 3).Split(' ')[0]);
+            Assert.Equal("K1 - 1|Inserted|Sold|K1 - 2|Inserted", string.Join("|", rows));
+            Assert.Equal("Sold on the " + MyTime.GetStringShortDispDate(new DateTime(2025, 3, 4)), g.get_CellText(2, 3));
+            f.Close();
+        }
+
         /// <summary>A new client's pledge; the docket print reads the client from the pledge as LoadPawnGoods loads it.</summary>
         [Fact]
         public void ANewPledgeIsCapturedWithNoInitiationFeeSet()
@@ -362,6 +425,26 @@ namespace Tests.Pawn
 
             Assert.Equal("2", Grid(f).get_CellText(10, 1));
             Assert.Equal("1,200.00", Grid(f).get_CellText(10, 7) + "," + Grid(f).get_CellText(10, 8));
+            f.Close();
+            Common.BRN.Add(new Branchs { Key = 0, Name = "Main" });  // closing reloads the branches, which this database has none of
+        }
+
+        /// <summary>A day's new pledge, renewal and redeem with cents in their amounts.</summary>
+        [Fact]
+        public void DailyMovementTakesAmountsWithCents()
+        {
+            Pledge(192, "F1", "2025-03-12", "F1 - 1=0");
+            Pledge(193, "F1-R", "2025-03-12", "F1-R - 1=0");
+            Exec("UPDATE pawngoods SET PawnGoods_GivenAmount=IF(PawnGoods_UKey=192,150.5,99.25),PawnGoods_Month=3,PawnGoods_Year=2025 WHERE PawnGoods_UKey IN (192,193)");
+            Exec("INSERT INTO pawnredeem (PawnRedeem_PawnKey,PawnRedeem_DocNo,PawnRedeem_ClientKey,PawnRedeem_CmpKey,PawnRedeem_Date,PawnRedeem_Month,PawnRedeem_Year,PawnRedeem_AmtGiven,PawnRedeem_Status) VALUES " +
+                "(192,'FR1',7,1,'2025-03-12',3,2025,80.5,0)");
+            var f = Open(new DailyStockMov(), 300);
+            Get<ComboBox>(f, "mYear").SelectedItem = "2025";
+            Get<ComboBox>(f, "mMonth").SelectedIndex = 2;
+            Click(f, "bList_Click");
+
+            AxCTGRIDLib.AxctGrid g = Grid(f);
+            Assert.Equal("150.50,99.25,80.50", g.get_CellText(12, 2) + "," + g.get_CellText(12, 4) + "," + g.get_CellText(12, 8));
             f.Close();
             Common.BRN.Add(new Branchs { Key = 0, Name = "Main" });  // closing reloads the branches, which this database has none of
         }
