@@ -641,6 +641,47 @@ namespace Tests.ClubHospitalityPosJobs
         }
 
         [Fact]
+        public void ScheduleServiceDrawsASecondServiceOnTheContractsRow()
+        {
+            Exec("INSERT INTO clientsservcont (ClientsServCont_UKey,ClientsServCont_ClientKey,ClientsServCont_CmpKey,ClientsServCont_RgnKey,ClientsServCont_BrnKey) VALUES (14,7,1,2,3),(15,7,1,2,3)");
+            var f = Open(new ShedService());
+            var sch = (AxCTSCHEDULELib.AxctSchedule)Get(f, "axctSchedule1");
+            object s = sch.GetOcx();
+            void Click(int x, int y) => s.GetType().GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(s, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+            short row = (short)Enumerable.Range(1, sch.ListCount).First(r => sch.get_CellText((short)r, 3) == "15");
+            // twice: contract 15's row, then 10 March on it (the second time on the first's bar)
+            for (int i = 0; i < 2; i++) { Click(10, row * 20 + 5); Click(160 + 9 * 28 + 5, row * 20 + 5); }
+            f.Close();
+            Exec("DELETE FROM clientsservcont WHERE ClientsServCont_UKey IN (14,15)");   // the case above clicks the first row
+
+            Assert.Equal(2, sch.get_BarCount(row));
+        }
+
+        [Fact]
+        public void FunctionScheduleBooksASecondMemberOnTheFunctionPicked()
+        {
+            Exec("INSERT INTO clubfunctions (ClubFunctions_UKey,ClubFunctions_Code,ClubFunctions_Desc,ClubFunctions_CmpKey,ClubFunctions_RgnKey,ClubFunctions_BrnKey) VALUES (72,'QUIZ','Quiz',1,2,3),(73,'GALA','Gala dinner',1,2,3)");
+            Exec("INSERT INTO member (Member_UKey,Member_AccountNo,Member_Name,Member_CmpKey,Member_RgnKey,Member_BrnKey) VALUES (56,'M6','First Guest',1,2,3),(57,'M7','Second Guest',1,2,3)");
+            var f = Open(new FuncShed1());
+            var sch = (AxCTSCHEDULELib.AxctSchedule)Get(f, "axctSchedule1");
+            object s = sch.GetOcx();
+            void Click(int x, int y) => s.GetType().GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(s, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+            int gala = Enumerable.Range(1, sch.ListCount).First(r => sch.get_CellText((short)r, 3) == "73");
+            // each guest: the gala's row, then 10 March on it, then the guest in the member picker
+            foreach (string m in new[] { "M6", "M7" })
+            {
+                Click(10, gala * 20 + 5);
+                DialogRows("ShedClientAdmin", () => Click(160 + 9 * 28 + 5, gala * 20 + 5), d => TakeStock(d, m));
+            }
+            Run(f, "bUpdate_Click");
+            f.Close();
+            string saved = Rows("SELECT ClubShed_MemKey,ClubShed_FuncKey,ClubShed_Day FROM clubshed WHERE ClubShed_MemKey IN (56,57) ORDER BY 1");
+            Exec("DELETE FROM clubshed WHERE ClubShed_MemKey IN (56,57)");   // the club invoice's picker counts the bookings
+
+            Assert.Equal("56,73,10 | 57,73,10", saved);
+        }
+
+        [Fact]
         public void LaybyOfAnItemAt4550IsPricedToTheCent()
         {
             Exec("INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_CmpKey) VALUES (36,'CHAIN','Chain',1)");

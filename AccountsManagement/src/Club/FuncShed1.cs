@@ -323,14 +323,15 @@ namespace AccountsManagement.Club
 				// A member key of 0 or less means the member dialog was closed without a choice.
 				if (member.MemKey > 0)
 				{
-					// Bars span 0 to 1440 minutes, a whole day, on a single date.
-					var j = axctSchedule1.AddTimeBar(CurBar, 0, 1440, StartDate + (CurDay - 1), StartDate + (CurDay - 1));
-					axctSchedule1.set_BarText(CurBar, j, member.MemName);
+					// Bars span 0 to 1440 minutes, a whole day, on a single date, in the list row of
+					// the function picked (Selected), whose key bUpdate_Click saves the bar under.
+					var j = axctSchedule1.AddTimeBar(axctSchedule1.Selected, 0, 1440, StartDate + (CurDay - 1), StartDate + (CurDay - 1));
+					axctSchedule1.set_BarText(axctSchedule1.Selected, j, member.MemName);
 					var x = member.MemKey;
 					if (x > 0)
 					{
 						key = Convert.ToString(x);
-						axctSchedule1.set_BarCargo(CurBar, j, key);
+						axctSchedule1.set_BarCargo(axctSchedule1.Selected, j, key);
 					}
 					// The function must be picked again before the next booking.
 					CurFunc = 0;

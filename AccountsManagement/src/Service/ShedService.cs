@@ -234,15 +234,15 @@ namespace AccountsManagement.Service
             if (CurShedKey == 0)
             {
                 lsel = axctSchedule1.Selected;
-                // Adds a one-day bar covering the whole day, minutes 0 to 1440, on row CurBar,
-                // with start and end on the clicked day.
-                bar = axctSchedule1.AddTimeBar(CurBar, 0, 1440, StartDate+(CurDay - 1), StartDate+(CurDay - 1));
-                axctSchedule1.set_BarText(CurBar, bar, axctSchedule1.get_CellText(lsel, 1));
+                // Adds a one-day bar covering the whole day, minutes 0 to 1440, on the contract's
+                // row lsel, with start and end on the clicked day.
+                bar = axctSchedule1.AddTimeBar(lsel, 0, 1440, StartDate+(CurDay - 1), StartDate+(CurDay - 1));
+                axctSchedule1.set_BarText(lsel, bar, axctSchedule1.get_CellText(lsel, 1));
                 string text = axctSchedule1.get_CellText(lsel, 3);
                 if (text != "")
                 {
                     cargo = Convert.ToString(text);
-                    axctSchedule1.set_BarCargo(CurBar, bar, cargo);
+                    axctSchedule1.set_BarCargo(lsel, bar, cargo);
                 }
             }
             // Reset so the next click must pre-select a bar or row again before it picks one up.
