@@ -374,6 +374,23 @@ namespace Tests.ClubHospitalityPosJobs
         }
 
         [Fact]
+        public void GrvCreditNoteLoadedByItsNumberShowsItsLineTotal()
+        {
+            AddClient(17, "S017", "Reload Supplies", 1, 1);
+            // as bPrint_Click saves a line of 2 at 10: the price is the unit price, the total qty x price
+            Exec("INSERT INTO purchasecredit (PurchaseCredit_UKey,PurchaseCredit_Number,PurchaseCredit_Date,PurchaseCredit_ClientKey,PurchaseCredit_SubTotal,PurchaseCredit_Total,PurchaseCredit_CmpKey,PurchaseCredit_RgnKey,PurchaseCredit_BrnKey) VALUES (170,'GC170','2026-03-10',17,20,20,1,2,3)");
+            Exec("INSERT INTO purchasecreditdata (PurchaseCreditData_PurKey,PurchaseCreditData_StockCode,PurchaseCreditData_Qty,PurchaseCreditData_Price,PurchaseCreditData_Total) VALUES (170,'WASHER',2,10,20)");
+            var crn = Open(new CrdCreditNote("0", 0));
+            Get<TextBox>(crn, "mInvNo").Text = "GC170";
+            Run(crn, "mInvNo_Leave");
+
+            var g = Grid(crn);
+            int r = Enumerable.Range(0, g.ItemCount()).First(i => g.get_CellText(i, 0) == "WASHER");
+            Assert.Equal(20, g.get_CellValue(r, 4));
+            crn.Close();
+        }
+
+        [Fact]
         public void PurchaseOrderReprintAfterSavePrintsTheSavedNumber()
         {
             AddClient(13, "S013", "Order Supplies", 1, 1);

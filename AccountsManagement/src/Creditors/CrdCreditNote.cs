@@ -535,9 +535,9 @@ namespace AccountsManagement.Creditors
                 mGrid1.set_CellText(inv, 1, prd.StockName);
                 mGrid1.set_CellValue(inv, 2, prd.Qty);
                 mGrid1.set_CellValue(inv, 3, prd.Price);
-                // On reload the stored price is treated as the line total, and the per-unit value
-                // is derived by dividing by the quantity.
-                mGrid1.set_CellValue(inv, 4, (prd.Price / prd.Qty));
+                // The stored price is the unit price (column 3 as saved), so the line total is
+                // quantity times price, as Calc gives it.
+                mGrid1.set_CellValue(inv, 4, (prd.Price * prd.Qty));
                 mGrid1.set_CellValue(inv, 5, prd.StockKey);
                 mGrid1.set_CellValue(inv, 6, prd.StockDataKey);
                 mGrid1.set_CellValue(inv, 7, prd.Price);
