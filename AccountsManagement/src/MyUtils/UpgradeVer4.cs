@@ -785,7 +785,7 @@ namespace AccountsManagement.MyUtils
                 + Common.PRG.CurCmpKey.ToString() + ","
                 + Common.PRG.CurRgnKey.ToString() + ","
                 + BrnKey.ToString() + ","
-                + 9 + ","
+                + Convert.ToInt32(PosTrans_DateOpen.Substring(5, 2)) + ","
                 + 2026 + ")";
             CurRec = DbApi.WriteToDBIns(QryStr, "sales");
 
