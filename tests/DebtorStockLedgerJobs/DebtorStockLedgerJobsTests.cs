@@ -176,6 +176,25 @@ namespace Tests.DebtorStockLedgerJobs
         }
 
         [Fact]
+        public void SavedCashUpListsItsLinesWithTheirPaymentAndSalesperson()
+        {
+            GlCommon.GLP.PrgUsage = 0;
+            Exec("INSERT INTO staff (Staff_UKey,Staff_Name,Staff_Surname,Staff_CmpKey) VALUES (1211,'" + StringCipher.Encrypt("Jane", "CIPHER_KEY_PLACEHOLDER") + "','" + StringCipher.Encrypt("Smith", "CIPHER_KEY_PLACEHOLDER") + "',11)");
+            Common.STF.Add(new Staff { Key = 1211, Name = "Jane", Surname = "Smith", SalesStaff = 1, BranchKey = 111 });
+            // a stock purchase paid by EFT, captured by her
+            Exec("INSERT INTO purchases (Purchases_UKey,Purchases_Number,Purchases_Date,Purchases_Status,Purchases_PayMethod,Purchases_SalesKey,Purchases_CmpKey,Purchases_RgnKey,Purchases_BrnKey) VALUES (1212,'PUR1212','2026-02-03 10:00:00',0,1,1211,11,11,111)");
+            Exec("INSERT INTO purchasedata (PurchaseData_PurKey,PurchaseData_StockCode,PurchaseData_StockName,PurchaseData_Qty,PurchaseData_Price) VALUES (1212,'W1','Widget',1,40)");
+            var dc = Open(new DailyCashControl());
+            Ctl<DateTimePicker>(dc, "mDateF").Value = Ctl<DateTimePicker>(dc, "mDateT").Value = new DateTime(2026, 2, 3);
+            Click(dc, "bList_Click");
+            MessageBoxes.Answer(() => Click(dc, "bSave_Click"));
+
+            Click(dc, "bList_Click");   // the saved day, from its stored lines
+
+            Assert.Equal("EFT,Jane Smith", string.Join(" | ", GlCommon.DCC.Where(d => d.DocketNo == "PUR1212").Select(d => d.HowPaid + "," + d.SalesPerson)));
+        }
+
+        [Fact]
         public void CashFloatOfTerminalOnePostsUnderTheTillOneFloatType()
         {
             GlCommon.GLP.PrgUsage = 0;
@@ -200,6 +219,18 @@ namespace Tests.DebtorStockLedgerJobs
             g.set_CellText(1, 0, "Float2"); g.set_CellValue(1, 1, 350); g.set_CellValue(1, 5, 5);
             Click(cf, "bUpdate_Click");
             Assert.Equal("1 | 2", Rows("SELECT CashFloat_StationNo FROM cashfloat WHERE CashFloat_Desc LIKE 'Float%' ORDER BY CashFloat_UKey"));
+        }
+
+        [Fact]
+        public void CashFloatCarriesTheDayBeforesOnlyFloatForward()
+        {
+            GlCommon.GLP.PrgUsage = 0;
+            Exec("INSERT INTO cashfloat (CashFloat_UKey,CashFloat_StaffKey,CashFloat_Date,CashFloat_StationNo,CashFloat_Amount,CashFloat_Desc,CashFloat_Status,CashFloat_CmpKey,CashFloat_RgnKey,CashFloat_BrnKey) VALUES (1201,5,'2026-06-01 08:00:00',1,150,'Carried',0,11,11,111)");
+            var cf = Open(new CashFloatAdmin());
+
+            Ctl<DateTimePicker>(cf, "mDate").Value = new DateTime(2026, 6, 2);
+
+            Assert.Equal("Carried,150,5", Rows("SELECT CashFloat_Desc,CashFloat_Amount,CashFloat_StaffKey FROM cashfloat WHERE DATE(CashFloat_Date)='2026-06-02'"));
         }
 
         [Fact]
@@ -571,6 +602,22 @@ namespace Tests.DebtorStockLedgerJobs
             Click(new AccountsManagement.MyUtils.RebuildDailyCash(), "bBalance_Click");
 
             Assert.Equal("Milk,12.5", Rows("SELECT DailyCashUpData_Desc,DailyCashUpData_Amount FROM dailycashupdata WHERE DailyCashUpData_DailyKey=200 AND DailyCashUpData_DockNo='P201'"));
+        }
+
+        [Fact]
+        public void RebuildDailyCashKeepsTheLinesPaymentAndSalesperson()
+        {
+            Exec("INSERT INTO staff (Staff_UKey,Staff_Name,Staff_Surname,Staff_CmpKey) VALUES (1221,'" + StringCipher.Encrypt("Sam", "CIPHER_KEY_PLACEHOLDER") + "','" + StringCipher.Encrypt("Lee", "CIPHER_KEY_PLACEHOLDER") + "',11)");
+            Common.STF.Add(new Staff { Key = 1221, Name = "Sam", Surname = "Lee", SalesStaff = 1, BranchKey = 111 });
+            Exec("INSERT INTO dailycashup (DailyCashUp_UKey,DailyCashUp_Date,DailyCashUp_CmpKey,DailyCashUp_RgnKey,DailyCashUp_BrnKey) VALUES (1220,'2026-03-08 08:00:00',11,11,111)");
+            // a stock purchase paid by EFT, captured by him
+            Exec("INSERT INTO purchases (Purchases_UKey,Purchases_Number,Purchases_Date,Purchases_Status,Purchases_PayMethod,Purchases_SalesKey,Purchases_CmpKey,Purchases_RgnKey,Purchases_BrnKey) VALUES (1222,'PUR1222','2026-03-08 10:00:00',0,1,1221,11,11,111)");
+            Exec("INSERT INTO purchasedata (PurchaseData_PurKey,PurchaseData_StockCode,PurchaseData_StockName,PurchaseData_Qty,PurchaseData_Price) VALUES (1222,'W1','Widget',1,40)");
+
+            Click(new AccountsManagement.MyUtils.RebuildDailyCash(), "bBalance_Click");
+
+            // the payment code (3 EFT) and the staff key the cash-up reads back
+            Assert.Equal("3,1221", Rows("SELECT DailyCashUpData_HowPaid,DailyCashUpData_SalesPerson FROM dailycashupdata WHERE DailyCashUpData_DailyKey=1220 AND DailyCashUpData_DockNo='PUR1222'"));
         }
 
         [Fact]

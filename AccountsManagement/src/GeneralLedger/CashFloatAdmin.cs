@@ -349,11 +349,13 @@ namespace AccountsManagement.GeneralLedger
             // Clears the grid so only the copied rows are saved.
             mGrid1.ClearItems();
 
+            // Floats of 0 are not copied: DoUpdate saves none of them, so its LoadCash would find
+            // the date still empty and carry them forward again, without end.
             if (BrnKey > 0)
             {
                 curSql = "SELECT CashFloat_Desc,CashFloat_Amount,Staff_Name,Staff_Surname,CashFloat_UKey," +
                     "CashFloat_StaffKey,CashFloat_BrnKey FROM cashfloat LEFT OUTER JOIN staff ON Staff_UKey=CashFloat_StaffKey WHERE " +
-                    "CashFloat_Status != 9 AND DATE(CashFloat_Date) ='" + MyTime.GetStringShortDate(dl) + "' " +
+                    "CashFloat_Status != 9 AND CashFloat_Amount != 0 AND DATE(CashFloat_Date) ='" + MyTime.GetStringShortDate(dl) + "' " +
                         "AND CashFloat_CmpKey =" + CmpKey.ToString() +
                         " AND CashFloat_RgnKey = " + RgnKey.ToString() +
                         " AND CashFloat_BrnKey = " + BrnKey.ToString();
@@ -362,7 +364,7 @@ namespace AccountsManagement.GeneralLedger
             {
                 curSql = "SELECT CashFloat_Desc,CashFloat_Amount,Staff_Name,Staff_Surname,CashFloat_UKey," +
                     "CashFloat_StaffKey,CashFloat_BrnKey FROM cashfloat LEFT OUTER JOIN staff ON Staff_UKey=CashFloat_StaffKey WHERE " +
-                    "CashFloat_Status != 9 AND DATE(CashFloat_Date) ='" + MyTime.GetStringShortDate(dl) + "' " +
+                    "CashFloat_Status != 9 AND CashFloat_Amount != 0 AND DATE(CashFloat_Date) ='" + MyTime.GetStringShortDate(dl) + "' " +
                     "AND CashFloat_CmpKey =" + CmpKey.ToString() +
                     " AND CashFloat_RgnKey = " + RgnKey.ToString();
             }
@@ -407,8 +409,8 @@ namespace AccountsManagement.GeneralLedger
                 mGrid1.set_CellValue(curRow, 5, Convert.ToInt32(dtrow["CashFloat_StaffKey"].ToString()));
                 mGrid1.set_CellValue(curRow, 6, Convert.ToInt32(dtrow["CashFloat_BrnKey"].ToString()));
             }
-            // Saves the copied rows only when curRow is above 0.
-            if (curRow > 0)
+            // Saves the copied rows when at least one was added (curRow is 0 or more).
+            if (curRow >= 0)
             {
                 DoUpdate();
             }

@@ -615,13 +615,14 @@ namespace AccountsManagement.GeneralLedger
                 if (CurRec == 0)
                     return;
 
-                // One row is written for each listed line. Pos is stored as 0 here.
+                // One row is written for each listed line. Pos is stored as 0 here. The payment
+                // and salesperson go in as the code and staff key that LoadGrid reads back.
                 foreach(DailyCont da in GlCommon.DCC)
                 {
                     semp = "INSERT INTO dailycashupdata (DailyCashUpData_DailyKey,DailyCashUpData_DockNo,DailyCashUpData_StCode,DailyCashUpData_Desc,DailyCashUpData_Amount,DailyCashUpData_HowPaid," +
                         "DailyCashUpData_SalesPerson,DailyCashUpData_Type,DailyCashUpData_Pos,DailyCashUpData_Date,DailyCashUpData_AmountGiven) VALUES (" +
-                        CurRec.ToString() + ",'" + SqlText(da.DocketNo) + "','" + SqlText(da.StockCode) + "','" + SqlText(da.Description) + "'," + da.Amount.ToString(CultureInfo.InvariantCulture) + ",'" +
-                        SqlText(da.HowPaid) + "','" + SqlText(da.SalesPerson) + "'," + da.Type.ToString() + ",0,'" + stDate + "'," + da.AmountGiven.ToString(CultureInfo.InvariantCulture) + ")";
+                        CurRec.ToString() + ",'" + SqlText(da.DocketNo) + "','" + SqlText(da.StockCode) + "','" + SqlText(da.Description) + "'," + da.Amount.ToString(CultureInfo.InvariantCulture) + "," +
+                        PayCode(da.HowPaid).ToString() + "," + StaffKey(da.SalesPerson).ToString() + "," + da.Type.ToString() + ",0,'" + stDate + "'," + da.AmountGiven.ToString(CultureInfo.InvariantCulture) + ")";
                     if (DbApi.WriteToDBUp(semp) == -1)
                         return;
                 }
@@ -650,6 +651,35 @@ namespace AccountsManagement.GeneralLedger
         static string SqlText(string value)
         {
             return value == null ? "" : MySqlHelper.EscapeString(value);
+        }
+
+        /// <summary>
+        /// The payment code a saved line stores and LoadGrid reads back: 0 Cash (or none), 1 Card,
+        /// 2 Cheque, 3 EFT, 4 ACC.
+        /// </summary>
+        internal static int PayCode(string howPaid)
+        {
+            if (howPaid == "Card" || howPaid == "Credit Card")
+                return 1;
+            if (howPaid == "Cheque")
+                return 2;
+            if (howPaid == "EFT")
+                return 3;
+            if (howPaid == "ACC")
+                return 4;
+            return 0;
+        }
+
+        /// <summary>
+        /// The staff key a saved line stores for the salesperson name it shows; LoadGrid joins it
+        /// back to the name. 0 when no staff member has that name.
+        /// </summary>
+        internal static int StaffKey(string salesPerson)
+        {
+            foreach (Staff stf in Common.STF)
+                if (stf.Name + " " + stf.Surname == salesPerson)
+                    return stf.Key;
+            return 0;
         }
 
         public void bClose_Click(object sender, System.EventArgs e)

@@ -1441,9 +1441,10 @@ namespace AccountsManagement.MyUtils
 			foreach (var value in GlCommon.DCC)
 			{
 				// Text values are escaped and nulls are written as empty strings. Amounts are
-				// joined into the SQL with the invariant culture's number format.
+				// joined into the SQL with the invariant culture's number format. The payment and
+				// salesperson go in as the code and staff key that the cash-up reads back.
 				if (DbApi.WriteToDBUp("INSERT INTO dailycashupdata (DailyCashUpData_DailyKey,DailyCashUpData_DockNo,DailyCashUpData_StCode,DailyCashUpData_Desc,DailyCashUpData_Amount,DailyCashUpData_HowPaid,DailyCashUpData_SalesPerson,DailyCashUpData_Type,DailyCashUpData_Pos,DailyCashUpData_Date,DailyCashUpData_AmountGiven) VALUES (" +
-					CurRec + ",'" + MySqlHelper.EscapeString(value.DocketNo ?? "") + "','" + MySqlHelper.EscapeString(value.StockCode ?? "") + "','" + MySqlHelper.EscapeString(value.Description ?? "") + "'," + value.Amount.ToString(CultureInfo.InvariantCulture) + ",'" + MySqlHelper.EscapeString(value.HowPaid ?? "") + "','" + MySqlHelper.EscapeString(value.SalesPerson ?? "") + "'," + value.Type + ",0,'" + Tm + "'," + value.AmountGiven.ToString(CultureInfo.InvariantCulture) + ")") == -1)
+					CurRec + ",'" + MySqlHelper.EscapeString(value.DocketNo ?? "") + "','" + MySqlHelper.EscapeString(value.StockCode ?? "") + "','" + MySqlHelper.EscapeString(value.Description ?? "") + "'," + value.Amount.ToString(CultureInfo.InvariantCulture) + "," + DailyCashControl.PayCode(value.HowPaid) + "," + DailyCashControl.StaffKey(value.SalesPerson) + "," + value.Type + ",0,'" + Tm + "'," + value.AmountGiven.ToString(CultureInfo.InvariantCulture) + ")") == -1)
 					return;
 			}
 
