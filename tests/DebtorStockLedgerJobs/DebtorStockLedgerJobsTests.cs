@@ -195,6 +195,28 @@ namespace Tests.DebtorStockLedgerJobs
         }
 
         [Fact]
+        public void CashUpSavesUnderACommaDecimalCulture()
+        {
+            GlCommon.GLP.PrgUsage = 0;
+            Exec("INSERT INTO purchases (Purchases_UKey,Purchases_Number,Purchases_Date,Purchases_Status,Purchases_PayMethod,Purchases_CmpKey,Purchases_RgnKey,Purchases_BrnKey) VALUES (1213,'PUR1213','2026-02-10 10:00:00',0,0,11,11,111)");
+            Exec("INSERT INTO purchasedata (PurchaseData_PurKey,PurchaseData_StockCode,PurchaseData_StockName,PurchaseData_Qty,PurchaseData_Price) VALUES (1213,'W1','Widget',1,40)");
+            var thread = System.Threading.Thread.CurrentThread; var culture = thread.CurrentCulture;
+            thread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var dc = Open(new DailyCashControl());
+                Ctl<DateTimePicker>(dc, "mDateF").Value = Ctl<DateTimePicker>(dc, "mDateT").Value = new DateTime(2026, 2, 10);
+                Click(dc, "bList_Click");
+                MessageBoxes.Answer(() => Click(dc, "bSave_Click"));
+            }
+            finally { thread.CurrentCulture = culture; }
+
+            // the day's balance (the purchase and its VAT paid out in cash) as the next day's float, and the cash-up
+            Assert.Equal("-46", Rows("SELECT CashFloat_Amount FROM cashfloat WHERE DATE(CashFloat_Date)='2026-02-11' AND CashFloat_StationNo=111"));
+            Assert.Equal("-46", Rows("SELECT DailyCashUp_ActBal FROM dailycashup WHERE DATE(DailyCashUp_Date)='2026-02-10'"));
+        }
+
+        [Fact]
         public void CashFloatOfTerminalOnePostsUnderTheTillOneFloatType()
         {
             GlCommon.GLP.PrgUsage = 0;

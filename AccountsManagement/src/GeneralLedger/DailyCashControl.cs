@@ -577,16 +577,16 @@ namespace AccountsManagement.GeneralLedger
             bankkey = GlCommon.GetCashFloatTermKey(111,newDate,CmpKey,RgnKey,BrnKey);
             if (bankkey > 0)
             {
-                // The amount comes straight from the formatted balance text box, which holds two
-                // decimals.
-                semp = "UPDATE cashfloat SET CashFloat_Amount=" + mCashBal.Text + ",CashFloat_Desc='" + SqlText(Common.GetBranchName(BrnKey)) + "' WHERE CashFloat_UKey=" + bankkey.ToString();
+                // The amount is the formatted balance text box's value, which holds two decimals,
+                // written with a decimal point whatever the culture.
+                semp = "UPDATE cashfloat SET CashFloat_Amount=" + Convert.ToDouble(mCashBal.Text).ToString(CultureInfo.InvariantCulture) + ",CashFloat_Desc='" + SqlText(Common.GetBranchName(BrnKey)) + "' WHERE CashFloat_UKey=" + bankkey.ToString();
                 if (DbApi.WriteToDBUp(semp) == -1)
                     return;
             }
             else
             {
                 semp = "INSERT INTO cashfloat (CashFloat_Date,CashFloat_StationNo,CashFloat_Amount,CashFloat_Status,CashFloat_CmpKey,CashFloat_RgnKey,CashFloat_BrnKey,CashFloat_Desc) " +
-                               "VALUES ('" + endDate + "',111," + mCashBal.Text + ",1," + CmpKey.ToString() + "," + RgnKey.ToString() + "," + BrnKey.ToString() + ",'" + SqlText(Common.GetBranchName(BrnKey)) + "')";
+                               "VALUES ('" + endDate + "',111," + Convert.ToDouble(mCashBal.Text).ToString(CultureInfo.InvariantCulture) + ",1," + CmpKey.ToString() + "," + RgnKey.ToString() + "," + BrnKey.ToString() + ",'" + SqlText(Common.GetBranchName(BrnKey)) + "')";
                 if (DbApi.WriteToDBIns(semp, "cashfloat") == 0)
                     return;
             }
@@ -607,8 +607,8 @@ namespace AccountsManagement.GeneralLedger
                              mtGrid.get_CellValue(3, 1).ToString(CultureInfo.InvariantCulture) + "," + mtGrid.get_CellValue(4, 1).ToString(CultureInfo.InvariantCulture) + "," + mtGrid.get_CellValue(5, 1).ToString(CultureInfo.InvariantCulture) + "," +
                              mtGrid.get_CellValue(6, 1).ToString(CultureInfo.InvariantCulture) + "," + mtGrid.get_CellValue(7, 1).ToString(CultureInfo.InvariantCulture) + "," + mtGrid.get_CellValue(8, 1).ToString(CultureInfo.InvariantCulture) + "," +
                              mtGrid.get_CellValue(9, 1).ToString(CultureInfo.InvariantCulture) + "," + mtGrid.get_CellValue(10, 1).ToString(CultureInfo.InvariantCulture) + "," + mtGrid.get_CellValue(11, 1).ToString(CultureInfo.InvariantCulture) + "," +
-                             mtGrid.get_CellValue(12, 1).ToString(CultureInfo.InvariantCulture) + ",0,0,0,0,0,0," + mOpenCash.Text + "," + mCloseCash.Text + "," + mDailyTot.Text + "," +
-                             mCashBal.Text + ",111,0," + CmpKey.ToString() + "," + RgnKey.ToString() + "," + BrnKey.ToString() + ")";
+                             mtGrid.get_CellValue(12, 1).ToString(CultureInfo.InvariantCulture) + ",0,0,0,0,0,0," + Convert.ToDouble(mOpenCash.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(mCloseCash.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(mDailyTot.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                             Convert.ToDouble(mCashBal.Text).ToString(CultureInfo.InvariantCulture) + ",111,0," + CmpKey.ToString() + "," + RgnKey.ToString() + "," + BrnKey.ToString() + ")";
                 // The new key links the data and total rows written below. A result of 0 means the
                 // insert failed, and the method stops before writing child rows.
                 CurRec = DbApi.WriteToDBIns(semp, "dailycashup");
