@@ -577,16 +577,16 @@ namespace AccountsManagement.GeneralLedger
             bankkey = GlCommon.GetCashFloatTermKey(111,newDate,CmpKey,RgnKey,BrnKey);
             if (bankkey > 0)
             {
-                // The amount comes straight from the formatted balance text box, which holds two
-                // decimals.
-                semp = "UPDATE cashfloat SET CashFloat_Amount=" + mCashBal.Text + ",CashFloat_Desc='" + SqlText(Common.GetBranchName(BrnKey)) + "' WHERE CashFloat_UKey=" + bankkey.ToString();
+                // The amount is the formatted balance text box's value, which holds two decimals,
+                // written with a decimal point whatever the culture.
+                semp = "UPDATE cashfloat SET CashFloat_Amount=" + Convert.ToDouble(mCashBal.Text).ToString(CultureInfo.InvariantCulture) + ",CashFloat_Desc='" + SqlText(Common.GetBranchName(BrnKey)) + "' WHERE CashFloat_UKey=" + bankkey.ToString();
                 if (DbApi.WriteToDBUp(semp) == -1)
                     return;
             }
             else
             {
                 semp = "INSERT INTO cashfloat (CashFloat_Date,CashFloat_StationNo,CashFloat_Amount,CashFloat_Status,CashFloat_CmpKey,CashFloat_RgnKey,CashFloat_BrnKey,CashFloat_Desc) " +
-                               "VALUES ('" + endDate + "',111," + mCashBal.Text + ",1," + CmpKey.ToString() + "," + RgnKey.ToString() + "," + BrnKey.ToString() + ",'" + SqlText(Common.GetBranchName(BrnKey)) + "')";
+                               "VALUES ('" + endDate + "',111," + Convert.ToDouble(mCashBal.Text).ToString(CultureInfo.InvariantCulture) + ",1," + CmpKey.ToString() + "," + RgnKey.ToString() + "," + BrnKey.ToString() + ",'" + SqlText(Common.GetBranchName(BrnKey)) + "')";
                 if (DbApi.WriteToDBIns(semp, "cashfloat") == 0)
                     return;
             }
@@ -607,21 +607,22 @@ namespace AccountsManagement.GeneralLedger
                              mtGrid.get_CellValue(3, 1).ToString(CultureInfo.InvariantCulture) + "," + mtGrid.get_CellValue(4, 1).ToString(CultureInfo.InvariantCulture) + "," + mtGrid.get_CellValue(5, 1).ToString(CultureInfo.InvariantCulture) + "," +
                              mtGrid.get_CellValue(6, 1).ToString(CultureInfo.InvariantCulture) + "," + mtGrid.get_CellValue(7, 1).ToString(CultureInfo.InvariantCulture) + "," + mtGrid.get_CellValue(8, 1).ToString(CultureInfo.InvariantCulture) + "," +
                              mtGrid.get_CellValue(9, 1).ToString(CultureInfo.InvariantCulture) + "," + mtGrid.get_CellValue(10, 1).ToString(CultureInfo.InvariantCulture) + "," + mtGrid.get_CellValue(11, 1).ToString(CultureInfo.InvariantCulture) + "," +
-                             mtGrid.get_CellValue(12, 1).ToString(CultureInfo.InvariantCulture) + ",0,0,0,0,0,0," + mOpenCash.Text + "," + mCloseCash.Text + "," + mDailyTot.Text + "," +
-                             mCashBal.Text + ",111,0," + CmpKey.ToString() + "," + RgnKey.ToString() + "," + BrnKey.ToString() + ")";
+                             mtGrid.get_CellValue(12, 1).ToString(CultureInfo.InvariantCulture) + ",0,0,0,0,0,0," + Convert.ToDouble(mOpenCash.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(mCloseCash.Text).ToString(CultureInfo.InvariantCulture) + "," + Convert.ToDouble(mDailyTot.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                             Convert.ToDouble(mCashBal.Text).ToString(CultureInfo.InvariantCulture) + ",111,0," + CmpKey.ToString() + "," + RgnKey.ToString() + "," + BrnKey.ToString() + ")";
                 // The new key links the data and total rows written below. A result of 0 means the
                 // insert failed, and the method stops before writing child rows.
                 CurRec = DbApi.WriteToDBIns(semp, "dailycashup");
                 if (CurRec == 0)
                     return;
 
-                // One row is written for each listed line. Pos is stored as 0 here.
+                // One row is written for each listed line. Pos is stored as 0 here. The payment
+                // and salesperson go in as the code and staff key that LoadGrid reads back.
                 foreach(DailyCont da in GlCommon.DCC)
                 {
                     semp = "INSERT INTO dailycashupdata (DailyCashUpData_DailyKey,DailyCashUpData_DockNo,DailyCashUpData_StCode,DailyCashUpData_Desc,DailyCashUpData_Amount,DailyCashUpData_HowPaid," +
                         "DailyCashUpData_SalesPerson,DailyCashUpData_Type,DailyCashUpData_Pos,DailyCashUpData_Date,DailyCashUpData_AmountGiven) VALUES (" +
-                        CurRec.ToString() + ",'" + SqlText(da.DocketNo) + "','" + SqlText(da.StockCode) + "','" + SqlText(da.Description) + "'," + da.Amount.ToString(CultureInfo.InvariantCulture) + ",'" +
-                        SqlText(da.HowPaid) + "','" + SqlText(da.SalesPerson) + "'," + da.Type.ToString() + ",0,'" + stDate + "'," + da.AmountGiven.ToString(CultureInfo.InvariantCulture) + ")";
+                        CurRec.ToString() + ",'" + SqlText(da.DocketNo) + "','" + SqlText(da.StockCode) + "','" + SqlText(da.Description) + "'," + da.Amount.ToString(CultureInfo.InvariantCulture) + "," +
+                        PayCode(da.HowPaid).ToString() + "," + StaffKey(da.SalesPerson).ToString() + "," + da.Type.ToString() + ",0,'" + stDate + "'," + da.AmountGiven.ToString(CultureInfo.InvariantCulture) + ")";
                     if (DbApi.WriteToDBUp(semp) == -1)
                         return;
                 }
@@ -650,6 +651,35 @@ namespace AccountsManagement.GeneralLedger
         static string SqlText(string value)
         {
             return value == null ? "" : MySqlHelper.EscapeString(value);
+        }
+
+        /// <summary>
+        /// The payment code a saved line stores and LoadGrid reads back: 0 Cash (or none), 1 Card,
+        /// 2 Cheque, 3 EFT, 4 ACC.
+        /// </summary>
+        internal static int PayCode(string howPaid)
+        {
+            if (howPaid == "Card" || howPaid == "Credit Card")
+                return 1;
+            if (howPaid == "Cheque")
+                return 2;
+            if (howPaid == "EFT")
+                return 3;
+            if (howPaid == "ACC")
+                return 4;
+            return 0;
+        }
+
+        /// <summary>
+        /// The staff key a saved line stores for the salesperson name it shows; LoadGrid joins it
+        /// back to the name. 0 when no staff member has that name.
+        /// </summary>
+        internal static int StaffKey(string salesPerson)
+        {
+            foreach (Staff stf in Common.STF)
+                if (stf.Name + " " + stf.Surname == salesPerson)
+                    return stf.Key;
+            return 0;
         }
 
         public void bClose_Click(object sender, System.EventArgs e)
