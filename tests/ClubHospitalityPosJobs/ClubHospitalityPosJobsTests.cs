@@ -209,6 +209,50 @@ namespace Tests.ClubHospitalityPosJobs
             a.Close();
         }
 
+        /// <summary>
+        /// The enquiry lists the invoice lines of the code loaded and of it alone, however often a
+        /// code is loaded (as F2 and then leaving the code box do).
+        /// </summary>
+        [Fact]
+        public void TheEnquiryListsOnlyTheLoadedCodesInvoiceLines()
+        {
+            Exec("INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_CmpKey) VALUES (9301,'H3A','Hook',1),(9302,'H3B','Hasp',1)");
+            Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_RgnKey,StockData_BrnKey) VALUES (9303,9301,1,2,3),(9304,9302,1,2,3)");
+            Exec("INSERT INTO staff (Staff_UKey,Staff_Name,Staff_CmpKey) VALUES (9305,'" + StringCipher.Encrypt("Pat", "CIPHER_KEY_PLACEHOLDER") + "',1)");
+            Exec("INSERT INTO sales (Sales_UKey,Sales_Number,Sales_Date,Sales_SalesKey) VALUES (9306,'INV9306','2026-03-10',9305),(9307,'INV9307','2026-03-10',9305)");
+            Exec("INSERT INTO invoicedata (InvoiceData_InvKey,InvoiceData_StockCode,InvoiceData_Qty) VALUES (9306,'H3A',1),(9307,'H3B',2)");
+            var f = Open(new StockEnquires());
+            Ctl<TextBox>(f, "mCode").Text = "H3A";
+            Run(f, "mCode_Leave");
+            Ctl<TextBox>(f, "mCode").Text = "H3B";
+            Run(f, "mCode_Leave");
+            Run(f, "mCode_Leave");
+            Assert.Equal("INV9307", string.Join(",", Enumerable.Range(0, Grid(f).ItemCount()).Select(r => Grid(f).get_CellText(r, 2))));
+            f.Close();
+        }
+
+        /// <summary>
+        /// An item loads in the enquiry with the date it was last changed; an unknown code, or an
+        /// item with no stock at this branch, loads as an empty item.
+        /// </summary>
+        [Fact]
+        public void TheEnquiryLoadsAnUnknownCodeAsAnEmptyItem()
+        {
+            Exec("INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_CmpKey) VALUES (9308,'H3C','Hinge',1),(9310,'H3D','Latch',1)");
+            Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_RgnKey,StockData_BrnKey,StockData_LastModified) VALUES (9309,9308,1,2,3,'2026-03-25 09:30')");
+            var f = Open(new StockEnquires());
+            Ctl<TextBox>(f, "mCode").Text = "H3C";
+            Run(f, "mCode_Leave");
+            Assert.Equal(new DateTime(2026, 3, 25), Ctl<DateTimePicker>(f, "mDateSales").Value.Date);
+            foreach (string code in new[] { "H3NONE", "H3D" })
+            {
+                Ctl<TextBox>(f, "mCode").Text = code;
+                Run(f, "mCode_Leave");
+                Assert.Equal("0.00", Ctl<TextBox>(f, "mCurStock").Text);
+            }
+            f.Close();
+        }
+
         [Fact]
         public void ManufacturedItemKeepsItsSizeAndWeight()
         {
@@ -219,6 +263,23 @@ namespace Tests.ClubHospitalityPosJobs
             f.Close();
 
             Assert.Equal("3,1.2", Rows("SELECT StockData_Size,StockData_Weight FROM stockdata,stock WHERE StockData_StockKey=Stock_UKey AND Stock_Code='MAN1'"));
+        }
+
+        /// <summary>
+        /// A manufactured item is stocked at the region and branch the screen shows, not where the
+        /// stock item loaded last (none, at the program's start) was.
+        /// </summary>
+        [Fact]
+        public void ManufacturedItemIsStockedAtItsBranch()
+        {
+            StockCommon.STC.RgnKey = 0; StockCommon.STC.BrnKey = 0;
+            var f = Open(new CreateMStock());
+            foreach (var (box, text) in new[] { ("mStockCode", "H3MAN"), ("mHead", "Tray"), ("mDesc", "Snack tray"), ("mSellPrice", "30"), ("mSize", "1"), ("mWeight", "1") })
+                Ctl<TextBox>(f, box).Text = text;
+            MessageBoxes.Answer(() => Run(f, "bUpdate_Click"));
+            f.Close();
+
+            Assert.Equal("1,2,3", Rows("SELECT StockData_CmpKey,StockData_RgnKey,StockData_BrnKey FROM stockdata,stock WHERE StockData_StockKey=Stock_UKey AND Stock_Code='H3MAN'"));
         }
 
         [Fact]

@@ -351,6 +351,9 @@ namespace AccountsManagement.Stock
             StockCommon.STC.ManufStock = 1;
             StockCommon.STC.MassType = masstyp;
             StockCommon.STC.Qty = qty;
+            // A new item's data row goes to the region and branch chosen on this form.
+            StockCommon.STC.RgnKey = RgnKey;
+            StockCommon.STC.BrnKey = BrnKey;
             // A failed insert returns before CurStKey is set, so CurStKey stays 0.
             if (stkey == 0)
             {

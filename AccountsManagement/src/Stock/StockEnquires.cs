@@ -225,7 +225,8 @@ namespace AccountsManagement.Stock
 			}
 
 			mCurStock.Text = StockCommon.STC.Qty.ToString("#0.00");
-			mDateSales.Value = Convert.ToDateTime(StockCommon.STC.LastModified, System.Globalization.CultureInfo.InvariantCulture);
+			// An unknown code, or an item with no data row here, has no stored text.
+			mDateSales.Value = StockCommon.STC.LastModified == "" ? DateTime.Now : Convert.ToDateTime(StockCommon.STC.LastModified, System.Globalization.CultureInfo.InvariantCulture);
 			mLatestCost.Text = StockCommon.STC.CostPrice.ToString("#0.00");
 			mOnSales.Text = StockCommon.STC.QtyBackorder.ToString("#0.00");
 			mRetailPrice.Text = StockCommon.STC.RetailPrice.ToString("#0.00");
@@ -290,6 +291,7 @@ namespace AccountsManagement.Stock
 			var itemDt = new DataTable();
 
 			DateTime invDate;
+			mGrid1.ClearItems();
 			// Every invoice line for this stock code is read, with no filter on company, region,
 			// branch or month. The code is escaped before it goes into the quoted string.
 			SQL = "SELECT Sales_Number,Sales_Date,Sales_ShortCode,Sales_Discount,InvoiceData_Qty,Staff_Name,Staff_Surname,InvoiceData_Price,InvoiceData_Cost,InvoiceData_Total FROM invoicedata,sales,staff WHERE Sales_SalesKey=Staff_UKey AND " +
@@ -315,8 +317,7 @@ namespace AccountsManagement.Stock
 				Qty = Convert.ToDouble(itemLvs["InvoiceData_Qty"].ToString());
 				total = Convert.ToDouble(itemLvs["InvoiceData_Total"].ToString());
 
-				// Rows are only ever appended. Loading another code adds its lines below any rows
-				// already in the grid.
+				// The grid was cleared above, so it holds only this code's lines.
 				c = mGrid1.AddItem(" ");
 				mGrid1.set_CellDate(c, 0, invDate);
 				mGrid1.set_CellText(c, 1, custShort);
