@@ -132,6 +132,21 @@ namespace Tests.StockAndPayrollScreens
         }
 
         /// <summary>
+        /// A stock list window keeps the report it was opened with when another is opened after
+        /// it: the full listing's title and its fifteen columns.
+        /// </summary>
+        [Fact]
+        public void AStockListKeepsItsReportWhenAnotherIsOpened()
+        {
+            var full = new AccountsManagement.Stock.Reports.ReportView(0, 0, 1, 0, 0, new DateTime(2026, 3, 10), 3, true);
+            var retail = new AccountsManagement.Stock.Reports.ReportView(1, 1, 1, 0, 0, new DateTime(2026, 3, 10), 3, true);
+            Open(full, 1000);
+            Assert.Equal("Full Stock Listing 15", Grid(full).TitleText + " " + Grid(full).ColumnCount());
+            full.Close();
+            retail.Dispose();
+        }
+
+        /// <summary>
         /// The Company Profile's pages (each shown as a dialog, closed here as the user closes
         /// them) show the shift saved before, and Update keeps it as the one shift of its place.
         /// </summary>

@@ -12,18 +12,17 @@ namespace AccountsManagement.Stock.Reports
         /// 1 = Retail Price Listing
         /// 2 = Stock Description
         /// </summary>
-        private static int Rep;
+        private int Rep;
         /// <summary>
-        /// These settings are static, so they are shared by every ReportView; opening a second
-        /// report replaces the values the first one will use when its grid next runs FirstDraw.
+        /// Each ReportView keeps the settings it was opened with.
         /// </summary>
-        private static int CmpKey;
-        private static int RgnKey;
-        private static int BrnKey;
-        private static int RepSort;
-        private static int DateBef;
-        private static DateTime TM;
-        private static bool IncZero;
+        private int CmpKey;
+        private int RgnKey;
+        private int BrnKey;
+        private int RepSort;
+        private int DateBef;
+        private DateTime TM;
+        private bool IncZero;
 
         private System.ComponentModel.IContainer components;
         private Button bExport;
