@@ -791,6 +791,45 @@ namespace Tests.ClubHospitalityPosJobs
         }
 
         [Fact]
+        public void ScheduleServiceKeepsTheContractPickedForASecondDay()
+        {
+            Exec("INSERT INTO clientsservcont (ClientsServCont_UKey,ClientsServCont_ClientKey,ClientsServCont_CmpKey,ClientsServCont_RgnKey,ClientsServCont_BrnKey) VALUES (16,7,1,2,3)");
+            var f = Open(new ShedService());
+            var sch = (AxCTSCHEDULELib.AxctSchedule)Get(f, "axctSchedule1");
+            object s = sch.GetOcx();
+            void Click(int x, int y) => s.GetType().GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(s, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+            short row = (short)Enumerable.Range(1, sch.ListCount).First(r => sch.get_CellText((short)r, 3) == "16");
+            // contract 16's row once, then 10 and 11 March on it
+            Click(10, row * 20 + 5); Click(160 + 9 * 28 + 5, row * 20 + 5); Click(160 + 10 * 28 + 5, row * 20 + 5);
+            f.Close();
+            Exec("DELETE FROM clientsservcont WHERE ClientsServCont_UKey = 16");   // the case above clicks the first row
+
+            Assert.Equal(2, sch.get_BarCount(row));
+        }
+
+        [Fact]
+        public void ScheduleServiceUpdateAndDeleteDrawNoServiceOrContractTwice()
+        {
+            Exec("INSERT INTO clientsservcont (ClientsServCont_UKey,ClientsServCont_ClientKey,ClientsServCont_CmpKey,ClientsServCont_RgnKey,ClientsServCont_BrnKey) VALUES (17,7,1,2,3)");
+            Exec("INSERT INTO servshed (ServShed_UKey,ServShed_ClientServKey,ServShed_Day,ServShed_Month,ServShed_Year,ServShed_CmpKey,ServShed_RgnKey,ServShed_BrnKey) VALUES (18,17,12,3,2026,1,2,3)");
+            var f = Open(new ShedService());
+            var sch = (AxCTSCHEDULELib.AxctSchedule)Get(f, "axctSchedule1");
+            object s = sch.GetOcx();
+            void Click(int x, int y) => s.GetType().GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(s, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+            short row = (short)Enumerable.Range(1, sch.ListCount).First(r => sch.get_CellText((short)r, 3) == "17");
+            int rows = sch.ListCount;
+            Run(f, "bUpdate_Click");
+            int bars = sch.get_BarCount(row);
+            Click(10, row * 20 + 5); Click(160 + 11 * 28 + 5, row * 20 + 5);   // the saved service of 12 March
+            MessageBoxes.Answer(() => Run(f, "bDelete_Click"));
+            f.Close();
+            string status = Rows("SELECT ServShed_Status FROM servshed WHERE ServShed_ClientServKey = 17");
+            Exec("DELETE FROM servshed WHERE ServShed_ClientServKey = 17; DELETE FROM clientsservcont WHERE ClientsServCont_UKey = 17");   // the cases above read the whole table, the first row
+
+            Assert.Equal("1 | 9 | " + rows, bars + " | " + status + " | " + sch.ListCount);
+        }
+
+        [Fact]
         public void FunctionScheduleBooksASecondMemberOnTheFunctionPicked()
         {
             Exec("INSERT INTO clubfunctions (ClubFunctions_UKey,ClubFunctions_Code,ClubFunctions_Desc,ClubFunctions_CmpKey,ClubFunctions_RgnKey,ClubFunctions_BrnKey) VALUES (72,'QUIZ','Quiz',1,2,3),(73,'GALA','Gala dinner',1,2,3)");
@@ -812,6 +851,28 @@ namespace Tests.ClubHospitalityPosJobs
             Exec("DELETE FROM clubshed WHERE ClubShed_MemKey IN (56,57)");   // the club invoice's picker counts the bookings
 
             Assert.Equal("56,73,10 | 57,73,10", saved);
+        }
+
+        [Fact]
+        public void FunctionScheduleUpdateAndDeleteDrawNoBookingOrFunctionTwice()
+        {
+            Exec("INSERT INTO clubfunctions (ClubFunctions_UKey,ClubFunctions_Code,ClubFunctions_Desc,ClubFunctions_CmpKey,ClubFunctions_RgnKey,ClubFunctions_BrnKey) VALUES (74,'BINGO','Bingo night',1,2,3)");
+            Exec("INSERT INTO clubshed (ClubShed_UKey,ClubShed_FuncKey,ClubShed_MemKey,ClubShed_MemName,ClubShed_Day,ClubShed_Month,ClubShed_Year,ClubShed_CmpKey,ClubShed_RgnKey,ClubShed_BrnKey) VALUES (75,74,58,'Third Guest',12,3,2026,1,2,3)");
+            var f = Open(new FuncShed1());
+            var sch = (AxCTSCHEDULELib.AxctSchedule)Get(f, "axctSchedule1");
+            object s = sch.GetOcx();
+            void Click(int x, int y) => s.GetType().GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(s, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+            short row = (short)Enumerable.Range(1, sch.ListCount).First(r => sch.get_CellText((short)r, 3) == "74");
+            int rows = sch.ListCount;
+            Run(f, "bUpdate_Click");
+            int bars = sch.get_BarCount(row);
+            Click(10, row * 20 + 5); Click(160 + 11 * 28 + 5, row * 20 + 5);   // the booking of 12 March
+            MessageBoxes.Answer(() => Run(f, "bDelete_Click"));
+            f.Close();
+            string status = Rows("SELECT ClubShed_Status FROM clubshed WHERE ClubShed_FuncKey = 74");
+            Exec("DELETE FROM clubshed WHERE ClubShed_FuncKey = 74; DELETE FROM clubfunctions WHERE ClubFunctions_UKey = 74");   // the club invoice's picker counts the bookings
+
+            Assert.Equal("1 | 9 | " + rows, bars + " | " + status + " | " + sch.ListCount);
         }
 
         [Fact]

@@ -143,6 +143,10 @@ namespace AccountsManagement.Club
 
 			foreach (DataRow r in FuncDt.Rows)
 			{
+				// A function already listed (Delete lists them again) is not added twice.
+				var listed = false;
+				for (short i = 1; i <= axctSchedule1.ListCount; i++) listed |= axctSchedule1.get_CellText(i, 3) == r["ClubFunctions_UKey"].ToString();
+				if (listed) continue;
 				sVal = r["ClubFunctions_Code"].ToString();
 				// Column 3 holds the function key, hidden in FirstDraw; bUpdate_Click and
 				// LoadShedual read it back with Convert.ToInt32.
@@ -310,7 +314,8 @@ namespace AccountsManagement.Club
 			if (CurFunc == 0) return;
 
 			var key = axctSchedule1.get_BarCargo(CurListSel, CurBar);
-			MemKey = Convert.ToInt32(key);
+			// A day without a bar pre-selected has no cargo, so no member is picked (0).
+			MemKey = string.IsNullOrEmpty(key) ? 0 : Convert.ToInt32(key);
 			// An existing booking for this day, function and member is selected rather than adding
 			// a second bar.
 			CurShedKey = GetShedualKey(CurDay, CurFunc, MemKey, CurMonth, CurYear);
@@ -395,9 +400,14 @@ namespace AccountsManagement.Club
 					if (slm.FuncKey == key && slm.Month >= CurMonth && slm.Year >= CurYear)
 					{
 						key2 = MyTime.TotalDays(new DateTime(slm.Year, slm.Month, slm.Day, 0, 0, 0));
+						sVal = Convert.ToString(slm.MemberKey);
+						// A booking already drawn on the row (Update draws over the bars shown) is not
+						// added again.
+						var drawn = false;
+						for (short b = 1; b <= axctSchedule1.get_BarCount(y); b++) drawn |= axctSchedule1.get_BarDateStart(y, b) == key2 && axctSchedule1.get_BarCargo(y, b) == sVal;
+						if (drawn) continue;
 						bKey = axctSchedule1.AddTimeBar(y, 0, 1440, key2, key2);
 						axctSchedule1.set_BarText(y, bKey, slm.MemName);
-						sVal = Convert.ToString(slm.MemberKey);
 						axctSchedule1.set_BarCargo(y, bKey, sVal);
 					}
 				}

@@ -166,6 +166,10 @@ namespace AccountsManagement.Service
             foreach (DataRow ldr in dbt.Rows)
             {
 
+                // A contract already listed (Delete lists them again) is not added twice.
+                bool listed = false;
+                for (Int16 i = 1; i <= axctSchedule1.ListCount; i++) { listed |= axctSchedule1.get_CellText(i, 3) == ldr["ClientsServCont_UKey"].ToString(); }
+                if (listed) { continue; }
                 loadMe = ldr["Client_AccountNo"].ToString();
                 fkey = axctSchedule1.AddItem(loadMe);
                 loadMe = ldr["Client_Name"].ToString();
@@ -225,9 +229,10 @@ namespace AccountsManagement.Service
             if (SelClient == 0) { return; }
             Int16 bar, lsel;
             // Bar cargo holds the client-contract key, so this reads the key of the bar last
-            // pre-selected and replaces the one taken from the list click.
+            // pre-selected and replaces the one taken from the list click; a day without a bar
+            // has no cargo and keeps the contract picked in the list.
             string cargo = axctSchedule1.get_BarCargo(CurListSel, CurBar);
-            SelClient = Convert.ToInt32(cargo);
+            if (!string.IsNullOrEmpty(cargo)) { SelClient = Convert.ToInt32(cargo); }
             // A nonzero key means a saved entry already exists for that client and day; it is kept
             // as the target for Delete and no new bar is added.
             CurShedKey = GetShedualKey(CurDay, SelClient, CurMonth, CurYear);
@@ -334,7 +339,7 @@ namespace AccountsManagement.Service
                 }
             }
             // Reloads the cached schedule so later key lookups see rows just inserted, then draws
-            // the bars again.
+            // the saved bars not already shown.
             ServiceCommon.LoadShedual(CmpKey, RgnKey, BrnKey);
             LoadShedual();
         }
@@ -418,9 +423,14 @@ namespace AccountsManagement.Service
                         // The stored day, month and year must form a valid date; otherwise the
                         // DateTime constructor throws and loading stops.
                         fkey = MyTime.TotalDays(new DateTime(yr, mn, dr.Day, 0, 0, 0));
+                        cargo = Convert.ToString(dr.ClientServKey);
+                        // A service already drawn on the row (Update draws over the bars shown) is
+                        // not added again.
+                        bool drawn = false;
+                        for (Int16 ibar = 1; ibar <= axctSchedule1.get_BarCount(rpoint); ibar++) { drawn |= axctSchedule1.get_BarDateStart(rpoint, ibar) == fkey && axctSchedule1.get_BarCargo(rpoint, ibar) == cargo; }
+                        if (drawn) { continue; }
                         bar = axctSchedule1.AddTimeBar(rpoint, 0, 1440, fkey, fkey);
                         axctSchedule1.set_BarText(rpoint, bar, dr.ClientAccNo);
-                        cargo = Convert.ToString(dr.ClientServKey);
                         axctSchedule1.set_BarCargo(rpoint, bar, cargo);
                     }
                 }
