@@ -177,6 +177,29 @@ namespace Tests.ClubHospitalityPosJobs
         }
 
         /// <summary>
+        /// A member chosen with the Member button (not from the list, which clears the form) and invoiced with a
+        /// discount: VAT index 1 is chosen from the start, so the VAT is taken on the discounted total.
+        /// </summary>
+        [Fact]
+        public void ClubInvoiceForAMemberFromTheMemberButtonTakesVatOnTheDiscountedTotal()
+        {
+            Exec("INSERT INTO member (Member_UKey,Member_AccountNo,Member_Name,Member_CmpKey,Member_RgnKey,Member_BrnKey) VALUES (58,'M8','Button Member',1,2,3)");
+            Exec("INSERT INTO memberdetails (MemberDetails_MemberKey,MemberDetails_Code,MemberDetails_Name,MemberDetails_Cost,MemberDetails_ClubKey) VALUES (58,'SUB','Subscription',100,1)");
+            AlertNote.CanShow = 0;
+            var f = Open(new ClubInvoice(0, 0));
+            Set(f, "ClientKey", 58);   // as the Member button's picker hands it back
+            Click(f, "bLoad_Click");
+            Get<TextBox>(f, "mDisc").Text = "20";
+            Run(f, "mDisc_Leave");
+            string vat = (GlCommon.GLP.VatRate1 * 80 / 100).ToString("#0.00"), total = (80 + GlCommon.GLP.VatRate1 * 80 / 100).ToString("#0.00");
+
+            Assert.Equal(vat + "," + total, Get<TextBox>(f, "mVat").Text + "," + Get<TextBox>(f, "mTot").Text);
+            MessageBoxes.Answer(() => Click(f, "bPrint_Click"));
+            f.Close();
+            Assert.Equal("0", Rows("SELECT Sales_VatInd FROM sales WHERE Sales_ClientKey=58"));
+        }
+
+        /// <summary>
         /// Prints PosPrinter's A4 page to a PostScript file and gives its text as laid out on the page, read by
         /// ghostscript (which the cups-pdf printer brings): each text stands at the column of its place.
         /// </summary>
@@ -299,7 +322,79 @@ namespace Tests.ClubHospitalityPosJobs
             Run(f, "bUpdate_Click");
             f.Close();
 
-            Assert.Equal("Family,80,61", Rows("SELECT MemberRecChDet_Name,MemberRecChDet_Cost,MemberRecChDet_ClubKey FROM memberrecchdet WHERE MemberRecChDet_Name!=''"));
+            Assert.Equal("Family,80,61", Rows("SELECT MemberRecChDet_Name,MemberRecChDet_Cost,MemberRecChDet_ClubKey FROM memberrecchdet,memberreccharge WHERE MemberRecChDet_RechKey=MemberRecCharge_UKey AND MemberRecCharge_MemberKey=50 AND MemberRecChDet_Name!=''"));
+        }
+
+        /// <summary>Enters a line of the category code in the recurring charge's first row and leaves the cell, as a user does.</summary>
+        static void ChargeLine(Form f, string code)
+        {
+            var g = Grid(f, "bGrid1");
+            g.Selected = 0;
+            Run(f, "bGrid1_ComboItemSelected", g, new _DctGridEvents_ComboItemSelectedEvent(1, (short)Enumerable.Range(0, g.ComboItemCount(1)).First(i => g.get_ComboItemText(1, (short)i).StartsWith(code))));
+            Run(f, "bGrid1_AfterCellExit", g, new _DctGridEvents_AfterCellExitEvent(0, 2));
+        }
+
+        /// <summary>A saved charge chosen again on the screen and saved with a new description keeps its number and amount.</summary>
+        [Fact]
+        public void RecurringChargeSavedAgainKeepsItsNumberAndAmount()
+        {
+            Exec("INSERT INTO member (Member_UKey,Member_AccountNo,Member_Name,Member_CmpKey,Member_RgnKey,Member_BrnKey,Member_DateJoin) VALUES (56,'M6','Number Member',1,2,3,'2026-01-01')");
+            Exec("INSERT INTO clubcat (ClubCat_UKey,ClubCat_Code,ClubCat_Name,ClubCat_Cost,ClubCat_CmpKey,ClubCat_RgnKey,ClubCat_BrnKey) VALUES (62,'CAT3','Junior',40,1,2,3)");
+            Exec("DELETE FROM curnumbers WHERE CurNumbers_Name='ClubRecCharge'; INSERT INTO curnumbers (CurNumbers_Name,CurNumbers_No,CurNumbers_CmpKey,CurNumbers_BrnKey) VALUES ('ClubRecCharge',20,1,3)");
+            AlertNote.CanShow = 0;
+            var f = Open(new RecurringChargeAdmin());
+            Pick(f, "mCList", "Number Member", "mCList_SelectEvent");
+            ChargeLine(f, "CAT3");
+            Get<TextBox>(f, "mDesc").Text = "Junior fee";
+            Run(f, "bUpdate_Click");
+            f.Close();
+
+            f = Open(new RecurringChargeAdmin());
+            Pick(f, "mCList", "Number Member", "mCList_SelectEvent");
+            Run(f, "rGrid1_CellClick", null, new _DctGridEvents_CellClickEvent(0, 0));
+            Get<TextBox>(f, "mDesc").Text = "Junior fee 2026";
+            Run(f, "bUpdate_Click");
+            f.Close();
+
+            Assert.Equal("20,Junior fee 2026,40", Rows("SELECT MemberRecCharge_Number,MemberRecCharge_Desc,MemberRecCharge_Amount FROM memberreccharge WHERE MemberRecCharge_MemberKey=56"));
+            Assert.Equal("21", Rows("SELECT CurNumbers_No FROM curnumbers WHERE CurNumbers_Name='ClubRecCharge'"));
+        }
+
+        /// <summary>New after a saved charge was chosen starts a new charge: the one chosen is left as it was.</summary>
+        [Fact]
+        public void RecurringChargeNewAfterChoosingAChargeAddsAnother()
+        {
+            Exec("INSERT INTO member (Member_UKey,Member_AccountNo,Member_Name,Member_CmpKey,Member_RgnKey,Member_BrnKey,Member_DateJoin) VALUES (57,'M7','Second Member',1,2,3,'2026-01-01')");
+            Exec("INSERT INTO clubcat (ClubCat_UKey,ClubCat_Code,ClubCat_Name,ClubCat_Cost,ClubCat_CmpKey,ClubCat_RgnKey,ClubCat_BrnKey) VALUES (63,'CAT4','Locker',15,1,2,3)");
+            Exec("INSERT INTO memberreccharge (MemberRecCharge_UKey,MemberRecCharge_Number,MemberRecCharge_MemberKey,MemberRecCharge_Date,MemberRecCharge_StartDate,MemberRecCharge_Desc,MemberRecCharge_Amount,MemberRecCharge_Freq,MemberRecCharge_CmpKey,MemberRecCharge_RgnKey,MemberRecCharge_BrnKey,MemberRecCharge_Status) "
+                + "VALUES (90,5,57,'2026-01-01','2026-01-01','Green fees',60,1,1,2,3,0)");
+            AlertNote.CanShow = 0;
+            var f = Open(new RecurringChargeAdmin());
+            Pick(f, "mCList", "Second Member", "mCList_SelectEvent");
+            Run(f, "rGrid1_CellClick", null, new _DctGridEvents_CellClickEvent(0, 0));
+            Click(f, "bNew_Click");
+            Pick(f, "mCList", "Second Member", "mCList_SelectEvent");
+            ChargeLine(f, "CAT4");
+            Get<TextBox>(f, "mDesc").Text = "Locker rent";
+            Run(f, "bUpdate_Click");
+            f.Close();
+
+            Assert.Equal("Green fees,60 | Locker rent,15", Rows("SELECT MemberRecCharge_Desc,MemberRecCharge_Amount FROM memberreccharge WHERE MemberRecCharge_MemberKey=57 ORDER BY MemberRecCharge_Desc"));
+        }
+
+        /// <summary>
+        /// The region's prefix renamed in Region Administration: the company's stored region prefix (GLCompany_RgnPrefix)
+        /// is no longer in the region list, and the club screens open on the region they list.
+        /// </summary>
+        [Fact]
+        public void ClubScreensOpenWhenTheRegionPrefixIsRenamed()
+        {
+            Common.RGN = new List<Regions> { new Regions(2, "North", "NTH") };
+            var rc = Open(new RecurringChargeAdmin());
+            var inv = Open(new ClubInvoice(0, 0));
+
+            Assert.Equal("2,2", Get<int>(rc, "RgnKey") + "," + Get<int>(inv, "RgnKey"));
+            rc.Close(); inv.Close();
         }
 
         [Fact]

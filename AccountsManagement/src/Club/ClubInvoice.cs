@@ -141,6 +141,7 @@ namespace AccountsManagement.Club
             this.mVatInd.Items.Add((object)"2");
             this.mVatInd.Items.Add((object)"3");
             this.mVatInd.Items.Add((object)"4");
+            this.mVatInd.SelectedIndex = 0;
             // Members are loaded using whatever keys the combo events have set so far.
             ClubCommon.LoadMembers(this.CmpKey, this.RgnKey, this.BrnKey);
             this.mDate.Value = Common.PRG.GlobalDate;
@@ -342,6 +343,9 @@ namespace AccountsManagement.Club
 
         private void mRgn_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // An unmatched region prefix leaves no selection and a null SelectedValue.
+            if ((sender as ComboBox).SelectedValue == null)
+                return;
             string s = (sender as ComboBox).SelectedValue.ToString();
             this.RgnKey = Convert.ToInt32(s);
             if (this.LoadFlg == 1)

@@ -151,6 +151,8 @@ namespace AccountsManagement.Club
         {
             ComboBox p;
             p = (ComboBox)sender;
+            // An unmatched region prefix leaves no selection and a null SelectedValue.
+            if (p.SelectedValue == null) return;
             string Value = p.SelectedValue.ToString();
 
             RgnKey = Convert.ToInt32(Value);
@@ -295,15 +297,12 @@ namespace AccountsManagement.Club
             }
             else
             {
-                Num = DbApi.GetNextNumberMysql("ClubRecCharge", 1, 0, Common.PRG.CurCmpKey, BrnKey);
+                // The charge keeps the number it was given when inserted.
                 xdate = MyTime.GetStringFullDateCurTime(mDate.Value);
                 xdateS = MyTime.GetStringFullDateCurTime(mStartDate.Value);
                 xFreq = mFreq.SelectedIndex;
-                sSql = "UPDATE memberreccharge SET MemberRecCharge_Number=" + Num.ToString() + ",MemberRecCharge_MemberKey=" + ClientKey.ToString() + ",MemberRecCharge_Date='" + xdate +
-                    "',MemberRecCharge_StartDate='" + xdateS + "',MemberRecCharge_Desc='" + SqlText(mDesc.Text) + "',MemberRecCharge_Amount=" + Total.ToString(CultureInfo.InvariantCulture) +
-                    ",MemberRecCharge_Freq=" + xFreq.ToString() + " WHERE MemberRecCharge_UKey = " + CurRec.ToString();
-
-                if (DbApi.WriteToDBUp(sSql) == -1) return;
+                if (DbPar.Exec("UPDATE memberreccharge SET MemberRecCharge_MemberKey=@p0,MemberRecCharge_Date=@p1,MemberRecCharge_StartDate=@p2,MemberRecCharge_Desc=@p3," +
+                    "MemberRecCharge_Amount=@p4,MemberRecCharge_Freq=@p5 WHERE MemberRecCharge_UKey=@p6", ClientKey, xdate, xdateS, mDesc.Text, Total, xFreq, CurRec) == -1) return;
 
                 // Detail rows are replaced as a whole: all rows for the charge are deleted, then
                 // every grid row is inserted again. Rows removed from the grid therefore disappear
@@ -485,6 +484,7 @@ namespace AccountsManagement.Club
                 mStartDate.Value = Convert.ToDateTime(R["MemberRecCharge_StartDate"]);
                 // Shown with two decimals, for example 35.5 becomes "35.50".
                 mAmount.Text = Convert.ToDouble(R["MemberRecCharge_Amount"]).ToString("#0.00");
+                Total = Convert.ToDouble(R["MemberRecCharge_Amount"]);
                 // The frequency is stored as the combo index: 0 is Monthly and 1 is Annually.
                 mFreq.SelectedIndex = Convert.ToInt32(R["MemberRecCharge_Freq"]);
             }
@@ -514,7 +514,8 @@ namespace AccountsManagement.Club
         private void Clear()
         {
             ClientKey = 0;
-            
+            CurRec = 0;
+            Total = 0;
 
             mNumber.Text = "";
             mDesc.Text = "";
