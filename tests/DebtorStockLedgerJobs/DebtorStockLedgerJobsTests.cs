@@ -280,6 +280,26 @@ namespace Tests.DebtorStockLedgerJobs
             Assert.DoesNotContain("Cee Lient", names);
         }
 
+        /// <summary>
+        /// The region's prefix renamed in Region Administration: the company's stored region prefix (GLCompany_RgnPrefix)
+        /// is no longer in the region list, and the client list still opens and lists the company's clients.
+        /// </summary>
+        [Fact]
+        public void ClientListOpensWhenTheRegionPrefixIsRenamed()
+        {
+            AddClient(243, "D243", "Renamed Region Client", 0, 11);
+            Regions rgn = Common.RGN.First(r => r.Key == 11);
+            rgn.Prefix = "NTH";
+            try
+            {
+                var cl = Open(new ClientList(0));
+                var g = Grid(cl);
+                Assert.Contains("Renamed Region Client", Enumerable.Range(0, g.ItemCount()).Select(r => g.get_CellText(r, 0) + g.get_CellText(r, 1)).Aggregate("", (a, b) => a + b));
+                cl.Close();
+            }
+            finally { rgn.Prefix = "RGN"; }
+        }
+
         [Fact]
         public void ChangingTheBranchListsEachClientOnce()
         {

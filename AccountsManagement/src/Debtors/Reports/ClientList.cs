@@ -251,6 +251,8 @@ namespace AccountsManagement.Debtors.Reports
 		{
 			string kyz;
 			ComboBox tb = (sender as ComboBox);
+			// An unmatched region prefix leaves no selection and a null SelectedValue.
+			if (tb.SelectedValue == null) return;
 			kyz = tb.SelectedValue.ToString();
 			RgnKey = Convert.ToInt32(kyz);
 			if (CurRep == 0)
@@ -272,7 +274,7 @@ namespace AccountsManagement.Debtors.Reports
 		{
 			ComboBox tb = (sender as ComboBox);
 			// SelectedValue can be null while the branch DataSource is being bound, so BrnKey is
-			// set only when a value exists. The region and company handlers have no such guard.
+			// set only when a value exists. The company handler has no such guard.
 			if (tb.SelectedValue != null)
 			{
 				string kyz;
