@@ -452,6 +452,22 @@ namespace Tests.ClubHospitalityPosJobs
         }
 
         [Fact]
+        public void GrvCreditNoteLoadedByItsNumberShowsItsStoredSubTotalAndVat()
+        {
+            AddClient(331, "S331", "Vat Supplies", 1, 1);
+            // stored under the second VAT index, not the first a new note shows
+            Exec("INSERT INTO purchasecredit (PurchaseCredit_UKey,PurchaseCredit_Number,PurchaseCredit_Date,PurchaseCredit_ClientKey,PurchaseCredit_SubTotal,PurchaseCredit_Vat,PurchaseCredit_VatInd,PurchaseCredit_Total,PurchaseCredit_CmpKey,PurchaseCredit_RgnKey,PurchaseCredit_BrnKey) VALUES (331,'GC331','2026-03-10',331,20,3,1,23,1,2,3)");
+            Exec("INSERT INTO purchasecreditdata (PurchaseCreditData_PurKey,PurchaseCreditData_StockCode,PurchaseCreditData_Qty,PurchaseCreditData_Price,PurchaseCreditData_Total) VALUES (331,'WASHER',2,10,20)");
+            var crn = Open(new CrdCreditNote("0", 0));
+            Get<TextBox>(crn, "mInvNo").Text = "GC331";
+            Run(crn, "mInvNo_Leave");
+            string shown = Get<TextBox>(crn, "mSubTot").Text + "," + Get<TextBox>(crn, "mVat").Text + "," + Get<TextBox>(crn, "mTot").Text;
+            crn.Close();
+
+            Assert.Equal("20.00,3.00,23.00", shown);
+        }
+
+        [Fact]
         public void PurchaseOrderReprintAfterSavePrintsTheSavedNumber()
         {
             AddClient(13, "S013", "Order Supplies", 1, 1);

@@ -358,6 +358,7 @@ namespace AccountsManagement.Creditors
 
         private void mVatInd_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (LoadFlg == 1) return;
             Calc();
         }
 
@@ -513,7 +514,8 @@ namespace AccountsManagement.Creditors
                 return;
             }
             // LoadFlg is held during the load so that leaving the number box does not trigger
-            // another load.
+            // another load, and setting the stored VAT index does not recalculate the stored
+            // totals from the grid.
             LoadFlg = 1;
             mDate.Value = Convert.ToDateTime(CreditorCommon.PRC.Date);
             ClientKey = CreditorCommon.PRC.ClientKey;            
