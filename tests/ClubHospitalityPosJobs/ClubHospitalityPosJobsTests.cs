@@ -612,6 +612,33 @@ namespace Tests.ClubHospitalityPosJobs
         }
 
         [Fact]
+        public void ServiceInvoiceKeepsItsStockLinesWhenTheClientButtonPicksTheClient()
+        {
+            AddClient(332, "D332", "Button Buyer", 0, 1);
+            var f = Open(new ServInvoice("0"));
+            int r = Grid(f).Append();   // the line typed before a client is picked
+            Grid(f).set_CellText(r, 0, "BOLT"); Grid(f).set_CellValue(r, 4, 3);
+            DialogRows("SelClient", () => Click(f, "bClient_Click"), d => TakeStock(d, "D332"));   // the client's row, then OK
+            int client = Get<int>(f, "ClientKey");
+            string line = Grid(f).get_CellText(r, 0);
+            f.Close();
+
+            Assert.Equal((332, "BOLT"), (client, line));
+        }
+
+        [Fact]
+        public void ServiceInvoiceTakesTheBlankClientEntry()
+        {
+            var f = Open(new ServInvoice("0"));
+            Get<AxCTCOMBOLib.AxctCombo>(f, "mCList").ListIndex = 0;
+            Run(f, "mCList_SelectEvent");
+            int client = Get<int>(f, "ClientKey");
+            f.Close();
+
+            Assert.Equal(0, client);
+        }
+
+        [Fact]
         public void DebtorInvoiceIsSavedUnderACommaCulture()
         {
             AddClient(16, "D016", "Comma Buyer", 0, 1);
@@ -627,6 +654,33 @@ namespace Tests.ClubHospitalityPosJobs
             });
 
             Assert.Equal("12.5", Rows("SELECT Sales_SubTotal FROM sales WHERE Sales_ClientKey=16"));
+        }
+
+        [Fact]
+        public void DebtorInvoiceKeepsItsLinesWhenTheClientButtonPicksTheClient()
+        {
+            AddClient(333, "D333", "Button Debtor", 0, 1);
+            var f = Open(new AccountsManagement.Debtors.mInvoice("0"));
+            int r = Grid(f).Append();   // the line typed before a client is picked
+            Grid(f).set_CellText(r, 0, "RING"); Grid(f).set_CellValue(r, 4, 1); Grid(f).set_CellValue(r, 6, 12.5); Grid(f).set_CellValue(r, 11, 1);
+            DialogRows("SelClient", () => Click(f, "bClient_Click"), d => TakeStock(d, "D333"));   // the client's row, then OK
+            int client = Get<int>(f, "ClientKey");
+            string line = Grid(f).get_CellText(r, 0);
+            f.Close();
+
+            Assert.Equal((333, "RING"), (client, line));
+        }
+
+        [Fact]
+        public void DebtorInvoiceTakesTheBlankClientEntry()
+        {
+            var f = Open(new AccountsManagement.Debtors.mInvoice("0"));
+            Get<AxCTCOMBOLib.AxctCombo>(f, "mCList").ListIndex = 0;
+            Run(f, "mCList_SelectEvent");
+            int client = Get<int>(f, "ClientKey");
+            f.Close();
+
+            Assert.Equal(0, client);
         }
 
         [Fact]

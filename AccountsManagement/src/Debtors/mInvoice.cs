@@ -359,9 +359,8 @@ namespace AccountsManagement.Debtors
         {
             string combo;
             mCList.Text = "Clients";
-            mGrid1.ClearItems();
             mCList.ClearList();
-            combo = "  ;  ;0";
+            combo = "  ;  ;0;0";
             mCList.AddItem(combo);
             foreach (Clients rec in Common.CLN)
             {

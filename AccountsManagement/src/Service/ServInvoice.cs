@@ -698,11 +698,10 @@ namespace AccountsManagement.Service
         private void LoadClients()
         {
             mCList.Text ="Clients";
-            mGrid1.ClearItems();
             mCList.ClearList();            
             string cli;
-            // A blank first entry with key 0 stands for "no client".
-            cli = "  ;" + "  ;" + "0";
+            // A blank first entry with key 0 and posting type 0 stands for "no client".
+            cli = "  ;" + "  ;" + "0" + ";" + "0";
             mCList.AddItem(cli);
             foreach (Clients C in Common.CLN)
             {
