@@ -256,6 +256,31 @@ namespace Tests.DebtorStockLedgerJobs
         }
 
         [Fact]
+        public void CashFloatOfTheCashierShownAtOpeningPostsUnderTheirFloatType()
+        {
+            GlCommon.GLP.PrgUsage = 0;
+            // the only cashier, whose float posts under type 1137: cash on hand credited, the float account debited
+            Exec("INSERT INTO staff (Staff_UKey,Staff_Name,Staff_Surname,Staff_CmpKey,Staff_PosCashier,Staff_CashFloatGL) VALUES (1226,'" + StringCipher.Encrypt("Tom", "CIPHER_KEY_PLACEHOLDER") + "','',11,1,1137)");
+            Exec("INSERT INTO glpostingcb (GlPostingCb_GlTypeKey,GlPostingCb_DebitCredit,GlPostingCb_GlKey,GlPostingCb_AmtType) VALUES (1137,1,1184,1),(1137,0,1186,1)");
+            GlCommon.LoadCbPosts();
+            Common.GLD.CashFloatUser = 1;
+            try
+            {
+                var cf = Open(new CashFloatAdmin());
+                Ctl<DateTimePicker>(cf, "mDate").Value = new DateTime(2026, 7, 1);
+                var g = Grid(cf);
+                int row = g.ItemCount() - 1;
+                g.set_CellText(row, 0, "Tom float"); g.set_CellValue(row, 1, 275); g.set_CellValue(row, 5, 1226);
+
+                Click(cf, "bUpdate_Click");
+                cf.Close();
+            }
+            finally { Common.GLD.CashFloatUser = 0; }
+
+            Assert.Equal("1184,1 | 1186,0", Rows("SELECT CbTransactions_CbAccountKey,CbTransactions_DebCrd FROM cbtransactions WHERE CbTransactions_Amount=275 ORDER BY 1"));
+        }
+
+        [Fact]
         public void JournalListingAndClientBalancingRunWithoutSqlError()
         {
             var rep = new DebtSalesPerRep(0);

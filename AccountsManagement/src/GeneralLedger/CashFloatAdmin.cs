@@ -441,15 +441,14 @@ namespace AccountsManagement.GeneralLedger
 			System.Windows.Forms.ComboBox combo = sender as System.Windows.Forms.ComboBox;
 			string curVal = combo.SelectedValue.ToString();
 
-			// CurTerm is updated even while loading, so it reflects the initial selection.
+			// CurTerm and the float GL account of the chosen cashier are updated even while
+			// loading, so they reflect the initial selection.
 			CurTerm = Convert.ToInt32(curVal);
+			CurPostType = Common.GetStaffFloatGlKey(CurTerm);
 			if(LoadFlg == 1)
 			{
 				return;
 			}
-
-			// Reads the float GL account of the chosen cashier before the reload.
-			CurPostType = Common.GetStaffFloatGlKey(CurTerm);
 
 			LoadCash();
 		}
