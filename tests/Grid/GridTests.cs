@@ -134,6 +134,24 @@ namespace Tests.Grid
 		}
 
 		[Fact]
+		public void ChartOfAccountsPawnControlAccountIsStoredAsItsPledgeCode()
+		{
+			Common.ConStr = Db;
+			Common.PRG = new PrgReg { CurCmpKey = 11, PrgType = "PAWN" };
+			Exec("DELETE FROM chartofaccounts", Db);
+			var f = new ChartOfAccounts();
+			DataGridView v = Show(f, "mGrid1");
+			int row = v.Rows.Count - 1;
+			Type(v, row, 0, "1250");
+			Type(v, row, 1, "Pawned Goods");
+			Pick(Edit(v, row, 7), "Pawn Goods");
+			((Button)f.Controls.Find("bUpdate", true)[0]).PerformClick();
+			Assert.Equal(1, Convert.ToInt32(Scalar("SELECT ChartOfAccounts_ContAcc FROM chartofaccounts WHERE ChartOfAccounts_AccountNo='1250'", Db)));
+			Assert.Equal("Pawn Goods", Grid(f).get_CellText(0, 7));
+			f.Close();
+		}
+
+		[Fact]
 		public void ClubPreferencesCounterRowsAreTypedAndYesNoRowsPicked()
 		{
 			Common.ConStr = Db;

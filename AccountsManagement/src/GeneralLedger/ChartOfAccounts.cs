@@ -112,13 +112,14 @@ namespace AccountsManagement.GeneralLedger
                 // 13 then shows a blank cell instead of the account type text.
                 PrnLev = "";
                 // These labels must match combo list 2 in mGrid1_FirstDraw and the mapping in
-                // bUpdate_Click. For example, ConAcc 5 shows as "Bank" and saves back as 5.
+                // bUpdate_Click. For example, ConAcc 5 shows as "Bank" and saves back as 5. Codes
+                // 1 to 3 show as the Pawn labels in PAWN mode, as that list offers them.
                 if (C_O_A.ConAcc == 1)
-                    PrnLev = "Pledge";
+                    PrnLev = Common.PRG.PrgType == "PAWN" ? "Pawn Goods" : "Pledge";
                 if (C_O_A.ConAcc == 2)
-                    PrnLev = "Pledge Renew";
+                    PrnLev = Common.PRG.PrgType == "PAWN" ? "Pawn Extention" : "Pledge Renew";
                 if (C_O_A.ConAcc == 3)
-                    PrnLev = "Pledge Redeem";
+                    PrnLev = Common.PRG.PrgType == "PAWN" ? "Pawn Redeem" : "Pledge Redeem";
                 if (C_O_A.ConAcc == 4)
                     PrnLev = "Petty Cash";
                 if (C_O_A.ConAcc == 5)
@@ -244,6 +245,14 @@ namespace AccountsManagement.GeneralLedger
                     if (PrnLev == "Pledge Renew")
                         ContAcc = 2;
                     if (PrnLev == "Pledge Redeem")
+                        ContAcc = 3;
+                    // The Pawn labels PAWN mode offers take the same codes as their Gold pledge
+                    // counterparts, which the cash-up reads for pledges, extensions and redeems.
+                    if (PrnLev == "Pawn Goods")
+                        ContAcc = 1;
+                    if (PrnLev == "Pawn Extention")
+                        ContAcc = 2;
+                    if (PrnLev == "Pawn Redeem")
                         ContAcc = 3;
                     if (PrnLev == "Petty Cash")
                         ContAcc = 4;
