@@ -217,6 +217,68 @@ namespace Tests.DebtorStockLedgerJobs
         }
 
         [Fact]
+        public void ReloadedCashUpCountsTheTillOnce()
+        {
+            GlCommon.GLP.PrgUsage = 0;
+            // a saved day with 3 x 200 counted, an opening float of 50 and three category totals
+            Exec("INSERT INTO dailycashup (DailyCashUp_UKey,DailyCashUp_Date,DailyCashUp_200,DailyCashUp_OpFloat,DailyCashUp_CmpKey,DailyCashUp_RgnKey,DailyCashUp_BrnKey) VALUES (1231,'2026-04-20 17:00:00',3,50,11,11,111)");
+            Exec("INSERT INTO dailycashuptotal (DailyCashUpTotal_DailyKey,DailyCashUpTotal_Type) VALUES (1231,1),(1231,5),(1231,7)");
+            AccountsManagement.Pawn.PawnCommon.PWN.PawnDailyCashShowCoin = 1;
+            try
+            {
+                var dc = Open(new DailyCashControl());
+                Ctl<DateTimePicker>(dc, "mDateF").Value = Ctl<DateTimePicker>(dc, "mDateT").Value = new DateTime(2026, 4, 20);
+                Click(dc, "bList_Click");
+
+                Assert.Equal("650.00", Ctl<TextBox>(dc, "mCloseCash").Text);
+                dc.Close();
+            }
+            finally { AccountsManagement.Pawn.PawnCommon.PWN.PawnDailyCashShowCoin = 0; }
+        }
+
+        [Fact]
+        public void CardPurchaseCountsOnceInTheDayTotalWhenListedAgain()
+        {
+            GlCommon.GLP.PrgUsage = 0;
+            Exec("INSERT INTO purchases (Purchases_UKey,Purchases_Number,Purchases_Date,Purchases_Status,Purchases_PayMethod,Purchases_CmpKey,Purchases_RgnKey,Purchases_BrnKey) VALUES (1232,'PUR1232','2026-04-21 10:00:00',0,2,11,11,111)");
+            Exec("INSERT INTO purchasedata (PurchaseData_PurKey,PurchaseData_StockCode,PurchaseData_StockName,PurchaseData_Qty,PurchaseData_Price) VALUES (1232,'W1','Widget',1,100)");
+            var dc = Open(new DailyCashControl());
+            Ctl<DateTimePicker>(dc, "mDateF").Value = Ctl<DateTimePicker>(dc, "mDateT").Value = new DateTime(2026, 4, 21);
+            Click(dc, "bList_Click");
+            Click(dc, "bList_Click");
+
+            // the purchase and its VAT paid by card, in the purchases total only
+            Assert.Equal("-115.00", Ctl<TextBox>(dc, "mDailyTot").Text);
+            dc.Close();
+        }
+
+        [Fact]
+        public void CardSaleShowsAsCardInItsLineAndTheSummary()
+        {
+            GlCommon.GLP.PrgUsage = 0;
+            // an invoice paid by card (the invoice's payment list: 0 Cash, 1 Card, 2 Cheque, 3 EFT, 4 Account)
+            Exec("INSERT INTO sales (Sales_UKey,Sales_Number,Sales_Date,Sales_CmpKey,Sales_RgnKey,Sales_BrnKey,Sales_PayMeth) VALUES (1233,'IN1233','2026-04-22 10:00:00',11,11,111,1)");
+            Exec("INSERT INTO invoicedata (InvoiceData_InvKey,InvoiceData_StockCode,InvoiceData_StockName,InvoiceData_Qty,InvoiceData_Price) VALUES (1233,'W1','Widget',1,100)");
+            int does = Common.GLD.DoesSales;
+            Common.GLD.DoesSales = 1;
+            try
+            {
+                var dc = Open(new DailyCashControl());
+                Ctl<DateTimePicker>(dc, "mDateF").Value = Ctl<DateTimePicker>(dc, "mDateT").Value = new DateTime(2026, 4, 22);
+                Click(dc, "bList_Click");
+
+                Assert.Equal("Credit Card", GlCommon.DCC.Single(d => d.DocketNo == "IN1233").HowPaid);
+                Run(dc, "SetSumary");
+                var g = Grid(dc);
+                int card = Enumerable.Range(0, 7).Single(c => g.get_ColumnText(c) == "Card");
+                int sales = Enumerable.Range(0, g.ItemCount()).Single(r => g.get_CellText(r, 0) == "Sales");
+                Assert.Equal("115.00", g.get_CellText(sales, card));
+                dc.Close();
+            }
+            finally { Common.GLD.DoesSales = does; }
+        }
+
+        [Fact]
         public void CashFloatOfTerminalOnePostsUnderTheTillOneFloatType()
         {
             GlCommon.GLP.PrgUsage = 0;

@@ -859,7 +859,7 @@ namespace AccountsManagement.GeneralLedger
                         GTot += accamt;
                     else
                         GTot -= accamt;
-                    if (accamt < 0)
+                    if (cardamt < 0)
                         GTot += cardamt;
                     else
                         GTot -= cardamt;
@@ -873,38 +873,38 @@ namespace AccountsManagement.GeneralLedger
                     GTot += accamt;
                     GTot += cardamt;
                 }
-                // Turns the denomination counts into a money value. IOU and MIS rows count at face
-                // value; the rest are multiplied by the note or coin value. For example, 3 x 200,
-                // 4 x 20 and 5 x 50c give 600 + 80 + 2.50 = 682.50.
-                if (PawnCommon.PWN.PawnDailyCashShowCoin == 1)
-                {
-                    amt2 = mtGrid.get_CellValue(0, 1);
-                    amt += amt2;
-                    amt2 = mtGrid.get_CellValue(1, 1);
-                    amt += amt2;
-                    amt2 = mtGrid.get_CellValue(2, 1);
-                    amt += amt2 * 200;
-                    amt2 = mtGrid.get_CellValue(3, 1);
-                    amt += amt2 * 100;
-                    amt2 = mtGrid.get_CellValue(4, 1);
-                    amt += amt2 * 50;
-                    amt2 = mtGrid.get_CellValue(5, 1);
-                    amt += amt2 * 20;
-                    amt2 = mtGrid.get_CellValue(6, 1);
-                    amt += amt2 * 10;
-                    amt2 = mtGrid.get_CellValue(7, 1);
-                    amt += amt2 * 5;
-                    amt2 = mtGrid.get_CellValue(8, 1);
-                    amt += amt2 * 2;
-                    amt2 = mtGrid.get_CellValue(9, 1);
-                    amt += amt2;
-                    amt2 = mtGrid.get_CellValue(10, 1);
-                    amt += (amt2 * 0.5);
-                    amt2 = mtGrid.get_CellValue(11, 1);
-                    amt += (amt2 * 0.2);
-                    amt2 = mtGrid.get_CellValue(12, 1);
-                    amt += (amt2 * 0.1);
-                }
+            }
+            // Turns the denomination counts into a money value. IOU and MIS rows count at face
+            // value; the rest are multiplied by the note or coin value. For example, 3 x 200,
+            // 4 x 20 and 5 x 50c give 600 + 80 + 2.50 = 682.50.
+            if (PawnCommon.PWN.PawnDailyCashShowCoin == 1)
+            {
+                amt2 = mtGrid.get_CellValue(0, 1);
+                amt += amt2;
+                amt2 = mtGrid.get_CellValue(1, 1);
+                amt += amt2;
+                amt2 = mtGrid.get_CellValue(2, 1);
+                amt += amt2 * 200;
+                amt2 = mtGrid.get_CellValue(3, 1);
+                amt += amt2 * 100;
+                amt2 = mtGrid.get_CellValue(4, 1);
+                amt += amt2 * 50;
+                amt2 = mtGrid.get_CellValue(5, 1);
+                amt += amt2 * 20;
+                amt2 = mtGrid.get_CellValue(6, 1);
+                amt += amt2 * 10;
+                amt2 = mtGrid.get_CellValue(7, 1);
+                amt += amt2 * 5;
+                amt2 = mtGrid.get_CellValue(8, 1);
+                amt += amt2 * 2;
+                amt2 = mtGrid.get_CellValue(9, 1);
+                amt += amt2;
+                amt2 = mtGrid.get_CellValue(10, 1);
+                amt += (amt2 * 0.5);
+                amt2 = mtGrid.get_CellValue(11, 1);
+                amt += (amt2 * 0.2);
+                amt2 = mtGrid.get_CellValue(12, 1);
+                amt += (amt2 * 0.1);
             }
             // The opening float is added once, after the loop, so the closing till is counted cash
             // plus float.
@@ -933,7 +933,7 @@ namespace AccountsManagement.GeneralLedger
             DateTime currdate;
 
             DataTable dt = new DataTable();
-            totcash = totch = toteft = totac = 0;
+            totcash = totcard = totch = toteft = totac = 0;
 
             // Branch key 0 means all branches of the region, so the branch filter is left out.
             if (BrnKey == 0)
@@ -1013,7 +1013,7 @@ namespace AccountsManagement.GeneralLedger
             DateTime currdate;
 
             DataTable dt = new DataTable();
-            totcash = totch = toteft = totac = 0;
+            totcash = totcard = totch = toteft = totac = 0;
             NoEntries = 0;
 
             if (BrnKey == 0)
@@ -1088,7 +1088,7 @@ namespace AccountsManagement.GeneralLedger
             DateTime currdate;
 
             DataTable dt = new DataTable();
-            totcash = totch = toteft = totac = 0;
+            totcash = totcard = totch = toteft = totac = 0;
             NoEntries = 0;
 
             if (BrnKey == 0)
@@ -1366,7 +1366,7 @@ namespace AccountsManagement.GeneralLedger
             DateTime currdate;
 
             DataTable dt = new DataTable();
-            totcash = totch = toteft = totac = 0;
+            totcash = totcard = totch = toteft = totac = 0;
             NoEntries = 0;
 
             if (BrnKey == 0)
@@ -1428,14 +1428,16 @@ namespace AccountsManagement.GeneralLedger
 
                 staffkey = Convert.ToInt32(dr["Sales_SalesKey"].ToString());
                 amt1 = Convert.ToInt32(dr["Sales_PayMeth"].ToString());
+                // The invoice's payment list: 0 Cash, 1 Card, 2 Cheque, 3 EFT, 4 Account, as the
+                // totals below take it.
                 if (amt1 == 0)
                     HowPaid = "Cash";
                 if (amt1 == 1)
-                    HowPaid = "EFT";
-                if (amt1 == 2)
                     HowPaid = "Credit Card";
-                if (amt1 == 3)
+                if (amt1 == 2)
                     HowPaid = "Cheque";
+                if (amt1 == 3)
+                    HowPaid = "EFT";
                 if (amt1 == 4)
                     HowPaid = "ACC";
                 semp = dr["Staff_Name"].ToString();
@@ -1551,14 +1553,16 @@ namespace AccountsManagement.GeneralLedger
 
                 staffkey = Convert.ToInt32(dr["SalesCredit_SalesKey"].ToString());
                 amt1 = Convert.ToInt32(dr["SalesCredit_PayMeth"].ToString());
+                // The invoice's payment list: 0 Cash, 1 Card, 2 Cheque, 3 EFT, 4 Account, as the
+                // totals below take it.
                 if (amt1 == 0)
                     HowPaid = "Cash";
                 if (amt1 == 1)
-                    HowPaid = "EFT";
-                if (amt1 == 2)
                     HowPaid = "Credit Card";
-                if (amt1 == 3)
+                if (amt1 == 2)
                     HowPaid = "Cheque";
+                if (amt1 == 3)
+                    HowPaid = "EFT";
                 if (amt1 == 4)
                     HowPaid = "ACC";
                 semp = dr["Staff_Name"].ToString();
@@ -1603,7 +1607,7 @@ namespace AccountsManagement.GeneralLedger
             DateTime currdate;
 
             DataTable dt = new DataTable();
-            totcash = totch = toteft = totac = 0;
+            totcash = totcard = totch = toteft = totac = 0;
             NoEntries = 0;
 
             // Payments are summed for each layby and payment method, so one layby paid two ways
@@ -1741,7 +1745,7 @@ namespace AccountsManagement.GeneralLedger
             DateTime currdate;
 
             DataTable dt = new DataTable();
-            totcash = totch = toteft = totac = 0;
+            totcash = totcard = totch = toteft = totac = 0;
 
             if (BrnKey == 0)
                 semp = "SELECT CbTransactions_UKey,CbTransactions_Reference,CbTransactions_Description,CbTransactions_Date,CASE WHEN CbTransactions_DebCrd = 1 THEN -CbTransactions_Amount ELSE CbTransactions_Amount END AS CbTransactions_Amount FROM cbtransactions " +
@@ -1848,7 +1852,7 @@ namespace AccountsManagement.GeneralLedger
             DateTime currdate;
 
             DataTable dt = new DataTable();
-            totcash = totch = toteft = totac = 0;
+            totcash = totcard = totch = toteft = totac = 0;
             NoEntries = 0;
 
             // The CASE makes debit-flagged cashbook amounts negative, so credits and debits net
@@ -1898,7 +1902,7 @@ namespace AccountsManagement.GeneralLedger
             DateTime currdate;
 
             DataTable dt = new DataTable();
-            totcash = totch = toteft = totac = 0;
+            totcash = totcard = totch = toteft = totac = 0;
             NoEntries = 0;
 
             if (BrnKey == 0)
@@ -1972,7 +1976,7 @@ namespace AccountsManagement.GeneralLedger
             DateTime currdate;
 
             DataTable dt = new DataTable();
-            totcash = totch = toteft = totac = 0;
+            totcash = totcard = totch = toteft = totac = 0;
             NoEntries = 0;
 
             if (BrnKey == 0)
@@ -2010,7 +2014,7 @@ namespace AccountsManagement.GeneralLedger
             DateTime currdate;
 
             DataTable dt = new DataTable();
-            totcash = totch = toteft = totac = 0;
+            totcash = totcard = totch = toteft = totac = 0;
             NoEntries = 0;
 
             if (BrnKey == 0)
@@ -2137,7 +2141,7 @@ namespace AccountsManagement.GeneralLedger
             DateTime currdate;
 
             DataTable dt = new DataTable();
-            totcash = totch = toteft = totac = 0;
+            totcash = totcard = totch = toteft = totac = 0;
             NoEntries = 0;
 
             if (BrnKey == 0)
@@ -2293,7 +2297,7 @@ namespace AccountsManagement.GeneralLedger
             DateTime currdate;
 
             DataTable dt = new DataTable();
-            totcash = totch = toteft = totac = 0;
+            totcash = totcard = totch = toteft = totac = 0;
             NoEntries = 0;
 
             if (BrnKey == 0)
@@ -2530,7 +2534,7 @@ MyTime.GetStringShortDate(mDateF.Value) + "' AND DATE(CbTransactions_Date) <='" 
             DateTime currdate;
 
             DataTable dt = new DataTable();
-            totcash = totch = toteft = totac = 0;
+            totcash = totcard = totch = toteft = totac = 0;
 
             dt = DbApi.LoadDbResultsDt("SELECT DailyCashUpData_Key,DailyCashUpData_DockNo,DailyCashUpData_StCode,DailyCashUpData_Desc,DailyCashUpData_Amount,DailyCashUpData_HowPaid,DailyCashUpData_SalesPerson,DailyCashUpData_Date,DailyCashUpData_Type,DailyCashUpData_Pos,Staff_Name,Staff_Surname FROM dailycashupdata " +
                 "LEFT OUTER JOIN staff ON DailyCashUpData_SalesPerson=Staff_UKey WHERE DailyCashUpData_DailyKey=" + key.ToString() + " AND DailyCashUpData_Status=0 ORDER BY DailyCashUpData_Type,DailyCashUpData_Pos");
@@ -2649,8 +2653,8 @@ MyTime.GetStringShortDate(mDateF.Value) + "' AND DATE(CbTransactions_Date) <='" 
             mGrid1.set_ColumnText(0, "Description");
             mGrid1.set_ColumnText(1, "Entries");
             mGrid1.set_ColumnText(2, "Cash");
-            mGrid1.set_ColumnText(3, "Card");
-            mGrid1.set_ColumnText(4, "Eft");
+            mGrid1.set_ColumnText(3, "Eft");
+            mGrid1.set_ColumnText(4, "Card");
             mGrid1.set_ColumnText(5, "Account");
             mGrid1.set_ColumnText(6, "Cheque");
 
