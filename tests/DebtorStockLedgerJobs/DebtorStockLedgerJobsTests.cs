@@ -520,6 +520,23 @@ namespace Tests.DebtorStockLedgerJobs
             cf.Close();
         }
 
+        [Fact]
+        public void BalanceSheetListsCashAndEquipmentAccountsWithTheAssets()
+        {
+            Exec("INSERT INTO chartofaccounts (ChartOfAccounts_UKey,ChartOfAccounts_AccountNo,ChartOfAccounts_Name,ChartOfAccounts_Type) VALUES (1270,'2700','Front Till',3),(1271,'2710','Shop Fittings',13)");
+            Exec("INSERT INTO glaccountbalance (GlAccountBalance_AccountKey,GlAccountBalance_Month,GlAccountBalance_Year,GlAccountBalance_Balance,GlAccountBalance_CmpKey,GlAccountBalance_RgnKey,GlAccountBalance_BrnKey) VALUES (1270,5,2025,500,11,11,111),(1271,5,2025,300,11,11,111)");
+            var fs = Open(new AccountsManagement.GeneralLedger.Reports.FinStatRep());
+            Set(fs, "CmpKey", 11); Set(fs, "RgnKey", 11); Set(fs, "BrnKey", 111); Set(fs, "Month", 5); Set(fs, "Year", 2025);
+
+            Click(fs, "BList_Click");
+
+            var g = Grid(fs);
+            var assets = Enumerable.Range(0, g.ItemCount()).Select(r => g.get_CellText(r, 2) + "=" + g.get_CellValue(r, 3)).ToList();
+            Assert.Contains("Front Till=500", assets);
+            Assert.Contains("Shop Fittings=300", assets);
+            fs.Close();
+        }
+
         static void SalesTypes()
         {
             Exec("DELETE FROM glpostingtypes");

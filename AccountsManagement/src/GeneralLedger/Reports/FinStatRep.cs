@@ -425,12 +425,12 @@ namespace AccountsManagement.GeneralLedger.Reports
 
            sqlStat = "SELECT ChartOfAccounts_AccountNo,ChartOfAccounts_Name,ChartOfAccounts_Type,GlAccountBalance_Balance FROM "
                     + "glaccountbalance,chartofaccounts WHERE "
-                    + "ChartOfAccounts_Type IN (4,5,8,9,11,12,17,18) AND "
-                    + "GlAccountBalance_AccountKey=ChartOfAccounts_UKey AND GlAccountBalance_CmpKey=" + CmpKey.ToString()
-                    + " AND GlAccountBalance_RgnKey= " + RgnKey.ToString()
-                    + " AND GlAccountBalance_BrnKey=" + BrnKey.ToString()
-                    + " AND GlAccountBalance_Month  = " + Month.ToString()
-                    + " AND GlAccountBalance_Year =" + Year.ToString()
+                    + "ChartOfAccounts_Type IN (3,4,5,8,9,11,12,13,17,18) AND "
+                    + "GlAccountBalance_AccountKey=ChartOfAccounts_UKey AND GlAccountBalance_CmpKey=@p0"
+                    + " AND GlAccountBalance_RgnKey=@p1"
+                    + " AND GlAccountBalance_BrnKey=@p2"
+                    + " AND GlAccountBalance_Month=@p3"
+                    + " AND GlAccountBalance_Year=@p4"
                     + " order BY ChartOfAccounts_Type";
 
                 if (YtdStat == true)
@@ -438,15 +438,15 @@ namespace AccountsManagement.GeneralLedger.Reports
                     sqlStat = "SELECT ChartOfAccounts_AccountNo,ChartOfAccounts_Name,ChartOfAccounts_Type,(GlAccountBalance_YTDBalance"
                             + "+GlAccountBalance_Balance) AS GlAccountBalance_Balance FROM "
                             + "glaccountbalance,chartofaccounts WHERE "
-                            + "ChartOfAccounts_Type IN (4,5,8,9,11,12,17,18) AND "
-                            + "GlAccountBalance_AccountKey=ChartOfAccounts_UKey AND GlAccountBalance_CmpKey=" + CmpKey.ToString()
-                            + " AND GlAccountBalance_RgnKey= " + RgnKey.ToString()
-                            + " AND GlAccountBalance_BrnKey=" + BrnKey.ToString()
-                            + " AND GlAccountBalance_Month  = " + Month.ToString()
-                            + " AND GlAccountBalance_Year =" + Year.ToString()
+                            + "ChartOfAccounts_Type IN (3,4,5,8,9,11,12,13,17,18) AND "
+                            + "GlAccountBalance_AccountKey=ChartOfAccounts_UKey AND GlAccountBalance_CmpKey=@p0"
+                            + " AND GlAccountBalance_RgnKey=@p1"
+                            + " AND GlAccountBalance_BrnKey=@p2"
+                            + " AND GlAccountBalance_Month=@p3"
+                            + " AND GlAccountBalance_Year=@p4"
                             + " order BY ChartOfAccounts_Type";
                 }
-                balDt = DbApi.LoadDbResultsDt(sqlStat);
+                balDt = DbPar.Dt(sqlStat, CmpKey, RgnKey, BrnKey, Month, Year);
 
                 foreach (DataRow dr1 in balDt.Rows)
                 {
