@@ -217,6 +217,68 @@ namespace Tests.DebtorStockLedgerJobs
         }
 
         [Fact]
+        public void ReloadedCashUpCountsTheTillOnce()
+        {
+            GlCommon.GLP.PrgUsage = 0;
+            // a saved day with 3 x 200 counted, an opening float of 50 and three category totals
+            Exec("INSERT INTO dailycashup (DailyCashUp_UKey,DailyCashUp_Date,DailyCashUp_200,DailyCashUp_OpFloat,DailyCashUp_CmpKey,DailyCashUp_RgnKey,DailyCashUp_BrnKey) VALUES (1231,'2026-04-20 17:00:00',3,50,11,11,111)");
+            Exec("INSERT INTO dailycashuptotal (DailyCashUpTotal_DailyKey,DailyCashUpTotal_Type) VALUES (1231,1),(1231,5),(1231,7)");
+            AccountsManagement.Pawn.PawnCommon.PWN.PawnDailyCashShowCoin = 1;
+            try
+            {
+                var dc = Open(new DailyCashControl());
+                Ctl<DateTimePicker>(dc, "mDateF").Value = Ctl<DateTimePicker>(dc, "mDateT").Value = new DateTime(2026, 4, 20);
+                Click(dc, "bList_Click");
+
+                Assert.Equal("650.00", Ctl<TextBox>(dc, "mCloseCash").Text);
+                dc.Close();
+            }
+            finally { AccountsManagement.Pawn.PawnCommon.PWN.PawnDailyCashShowCoin = 0; }
+        }
+
+        [Fact]
+        public void CardPurchaseCountsOnceInTheDayTotalWhenListedAgain()
+        {
+            GlCommon.GLP.PrgUsage = 0;
+            Exec("INSERT INTO purchases (Purchases_UKey,Purchases_Number,Purchases_Date,Purchases_Status,Purchases_PayMethod,Purchases_CmpKey,Purchases_RgnKey,Purchases_BrnKey) VALUES (1232,'PUR1232','2026-04-21 10:00:00',0,2,11,11,111)");
+            Exec("INSERT INTO purchasedata (PurchaseData_PurKey,PurchaseData_StockCode,PurchaseData_StockName,PurchaseData_Qty,PurchaseData_Price) VALUES (1232,'W1','Widget',1,100)");
+            var dc = Open(new DailyCashControl());
+            Ctl<DateTimePicker>(dc, "mDateF").Value = Ctl<DateTimePicker>(dc, "mDateT").Value = new DateTime(2026, 4, 21);
+            Click(dc, "bList_Click");
+            Click(dc, "bList_Click");
+
+            // the purchase and its VAT paid by card, in the purchases total only
+            Assert.Equal("-115.00", Ctl<TextBox>(dc, "mDailyTot").Text);
+            dc.Close();
+        }
+
+        [Fact]
+        public void CardSaleShowsAsCardInItsLineAndTheSummary()
+        {
+            GlCommon.GLP.PrgUsage = 0;
+            // an invoice paid by card (the invoice's payment list: 0 Cash, 1 Card, 2 Cheque, 3 EFT, 4 Account)
+            Exec("INSERT INTO sales (Sales_UKey,Sales_Number,Sales_Date,Sales_CmpKey,Sales_RgnKey,Sales_BrnKey,Sales_PayMeth) VALUES (1233,'IN1233','2026-04-22 10:00:00',11,11,111,1)");
+            Exec("INSERT INTO invoicedata (InvoiceData_InvKey,InvoiceData_StockCode,InvoiceData_StockName,InvoiceData_Qty,InvoiceData_Price) VALUES (1233,'W1','Widget',1,100)");
+            int does = Common.GLD.DoesSales;
+            Common.GLD.DoesSales = 1;
+            try
+            {
+                var dc = Open(new DailyCashControl());
+                Ctl<DateTimePicker>(dc, "mDateF").Value = Ctl<DateTimePicker>(dc, "mDateT").Value = new DateTime(2026, 4, 22);
+                Click(dc, "bList_Click");
+
+                Assert.Equal("Credit Card", GlCommon.DCC.Single(d => d.DocketNo == "IN1233").HowPaid);
+                Run(dc, "SetSumary");
+                var g = Grid(dc);
+                int card = Enumerable.Range(0, 7).Single(c => g.get_ColumnText(c) == "Card");
+                int sales = Enumerable.Range(0, g.ItemCount()).Single(r => g.get_CellText(r, 0) == "Sales");
+                Assert.Equal("115.00", g.get_CellText(sales, card));
+                dc.Close();
+            }
+            finally { Common.GLD.DoesSales = does; }
+        }
+
+        [Fact]
         public void CashFloatOfTerminalOnePostsUnderTheTillOneFloatType()
         {
             GlCommon.GLP.PrgUsage = 0;
@@ -253,6 +315,31 @@ namespace Tests.DebtorStockLedgerJobs
             Ctl<DateTimePicker>(cf, "mDate").Value = new DateTime(2026, 6, 2);
 
             Assert.Equal("Carried,150,5", Rows("SELECT CashFloat_Desc,CashFloat_Amount,CashFloat_StaffKey FROM cashfloat WHERE DATE(CashFloat_Date)='2026-06-02'"));
+        }
+
+        [Fact]
+        public void CashFloatOfTheCashierShownAtOpeningPostsUnderTheirFloatType()
+        {
+            GlCommon.GLP.PrgUsage = 0;
+            // the only cashier, whose float posts under type 1137: cash on hand credited, the float account debited
+            Exec("INSERT INTO staff (Staff_UKey,Staff_Name,Staff_Surname,Staff_CmpKey,Staff_PosCashier,Staff_CashFloatGL) VALUES (1226,'" + StringCipher.Encrypt("Tom", "CIPHER_KEY_PLACEHOLDER") + "','',11,1,1137)");
+            Exec("INSERT INTO glpostingcb (GlPostingCb_GlTypeKey,GlPostingCb_DebitCredit,GlPostingCb_GlKey,GlPostingCb_AmtType) VALUES (1137,1,1184,1),(1137,0,1186,1)");
+            GlCommon.LoadCbPosts();
+            Common.GLD.CashFloatUser = 1;
+            try
+            {
+                var cf = Open(new CashFloatAdmin());
+                Ctl<DateTimePicker>(cf, "mDate").Value = new DateTime(2026, 7, 1);
+                var g = Grid(cf);
+                int row = g.ItemCount() - 1;
+                g.set_CellText(row, 0, "Tom float"); g.set_CellValue(row, 1, 275); g.set_CellValue(row, 5, 1226);
+
+                Click(cf, "bUpdate_Click");
+                cf.Close();
+            }
+            finally { Common.GLD.CashFloatUser = 0; }
+
+            Assert.Equal("1184,1 | 1186,0", Rows("SELECT CbTransactions_CbAccountKey,CbTransactions_DebCrd FROM cbtransactions WHERE CbTransactions_Amount=275 ORDER BY 1"));
         }
 
         [Fact]
@@ -451,6 +538,23 @@ namespace Tests.DebtorStockLedgerJobs
             var g = Grid(cf);
             Assert.Equal("100.00 | -40.00 | 60.00", string.Join(" | ", Enumerable.Range(0, 3).Select(r => g.get_CellText(r, 6))));
             cf.Close();
+        }
+
+        [Fact]
+        public void BalanceSheetListsCashAndEquipmentAccountsWithTheAssets()
+        {
+            Exec("INSERT INTO chartofaccounts (ChartOfAccounts_UKey,ChartOfAccounts_AccountNo,ChartOfAccounts_Name,ChartOfAccounts_Type) VALUES (1270,'2700','Front Till',3),(1271,'2710','Shop Fittings',13)");
+            Exec("INSERT INTO glaccountbalance (GlAccountBalance_AccountKey,GlAccountBalance_Month,GlAccountBalance_Year,GlAccountBalance_Balance,GlAccountBalance_CmpKey,GlAccountBalance_RgnKey,GlAccountBalance_BrnKey) VALUES (1270,5,2025,500,11,11,111),(1271,5,2025,300,11,11,111)");
+            var fs = Open(new AccountsManagement.GeneralLedger.Reports.FinStatRep());
+            Set(fs, "CmpKey", 11); Set(fs, "RgnKey", 11); Set(fs, "BrnKey", 111); Set(fs, "Month", 5); Set(fs, "Year", 2025);
+
+            Click(fs, "BList_Click");
+
+            var g = Grid(fs);
+            var assets = Enumerable.Range(0, g.ItemCount()).Select(r => g.get_CellText(r, 2) + "=" + g.get_CellValue(r, 3)).ToList();
+            Assert.Contains("Front Till=500", assets);
+            Assert.Contains("Shop Fittings=300", assets);
+            fs.Close();
         }
 
         static void SalesTypes()
