@@ -744,6 +744,25 @@ namespace Tests.ClubHospitalityPosJobs
             Assert.Equal("3,0,3 | 4,0,5", rows);
         }
 
+        /// <summary>Branch 4's terminal 5 has an open drawing on the day branch 3's terminal 5 saves its count again.</summary>
+        [Fact]
+        public void ReSavedCashUpKeepsAnotherBranchsDrawings()
+        {
+            Exec("INSERT INTO dailycashupdraw (DailyCashUpDraw_Date,DailyCashUpDraw_Desc,DailyCashUpDraw_Amount,DailyCashUpDraw_WorkStationKey,DailyCashUpDraw_CmpKey,DailyCashUpDraw_RgnKey,DailyCashUpDraw_BrnKey) VALUES ('2026-03-10 09:00','Milk',12,5,1,2,4)");
+            var f = Open(new CashTally(0));
+            Pick(f, "mSalesPer", "Terminal 5;", "mSalesPer_SelectEvent");
+            Run(f, "bList_Click");
+            Grid(f, "mGrid").set_CellValue(4, 1, 3);
+            Run(f, "bSave_Click");
+            Run(f, "bList_Click");
+            Run(f, "bSave_Click");
+            f.Close();
+            string rows = Rows("SELECT DailyCashUpDraw_Desc,DailyCashUpDraw_Status FROM dailycashupdraw WHERE DailyCashUpDraw_BrnKey=4");
+            Exec("DELETE FROM dailycashup WHERE DailyCashUp_WorkStationKey=5");    // ReSavedCashUpKeepsItsTerminal reads every count
+
+            Assert.Equal("Milk,0", rows);
+        }
+
         [Fact]
         public void ServicesOfferedKeepEachRowsFrequencyAndCentsUnderACommaCulture()
         {

@@ -538,21 +538,21 @@ namespace AccountsManagement.POS
                 SQLCmd = "UPDATE dailycashup SET DailyCashUp_Status=8 WHERE DailyCashUp_UKey=" + CurRec.ToString();
                 if (DbApi.WriteToDBUp(SQLCmd) == -1)
                     return;
-                // Drawings are retired by terminal or by cashier and date only, with no company,
-                // region or branch filter. The reads in LoadDrawings do filter on those.
+                // Drawings are retired by terminal or by cashier and date, at the company, region
+                // and branch LoadDrawings reads them for, so another branch's drawings stay open.
                 if (Common.GLD.CashFloatUser == 0)  // By Terminal
                 {
                     SQLCmd = "UPDATE dailycashupdraw SET DailyCashUpDraw_Status=8 WHERE DailyCashUpDraw_Status=0 " +
-                    "AND DailyCashUpDraw_WorkStationKey=" + WSalesKey.ToString() +
-                    " AND DATE(DailyCashUpDraw_Date)='" + MyTime.GetStringShortDate(mDate.Value) + "'";
+                    "AND DailyCashUpDraw_WorkStationKey=@p0" +
+                    " AND DATE(DailyCashUpDraw_Date)=@p1 AND DailyCashUpDraw_CmpKey=@p2 AND DailyCashUpDraw_RgnKey=@p3 AND DailyCashUpDraw_BrnKey=@p4";
                 }
                 else
                 {                   // By User
                     SQLCmd = "UPDATE dailycashupdraw SET DailyCashUpDraw_Status=8 WHERE DailyCashUpDraw_Status=0 " +
-                    "AND DailyCashUpDraw_SalesKey=" + UserKey.ToString() +
-                    " AND DATE(DailyCashUpDraw_Date) = '" + MyTime.GetStringShortDate(mDate.Value) + "'";
+                    "AND DailyCashUpDraw_SalesKey=@p0" +
+                    " AND DATE(DailyCashUpDraw_Date) = @p1 AND DailyCashUpDraw_CmpKey=@p2 AND DailyCashUpDraw_RgnKey=@p3 AND DailyCashUpDraw_BrnKey=@p4";
                 }
-                if (DbApi.WriteToDBUp(SQLCmd) == -1)
+                if (DbPar.Exec(SQLCmd, Common.GLD.CashFloatUser == 0 ? WSalesKey : UserKey, MyTime.GetStringShortDate(mDate.Value), CmpKey, RgnKey, BrnKey) == -1)
                     return;
                 // CurRec is reset so that a failed insert below leaves no stale key. A later save
                 // then will not retire a row it no longer points at.
