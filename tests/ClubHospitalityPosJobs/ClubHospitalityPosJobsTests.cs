@@ -631,6 +631,53 @@ namespace Tests.ClubHospitalityPosJobs
             Assert.Equal("6,6", Rows("SELECT StockWorking_Qty,StockWorking_CalcQty FROM stockworking WHERE StockWorking_StockKey=30"));
         }
 
+        /// <summary>
+        /// Head office loads a washer at branch 4, where it sells for 19 in packs of 10: the working
+        /// stock takes branch 4's price and pack size, not the current branch 3's.
+        /// </summary>
+        [Fact]
+        public void WorkingStockOfAnotherBranchTakesThatBranchsPrices()
+        {
+            AddBranch4();
+            Exec("INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_CmpKey) VALUES (34,'WASHER','Washer',1)");
+            Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_RgnKey,StockData_BrnKey,StockData_Qty,StockData_CostPrice,StockData_RetailPrice,StockData_Size) VALUES (35,34,1,2,3,40,5,9,1),(36,34,1,2,4,40,5,19,10)");
+            var f = Open(new WorkingStockAdmin());
+            Ctl<ComboBox>(f, "mBrn").SelectedIndex = 1;
+            Run(f, "BList_Click");
+            var g = Grid(f);
+            int row = g.ItemCount() - 1;
+            g.set_CellText(row, 0, "WASHER");
+            Exit(f, row, 0);
+            g.set_CellValue(row, 9, 6);
+            Exit(f, row, 9);
+            g.set_CellValue(row, 10, 1);
+            Run(f, "bAdjust_Click");
+            f.Close();
+
+            Assert.Equal("4,19,60", Rows("SELECT StockWorking_BrnKey,StockWorking_RetailPrice,StockWorking_CalcQty FROM stockworking WHERE StockWorking_StockKey=34"));
+        }
+
+        /// <summary>A load typed on a row after another row's item was loaded is costed at its own item's cost.</summary>
+        [Fact]
+        public void WorkingStockLoadIsCostedAtItsRowsItem()
+        {
+            Exec("INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_CmpKey) VALUES (37,'RIVET','Rivet',1)");
+            Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_RgnKey,StockData_BrnKey,StockData_Qty,StockData_CostPrice) VALUES (38,37,1,2,3,10,7)");
+            var f = Open(new WorkingStockAdmin());
+            Run(f, "BList_Click");
+            var g = Grid(f);
+            int bolt = g.ItemCount() - 1;
+            g.set_CellText(bolt, 0, "BOLT");
+            Exit(f, bolt, 0);
+            int rivet = g.AddItem("RIVET");
+            Exit(f, rivet, 0);
+            g.set_CellValue(bolt, 9, 2);
+            Exit(f, bolt, 9);
+
+            Assert.Equal(5, g.get_CellValue(bolt, 5));    // BOLT's cost, not RIVET's 7
+            f.Close();
+        }
+
         [Fact]
         public void MonthlySalesAddUpTheTillsSalesOfADay()
         {

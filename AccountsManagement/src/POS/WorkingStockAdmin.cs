@@ -314,7 +314,7 @@ namespace AccountsManagement.POS
                     SK = (int)mGrid1.get_CellValue(i, 14);
                     // This must run before CalQty and before the INSERT, because both read prices,
                     // bin and size from StockCommon.STC for this row's item.
-                    StockCommon.LoadStockItemKey(StockS, CmpKey, Common.PRG.CurRgnKey, Common.PRG.CurBrnKey);
+                    StockCommon.LoadStockItemKey(StockS, CmpKey, RgnKey, BrnKey);
                     if (StockW > 0 && size > 0)
                     {
                         string sqlw = "UPDATE stockworking SET StockWorking_LastModified='" + Now + "',StockWorking_Qty = " + (qty + size).ToString(CultureInfo.InvariantCulture) + ",StockWorking_CostPrice=" + origcost.ToString(CultureInfo.InvariantCulture) + ",StockWorking_CalcQty=" + (origqty + CalQty(size)).ToString(CultureInfo.InvariantCulture) + ",StockWorking_CalcCostPrice=" + cost.ToString(CultureInfo.InvariantCulture) + " WHERE StockWorking_UKey=" + StockW.ToString();
@@ -398,10 +398,12 @@ namespace AccountsManagement.POS
                 mGrid1.set_CellValue(e.nIndex, 13, StockCommon.STC.BinKey);
                 mGrid1.set_CellValue(e.nIndex, 14, StockCommon.STC.DataKey);
             }
-            // Leaving the load-quantity column recalculates the unit cost from whatever item is
-            // currently held in StockCommon.STC; Adjust adds the converted load to column 7.
+            // Leaving the load-quantity column recalculates the unit cost from the row's own item
+            // (hidden column 11), loaded into StockCommon.STC; Adjust adds the converted load to
+            // column 7.
             if (e.nColumn == 9)
             {
+                StockCommon.LoadStockItemKey((int)mGrid1.get_CellValue(e.nIndex, 11), CmpKey, RgnKey, BrnKey);
                 mGrid1.set_CellValue(e.nIndex, 5, CalCost());
             }
         }
