@@ -282,6 +282,75 @@ namespace Tests.ClubHospitalityPosJobs
             Assert.Equal("1,2,3", Rows("SELECT StockData_CmpKey,StockData_RgnKey,StockData_BrnKey FROM stockdata,stock WHERE StockData_StockKey=Stock_UKey AND Stock_Code='H3MAN'"));
         }
 
+        /// <summary>
+        /// Updating a loaded manufactured item writes its new size to its own stock data row; loading
+        /// it loaded its component, whose row kept its own size.
+        /// </summary>
+        [Fact]
+        public void UpdatedManufacturedItemKeepsItsComponentsStockData()
+        {
+            Exec("INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_CmpKey) VALUES (40,'FLOUR','Flour',1),(42,'CAKE','Cake',1)");
+            Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_RgnKey,StockData_BrnKey,StockData_CostPrice,StockData_RetailPrice,StockData_Size,StockData_Weight) VALUES (41,40,1,2,3,3,4,5,2),(43,42,1,2,3,10,20,2,1)");
+            Exec("INSERT INTO manufact (Manufact_UKey,Manufact_Number,Manufact_Date,Manufact_Heading,Manufact_Desc,Manufact_SellPrice,Manufact_CostPrice,Manufact_Size,Manufact_Weight,Manufact_StockCode,Manufact_StockKey,Manufact_CmpKey,Manufact_RgnKey,Manufact_BrnKey) " +
+                "VALUES (44,'M44','2026-03-10','Cake','Sponge cake',20,10,2,1,'CAKE',42,1,2,3)");
+            Exec("INSERT INTO manufactitems (ManufactItems_ManKey,ManufactItems_StockKey,ManufactItems_Qty,ManufactItems_CostPrice,ManufactItems_OrgCost,ManufactItems_Size,ManufactItems_Weight) VALUES (44,40,1,3,3,5,2)");
+            var f = Open(new CreateMStock());
+            Ctl<TextBox>(f, "mItemNo").Text = "M44";
+            Run(f, "mItemNo_Leave");
+            Ctl<TextBox>(f, "mSize").Text = "4";
+            MessageBoxes.Answer(() => Run(f, "bUpdate_Click"));
+            f.Close();
+
+            Assert.Equal("41,5 | 43,4", Rows("SELECT StockData_UKey,StockData_Size FROM stockdata WHERE StockData_UKey IN (41,43) ORDER BY 1"));
+        }
+
+        /// <summary>A manufactured item made on the 17th loads with its date (it threw, and one made on the 10th loaded a month as its day).</summary>
+        [Fact]
+        public void ManufacturedItemLoadsWithItsDate()
+        {
+            Exec("INSERT INTO manufact (Manufact_UKey,Manufact_Number,Manufact_Date,Manufact_Heading,Manufact_Desc,Manufact_SellPrice,Manufact_Size,Manufact_StockCode,Manufact_CmpKey,Manufact_RgnKey,Manufact_BrnKey) " +
+                "VALUES (45,'M45','2026-03-17 10:00','Tart','Fruit tart',12,1,'TART',1,2,3)");
+            var f = Open(new CreateMStock());
+            Ctl<TextBox>(f, "mItemNo").Text = "M45";
+            Run(f, "mItemNo_Leave");
+
+            Assert.Equal(new DateTime(2026, 3, 17), Ctl<DateTimePicker>(f, "mDate").Value.Date);
+            f.Close();
+        }
+
+        /// <summary>A new item saved a second time keeps one row per component and per resource (they were inserted again).</summary>
+        [Fact]
+        public void ResavedManufacturedItemKeepsOneRowPerComponent()
+        {
+            var f = Open(new CreateMStock());
+            Run(f, "bNew_Click");
+            foreach (var (box, text) in new[] { ("mStockCode", "PIE"), ("mHead", "Pie"), ("mDesc", "Meat pie"), ("mSellPrice", "15"), ("mSize", "1"), ("mWeight", "1") })
+                Ctl<TextBox>(f, box).Text = text;
+            Grid(f).set_CellText(0, 0, "BOLT"); Grid(f).set_CellValue(0, 6, 1); Grid(f).set_CellValue(0, 8, 30);
+            Grid(f, "rGrid1").set_CellText(0, 0, "Bake"); Grid(f, "rGrid1").set_CellValue(0, 1, 1);
+            MessageBoxes.Answer(() => Run(f, "bUpdate_Click"));
+            MessageBoxes.Answer(() => Run(f, "bUpdate_Click"));
+            f.Close();
+
+            Assert.Equal("1,1", Rows("SELECT (SELECT COUNT(*) FROM manufactitems WHERE ManufactItems_ManKey=Manufact_UKey),(SELECT COUNT(*) FROM manufactresitems WHERE ManufactResItems_ManKey=Manufact_UKey) FROM manufact WHERE Manufact_StockCode='PIE'"));
+        }
+
+        /// <summary>A new item saved a second time keeps the number it was saved under (a new one was drawn, shown and put on its stock item).</summary>
+        [Fact]
+        public void ResavedManufacturedItemKeepsItsNumber()
+        {
+            Exec("INSERT INTO curnumbers (CurNumbers_Name,CurNumbers_CmpKey,CurNumbers_BrnKey,CurNumbers_No) VALUES ('ManuCode',1,3,7)");
+            var f = Open(new CreateMStock());
+            foreach (var (box, text) in new[] { ("mStockCode", "BUN"), ("mHead", "Bun"), ("mDesc", "Iced bun"), ("mSellPrice", "5"), ("mSize", "1"), ("mWeight", "1") })
+                Ctl<TextBox>(f, box).Text = text;
+            MessageBoxes.Answer(() => Run(f, "bUpdate_Click"));
+            MessageBoxes.Answer(() => Run(f, "bUpdate_Click"));
+            string shown = Ctl<TextBox>(f, "mItemNo").Text;
+            f.Close();
+
+            Assert.Equal("7,7,7", shown + "," + Rows("SELECT Manufact_Number,Stock_UserDesc2 FROM manufact,stock WHERE Stock_UKey=Manufact_StockKey AND Manufact_StockCode='BUN'"));
+        }
+
         [Fact]
         public void RecurringChargeKeepsItsCategory()
         {

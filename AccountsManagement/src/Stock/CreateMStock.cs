@@ -251,12 +251,13 @@ namespace AccountsManagement.Stock
                 Common.mMessageBox("Please insert the description.", "Information", 0);
                 return;
             }
-            // A fresh item number is drawn on every save, for both a new item and an existing one.
-            int number = DbApi.GetNextNumberMysql("ManuCode", 1, 0, Common.PRG.CurCmpKey, BrnKey);
-            mItemNo.Text = number.ToString();
-            // With AutoStock on, the stock code is always generated and any typed code is
-            // replaced. Otherwise a typed code is required.
-            if (Common.GLD.AutoStock == 1)
+            // A new item draws its item number and, with AutoStock on, its stock code (any typed
+            // code is replaced); a loaded or saved item keeps both, as the UPDATE below keeps its
+            // number. Otherwise a typed code is required.
+            int number;
+            if (CurRec == 0)
+                mItemNo.Text = DbApi.GetNextNumberMysql("ManuCode", 1, 0, Common.PRG.CurCmpKey, BrnKey).ToString();
+            if (Common.GLD.AutoStock == 1 && CurRec == 0)
             {
                 number = DbApi.GetNextNumberMysql("StockCode", 1, 0, Common.PRG.CurCmpKey, BrnKey);
                 mStockCode.Text = number.ToString();
@@ -373,6 +374,8 @@ namespace AccountsManagement.Stock
                 if (StockCommon.UpdateStock() == -1)
                     return;
 
+                // The item's own data row: the one STC last held may be a component's.
+                StockCommon.STC.DataKey = StockCommon.GetStockDataKey(stkey, CmpKey, RgnKey, BrnKey);
                 StockCommon.UpdateStockData(CmpKey, RgnKey, BrnKey, deptkey, 111);
             }
         }
@@ -420,9 +423,13 @@ namespace AccountsManagement.Stock
                 double ocost = mGrid1.get_CellValue(ii, 11);
                 if (gcd != "" && xkey == 0)
                 {
-
-                    if (DbApi.WriteToDBUp("INSERT INTO manufactitems (ManufactItems_ManKey,ManufactItems_StockKey,ManufactItems_Qty,ManufactItems_CostPrice,ManufactItems_Weight, ManufactItems_MassType,ManufactItems_Size,ManufactItems_OrgCost) VALUES (" + CurRec.ToString() + "," + stkey.ToString() + "," + xnum.ToString(CultureInfo.InvariantCulture) + "," + price.ToString(CultureInfo.InvariantCulture) + "," + xweight.ToString(CultureInfo.InvariantCulture) + "," + masstyp.ToString() + "," + xsize.ToString(CultureInfo.InvariantCulture) + "," + ocost.ToString(CultureInfo.InvariantCulture) + ");") == -1)
+                    // The new row's key goes into column 9, so a later save updates the row
+                    // instead of inserting it again.
+                    xkey = DbPar.Ins("", "INSERT INTO manufactitems (ManufactItems_ManKey,ManufactItems_StockKey,ManufactItems_Qty,ManufactItems_CostPrice,ManufactItems_Weight, ManufactItems_MassType,ManufactItems_Size,ManufactItems_OrgCost) VALUES (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7)",
+                        CurRec, stkey, xnum, price, xweight, masstyp, xsize, ocost);
+                    if (xkey == -1)
                         return;
+                    mGrid1.set_CellValue(ii, 9, xkey);
                 }
                 else
                 {
@@ -459,9 +466,12 @@ namespace AccountsManagement.Stock
                 xkey = (int)rGrid1.get_CellValue(jj, 6);
                 if (gcd != "" && xkey == 0)
                 {
-
-                    if (DbApi.WriteToDBUp("INSERT INTO manufactresitems (ManufactResItems_ManKey,ManufactResItems_ResKey,ManufactResItems_Hours,ManufactResItems_Task,ManufactResItems_Cost,ManufactResItems_Total) VALUES (" + CurRec.ToString() + "," + reskey.ToString() + "," + num.ToString(CultureInfo.InvariantCulture) + ",'" + MySqlHelper.EscapeString(gcd) + "'," + price.ToString(CultureInfo.InvariantCulture) + "," + total.ToString(CultureInfo.InvariantCulture) + ");") == -1)
+                    // The new row's key goes into column 6, as WriteManu does.
+                    xkey = DbPar.Ins("", "INSERT INTO manufactresitems (ManufactResItems_ManKey,ManufactResItems_ResKey,ManufactResItems_Hours,ManufactResItems_Task,ManufactResItems_Cost,ManufactResItems_Total) VALUES (@p0,@p1,@p2,@p3,@p4,@p5)",
+                        CurRec, reskey, num, gcd, price, total);
+                    if (xkey == -1)
                         return;
+                    rGrid1.set_CellValue(jj, 6, xkey);
                 }
                 else
                 {
@@ -766,7 +776,8 @@ namespace AccountsManagement.Stock
             CurRec = StockCommon.MST.UKey;
             CurStKey = StockCommon.MST.StockKey;
             mStockCode.Text = StockCommon.MST.StockCode;
-            mDate.Value = Convert.ToDateTime(StockCommon.MST.Date);
+            // MST.Date is the stored date as MySqlDateTime writes it, month first whatever the culture.
+            mDate.Value = Convert.ToDateTime(StockCommon.MST.Date, CultureInfo.InvariantCulture);
             mHead.Text = StockCommon.MST.Name;
             mDesc.Text = StockCommon.MST.UserDesc1;
             mSerNo.Text = StockCommon.MST.UserDesc2;
