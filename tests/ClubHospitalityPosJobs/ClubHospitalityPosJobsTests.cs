@@ -305,6 +305,75 @@ namespace Tests.ClubHospitalityPosJobs
             Assert.Equal("1,2,3", Rows("SELECT StockData_CmpKey,StockData_RgnKey,StockData_BrnKey FROM stockdata,stock WHERE StockData_StockKey=Stock_UKey AND Stock_Code='H3MAN'"));
         }
 
+        /// <summary>
+        /// Updating a loaded manufactured item writes its new size to its own stock data row; loading
+        /// it loaded its component, whose row kept its own size.
+        /// </summary>
+        [Fact]
+        public void UpdatedManufacturedItemKeepsItsComponentsStockData()
+        {
+            Exec("INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_CmpKey) VALUES (40,'FLOUR','Flour',1),(42,'CAKE','Cake',1)");
+            Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_RgnKey,StockData_BrnKey,StockData_CostPrice,StockData_RetailPrice,StockData_Size,StockData_Weight) VALUES (41,40,1,2,3,3,4,5,2),(43,42,1,2,3,10,20,2,1)");
+            Exec("INSERT INTO manufact (Manufact_UKey,Manufact_Number,Manufact_Date,Manufact_Heading,Manufact_Desc,Manufact_SellPrice,Manufact_CostPrice,Manufact_Size,Manufact_Weight,Manufact_StockCode,Manufact_StockKey,Manufact_CmpKey,Manufact_RgnKey,Manufact_BrnKey) " +
+                "VALUES (44,'M44','2026-03-10','Cake','Sponge cake',20,10,2,1,'CAKE',42,1,2,3)");
+            Exec("INSERT INTO manufactitems (ManufactItems_ManKey,ManufactItems_StockKey,ManufactItems_Qty,ManufactItems_CostPrice,ManufactItems_OrgCost,ManufactItems_Size,ManufactItems_Weight) VALUES (44,40,1,3,3,5,2)");
+            var f = Open(new CreateMStock());
+            Ctl<TextBox>(f, "mItemNo").Text = "M44";
+            Run(f, "mItemNo_Leave");
+            Ctl<TextBox>(f, "mSize").Text = "4";
+            MessageBoxes.Answer(() => Run(f, "bUpdate_Click"));
+            f.Close();
+
+            Assert.Equal("41,5 | 43,4", Rows("SELECT StockData_UKey,StockData_Size FROM stockdata WHERE StockData_UKey IN (41,43) ORDER BY 1"));
+        }
+
+        /// <summary>A manufactured item made on the 17th loads with its date (it threw, and one made on the 10th loaded a month as its day).</summary>
+        [Fact]
+        public void ManufacturedItemLoadsWithItsDate()
+        {
+            Exec("INSERT INTO manufact (Manufact_UKey,Manufact_Number,Manufact_Date,Manufact_Heading,Manufact_Desc,Manufact_SellPrice,Manufact_Size,Manufact_StockCode,Manufact_CmpKey,Manufact_RgnKey,Manufact_BrnKey) " +
+                "VALUES (45,'M45','2026-03-17 10:00','Tart','Fruit tart',12,1,'TART',1,2,3)");
+            var f = Open(new CreateMStock());
+            Ctl<TextBox>(f, "mItemNo").Text = "M45";
+            Run(f, "mItemNo_Leave");
+
+            Assert.Equal(new DateTime(2026, 3, 17), Ctl<DateTimePicker>(f, "mDate").Value.Date);
+            f.Close();
+        }
+
+        /// <summary>A new item saved a second time keeps one row per component and per resource (they were inserted again).</summary>
+        [Fact]
+        public void ResavedManufacturedItemKeepsOneRowPerComponent()
+        {
+            var f = Open(new CreateMStock());
+            Run(f, "bNew_Click");
+            foreach (var (box, text) in new[] { ("mStockCode", "PIE"), ("mHead", "Pie"), ("mDesc", "Meat pie"), ("mSellPrice", "15"), ("mSize", "1"), ("mWeight", "1") })
+                Ctl<TextBox>(f, box).Text = text;
+            Grid(f).set_CellText(0, 0, "BOLT"); Grid(f).set_CellValue(0, 6, 1); Grid(f).set_CellValue(0, 8, 30);
+            Grid(f, "rGrid1").set_CellText(0, 0, "Bake"); Grid(f, "rGrid1").set_CellValue(0, 1, 1);
+            MessageBoxes.Answer(() => Run(f, "bUpdate_Click"));
+            MessageBoxes.Answer(() => Run(f, "bUpdate_Click"));
+            f.Close();
+
+            Assert.Equal("1,1", Rows("SELECT (SELECT COUNT(*) FROM manufactitems WHERE ManufactItems_ManKey=Manufact_UKey),(SELECT COUNT(*) FROM manufactresitems WHERE ManufactResItems_ManKey=Manufact_UKey) FROM manufact WHERE Manufact_StockCode='PIE'"));
+        }
+
+        /// <summary>A new item saved a second time keeps the number it was saved under (a new one was drawn, shown and put on its stock item).</summary>
+        [Fact]
+        public void ResavedManufacturedItemKeepsItsNumber()
+        {
+            Exec("INSERT INTO curnumbers (CurNumbers_Name,CurNumbers_CmpKey,CurNumbers_BrnKey,CurNumbers_No) VALUES ('ManuCode',1,3,7)");
+            var f = Open(new CreateMStock());
+            foreach (var (box, text) in new[] { ("mStockCode", "BUN"), ("mHead", "Bun"), ("mDesc", "Iced bun"), ("mSellPrice", "5"), ("mSize", "1"), ("mWeight", "1") })
+                Ctl<TextBox>(f, box).Text = text;
+            MessageBoxes.Answer(() => Run(f, "bUpdate_Click"));
+            MessageBoxes.Answer(() => Run(f, "bUpdate_Click"));
+            string shown = Ctl<TextBox>(f, "mItemNo").Text;
+            f.Close();
+
+            Assert.Equal("7,7,7", shown + "," + Rows("SELECT Manufact_Number,Stock_UserDesc2 FROM manufact,stock WHERE Stock_UKey=Manufact_StockKey AND Manufact_StockCode='BUN'"));
+        }
+
         [Fact]
         public void RecurringChargeKeepsItsCategory()
         {
@@ -796,6 +865,53 @@ namespace Tests.ClubHospitalityPosJobs
             Assert.Equal("6,6", Rows("SELECT StockWorking_Qty,StockWorking_CalcQty FROM stockworking WHERE StockWorking_StockKey=30"));
         }
 
+        /// <summary>
+        /// Head office loads a washer at branch 4, where it sells for 19 in packs of 10: the working
+        /// stock takes branch 4's price and pack size, not the current branch 3's.
+        /// </summary>
+        [Fact]
+        public void WorkingStockOfAnotherBranchTakesThatBranchsPrices()
+        {
+            AddBranch4();
+            Exec("INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_CmpKey) VALUES (34,'WASHER','Washer',1)");
+            Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_RgnKey,StockData_BrnKey,StockData_Qty,StockData_CostPrice,StockData_RetailPrice,StockData_Size) VALUES (35,34,1,2,3,40,5,9,1),(36,34,1,2,4,40,5,19,10)");
+            var f = Open(new WorkingStockAdmin());
+            Ctl<ComboBox>(f, "mBrn").SelectedIndex = 1;
+            Run(f, "BList_Click");
+            var g = Grid(f);
+            int row = g.ItemCount() - 1;
+            g.set_CellText(row, 0, "WASHER");
+            Exit(f, row, 0);
+            g.set_CellValue(row, 9, 6);
+            Exit(f, row, 9);
+            g.set_CellValue(row, 10, 1);
+            Run(f, "bAdjust_Click");
+            f.Close();
+
+            Assert.Equal("4,19,60", Rows("SELECT StockWorking_BrnKey,StockWorking_RetailPrice,StockWorking_CalcQty FROM stockworking WHERE StockWorking_StockKey=34"));
+        }
+
+        /// <summary>A load typed on a row after another row's item was loaded is costed at its own item's cost.</summary>
+        [Fact]
+        public void WorkingStockLoadIsCostedAtItsRowsItem()
+        {
+            Exec("INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_CmpKey) VALUES (37,'RIVET','Rivet',1)");
+            Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_RgnKey,StockData_BrnKey,StockData_Qty,StockData_CostPrice) VALUES (38,37,1,2,3,10,7)");
+            var f = Open(new WorkingStockAdmin());
+            Run(f, "BList_Click");
+            var g = Grid(f);
+            int bolt = g.ItemCount() - 1;
+            g.set_CellText(bolt, 0, "BOLT");
+            Exit(f, bolt, 0);
+            int rivet = g.AddItem("RIVET");
+            Exit(f, rivet, 0);
+            g.set_CellValue(bolt, 9, 2);
+            Exit(f, bolt, 9);
+
+            Assert.Equal(5, g.get_CellValue(bolt, 5));    // BOLT's cost, not RIVET's 7
+            f.Close();
+        }
+
         [Fact]
         public void MonthlySalesAddUpTheTillsSalesOfADay()
         {
@@ -907,6 +1023,25 @@ namespace Tests.ClubHospitalityPosJobs
             Exec("DELETE FROM dailycashup WHERE DailyCashUp_WorkStationKey IN (3,4)");    // ReSavedCashUpKeepsItsTerminal reads every count
 
             Assert.Equal("3,0,3 | 4,0,5", rows);
+        }
+
+        /// <summary>Branch 4's terminal 5 has an open drawing on the day branch 3's terminal 5 saves its count again.</summary>
+        [Fact]
+        public void ReSavedCashUpKeepsAnotherBranchsDrawings()
+        {
+            Exec("INSERT INTO dailycashupdraw (DailyCashUpDraw_Date,DailyCashUpDraw_Desc,DailyCashUpDraw_Amount,DailyCashUpDraw_WorkStationKey,DailyCashUpDraw_CmpKey,DailyCashUpDraw_RgnKey,DailyCashUpDraw_BrnKey) VALUES ('2026-03-10 09:00','Milk',12,5,1,2,4)");
+            var f = Open(new CashTally(0));
+            Pick(f, "mSalesPer", "Terminal 5;", "mSalesPer_SelectEvent");
+            Run(f, "bList_Click");
+            Grid(f, "mGrid").set_CellValue(4, 1, 3);
+            Run(f, "bSave_Click");
+            Run(f, "bList_Click");
+            Run(f, "bSave_Click");
+            f.Close();
+            string rows = Rows("SELECT DailyCashUpDraw_Desc,DailyCashUpDraw_Status FROM dailycashupdraw WHERE DailyCashUpDraw_BrnKey=4");
+            Exec("DELETE FROM dailycashup WHERE DailyCashUp_WorkStationKey=5");    // ReSavedCashUpKeepsItsTerminal reads every count
+
+            Assert.Equal("Milk,0", rows);
         }
 
         [Fact]
