@@ -733,17 +733,17 @@ namespace AccountsManagement
 
             if ( BrnKey == 0 )
             {
-               mySql = "SELECT PrefBrn_CompName,PrefBrn_CompAdd1,PrefBrn_CompAdd2,PrefBrn_CompAdd3,PrefBrn_CompPCode,PrefBrn_CompTel,PrefBrn_CompFax,PrefBrn_CompRegNo,PrefBrn_CompVatNo,PrefBrn_CompContact,PrefBrn_CompEMail, PrefBrn_BankName,PrefBrn_BranchName,PrefBrn_BranchNo,PrefBrn_BankAccNo,PrefBrn_CompLogoSize,PrefBrn_CompLogoName,PrefBrn_CompLogo,PrefBrn_BrnKey FROM prefbrn WHERE PrefBrn_CmpKey = " + PRG.CurCmpKey.ToString();
+               mySql = "SELECT PrefBrn_CompName,PrefBrn_CompAdd1,PrefBrn_CompAdd2,PrefBrn_CompAdd3,PrefBrn_CompPCode,PrefBrn_CompTel,PrefBrn_CompFax,PrefBrn_CompRegNo,PrefBrn_CompVatNo,PrefBrn_CompContact,PrefBrn_CompEMail, PrefBrn_BankName,PrefBrn_BranchName,PrefBrn_BranchNo,PrefBrn_BankAccNo,PrefBrn_CompLogoSize,PrefBrn_CompLogoName,PrefBrn_CompLogo,PrefBrn_BrnKey,PrefBrn_AccPerson FROM prefbrn WHERE PrefBrn_CmpKey = @p0";
             }
             else
             {
-               mySql = "SELECT PrefBrn_CompName,PrefBrn_CompAdd1,PrefBrn_CompAdd2,PrefBrn_CompAdd3,PrefBrn_CompPCode,PrefBrn_CompTel,PrefBrn_CompFax,PrefBrn_CompRegNo,PrefBrn_CompVatNo,PrefBrn_CompContact,PrefBrn_CompEMail, PrefBrn_BankName,PrefBrn_BranchName,PrefBrn_BranchNo,PrefBrn_BankAccNo,PrefBrn_CompLogoSize,PrefBrn_CompLogoName,PrefBrn_CompLogo,PrefBrn_BrnKey FROM prefbrn WHERE PrefBrn_CmpKey = " + PRG.CurCmpKey.ToString() + " AND PrefBrn_BrnKey=" + BrnKey.ToString();
+               mySql = "SELECT PrefBrn_CompName,PrefBrn_CompAdd1,PrefBrn_CompAdd2,PrefBrn_CompAdd3,PrefBrn_CompPCode,PrefBrn_CompTel,PrefBrn_CompFax,PrefBrn_CompRegNo,PrefBrn_CompVatNo,PrefBrn_CompContact,PrefBrn_CompEMail, PrefBrn_BankName,PrefBrn_BranchName,PrefBrn_BranchNo,PrefBrn_BankAccNo,PrefBrn_CompLogoSize,PrefBrn_CompLogoName,PrefBrn_CompLogo,PrefBrn_BrnKey,PrefBrn_AccPerson FROM prefbrn WHERE PrefBrn_CmpKey = @p0 AND PrefBrn_BrnKey=@p1";
             }
 
             string Str1 = "";
             try
             {
-                DataTable dataTable1 = DbApi.LoadDbResultsDt(mySql);
+                DataTable dataTable1 = DbPar.Dt(mySql, PRG.CurCmpKey, BrnKey);
                 foreach (DataRow row in dataTable1.Rows)
                 {
                     GLB.CompName           = row["PrefBrn_CompName"].ToString();
@@ -761,6 +761,7 @@ namespace AccountsManagement
                     GLB.CompBankBranch     = row["PrefBrn_BranchName"].ToString();
                     GLB.CompBankBranchNo   = row["PrefBrn_BranchNo"].ToString();
                     GLB.CompBankAccNo      = row["PrefBrn_BankAccNo"].ToString();
+                    GLB.AccountsPerson     = row["PrefBrn_AccPerson"].ToString();
                     Str1 = row["PrefBrn_CompLogoSize"].ToString() ;                   
                     GLB.CompLogoSize       = Convert.ToInt32( Str1 );
                     // The logo blob is read only when the stored size is positive; otherwise

@@ -120,6 +120,22 @@ namespace Tests.AdminScreens
             Assert.Equal("% Markup on Latest Cost", Grid(Open(new Prefernces())).get_CellText(17, 1));
         }
 
+        /// <summary>
+        /// The company accounts person is stored with the branch's other details, so it shows again
+        /// once they are read back as the login reads them.
+        /// </summary>
+        [Fact]
+        public void PreferencesKeepTheAccountsPerson()
+        {
+            Exec("INSERT INTO prefbrn (PrefBrn_CmpKey,PrefBrn_BrnKey) VALUES (1,0)");
+            var f = Open(new Prefernces());
+            Grid(f, "mvGrid1").set_CellText(12, 1, "Jane Ledger");
+            MessageBoxes.Answer(() => Click(f, "bUpdate_Click"));
+            Common.GLB = new PrefBrn();
+            Common.LoadPrgBrnPrefs(0, Common.GLB);
+            Assert.Equal("Jane Ledger", Grid(Open(new Prefernces()), "mvGrid1").get_CellText(12, 1));
+        }
+
         [Fact]
         public void SystemDateSetsTheWorkingDate()
         {
