@@ -149,6 +149,30 @@ namespace Tests.SetupData
                 Rows("SELECT GlTransactions_BrnKey,GlTransactions_GlAccountKey,GlTransactions_DebCrd,ROUND(GlTransactions_Amount) FROM gltransactions WHERE GlTransactions_Source=2 ORDER BY 1,2"));
         }
 
+        /// <summary>
+        /// Printer Preferences on a Service company lists each print type code once, so the company
+        /// default saved for one item is not the default of another: code 20 is the Service Callout
+        /// Docket there, as the prints read it.
+        /// </summary>
+        [Fact]
+        public void PrinterPrefsListEachTypeOnceOnAServiceCompany()
+        {
+            Common.PRG.PrgType = "SERVICE";
+            try
+            {
+                var prn = Open(new PrinterPrefs());
+                var list = Get<AxCTLISTLib.AxctList>(prn, "mList1");
+                var items = Enumerable.Range(0, list.ListCount()).Select(i => list.get_ListText(i)).ToList();
+                prn.Close();
+                Assert.Contains("Service Callout Docket;20", items);
+                Assert.Equal(items.Count, items.Select(x => x.Split(';')[1]).Distinct().Count());
+            }
+            finally
+            {
+                Common.PRG.PrgType = "RETAIL";
+            }
+        }
+
         [Fact]
         public void ScreensTakeTheShippedPostingTypesOfTheirKinds()
         {

@@ -76,7 +76,8 @@ namespace AccountsManagement.Administration
         /// <summary>
         /// Each item is "Display Name;TypeCode". ItemClick splits on ';', so a display name must
         /// not contain one. Codes 14-16 and 27 are reused by the PAWN and GOLD lists; only one
-        /// shows, since PrgType holds one value.
+        /// shows, since PrgType holds one value. Code 20 is the Cash Desk Payment, and under SERVICE
+        /// the Service Callout Docket (as PosPrinter.LoadStaData reads it), so only that one shows there.
         /// </summary>
         private void mList1_FirstDraw_1(System.Object sender, System.EventArgs e)
         {
@@ -100,8 +101,11 @@ namespace AccountsManagement.Administration
             mList1.AddItem((string)s);
             s = "Stock;11";
             mList1.AddItem((string)s);
-            s = "Cash Desk Payment;20";
-            mList1.AddItem((string)s);
+            if (Common.PRG.PrgType != "SERVICE")
+            {
+                s = "Cash Desk Payment;20";
+                mList1.AddItem((string)s);
+            }
             s = "Client Correspondence;23";
             mList1.AddItem((string)s);
 
