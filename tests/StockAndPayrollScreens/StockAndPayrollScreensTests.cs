@@ -171,6 +171,44 @@ namespace Tests.StockAndPayrollScreens
             Assert.Equal("2300,2310", Rows("SELECT PRWageStats_UifGlCode,PRWageStats_PayeGlCode FROM prwagestats WHERE PRWageStats_UKey=26"));
         }
 
+        /// <summary>
+        /// A bargaining council added on a client's profile is saved under that client, so the
+        /// client's profile lists it again.
+        /// </summary>
+        [Fact]
+        public void AProfilesNewBargainingCouncilIsListedAgainForItsClient()
+        {
+            var p3 = Open(Get<CompProf3>(new Profile(7), "p3"), 1000);
+            var g = Grid(p3, "mBargCon");
+            int r = g.Append();
+            g.set_CellText(r, 0, "MIBCO");
+            g.set_CellText(r, 1, "Motor Industry");
+            Assert.NotEqual(-1, p3.DoUpdate());
+            p3.Close();
+
+            var again = Open(Get<CompProf3>(new Profile(7), "p3"), 1000);
+            g = Grid(again, "mBargCon");
+            Assert.Equal("MIBCO Motor Industry", string.Join(",", Enumerable.Range(0, g.ItemCount()).Select(i => g.get_CellText(i, 0) + " " + g.get_CellText(i, 1))));
+            again.Close();
+            PayrollCommon.Wage_ClientKey = 0;
+        }
+
+        /// <summary>
+        /// With a levy box left blank the page saves nothing: Update returns -1 before its rows are
+        /// written (it threw, with the new bargaining council already saved).
+        /// </summary>
+        [Fact]
+        public void AProfilePageWithABlankLevyBoxSavesNothing()
+        {
+            var p3 = Open(Get<CompProf3>(new Profile(0), "p3"), 1000);
+            var g = Grid(p3, "mBargCon");
+            g.set_CellText(g.Append(), 0, "BLANK");
+            Get<TextBox>(p3, "mLevyAmt").Text = "";
+            Assert.Equal(-1, p3.DoUpdate());
+            p3.Close();
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM prbarganc WHERE PRBarganC_Code='BLANK'")));
+        }
+
         [Fact]
         public void StaffAreSavedWithTheClientsEntriesAndAnUnknownWageRateIsRefused()
         {

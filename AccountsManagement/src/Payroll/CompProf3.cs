@@ -146,6 +146,12 @@ namespace AccountsManagement.Payroll
         {
             int ui, ik;
             int cs = 0;
+            double num;
+            // A UIF or levy box holding no number (all five are blank on a new company) returns -1
+            // before anything is written, as page 1 does for its numbers, where Convert.ToDouble
+            // below threw with the grids' rows already saved.
+            foreach (TextBox box in new[] { mUifPer, mUifWeek, mUifMonth, mLevyAmt, mLevyCap })
+                if (!double.TryParse(box.Text, out num)) return -1;
             mOcCat.CommitEdit();
             ui = mOcCat.ItemCount();
             for (ik = 0; ik < ui; ik++)
@@ -244,10 +250,10 @@ namespace AccountsManagement.Payroll
                 }
                 else if (cd != "")
                 {
-                    cs = DbApi.WriteToDBIns(
+                    cs = DbPar.Ins("PRBarganC",
                         "INSERT INTO PRBarganC "
-                        + "(PRBarganC_Code,PRBarganC_Name) VALUES "
-                        + "('" + SqlText(cd) + "','" + SqlText(qd) + "')", "PRBarganC");
+                        + "(PRBarganC_Code,PRBarganC_Name,PRBarganC_ClientKey) VALUES "
+                        + "(@p0,@p1,@p2)", cd, qd, PayrollCommon.Wage_ClientKey);
                     if (cs == -1) return cs;
                 }
 
