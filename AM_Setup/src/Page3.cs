@@ -174,9 +174,9 @@ namespace AM_Setup
             mPassword.Text = "MyPa$$w0rd";
             mMain.Checked = true;
             bTest1.Visible = false;
-            groupBox4.Visible = false;
+            groupBox4.Visible = !Wi4.Checked;
             // Fileserver Only enables Next straight away, without a connection test, and hides the
-            // company group.
+            // company group; this handler also runs as another type is picked, and shows it again.
             Form1.SNext(true);
         }
 
@@ -324,6 +324,11 @@ namespace AM_Setup
 
         private void mMain_CheckedChanged(object sender, EventArgs e)
         {
+            // It also runs as Single Business or Satellite takes the tick, whose own handler then
+            // sets what it needs; hiding the company box here left it hidden for File Server and
+            // Workstation picked after Fileserver Only.
+            if (!mMain.Checked)
+                return;
             Common.Satellite = 1;
             Common.CanOnline = Common.FtpStatus();
             if (Common.InsSel == 2)

@@ -171,6 +171,27 @@ namespace Tests.Setup
             Assert.Empty(Boxes);
         }
 
+        /// <summary>
+        /// Fileserver Only hides the company group; picking another install type after it shows the
+        /// group again, with its company box, so the company, user and password can be typed.
+        /// </summary>
+        [Fact]
+        public void TheCompanyGroupShowsAgainAfterFileserverOnly()
+        {
+            Wizard(RunFolder(), f =>
+            {
+                AcceptLicence(f);
+                Page3 p = f.P3;
+                Check(p, "Wi4");                   // Fileserver Only
+                Assert.False(Get<GroupBox>(p, "groupBox4").Visible);
+                Check(p, "Wi2");                   // File Server and Workstation
+                Assert.True(Get<GroupBox>(p, "groupBox4").Visible);
+                Assert.True(Get<TextBox>(p, "mCompany").Visible);
+                f.Close();
+            });
+            Assert.Empty(Boxes);
+        }
+
         [Fact]
         public void TheServerTestTurnsNextOnOnlyWhenTheConnectionOpens()
         {
