@@ -318,6 +318,24 @@ namespace Tests.DebtorStockLedgerJobs
         }
 
         [Fact]
+        public void PawnCashFloatDoesNotCarryTheDayBeforesFloatForward()
+        {
+            GlCommon.GLP.PrgUsage = 0;
+            Exec("INSERT INTO cashfloat (CashFloat_UKey,CashFloat_StaffKey,CashFloat_Date,CashFloat_StationNo,CashFloat_Amount,CashFloat_Desc,CashFloat_Status,CashFloat_CmpKey,CashFloat_RgnKey,CashFloat_BrnKey) VALUES (1202,5,'2026-06-10 08:00:00',1,150,'Pawn float',0,11,11,111)");
+            string type = Common.PRG.PrgType;
+            Common.PRG.PrgType = "PAWN";
+            try
+            {
+                var cf = Open(new CashFloatAdmin());
+                Ctl<DateTimePicker>(cf, "mDate").Value = new DateTime(2026, 6, 11);
+                cf.Close();
+            }
+            finally { Common.PRG.PrgType = type; }
+
+            Assert.Equal("", Rows("SELECT CashFloat_Desc FROM cashfloat WHERE DATE(CashFloat_Date)='2026-06-11'"));
+        }
+
+        [Fact]
         public void CashFloatOfTheCashierShownAtOpeningPostsUnderTheirFloatType()
         {
             GlCommon.GLP.PrgUsage = 0;

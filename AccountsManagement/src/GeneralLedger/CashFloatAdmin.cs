@@ -318,7 +318,7 @@ namespace AccountsManagement.GeneralLedger
 			}
             if (curCash.Rows.Count == 0)
             {
-                if (Common.PRG.PrgType != "PAWN" || Common.PRG.PrgType != "GOLD")
+                if (Common.PRG.PrgType != "PAWN" && Common.PRG.PrgType != "GOLD")
                 {
                     LoadPrevCash();
                 }
