@@ -236,7 +236,7 @@ namespace Tests.Pawn
             Exec("UPDATE pawngoods SET PawnGoods_Status=9 WHERE PawnGoods_Status IN (0,1)");
             Pledge(130, "A1", null, "A1 - 1=0");
             Pledge(131, "A2", DateTime.Today.AddMonths(-5).ToString("yyyy-MM-dd"), "A2 - 1=0", "A2 - 2=0", "A2 - 3=0");
-            Exec("UPDATE pawngoods SET PawnGoods_BrnKey=111 WHERE PawnGoods_Status=0");  // a branch as AM_Setup keys it
+            Exec("UPDATE pawngoods SET PawnGoods_BrnKey=0 WHERE PawnGoods_Status=0");  // Main's branch key
             Exec("UPDATE pawngoods SET PawnGoods_Status=1 WHERE PawnGoods_UKey=131");  // A2 extended: still in pawn
             var f = Open(new AgeDistrobution(), 300);
             AxCTGRIDLib.AxctGrid g = Grid(f);
@@ -257,7 +257,7 @@ namespace Tests.Pawn
             Pledge(133, "B3", null, "B3 - 1=0");
             Pledge(134, "B4", DateTime.Today.AddMonths(-5).ToString("yyyy-MM-dd"), "B4 - 1=0");
             Pledge(135, "Z3", null, "Z3 - 1=0");  // another company's pledge, in a branch of its own
-            Exec("UPDATE pawngoods SET PawnGoods_BrnKey=IF(PawnGoods_UKey=132,111,112) WHERE PawnGoods_UKey IN (132,133,134)");
+            Exec("UPDATE pawngoods SET PawnGoods_BrnKey=IF(PawnGoods_UKey=132,0,112) WHERE PawnGoods_UKey IN (132,133,134)");
             Exec("UPDATE pawngoods SET PawnGoods_CmpKey=2,PawnGoods_BrnKey=211 WHERE PawnGoods_UKey=135");
             var north = new Branchs { Key = 112, Name = "North" };
             Common.BRN.Add(north);
@@ -269,6 +269,27 @@ namespace Tests.Pawn
                 // rows: Main, North, GROUP TOTAL, GROUP %, Main%, North%, blank, TOTAL Main, TOTAL North
                 Assert.Equal("North%,50,50", g.get_CellText(5, 0) + "," + g.get_CellValue(5, 1) + "," + g.get_CellValue(5, 2));
                 Assert.Equal("TOTAL North,2,400", g.get_CellText(8, 0) + "," + g.get_CellValue(8, 1) + "," + g.get_CellValue(8, 2));
+                f.Close();
+            }
+            finally { Common.BRN.Remove(north); }
+        }
+
+        /// <summary>Main has nothing in pawn: North's pledge stays on North's row and the total goes under them.</summary>
+        [Fact]
+        public void AgeDistributionKeepsAnEmptyBranchsRow()
+        {
+            Exec("UPDATE pawngoods SET PawnGoods_Status=9 WHERE PawnGoods_Status IN (0,1)");
+            Pledge(136, "A6", null, "A6 - 1=0");
+            Exec("UPDATE pawngoods SET PawnGoods_BrnKey=112 WHERE PawnGoods_UKey=136");
+            var north = new Branchs { Key = 112, Name = "North" };
+            Common.BRN.Add(north);
+            try
+            {
+                var f = Open(new AgeDistrobution(), 300);
+                AxCTGRIDLib.AxctGrid g = Grid(f);
+
+                // rows: Main, North, GROUP TOTAL; column 1 counts up to 2 months, 2 their amounts
+                Assert.Equal("Main,0,0|North,1,200|GROUP TOTAL,1,200", string.Join("|", Enumerable.Range(0, 3).Select(r => g.get_CellText(r, 0) + "," + g.get_CellValue(r, 1) + "," + g.get_CellValue(r, 2))));
                 f.Close();
             }
             finally { Common.BRN.Remove(north); }
@@ -372,6 +393,49 @@ namespace Tests.Pawn
             f.Close();
 
             Assert.Equal("1980", Rows("SELECT YEAR(PawnGoodsData_DueDate) FROM pawngoodsdata WHERE PawnGoodsData_ItemCode='E3 - 3'"));  // E3's third item as stored
+        }
+
+        /// <summary>An edited pledge's postings take its new total; its redeem's and another branch's E4 keep theirs.</summary>
+        [Fact]
+        public void EditedPledgeSetsOnlyItsOwnPostings()
+        {
+            Pledge(184, "E4", null, "E4 - 1=0", "E4 - 2=0");
+            Pledge(185, "E4", null, "E4 - 1=0");
+            Exec("UPDATE pawngoods SET PawnGoods_BrnKey=5 WHERE PawnGoods_UKey=185");
+            Exec("UPDATE pawngoodsdata SET PawnGoodsData_Pos=RIGHT(PawnGoodsData_ItemCode,1) WHERE PawnGoodsData_PawnKey=184");
+            foreach (string t in new[] { "cb", "gl" })
+                Exec("INSERT INTO " + t + "transactions (" + t + "Transactions_Record," + t + "Transactions_Source," + t + "Transactions_SubSource," + t + "Transactions_Reference," + t + "Transactions_Amount) VALUES (184,4,1,'E4',400),(184,4,3,'E4',30),(185,4,1,'E4',200)");
+            var f = Open(new PledgeDataEdit(), 300);
+            ((TextBox)Get(f, "mDocNo")).Text = "E4";
+            MessageBoxes.Answer(() => Click(f, "mDocNo_Leave"));
+            ((TextBox)Get(f, "mAmt1")).Text = "100";
+            Click(f, "mAmt1_Leave");
+            Click(f, "bPrint_Click");
+            f.Close();
+
+            Assert.Equal("184,1,300|184,3,30|185,1,200", Rows("SELECT CbTransactions_Record,CbTransactions_SubSource,CbTransactions_Amount FROM cbtransactions WHERE CbTransactions_Reference='E4' ORDER BY 1,2"));
+            Assert.Equal("184,1,300|184,3,30|185,1,200", Rows("SELECT GlTransactions_Record,GlTransactions_SubSource,GlTransactions_Amount FROM gltransactions WHERE GlTransactions_Reference='E4' ORDER BY 1,2"));
+        }
+
+        /// <summary>Fixed interest on a two-item docket (2 x 200 at 10%): each item is charged on its own amount.</summary>
+        [Fact]
+        public void InterestBreakdownChargesEachItemItsOwnFixedInterest()
+        {
+            Pledge(186, "I2", null, "I2 - 1=0", "I2 - 2=0");
+            int daily = PawnCommon.PWN.PawnIntDaily, expire = PawnCommon.PWN.PawnExpireDays;
+            PawnCommon.PWN.PawnIntDaily = 2; PawnCommon.PWN.PawnExpireDays = 31;
+            try
+            {
+                var f = Open(new PawnInterestBreakdown(0), 300);
+                ((TextBox)Get(f, "mDocNo")).Text = "I2";
+                Click(f, "bList_Click");
+
+                AxCTGRIDLib.AxctGrid g = Grid(f);
+                // after the heading rows, one row per item: interest so far, item amount with its interest
+                Assert.Equal("20,220|40,220", string.Join("|", Enumerable.Range(3, g.ItemCount() - 3).Select(r => g.get_CellValue(r, 3) + "," + g.get_CellValue(r, 4))));
+                f.Close();
+            }
+            finally { PawnCommon.PWN.PawnIntDaily = daily; PawnCommon.PWN.PawnExpireDays = expire; }
         }
 
         /// <summary>A pledge split over the maximum (O1, O2) extended at once: each extension takes its own share of the payment.</summary>

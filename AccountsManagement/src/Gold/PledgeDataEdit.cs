@@ -961,12 +961,12 @@ namespace AccountsManagement.Gold
                                     " WHERE PawnGoods_UKey=" + PPN.PawnGoods_Key.ToString());
 			if(retval==-1)return;
 
-            // The cash book and ledger rows are found only by their reference text, which must
-            // equal the docket number. Every row with that reference gets the same amount, so a
-            // docket shared by several entries sets all of them to the total given.
-            retval = DbApi.WriteToDBUp("UPDATE cbtransactions SET CbTransactions_Amount=" + Convert.ToDouble(mTotGiven.Text).ToString(CultureInfo.InvariantCulture) + " WHERE CbTransactions_Reference='" + SqlText(mDocNo.Text) + "'");
+            // The cash book and ledger rows are the pledge's own postings: keyed to this pledge
+            // row, source 4 and sub source 1 as the pledge posts them. Other branches' dockets of
+            // the same number and the docket's later postings (redeem, extension) keep theirs.
+            retval = DbApi.WriteToDBUp("UPDATE cbtransactions SET CbTransactions_Amount=" + Convert.ToDouble(mTotGiven.Text).ToString(CultureInfo.InvariantCulture) + " WHERE CbTransactions_Record=" + PPN.PawnGoods_Key.ToString() + " AND CbTransactions_Source=4 AND CbTransactions_SubSource=1");
             if (retval == -1) return;
-            retval = DbApi.WriteToDBUp("UPDATE gltransactions SET GlTransactions_Amount=" + Convert.ToDouble(mTotGiven.Text).ToString(CultureInfo.InvariantCulture) + " WHERE GlTransactions_Reference='" + SqlText(mDocNo.Text) + "'");
+            retval = DbApi.WriteToDBUp("UPDATE gltransactions SET GlTransactions_Amount=" + Convert.ToDouble(mTotGiven.Text).ToString(CultureInfo.InvariantCulture) + " WHERE GlTransactions_Record=" + PPN.PawnGoods_Key.ToString() + " AND GlTransactions_Source=4 AND GlTransactions_SubSource=1");
             if (retval == -1) return;
 
 

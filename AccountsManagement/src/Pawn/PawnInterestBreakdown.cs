@@ -443,10 +443,10 @@ namespace AccountsManagement.Pawn
                         ii = mGrid1.AddItem(MyTime.GetStringShortDispDate(dt));
                         mGrid1.set_CellText(ii, 1, pawnData.PawnData_Desc);
                         mGrid1.set_CellValue(ii, 2, Amt);
-                        // The flat charge is worked on the ticket's total given amount, not on the
-                        // item's amount. For example, 5000 at 3 gives 150. Each item row adds this
-                        // same figure.
-                        Amt3 = (PawnCommon.PPN.PawnGoods_GivenAmount * PawnCommon.PPN.PawnGoods_IntPer / 100);
+                        // The flat charge is worked on the item's given amount, so the item rows
+                        // add up to the charge on the ticket's total. For example, 5000 at 3 gives
+                        // 150.
+                        Amt3 = (Amt * PawnCommon.PPN.PawnGoods_IntPer / 100);
                         TotInt += Amt3;
                         mGrid1.set_CellValue(ii, 3, TotInt);
                         Amt = Amt + Amt3;

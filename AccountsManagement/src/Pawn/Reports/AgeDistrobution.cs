@@ -40,7 +40,6 @@ namespace AccountsManagement.Pawn.Reports
 		private void LoadGrid()
 		{
 			int i,bklst,idx,rws,itm;
-			int bar = 0;
 			int brn = -1;
 			double amt,tcnt,tamt,camt,tmt;
 			tcnt = tamt = camt = tmt = 0;
@@ -49,9 +48,8 @@ namespace AccountsManagement.Pawn.Reports
 			int[,] ages = new int[Common.BRN.Count,15];
 			double[,] amts = new double[Common.BRN.Count,15];
 			DataTable dt = new DataTable();
-			// Only the current company's pledges, as Common.BRN holds only its branches. Sorting by
-			// branch key is required because the branch index advances on each key change. Keys
-			// 3,3,5 give indexes 0,0,1.
+			// Only the current company's pledges, as Common.BRN holds only its branches. Each pledge
+			// goes to the index of its branch in Common.BRN, which is that branch's grid row.
 			string qry = "SELECT PawnGoods_BrnKey,PawnGoods_UKey,PawnGoods_Date,PawnGoods_GivenAmount FROM pawngoods WHERE PawnGoods_Status IN (0,1) ";
 			qry += "AND PawnGoods_GivenAmount>0 AND PawnGoods_CmpKey=" + Common.PRG.CurCmpKey.ToString() + " ORDER BY PawnGoods_BrnKey";
 			dt = DbApi.LoadDbResultsDt(qry);
@@ -60,12 +58,7 @@ namespace AccountsManagement.Pawn.Reports
 				bklst = Convert.ToInt32(r["PawnGoods_BrnKey"].ToString());
 				idx = (int)MyTime.GetMonthsBetween(Convert.ToDateTime(r["PawnGoods_Date"]),Common.PRG.GlobalDate);
 				amt = Convert.ToDouble(r["PawnGoods_GivenAmount"].ToString());
-				// bar starts at 0, so the first row always opens branch 0 unless its key is 0.
-				if(bklst != bar)
-				{
-					bar = bklst;
-					brn++;
-				}
+				brn = Common.BRN.FindIndex(b => b.Key == bklst);
 				// For example, 20 months goes to bucket 13, 7 to bucket 7, and 1 to bucket 0.
 				if(idx > 13)
 				{
@@ -85,7 +78,7 @@ namespace AccountsManagement.Pawn.Reports
 				tcnt++;
 				tamt += amt;
 			}
-			rws = brn + 1;
+			rws = Common.BRN.Count;
 			brn = 0;
 			while(brn < rws)
 			{
