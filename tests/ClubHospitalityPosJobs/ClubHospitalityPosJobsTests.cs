@@ -518,6 +518,26 @@ namespace Tests.ClubHospitalityPosJobs
             Assert.Equal("SUGAR,2.5,1000", Rows("SELECT PosMenuItems_Code,PosMenuItems_StSize,PosMenuItems_StWeight FROM posmenuitems WHERE PosMenuItems_StKey=243"));
         }
 
+        /// <summary>A dish saved under a menu, then the next dish entered without picking a menu: it is not saved under the first dish's menu.</summary>
+        [Fact]
+        public void CreateMenuAsksForTheMenuOfTheNextDish()
+        {
+            Exec("INSERT INTO posmenunames (PosMenuNames_UKey,PosMenuNames_Name,PosMenuNames_CmpKey) VALUES (245,'Desserts',1)");
+            PosCommon.LoadPosMenuNames(1);
+            Common.POS.AutoMenuNo = 0;
+            var f = Open(new CreateMenu());
+            Pick(f, "mMenus", "Desserts", "mMenus_SelectEvent");
+            Ctl<TextBox>(f, "mCode").Text = "D1";
+            Ctl<TextBox>(f, "mName").Text = "Trifle";
+            Run(f, "bUpdate_Click");
+            Ctl<TextBox>(f, "mCode").Text = "D2";
+            Ctl<TextBox>(f, "mName").Text = "Jelly";
+            var boxes = MessageBoxes.Answer(() => Run(f, "bUpdate_Click"));
+            f.Close();
+
+            Assert.Equal("245 | 1", Rows("SELECT PosMenu_NameKey FROM posmenu WHERE PosMenu_Name IN ('Trifle','Jelly')") + " | " + boxes.Count);
+        }
+
         [Fact]
         public void HospitalityPreferencesKeepTheNumberOfRooms()
         {
@@ -1042,6 +1062,67 @@ namespace Tests.ClubHospitalityPosJobs
             Exec("DELETE FROM dailycashup WHERE DailyCashUp_WorkStationKey=5");    // ReSavedCashUpKeepsItsTerminal reads every count
 
             Assert.Equal("Milk,0", rows);
+        }
+
+        /// <summary>A saved count with an IOU of 12.75 and MIS of 3.40, listed and saved again, keeps their cents.</summary>
+        [Fact]
+        public void ReSavedCashUpKeepsTheCentsOfItsIouAndMis()
+        {
+            Exec("INSERT INTO dailycashup (DailyCashUp_UKey,DailyCashUp_Date,DailyCashUp_Iou,DailyCashUp_Mis,DailyCashUp_50,DailyCashUp_DayTot,DailyCashUp_WorkStationKey,DailyCashUp_CmpKey,DailyCashUp_RgnKey,DailyCashUp_BrnKey) VALUES (9006,'2026-03-10 09:00',12.75,3.4,2,116.15,6,1,2,3)");
+            var f = Open(new CashTally(0));
+            Pick(f, "mSalesPer", "Terminal 6;", "mSalesPer_SelectEvent");
+            Run(f, "bList_Click");
+            Run(f, "bSave_Click");
+            f.Close();
+            string rows = Rows("SELECT DailyCashUp_Iou,DailyCashUp_Mis,DailyCashUp_DayTot FROM dailycashup WHERE DailyCashUp_WorkStationKey=6 AND DailyCashUp_Status=0");
+            Exec("DELETE FROM dailycashup WHERE DailyCashUp_WorkStationKey=6");    // ReSavedCashUpKeepsItsTerminal reads every count
+
+            Assert.Equal("12.75,3.4,116.15", rows);
+        }
+
+        /// <summary>Listed with an opening float of 100, then moved to the next day, where 2 x 50 is counted: no float is saved, nor counted in the total.</summary>
+        [Fact]
+        public void CashUpOfTheNextDayLeavesOutTheFloatListedBefore()
+        {
+            double was = Common.GLD.OpenCashFloat;
+            Common.GLD.OpenCashFloat = 100;
+            try
+            {
+                var f = Open(new CashTally(0));
+                Pick(f, "mSalesPer", "Terminal 7;", "mSalesPer_SelectEvent");
+                Run(f, "bList_Click");
+                Ctl<DateTimePicker>(f, "mDate").Value = new DateTime(2026, 3, 11);
+                Grid(f, "mGrid").set_CellValue(4, 1, 2);
+                Run(f, "bSave_Click");
+                f.Close();
+            }
+            finally { Common.GLD.OpenCashFloat = was; }
+            string rows = Rows("SELECT DailyCashUp_Float,DailyCashUp_DayTot FROM dailycashup WHERE DailyCashUp_WorkStationKey=7");
+            Exec("DELETE FROM dailycashup WHERE DailyCashUp_WorkStationKey=7");    // ReSavedCashUpKeepsItsTerminal reads every count
+
+            Assert.Equal("0,100", rows);
+        }
+
+        /// <summary>A count saved with a float of 50, listed again once the opening float is 100 and saved: its total goes on from the float it keeps.</summary>
+        [Fact]
+        public void ReSavedCashUpTotalsOnItsStoredFloat()
+        {
+            Exec("INSERT INTO dailycashup (DailyCashUp_UKey,DailyCashUp_Date,DailyCashUp_50,DailyCashUp_Float,DailyCashUp_DayTot,DailyCashUp_WorkStationKey,DailyCashUp_CmpKey,DailyCashUp_RgnKey,DailyCashUp_BrnKey) VALUES (9008,'2026-03-10 09:00',2,50,150,8,1,2,3)");
+            double was = Common.GLD.OpenCashFloat;
+            Common.GLD.OpenCashFloat = 100;
+            try
+            {
+                var f = Open(new CashTally(0));
+                Pick(f, "mSalesPer", "Terminal 8;", "mSalesPer_SelectEvent");
+                Run(f, "bList_Click");
+                Run(f, "bSave_Click");
+                f.Close();
+            }
+            finally { Common.GLD.OpenCashFloat = was; }
+            string rows = Rows("SELECT DailyCashUp_Float,DailyCashUp_DayTot FROM dailycashup WHERE DailyCashUp_WorkStationKey=8 AND DailyCashUp_Status=0");
+            Exec("DELETE FROM dailycashup WHERE DailyCashUp_WorkStationKey=8");    // ReSavedCashUpKeepsItsTerminal reads every count
+
+            Assert.Equal("50,150", rows);
         }
 
         [Fact]

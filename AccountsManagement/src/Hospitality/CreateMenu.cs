@@ -84,14 +84,15 @@ namespace AccountsManagement.Hospitality
         }
 
         /// <summary>
-        /// how == 0 also resets the menu picker and its dish list; how == 1 clears only the dish
-        /// fields, keeping the selected menu. Both zero CurKey so the next save inserts.
+        /// how == 0 also resets the menu picker, the menu picked and its dish list; how == 1 clears
+        /// only the dish fields, keeping the selected menu. Both zero CurKey so the next save inserts.
         /// </summary>
         private void Clear(int how)
         {
             if (how == 0)
             {
                 mMenus.Text = "Select a Menu";
+                MenuKey = 0;
                 mMenuItems.ClearItems();
             }
             mGrid1.ClearItems();

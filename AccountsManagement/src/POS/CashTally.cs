@@ -279,10 +279,12 @@ namespace AccountsManagement.POS
             mGrid.AddItem("10c");
             // The float and total are blanked too, so figures from another selection are not
             // printed. They stay blank until List is pressed again. CurRec is dropped with them,
-            // so a save for the new selection does not retire the count of the old one.
+            // so a save for the new selection does not retire the count of the old one, and
+            // CurFloat, so its total does not take in the old selection's float.
             mTotal.Text = "";
             mFloat.Text = "";
             CurRec = 0;
+            CurFloat = 0;
             mDrawings.ClearItems();
         }
 
@@ -461,7 +463,8 @@ namespace AccountsManagement.POS
             if (!Double.TryParse(mGrid.get_CellText(12, 1), out Cell))
                 Cell = 0;
             Tmp = Tmp + Cell * 0.1;
-            // CurFloat is only set by List. Before List runs, the total leaves out the float.
+            // CurFloat is only set by List, and Clear drops it. Until List runs, the total leaves out
+            // the float.
             Tmp = CurFloat + Tmp;
             mTotal.Text = Tmp.ToString("#0.00");
         }
@@ -657,8 +660,8 @@ namespace AccountsManagement.POS
                 CurRec = Convert.ToInt32(Row["DailyCashUp_UKey"]);
                 WsKey = Convert.ToInt32(Row["DailyCashUp_WorkStationKey"]);
                 Status = Convert.ToInt32(Row["DailyCashUp_Status"]);
-                mGrid.set_CellValue(0, 1, Convert.ToInt32(Row["DailyCashUp_Iou"]));
-                mGrid.set_CellValue(1, 1, Convert.ToInt32(Row["DailyCashUp_Mis"]));
+                mGrid.set_CellValue(0, 1, Convert.ToDouble(Row["DailyCashUp_Iou"]));
+                mGrid.set_CellValue(1, 1, Convert.ToDouble(Row["DailyCashUp_Mis"]));
                 mGrid.set_CellValue(2, 1, Convert.ToInt32(Row["DailyCashUp_200"]));
                 mGrid.set_CellValue(3, 1, Convert.ToInt32(Row["DailyCashUp_100"]));
                 mGrid.set_CellValue(4, 1, Convert.ToInt32(Row["DailyCashUp_50"]));
@@ -672,6 +675,8 @@ namespace AccountsManagement.POS
                 mGrid.set_CellValue(12, 1, Convert.ToInt32(Row["DailyCashUp_01"]));
                 // Row 14 is set here but Clear only builds rows 0 to 12.
                 mGrid.set_CellValue(14, 1, Convert.ToDouble(Row["DailyCashUp_DayTot"])); // Total
+                // The day total goes on from the float stored on the count, the one shown and saved.
+                CurFloat = Convert.ToDouble(Row["DailyCashUp_Float"]);
                 mFloat.Text = Convert.ToString(Row["DailyCashUp_Float"]);
                 mTotal.Text = Convert.ToString(Row["DailyCashUp_DayTot"]);
             }
