@@ -226,8 +226,8 @@ namespace AccountsManagement.GeneralLedger.Reports
         // List Button selected
         private void bList_Click(object sender, System.EventArgs e)
         {
-            // An OpenCashFloat of 0 means no float is cached yet, so it is set for the To date
-            // before any report reads it. The reports then read Common.GLD.OpenCashFloat.
+            // An OpenCashFloat of 0 means Preferences set no fixed float, so each branch's daily float
+            // is carried forward to the To date before the reports read it.
             if (Common.GLD.OpenCashFloat == 0) { GlCommon.SetCashFloat(mDateTo.Value, CmpKey, RgnKey, 0); }
             mGrid1.ClearItems();
             // Each layout clears nothing itself except ACCRep, so the grid is cleared once here
@@ -254,7 +254,7 @@ namespace AccountsManagement.GeneralLedger.Reports
             double Amt;
             DataTable dssc = new DataTable();
 
-            // A cached float above zero is used as is. A zero or negative value falls back to the
+            // A fixed float from Preferences above zero is used as is. A zero or negative value falls back to the
             // daily balance for the To date and the selected branch.
             if (Common.GLD.OpenCashFloat > 0) { Amt = Common.GLD.OpenCashFloat; }
             else { Amt = GlCommon.GetCashFloatDailyBalance(mDateTo.Value, CmpKey, RgnKey, BrnKey); }
