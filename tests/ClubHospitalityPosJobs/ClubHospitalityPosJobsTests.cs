@@ -803,6 +803,87 @@ namespace Tests.ClubHospitalityPosJobs
         }
 
         [Fact]
+        public void ServiceInvoiceTypedResourceCodeTakesTheSellingPrice()
+        {
+            Exec("INSERT INTO servres (ServRes_UKey,ServRes_Code,ServRes_Desc,ServRes_Cost,ServRes_Sell,ServRes_CmpKey,ServRes_RgnKey,ServRes_BrnKey) VALUES (340,'LAB','Labour',20,50,1,2,3)");
+            ServiceCommon.LoadSrvResource(1, 2, 3);
+            var f = Open(new ServInvoice("0"));
+            var s = Grid(f, "sGrid1");
+            int r = s.Append();
+            s.set_CellText(r, 0, "LAB");   // typed, not picked with F2
+            Run(f, "sGrid1_AfterCellExit", s, new _DctGridEvents_AfterCellExitEvent(r, 0));
+            double price = s.get_CellValue(r, 3);
+            f.Close();
+
+            Assert.Equal(50, price);
+        }
+
+        /// <summary>Runs the invoice's special check on stock lines (key, quantity, unit price) under specials sp; returns the rows it added as (quantity, price).</summary>
+        static (double, double)[] Specials(string check, (int, double, double)[] lines, params SpcStock[] sp)
+        {
+            var f = Open(new ServInvoice("0"));
+            var g = Grid(f);
+            g.ClearItems();
+            foreach (var (key, qty, price) in lines)
+            {
+                int r = g.AddItem("S" + key); g.set_CellValue(r, 4, qty); g.set_CellValue(r, 6, price); g.set_CellValue(r, 8, key);
+            }
+            var kept = StockCommon.SSP;
+            StockCommon.SSP = sp.ToList();
+            try { Run(f, check); }
+            finally { StockCommon.SSP = kept; }
+            var added = Enumerable.Range(lines.Length, g.ItemCount() - lines.Length).Select(r => (g.get_CellValue(r, 4), g.get_CellValue(r, 6))).ToArray();
+            f.Close();
+            return added;
+        }
+
+        [Fact]
+        public void ServiceInvoiceGivesEachBulkSpecialItsDiscount()
+        {
+            var added = Specials("CheckSpecials2", new[] { (341, 1.0, 10.0), (341, 1.0, 10.0), (342, 1.0, 10.0), (342, 1.0, 10.0) },
+                new SpcStock { StKey1 = 341, Qty = 2, SellPrc = 15, Calc = 2 }, new SpcStock { StKey1 = 342, Qty = 2, SellPrc = 15, Calc = 2 });
+
+            Assert.Equal(new[] { (1.0, -5.0), (1.0, -5.0) }, added);
+        }
+
+        [Fact]
+        public void ServiceInvoiceBulkSpecialDiscountsEachSetOfALine()
+        {
+            // four at 10 on one line, two for 15: two sets, each 5 off
+            var added = Specials("CheckSpecials2", new[] { (343, 4.0, 10.0) }, new SpcStock { StKey1 = 343, Qty = 2, SellPrc = 15, Calc = 2 });
+
+            Assert.Equal(new[] { (2.0, -5.0) }, added);
+        }
+
+        [Fact]
+        public void ServiceInvoiceLineSpecialDiscountsTheWholeLine()
+        {
+            // two at 30, special price 10 each: 40 off
+            var added = Specials("CheckSpecials1", new[] { (344, 2.0, 30.0) }, new SpcStock { StKey1 = 344, SellPrc = 10, Calc = 1 });
+
+            Assert.Equal(new[] { (1.0, -40.0) }, added);
+        }
+
+        [Fact]
+        public void ServiceInvoiceComboOfFourCountsEachItemsPrice()
+        {
+            var added = Specials("CheckSpecials0", new[] { (345, 1.0, 10.0), (346, 1.0, 10.0), (347, 1.0, 10.0), (348, 1.0, 10.0) },
+                new SpcStock { StKey1 = 345, StKey2 = 346, StKey3 = 347, StKey4 = 348, Qty = 4, SellPrc = 30, Calc = 0 });
+
+            Assert.Equal(new[] { (1.0, -10.0) }, added);
+        }
+
+        [Fact]
+        public void ServiceInvoiceComboCountsOnlyItsOwnItems()
+        {
+            // the first item of one combo and the second of another: neither combo is complete
+            var added = Specials("CheckSpecials0", new[] { (349, 1.0, 10.0), (352, 1.0, 10.0) },
+                new SpcStock { StKey1 = 349, StKey2 = 350, Qty = 2, SellPrc = 15, Calc = 0 }, new SpcStock { StKey1 = 351, StKey2 = 352, Qty = 2, SellPrc = 15, Calc = 0 });
+
+            Assert.Empty(added);
+        }
+
+        [Fact]
         public void DebtorInvoiceIsSavedUnderACommaCulture()
         {
             AddClient(16, "D016", "Comma Buyer", 0, 1);

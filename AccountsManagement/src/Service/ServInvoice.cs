@@ -408,7 +408,7 @@ namespace AccountsManagement.Service
                     {
                         sGrid1.set_CellText(e.nIndex, 1, SR.Desc);
                         sGrid1.set_CellValue(e.nIndex, 2, 1);                        
-                        sGrid1.set_CellValue(e.nIndex, 3, SR.Cost);
+                        sGrid1.set_CellValue(e.nIndex, 3, SR.Sell);
                         sGrid1.set_CellValue(e.nIndex, 5, SR.Key);                        
                         Calc();
                     }
@@ -1112,18 +1112,20 @@ namespace AccountsManagement.Service
         }
         /// <summary>
         /// Combo deals (Calc 0). Quantities of up to five stock keys are summed. For every complete
-        /// set, one discount row is added whose price is the negative of (Price1 + Price2 + Price3
+        /// set, one discount row is added whose price is the negative of (the set's item prices
         /// - SellPrc). Example: 20 + 20 + 20 with a deal price of 50 adds a row priced -10.
         /// </summary>
         private double CheckSpecials0()
         {
             int i, i1, i2;
-            double TotQty1 = 0, TotQty2 = 0, TotQty3 = 0, TotQty4 = 0, TotQty5 = 0, Price1 = 0, Price2 = 0, Price3 = 0, TotPri;
+            double TotQty1 = 0, TotQty2 = 0, TotQty3 = 0, TotQty4 = 0, TotQty5 = 0, Price1 = 0, Price2 = 0, Price3 = 0, Price4 = 0, Price5 = 0, TotPri;
             int jj;
             foreach (SpcStock SC in StockCommon.SSP)
             {
                 if (SC.Calc == 0)
                 {
+                    TotQty1 = TotQty2 = TotQty3 = TotQty4 = TotQty5 = 0;
+                    Price1 = Price2 = Price3 = Price4 = Price5 = 0;
                     i1 = mGrid1.ItemCount();
                     for (i = 0; i < i1; i++)
                     {
@@ -1146,12 +1148,12 @@ namespace AccountsManagement.Service
                         if (jj == SC.StKey4)
                         {
                             TotQty4 += mGrid1.get_CellValue(i, 4);
-                            mGrid1.get_CellValue(i, 6);
+                            Price4 = mGrid1.get_CellValue(i, 6);
                         }
                         if (jj == SC.StKey5)
                         {
                             TotQty5 += mGrid1.get_CellValue(i, 4);
-                            mGrid1.get_CellValue(i, 6);
+                            Price5 = mGrid1.get_CellValue(i, 6);
                         }
                     }
                     if (SC.Qty == 5 && TotQty1 > 0 && TotQty2 > 0 && TotQty3 > 0 && TotQty4 > 0 && TotQty5 > 0)
@@ -1167,7 +1169,7 @@ namespace AccountsManagement.Service
                             i2 = mGrid1.AddItem("  ");
                             mGrid1.set_CellText(i2, 1, "Combo Deal");
                             mGrid1.set_CellText(i2, 2, "Special Discount");
-                            TotPri = Price1 + Price2 + Price3;
+                            TotPri = Price1 + Price2 + Price3 + Price4 + Price5;
                             // Column 11 is set to 1 so the quantity cap in Calc keeps the discount
                             // row at quantity 1.
                             mGrid1.set_CellValue(i2, 4, 1);
@@ -1187,7 +1189,7 @@ namespace AccountsManagement.Service
                             i2 = mGrid1.AddItem("  ");
                             mGrid1.set_CellText(i2, 1, "Combo Deal");
                             mGrid1.set_CellText(i2, 2, "Special Discount");
-                            TotPri = Price1 + Price2 + Price3;
+                            TotPri = Price1 + Price2 + Price3 + Price4;
                             mGrid1.set_CellValue(i2, 4, 1);
                             mGrid1.set_CellValue(i2, 11, 1);
                             mGrid1.set_CellValue(i2, 6, 0 - (TotPri - SC.SellPrc));
@@ -1220,7 +1222,7 @@ namespace AccountsManagement.Service
                             i2 = mGrid1.AddItem("  ");
                             mGrid1.set_CellText(i2, 1, "Combo Deal");
                             mGrid1.set_CellText(i2, 2, "Special Discount");
-                            TotPri = Price1 + Price2 + Price3;
+                            TotPri = Price1 + Price2;
                             mGrid1.set_CellValue(i2, 4, 1);
                             mGrid1.set_CellValue(i2, 11, 1);
                             mGrid1.set_CellValue(i2, 6, 0 - (TotPri - SC.SellPrc));
@@ -1232,8 +1234,8 @@ namespace AccountsManagement.Service
         }
         /// <summary>
         /// Line specials (Calc 1). One discount row is added for each matching line, priced at
-        /// -(unit price - SellPrc times quantity). Example: price 30, quantity 2 and SellPrc 10
-        /// give -(30 - 20) = -10.
+        /// -(unit price times quantity - SellPrc times quantity). Example: price 30, quantity 2 and
+        /// SellPrc 10 give -(60 - 20) = -40.
         /// </summary>
         private double CheckSpecials1()
         {
@@ -1256,7 +1258,7 @@ namespace AccountsManagement.Service
                             mGrid1.set_CellText(i2, 2, "Special Discount");
                             Qty = (int)Qty1;
                             TotPri = SC.SellPrc * Qty;
-                            Price1 = mGrid1.get_CellValue(i, 6) - TotPri;
+                            Price1 = mGrid1.get_CellValue(i, 6) * Qty - TotPri;
                             mGrid1.set_CellValue(i2, 4, 1);
                             mGrid1.set_CellValue(i2, 11, 1);
                             mGrid1.set_CellValue(i2, 6, 0 - Price1);
@@ -1268,9 +1270,9 @@ namespace AccountsManagement.Service
         }
         /// <summary>
         /// Bulk specials (Calc 2). When the combined quantity reaches SC.Qty, one discount row is
-        /// added, copied from the first matching row. Example: one row with quantity 4 and price
-        /// 10, SC.Qty 2 and SellPrc 3 gives 10 / 4 × 2 = 5, then 5 - 3 = 2, so the row is priced
-        /// -2.
+        /// added, copied from the first matching row, its quantity the number of complete sets.
+        /// Example: one row with quantity 4 and price 10, SC.Qty 2 and SellPrc 15 gives
+        /// 40 / 4 × 2 = 20, then 20 - 15 = 5, so the row is quantity 2 priced -5.
         /// </summary>
         private double CheckSpecials2()
         {
@@ -1285,13 +1287,15 @@ namespace AccountsManagement.Service
                 {
                     i1 = mGrid1.ItemCount();
                     i2 = 0;
+                    TotQty1 = 0;
+                    Price1 = 0;
                     for (i = 0; i < i1; i++)
                     {
                         if ((int)mGrid1.get_CellValue(i, 8) == SC.StKey1)
                         {
                             if (i2 == 0) i2 = i;
                             TotQty1 += mGrid1.get_CellValue(i, 4);
-                            Price1 += mGrid1.get_CellValue(i, 6);
+                            Price1 += mGrid1.get_CellValue(i, 4) * mGrid1.get_CellValue(i, 6);
                         }
                     }
                     if (TotQty1 >= SC.Qty)
@@ -1304,9 +1308,8 @@ namespace AccountsManagement.Service
                         Price1 = Price1 / TotQty1 * SC.Qty;
                         Price1 -= SC.SellPrc;
                         TotQty1 -= TotQty * SC.Qty;
-                        TotQty1 -= TotQty * SC.Qty;
-                        mGrid1.set_CellValue(ii, 4, 1);
-                        mGrid1.set_CellValue(ii, 11, 1);
+                        mGrid1.set_CellValue(ii, 4, TotQty);
+                        mGrid1.set_CellValue(ii, 11, TotQty);
                         mGrid1.set_CellValue(ii, 6, 0 - Price1);
                     }
                 }
