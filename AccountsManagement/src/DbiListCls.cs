@@ -418,8 +418,8 @@ namespace AccountsManagement
                 {
                     if (col[k].Width <= 16) continue;
                     level = rowcol[k] + (i + 3).ToString();
-                    // The column's DataType decides the Excel cell type. Currency columns match
-                    // none of these branches and stay empty.
+                    // The column's DataType decides the Excel cell type. Currency columns are
+                    // written as numbers, like Double ones.
                     if (col[k].DataType == Dbi.WinControl.enumDataType.String)
                     {
                         string str = DbiListCls.GetCellText(li.FullPath, k);
@@ -439,7 +439,7 @@ namespace AccountsManagement
                         ws.Cell(level).SetValue(q);
                     }
 
-                    if (col[k].DataType == Dbi.WinControl.enumDataType.Double)
+                    if (col[k].DataType == Dbi.WinControl.enumDataType.Double || col[k].DataType == Dbi.WinControl.enumDataType.Currency)
                     {
                         double n = DbiListCls.GetCellDouible(li.FullPath, k);
                         ws.Cell(level).SetValue(n);

@@ -976,6 +976,19 @@ namespace Tests.ClubHospitalityPosJobs
         }
 
         [Fact]
+        public void ExportedListKeepsACurrencyColumnsAmounts()
+        {
+            var l = new Dbi.WinControl.List.dbiList { TitleText = "Takings" };
+            DbiListCls.AddColumn(l, "Amount", 100, 4);   // 4: currency
+            l.Items.Add(new Dbi.WinControl.dbiNodeItem("12.50;"));
+            var wb = new ClosedXML.Excel.XLWorkbook();
+
+            DbiListCls.AddWorksheet(l, wb, "Daily Takings");
+
+            Assert.Equal(12.5, wb.Worksheet(1).Cell("A3").GetDouble());
+        }
+
+        [Fact]
         public void SalesSearchFindsASoldItem()
         {
             var f = Open(new SalesSearch());

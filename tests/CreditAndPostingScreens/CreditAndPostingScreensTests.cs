@@ -289,6 +289,56 @@ namespace Tests.CreditAndPostingScreens
             Assert.Equal(-5, ig.get_CellValue(2, 6), 6);
         }
 
+        // The invoice's grid with the lines given (stock key, quantity, unit price), after the specials given are checked.
+        static AxCTGRIDLib.AxctGrid InvoiceSpecials(string check, SpcStock[] specials, params (int key, double qty, double price)[] lines)
+        {
+            var keep = StockCommon.SSP;
+            StockCommon.SSP = specials.ToList();
+            var inv = new mInvoice("0");
+            var ig = Grid(inv);
+            ig.ClearItems();
+            foreach (var l in lines)
+            {
+                int r = ig.AddItem("S" + l.key); ig.set_CellValue(r, 4, l.qty); ig.set_CellValue(r, 6, l.price); ig.set_CellValue(r, 8, l.key);
+            }
+            try { Run(inv, check); } finally { StockCommon.SSP = keep; }
+            return ig;
+        }
+
+        [Fact]
+        public void SpecialUnitPriceDiscountsEachItemOfTheLine()
+        {
+            var ig = InvoiceSpecials("CheckSpecials1", new[] { new SpcStock { StKey1 = 103, SellPrc = 20, Calc = 1 } }, (103, 2, 30));
+
+            Assert.Equal(-20, ig.get_CellValue(1, 6), 6);   // 2 at 30 become 2 at 20
+        }
+
+        [Fact]
+        public void ComboOfFourItemsDiscountsAllFourPrices()
+        {
+            var ig = InvoiceSpecials("CheckSpecials0", new[] { new SpcStock { StKey1 = 111, StKey2 = 112, StKey3 = 113, StKey4 = 114, SellPrc = 30, Qty = 4, Calc = 0 } },
+                (111, 1, 10), (112, 1, 10), (113, 1, 10), (114, 1, 10));
+
+            Assert.Equal(-10, ig.get_CellValue(4, 6), 6);
+        }
+
+        [Fact]
+        public void ComboLeftOverItemsDoNotCountForTheNextCombo()
+        {
+            var ig = InvoiceSpecials("CheckSpecials0", new[] { new SpcStock { StKey1 = 121, StKey2 = 122, SellPrc = 20, Qty = 2, Calc = 0 }, new SpcStock { StKey1 = 123, StKey2 = 124, SellPrc = 30, Qty = 2, Calc = 0 } },
+                (121, 2, 10), (122, 1, 15), (124, 1, 20));   // a second 121 but no 123
+
+            Assert.Equal(4, ig.ItemCount());   // one combo row only
+        }
+
+        [Fact]
+        public void QuantityDealOnALineOfSeveralDiscountsEachSet()
+        {
+            var ig = InvoiceSpecials("CheckSpecials2", new[] { new SpcStock { StKey1 = 131, SellPrc = 15, Qty = 2, Calc = 2 } }, (131, 4, 10));
+
+            Assert.Equal((2.0, -5.0), (ig.get_CellValue(1, 4), ig.get_CellValue(1, 6)));   // two sets of 2 at 20 for 15
+        }
+
         [Fact]
         public void StockSpecialWithAnUnknownCodeIsRefused()
         {

@@ -1017,7 +1017,7 @@ namespace AccountsManagement.Debtors
         {
             int n, k, m;
             double qt, qt1, qt2, qt3, qt4, qt5;
-            double price, price1, price2, price3;
+            double price, price1, price2, price3, price4;
             double net;
             qt = 0;
             qt1 = 0;
@@ -1034,6 +1034,8 @@ namespace AccountsManagement.Debtors
             {
                 if (rec.Calc == 0)
                 {
+                    qt = qt1 = qt2 = qt3 = qt4 = 0;
+                    price = price1 = price2 = price3 = price4 = 0;
                     n = mGrid1.ItemCount();
                     for (k = 0; k < n; k++)
                     {
@@ -1061,7 +1063,7 @@ namespace AccountsManagement.Debtors
                         if (m == rec.StKey5)
                         {
                             qt4 += mGrid1.get_CellValue(k, 4);
-                            price3 = mGrid1.get_CellValue(k, 6);
+                            price4 = mGrid1.get_CellValue(k, 6);
                         }
                     }
                     if (rec.Qty == 5 && qt > 0 && qt1 > 0 && qt2 > 0 && qt3 > 0 && qt4 > 0)
@@ -1077,7 +1079,7 @@ namespace AccountsManagement.Debtors
                             n = mGrid1.AddItem("  ");
                             mGrid1.set_CellText(n, 1, "Combo Deal");
                             mGrid1.set_CellText(n, 2, "Special Discount");
-                            net = price + price1 + price2;
+                            net = price + price1 + price2 + price3 + price4;
                             mGrid1.set_CellValue(n, 4, 1);
                             mGrid1.set_CellValue(n, 11, 1);
                             mGrid1.set_CellValue(n, 6, -(net - rec.SellPrc));
@@ -1096,7 +1098,7 @@ namespace AccountsManagement.Debtors
                             n = mGrid1.AddItem("  ");
                             mGrid1.set_CellText(n, 1, "Combo Deal");
                             mGrid1.set_CellText(n, 2, "Special Discount");
-                            net = price + price1 + price2;
+                            net = price + price1 + price2 + price3;
                             mGrid1.set_CellValue(n, 4, 1);
                             mGrid1.set_CellValue(n, 11, 1);
                             mGrid1.set_CellValue(n, 6, -(net - rec.SellPrc));
@@ -1131,7 +1133,7 @@ namespace AccountsManagement.Debtors
                             n = mGrid1.AddItem("  ");
                             mGrid1.set_CellText(n, 1, "Combo Deal");
                             mGrid1.set_CellText(n, 2, "Special Discount");
-                            net = price + price1 + price2;
+                            net = price + price1;
                             mGrid1.set_CellValue(n, 4, 1);
                             mGrid1.set_CellValue(n, 11, 1);
                             mGrid1.set_CellValue(n, 6, -(net - rec.SellPrc));
@@ -1166,7 +1168,7 @@ namespace AccountsManagement.Debtors
                             mGrid1.set_CellText(cn, 2, "Special Discount");
                             qtx = (int)qt;
                             disc = rec.SellPrc * qtx;
-                            rval = mGrid1.get_CellValue(k, 6) - disc;
+                            rval = mGrid1.get_CellValue(k, 6) * qtx - disc;
                             mGrid1.set_CellValue(cn, 4, 1);
                             mGrid1.set_CellValue(cn, 11, 1);
                             mGrid1.set_CellValue(cn, 6, -rval);
@@ -1194,6 +1196,8 @@ namespace AccountsManagement.Debtors
                 {
                     n = mGrid1.ItemCount();
                     cn = 0;
+                    qt = 0;
+                    pr = 0;
                     for (k = 0; k < n; k++)
                     {
                         m = (int)mGrid1.get_CellValue(k, 8);
@@ -1202,7 +1206,7 @@ namespace AccountsManagement.Debtors
                             if (cn == 0)
                                 cn = k;
                             qt = qt + mGrid1.get_CellValue(k, 4);
-                            pr = pr + mGrid1.get_CellValue(k, 6);
+                            pr = pr + mGrid1.get_CellValue(k, 4) * mGrid1.get_CellValue(k, 6);
                         }
                     }
 
@@ -1216,9 +1220,8 @@ namespace AccountsManagement.Debtors
                         pr = (pr / qt) * rec.Qty;
                         qt = qt - (t * rec.Qty);
                         pr = pr - rec.SellPrc;
-                        qt = qt - (t * rec.Qty);
-                        mGrid1.set_CellValue(m, 4, 1);
-                        mGrid1.set_CellValue(m, 11, 1);
+                        mGrid1.set_CellValue(m, 4, t);
+                        mGrid1.set_CellValue(m, 11, t);
                         mGrid1.set_CellValue(m, 6, -pr);
                     }
                 }
