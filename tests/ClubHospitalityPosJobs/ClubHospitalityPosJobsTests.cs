@@ -1297,6 +1297,7 @@ namespace Tests.ClubHospitalityPosJobs
             int bars = sch.get_BarCount(row);
             Click(10, row * 20 + 5); Click(160 + 11 * 28 + 5, row * 20 + 5);   // the saved service of 12 March
             MessageBoxes.Answer(() => Run(f, "bDelete_Click"));
+            Run(f, "bUpdate_Click"); Run(f, "bUpdate_Click");   // the deleted bar, still shown, is not saved again
             f.Close();
             string status = Rows("SELECT ServShed_Status FROM servshed WHERE ServShed_ClientServKey = 17");
             Exec("DELETE FROM servshed WHERE ServShed_ClientServKey = 17; DELETE FROM clientsservcont WHERE ClientsServCont_UKey = 17");   // the cases above read the whole table, the first row
@@ -1343,6 +1344,7 @@ namespace Tests.ClubHospitalityPosJobs
             int bars = sch.get_BarCount(row);
             Click(10, row * 20 + 5); Click(160 + 11 * 28 + 5, row * 20 + 5);   // the booking of 12 March
             MessageBoxes.Answer(() => Run(f, "bDelete_Click"));
+            Run(f, "bUpdate_Click"); Run(f, "bUpdate_Click");   // the deleted bar, still shown, is not saved again
             f.Close();
             string status = Rows("SELECT ClubShed_Status FROM clubshed WHERE ClubShed_FuncKey = 74");
             Exec("DELETE FROM clubshed WHERE ClubShed_FuncKey = 74; DELETE FROM clubfunctions WHERE ClubFunctions_UKey = 74");   // the club invoice's picker counts the bookings

@@ -209,8 +209,9 @@ namespace AccountsManagement.Club
 				for (short y = 1; y <= barCnt; y++)
 				{
 					sVal = axctSchedule1.get_BarText(x, y);
-					// Bar cargo holds the member key as text; a bar without cargo would make this
-					// conversion fail.
+					// Bar cargo holds the member key as text. A bar without cargo is a deleted
+					// booking (bDelete_Click), which is not saved again.
+					if (string.IsNullOrEmpty(axctSchedule1.get_BarCargo(x, y))) continue;
 					mKey = Convert.ToInt32(axctSchedule1.get_BarCargo(x, y));
 					var t = MyTime.GetDateFromDays(axctSchedule1.get_BarDateStart(x, y));
 					// A key of 0 means no stored booking matches, so SaveShedual inserts instead
@@ -300,6 +301,9 @@ namespace AccountsManagement.Club
 			if (Common.mMessageBox("Are you sure you want to delete this schedule ", "Question", 3) == DialogResult.Yes)
 			{
 				if (DbApi.WriteToDBUp("UPDATE clubshed SET ClubShed_Status = 9 WHERE ClubShed_UKey=" + CurShedKey) == -1) return;
+				// The control has no call that takes a bar off, so the deleted booking's bar on the
+				// clicked day loses its member, and bUpdate_Click passes over it.
+				for (short b = 1; b <= axctSchedule1.get_BarCount(CurListSel); b++) if (axctSchedule1.get_BarDateStart(CurListSel, b) == StartDate + (CurDay - 1)) axctSchedule1.set_BarCargo(CurListSel, b, "");
 
 				LoadData();
 			}

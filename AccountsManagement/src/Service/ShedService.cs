@@ -307,6 +307,9 @@ namespace AccountsManagement.Service
                 {
                     return;
                 }
+                // The control has no call that takes a bar off, so the deleted entry's bar on the
+                // clicked day loses its contract, and bUpdate_Click passes over it.
+                for (Int16 ibar = 1; ibar <= axctSchedule1.get_BarCount(CurListSel); ibar++) { if (axctSchedule1.get_BarDateStart(CurListSel, ibar) == StartDate + (CurDay - 1)) axctSchedule1.set_BarCargo(CurListSel, ibar, ""); }
                 LoadData();
             }
         }
@@ -326,6 +329,8 @@ namespace AccountsManagement.Service
                 {
                     string text = axctSchedule1.get_BarText(ilist, ibar);
                     cargo = axctSchedule1.get_BarCargo(ilist, ibar);
+                    // A bar without cargo is a deleted entry (bDelete_Click), which is not saved again.
+                    if (string.IsNullOrEmpty(cargo)) { continue; }
                     // ky is replaced with the bar cargo, so the contract key read from column 3
                     // just above is not the one saved.
                     ky = Convert.ToInt32(cargo);
