@@ -964,9 +964,9 @@ namespace AccountsManagement.Gold
             // The cash book and ledger rows are the pledge's own postings: keyed to this pledge
             // row, source 4 and sub source 1 as the pledge posts them. Other branches' dockets of
             // the same number and the docket's later postings (redeem, extension) keep theirs.
-            retval = DbApi.WriteToDBUp("UPDATE cbtransactions SET CbTransactions_Amount=" + Convert.ToDouble(mTotGiven.Text).ToString(CultureInfo.InvariantCulture) + " WHERE CbTransactions_Record=" + PPN.PawnGoods_Key.ToString() + " AND CbTransactions_Source=4 AND CbTransactions_SubSource=1");
+            retval = DbPar.Exec("UPDATE cbtransactions SET CbTransactions_Amount=@p0 WHERE CbTransactions_Record=@p1 AND CbTransactions_Source=4 AND CbTransactions_SubSource=1", Convert.ToDouble(mTotGiven.Text), PPN.PawnGoods_Key);
             if (retval == -1) return;
-            retval = DbApi.WriteToDBUp("UPDATE gltransactions SET GlTransactions_Amount=" + Convert.ToDouble(mTotGiven.Text).ToString(CultureInfo.InvariantCulture) + " WHERE GlTransactions_Record=" + PPN.PawnGoods_Key.ToString() + " AND GlTransactions_Source=4 AND GlTransactions_SubSource=1");
+            retval = DbPar.Exec("UPDATE gltransactions SET GlTransactions_Amount=@p0 WHERE GlTransactions_Record=@p1 AND GlTransactions_Source=4 AND GlTransactions_SubSource=1", Convert.ToDouble(mTotGiven.Text), PPN.PawnGoods_Key);
             if (retval == -1) return;
 
 
