@@ -158,6 +158,24 @@ namespace Tests.ClubHospitalityPosJobs
         }
 
         [Fact]
+        public void ClubInvoiceWithAnItemOnTwoLinesTakesBothOffStock()
+        {
+            Exec("INSERT INTO member (Member_UKey,Member_AccountNo,Member_Name,Member_CmpKey,Member_RgnKey,Member_BrnKey) VALUES (6611,'M6611','Two Liner',1,2,3)");
+            Exec("INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_CmpKey) VALUES (6612,'HAM6612','Ham',1)");
+            Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_RgnKey,StockData_BrnKey,StockData_Qty,StockData_CostPrice,StockData_RetailPrice) VALUES (6613,6612,1,2,3,10,4,10)");
+            Common.PRG.DefCmp = 1;
+            var f = Open(new ClubInvoice(0, 0));
+            Pick(f, "mCList", "Two Liner", "mCList_SelectEvent");
+            DialogRows("mSelStock", () => Run(f, "mGrid1_PreviewKeyDown", Grid(f), new PreviewKeyDownEventArgs(Keys.F2)), d => TakeStock(d, "HAM6612"));
+            Grid(f).Selected = Grid(f).Append();
+            DialogRows("mSelStock", () => Run(f, "mGrid1_PreviewKeyDown", Grid(f), new PreviewKeyDownEventArgs(Keys.F2)), d => TakeStock(d, "HAM6612"));
+            MessageBoxes.Answer(() => Run(f, "bPrint_Click"));
+            f.Close();
+
+            Assert.Equal("8", Rows("SELECT StockData_Qty FROM stockdata WHERE StockData_UKey=6613"));
+        }
+
+        [Fact]
         public void ClubInvoiceReprintAfterSavePrintsTheSavedNumber()
         {
             Exec("INSERT INTO member (Member_UKey,Member_AccountNo,Member_Name,Member_CmpKey,Member_RgnKey,Member_BrnKey) VALUES (54,'M4','Reprint Member',1,2,3)");
@@ -753,6 +771,27 @@ namespace Tests.ClubHospitalityPosJobs
             Assert.Equal("3,15", Rows("SELECT InvoiceData_Qty,InvoiceData_Cost FROM invoicedata,sales WHERE InvoiceData_InvKey=Sales_UKey AND Sales_ClientKey=7 AND InvoiceData_StockCode='BOLT'"));
             Assert.Equal("15", Rows("SELECT Sales_StockCost FROM sales WHERE Sales_ClientKey=7"));
             Assert.Equal("0,0", Rows("SELECT Sales_PayMeth,SalesPayment_PayMethod FROM sales JOIN salespayment ON SalesPayment_SalesKey=Sales_UKey WHERE Sales_ClientKey=7"));
+        }
+
+        [Fact]
+        public void ServiceInvoiceWithAnItemOnTwoLinesTakesBothOffStock()
+        {
+            AddClient(6621, "D6621", "Two Liner", 0, 1);
+            Exec("INSERT INTO stock (Stock_UKey,Stock_Code,Stock_Name,Stock_CmpKey) VALUES (6622,'NUT6622','Nut',1)");
+            Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_RgnKey,StockData_BrnKey,StockData_Qty,StockData_CostPrice,StockData_RetailPrice) VALUES (6623,6622,1,2,3,10,4,10)");
+            var f = Open(new ServInvoice("0"));
+            Pick(f, "mCList", "Two Liner", "mCList_SelectEvent");
+            Pick(f, "mSalesPer", ";111", "mSalesPer_SelectEvent");
+            for (int n = 0; n < 2; n++)   // the same item typed on two lines
+            {
+                int r = n == 0 ? 0 : Grid(f).Append();
+                Grid(f).set_CellText(r, 0, "NUT6622");
+                Exit(f, r, 0);
+            }
+            MessageBoxes.Answer(() => Run(f, "bPrint_Click"));
+            f.Close();
+
+            Assert.Equal("8", Rows("SELECT StockData_Qty FROM stockdata WHERE StockData_UKey=6623"));
         }
 
         [Fact]

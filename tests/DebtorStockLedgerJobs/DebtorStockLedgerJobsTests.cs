@@ -619,6 +619,29 @@ namespace Tests.DebtorStockLedgerJobs
         }
 
         [Fact]
+        public void InvoiceWithAnItemOnTwoLinesTakesBothOffStock()
+        {
+            AddClient(6601, "D6601", "Two Liner", 0, 11);
+            Exec("INSERT INTO stockdata (StockData_UKey,StockData_StockKey,StockData_CmpKey,StockData_Qty) VALUES (6603,6602,11,10)");
+            Common.STF.Add(new Staff { Key = 6604, Name = "Rep", SalesStaff = 1, BranchKey = 111 });
+            var inv = Open(new mInvoice("0"));
+            Pick(inv, "mCList", "Two Liner", "mCList_SelectEvent");
+            Pick(inv, "mSalesPer", ";6604", "mSalesPer_SelectEvent");
+            var g = Grid(inv);
+            for (int n = 0; n < 2; n++)   // the same item typed on two lines, each with the 10 on hand when it was typed
+            {
+                int r = n == 0 ? g.ItemCount() - 1 : g.Append();
+                g.set_CellText(r, 0, "RING6602"); g.set_CellValue(r, 4, 1); g.set_CellValue(r, 6, 100); g.set_CellValue(r, 8, 6602); g.set_CellValue(r, 9, 6603); g.set_CellValue(r, 10, 50); g.set_CellValue(r, 11, 10);
+            }
+            Run(inv, "Calc");
+
+            MessageBoxes.Answer(() => Click(inv, "bPrint_Click"));
+            inv.Close();
+
+            Assert.Equal("8", Rows("SELECT StockData_Qty FROM stockdata WHERE StockData_UKey=6603"));
+        }
+
+        [Fact]
         public void InvoiceReprintAfterSavePrintsTheSavedNumber()
         {
             AddClient(165, "D165", "Re Printer", 0, 11);

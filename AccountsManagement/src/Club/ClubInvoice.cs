@@ -530,12 +530,11 @@ namespace AccountsManagement.Club
                                 if (cellValue4 > 0.0)
                                 {
                                     StockCommon.UpdateStockMonths(num7, Common.PRG.GlobalDate, 0.0, 0.0, cellValue1, cellValue3, cellValue3 - cellValue1 * cellValue5);
-                                    // The new quantity is the on-hand figure captured at pick time
-                                    // minus the quantity sold. For example, 10 on hand and 3 sold
-                                    // gives 7, whatever the stock level is now.
-                                    double num9 = cellValue4 - cellValue1;
-                                    string SQLCmdStr4 = "UPDATE stockdata SET StockData_Qty=" + num9.ToString(CultureInfo.InvariantCulture) + "  WHERE StockData_UKey=" + num7.ToString();
-                                    if (DbApi.WriteToDBUp(SQLCmdStr4) == -1)
+                                    // The quantity sold comes off the stored on-hand quantity. For
+                                    // example, 10 on hand and 3 sold gives 7, and a second line of
+                                    // the same item comes off the 7.
+                                    string SQLCmdStr4 = "UPDATE stockdata SET StockData_Qty=StockData_Qty-@p0  WHERE StockData_UKey=@p1";
+                                    if (DbPar.Exec(SQLCmdStr4, cellValue1, num7) == -1)
                                         return;
                                     if (cellValue1 > 0.0)
                                         StockCommon.RemoveCostQty(cellValue1, num6);

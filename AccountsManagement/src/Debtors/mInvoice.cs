@@ -606,8 +606,8 @@ namespace AccountsManagement.Debtors
                                 }
                                 else
                                 {
-                                    sqlSelectString = "UPDATE stockdata SET StockData_Qty=" + val.ToString(CultureInfo.InvariantCulture) + ",StockData_QtyBackOrder=" + bord.ToString(CultureInfo.InvariantCulture) + " WHERE StockData_UKey=" + orderetry.ToString();
-                                    if (DbApi.WriteToDBUp(sqlSelectString) == -1)
+                                    sqlSelectString = "UPDATE stockdata SET StockData_Qty=StockData_Qty-@p0,StockData_QtyBackOrder=@p1 WHERE StockData_UKey=@p2";
+                                    if (DbPar.Exec(sqlSelectString, qty, bord, orderetry) == -1)
                                     {
                                         return;
                                     }

@@ -574,7 +574,8 @@ namespace AccountsManagement.Service
                             if (DbApi.WriteToDBUp(sql) == -1) return;
                             StockCommon.UpdateStockMonths(DataKey, Common.PRG.GlobalDate, 0, 0, Qty, Tot, Tot-LineCost);
                             // The on-hand quantity is reduced by the quantity sold. Example: 5 on
-                            // hand and 2 sold leaves 3.
+                            // hand and 2 sold leaves 3. The stored quantity is reduced in the SQL,
+                            // so two lines of one item both come off it.
                             S1Cost = S1Cost - Qty;
                             // A pawn item whose stock is now exhausted is retired with status 8 on
                             // both stock tables instead of being given a quantity.
@@ -588,8 +589,8 @@ namespace AccountsManagement.Service
                             else
                             {
                                 sql = "UPDATE stockdata SET " +
-                                    "StockData_Qty=" + S1Cost.ToString(CultureInfo.InvariantCulture) + ",StockData_QtyBackOrder=" + BackOrdQty.ToString(CultureInfo.InvariantCulture) + " WHERE StockData_UKey=" + DataKey.ToString();
-                                if (DbApi.WriteToDBUp(sql) == -1) return;
+                                    "StockData_Qty=StockData_Qty-@p0,StockData_QtyBackOrder=@p1 WHERE StockData_UKey=@p2";
+                                if (DbPar.Exec(sql, Qty, BackOrdQty, DataKey) == -1) return;
                             }
                             // Cost layers are consumed only when something was actually supplied.
                             // A line that is all back-order does not touch them.
